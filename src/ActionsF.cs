@@ -1,0 +1,867 @@
+using System;
+using System.Collections.Generic;
+using DG.Tweening;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Logic side of one desktop tool window. Each instance adds itself to the shared registry in its
+/// constructor and keeps its start position, size, name and link requirement so createAll can
+/// rebuild its window from the shared prefab at any time.
+/// </summary>
+public class ActionsF
+{
+	public ActionsF(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0)
+	{
+		this.reset_crdX = crdX;
+		this.reset_crdY = crdY;
+		this.reset_Nfenetre = Nfenetre;
+		this.reset_LYOKOCONNECTneed = LYOKOCONNECTneed;
+		this.reset_sizeX = sizeX;
+		this.reset_sizeY = sizeY;
+		// Registration happens in the constructor, so the registry order is the declaration order
+		// of the static fields below; GetByID and closeAll_FromRvlp rely on that order.
+		liste.AddMany(new ActionsF[]
+		{
+			this
+		});
+		// The "xanat" window is constructed last, so reaching it means the whole registry has been
+		// filled.
+		if (Nfenetre == "xanat")
+		{
+			ActionsF.firstLoadReady = true;
+		}
+	}
+
+	public static void openAllByReboot()
+	{
+		ActionsF.T_reOpenAll.Start();
+	}
+
+	public static void razTimerReOpen()
+	{
+		ActionsF.T_reOpenAll.Reset();
+	}
+
+	/// <summary>
+	/// Per-frame step of the reopen sequence started by openAllByReboot. Each time the 0.5 s timer
+	/// fires, exactly one window is reopened, plain windows first and then com cards by name. When
+	/// both queues are empty the timer stops. For example, three plain windows and two com cards
+	/// finish after five firings, about 2.5 s.
+	/// </summary>
+	public static void reboot_reOpenUpdate()
+	{
+		if (ActionsF.T_reOpenAll.incrementReach())
+		{
+			if (ActionsF.reopenOnReboot.Count >= 1)
+			{
+				ActionsF.reopenOnReboot[0].ouvrir();
+				ActionsF.reopenOnReboot.RemoveAt(0);
+			}
+			else
+			{
+				ActionsF.reopenOnReboot.Clear();
+				if (ActionsF.reopenOnReboot_comCards.Count >= 1)
+				{
+					ActionsComCarte.openFor(ActionsF.reopenOnReboot_comCards[0], true);
+					ActionsF.reopenOnReboot_comCards.RemoveAt(0);
+				}
+				else
+				{
+					ActionsF.reopenOnReboot_comCards.Clear();
+					ActionsF.T_reOpenAll.Stop();
+				}
+			}
+		}
+		// Keeps the reboot window on top while the others reappear one by one.
+		if (ActionsF.reboot.isVisible())
+		{
+			ActionsF.reboot.pushFront(false);
+		}
+	}
+
+	/// <summary>
+	/// Queues every open or opening window for reopening after the reboot, then closes it. Com
+	/// cards are queued by name, because they are reopened through ActionsComCarte.openFor rather
+	/// than by instance. Scan cards flagged as transition cards are closed but never queued. The
+	/// plain queue is cleared first; the com card queue is not.
+	/// </summary>
+	public static void closeAllByReboot()
+	{
+		ActionsF.reopenOnReboot.Clear();
+		foreach (ActionsF actionsF in ActionsF.liste)
+		{
+			// IsOpen(false) also counts a window that is still opening (etat 2), so a half-open
+			// window is reopened as well.
+			if (actionsF.IsOpen(false))
+			{
+				bool flag = actionsF is ActionsComCarte;
+				if (flag)
+				{
+					ActionsComCarte actionsComCarte = (ActionsComCarte)actionsF;
+					ActionsF.reopenOnReboot_comCards.Add(actionsComCarte.nom);
+				}
+				else
+				{
+					bool flag2 = actionsF is ActionsCarteScann;
+					if (flag2)
+					{
+						ActionsCarteScann actionsCarteScann = (ActionsCarteScann)actionsF;
+						if (!actionsCarteScann.isTransitionCard)
+						{
+							ActionsF.reopenOnReboot.Add(actionsF);
+						}
+					}
+					else
+					{
+						ActionsF.reopenOnReboot.Add(actionsF);
+					}
+				}
+				actionsF.fermer();
+			}
+		}
+	}
+
+	/// <summary>
+	/// Starts at index 1, so the first registered window is never removed. That is anomalie0,
+	/// because it is declared first. Debug, kadikeon, terminal and clock windows are also kept.
+	/// Nothing is removed while VarG.ModeMission is set.
+	/// </summary>
+	public static void closeAll_FromRvlp()
+	{
+		for (int i = 1; i < ActionsF.liste.Count; i++)
+		{
+			bool flag = ActionsF.liste[i] is ActionsDebug || ActionsF.liste[i] is ActionsKadikeon || ActionsF.liste[i] is ActionsTerminal || ActionsF.liste[i] is ActionsHorloge;
+			if (!flag)
+			{
+				bool modeMission = VarG.ModeMission;
+				if (!modeMission)
+				{
+					ActionsF.liste[i].fenetre.suppression(true);
+				}
+			}
+		}
+		// Kadikeon and terminal survive the sweep above, so they are restored here if they were
+		// minimized.
+		bool minimized = ActionsF.kadikeon.fenetre.minimized;
+		if (minimized)
+		{
+			ActionsF.kadikeon.maximiser(true);
+		}
+		bool minimized2 = ActionsF.terminal.fenetre.minimized;
+		if (minimized2)
+		{
+			ActionsF.terminal.maximiser(true);
+		}
+	}
+
+	/// <summary>
+	/// Closes every window that requires the virtual-world link, except the terminal, even when the
+	/// terminal itself was built with that requirement.
+	/// </summary>
+	public static void closeByLyokoDeconnexion()
+	{
+		foreach (ActionsF actionsF in ActionsF.liste)
+		{
+			bool flag = actionsF != ActionsF.terminal && actionsF.needLyokoConnect;
+			if (flag)
+			{
+				actionsF.fermer();
+			}
+		}
+	}
+
+	public static void executeAll()
+	{
+		foreach (ActionsF actionsF in ActionsF.liste)
+		{
+			actionsF.Execution(true);
+		}
+	}
+
+	/// <summary>
+	/// Index into registration order; an index outside the registry throws.
+	/// </summary>
+	public static ActionsF GetByID(int a)
+	{
+		return ActionsF.liste[a];
+	}
+
+	/// <summary>
+	/// Every window must have been created first; before createAll, audioSourceFenetre is null.
+	/// </summary>
+	public static void freezeSounds(bool onOFF)
+	{
+		foreach (ActionsF actionsF in ActionsF.liste)
+		{
+			bool flag = onOFF;
+			if (flag)
+			{
+				actionsF.audioSourceFenetre.Pause();
+			}
+			else
+			{
+				actionsF.audioSourceFenetre.UnPause();
+			}
+		}
+	}
+
+	public static void SetAllFlashBackFalse()
+	{
+		foreach (ActionsF actionsF in ActionsF.liste)
+		{
+			actionsF.isFlEnabled = false;
+		}
+	}
+
+	public static void closeAll()
+	{
+		foreach (ActionsF actionsF in ActionsF.liste)
+		{
+			actionsF.fermer();
+		}
+	}
+
+	public GameObject GetBarreHaute()
+	{
+		return this.fenetre.barreh;
+	}
+
+	public GameObject GetBarreBasse()
+	{
+		return this.fenetre.barreb;
+	}
+
+	public void maximiser(bool manual = true)
+	{
+		this.fenetre.maximiser(manual);
+	}
+
+	public void minimiser(bool manual = true)
+	{
+		this.fenetre.minimiser(manual);
+	}
+
+	public void fermer()
+	{
+		this.fenetre.fermer();
+	}
+
+	public void bhd_btn02()
+	{
+		this.fenetre.bhd_btn02();
+	}
+
+	public void reduireTaille(bool manual = true)
+	{
+		this.fenetre.ReduireTaille(manual);
+	}
+
+	public void agrandirTaille(bool manual = true)
+	{
+		this.fenetre.AgrandirTaille(manual);
+	}
+
+	/// <summary>
+	/// With beforeOpening set, the new size applies before the window opens; with directChange
+	/// cleared, the change is not applied at once.
+	/// </summary>
+	public void changerTailleOriginelle(float width, float height, bool directChange = true, bool beforeOpening = false)
+	{
+		this.fenetre.changerTailleOriginelle(width, height, directChange, beforeOpening);
+	}
+
+	public void UpdateName()
+	{
+		this.fenetre.UpdateName(true);
+	}
+
+	public void ouvrir()
+	{
+		this.fenetre.ouvrir(false);
+	}
+
+	public bool isTailleReduite()
+	{
+		return this.fenetre.tailleReduite;
+	}
+
+	public bool isMinimized()
+	{
+		return this.fenetre.minimized;
+	}
+
+	public bool isVisible()
+	{
+		return this.fenetre.content.visible;
+	}
+
+	public EventTrigger GetEventTrigger()
+	{
+		return this.fenetre.GetComponent<EventTrigger>();
+	}
+
+	public void repositionner(Vector2 av)
+	{
+		this.fenetre.gameObject.transform.localPosition = av;
+	}
+
+	public void rotate90()
+	{
+		this.fenetre.gameObject.transform.rotation = Quaternion.Euler(0f, 0f, 90f);
+	}
+
+	public void hideComplete()
+	{
+		this.fenetre.gameObject.SetActive(false);
+	}
+
+	public void unhideComplete()
+	{
+		this.fenetre.gameObject.SetActive(true);
+	}
+
+	public void hide()
+	{
+		this.fenetre.content.RendreInvisible();
+	}
+
+	public void unhide()
+	{
+		this.fenetre.content.RendreVisible();
+	}
+
+	/// <summary>
+	/// etat 1 means fully open, so only a fully open window closes here. A window that is opening
+	/// (etat 2) or closed goes through Execution instead.
+	/// </summary>
+	public void executeOrClose()
+	{
+		bool flag = this.etat == 1u;
+		if (flag)
+		{
+			this.fermer();
+		}
+		else
+		{
+			this.Execution(true);
+		}
+	}
+
+	public void setSiblingTo(int a)
+	{
+		this.fenetre.setSiblingTo(a);
+	}
+
+	/// <summary>
+	/// The tweens are killed before the size is forced. A running tween would otherwise overwrite
+	/// the 350 x 200 content size. The outer frame is set to 350 x 0 height, so its height starts
+	/// from zero.
+	/// </summary>
+	public void KillWindowTweenCarthage()
+	{
+		this.fenetre.content.gameObject.transform.GetComponent<RectTransform>().DOKill(false);
+		this.fenetre.content.gameObject.transform.GetComponent<RectTransform>().transform.DOKill(false);
+		this.fenetre.GetComponent<RectTransform>().DOKill(false);
+		this.fenetre.openHauteur = 200f;
+		this.fenetre.openLargeur = 350f;
+		this.fenetre.content.gameObject.transform.GetComponent<RectTransform>().sizeDelta = new Vector2(350f, 200f);
+		this.fenetre.GetComponent<RectTransform>().sizeDelta = new Vector2(350f, 0f);
+	}
+
+	/// <summary>
+	/// Opens only from etat 0 (closed). In any other state it shows an "already open" message, but
+	/// only when withErrorMessage is set, and also notifies the linked procedure if there is one.
+	/// </summary>
+	public virtual void suiteExecution(bool withErrorMessage = true)
+	{
+		bool flag = this.etat == 0u;
+		if (flag)
+		{
+			this.fenetre.ouvrir(withErrorMessage);
+		}
+		else
+		{
+			bool flag2 = withErrorMessage;
+			if (flag2)
+			{
+				MSG.affDEJAouvert(this.fenetre.nf, MSGcolor.blue);
+				bool flag3 = this.procedureLink != null;
+				if (flag3)
+				{
+					this.procedureLink.msg_deja_init();
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// A window not enabled for flashback does nothing while VarG.isFl is set, even without a
+	/// message. A window that requires the link opens only while connexionLyoko reports a
+	/// connection; otherwise a grey notice is shown when messages are wanted.
+	/// </summary>
+	public virtual void Execution(bool withErrorMessage = true)
+	{
+		bool flag = VarG.isFl && !this.isFlEnabled;
+		if (!flag)
+		{
+			bool flag2 = this.needLyokoConnect;
+			if (flag2)
+			{
+				bool etatConnexion = ActionsF.connexionLyoko.etatConnexion;
+				if (etatConnexion)
+				{
+					this.suiteExecution(withErrorMessage);
+				}
+				else
+				{
+					bool flag3 = withErrorMessage;
+					if (flag3)
+					{
+						MSG.aff("connexionLyokoNeeded", MSGcolor.grey);
+					}
+				}
+			}
+			else
+			{
+				this.suiteExecution(withErrorMessage);
+			}
+		}
+	}
+
+	public virtual void onOpenCall()
+	{
+	}
+
+	public virtual void onOpenStarted()
+	{
+	}
+
+	public virtual void onOpenFinished()
+	{
+	}
+
+	public virtual void onCloseStarted()
+	{
+	}
+
+	public virtual void onCloseFinished()
+	{
+	}
+
+	public virtual bool AskForEnergy()
+	{
+		return false;
+	}
+
+	public virtual void OnCompleteScannerIndiv()
+	{
+	}
+
+	/// <summary>
+	/// Subclasses that override this must still set logicAction so the prefab can call back into
+	/// this object.
+	/// </summary>
+	public virtual void initialisation(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	/// <summary>
+	/// callFromWindow is true when the window already brought itself forward, so skipping the call
+	/// prevents the window from calling itself again.
+	/// </summary>
+	public virtual void pushFront(bool callFromWindow = false)
+	{
+		bool flag = !callFromWindow;
+		if (flag)
+		{
+			this.fenetre.pushFront();
+		}
+	}
+
+	public virtual void raz()
+	{
+	}
+
+	public virtual void updateTimers()
+	{
+	}
+
+	public virtual void UpdateTimersFast()
+	{
+	}
+
+	/// <summary>
+	/// etat 1 means fully open and etat 2 means opening. With completely set, only 1 counts;
+	/// otherwise both count.
+	/// </summary>
+	public bool IsOpen(bool completely = false)
+	{
+		bool flag = completely;
+		bool result;
+		if (flag)
+		{
+			bool flag2 = this.etat == 1u;
+			if (flag2)
+			{
+				result = true;
+			}
+			else
+			{
+				result = false;
+			}
+		}
+		else
+		{
+			bool flag3 = this.etat == 1u || this.etat == 2u;
+			if (flag3)
+			{
+				result = true;
+			}
+			else
+			{
+				result = false;
+			}
+		}
+		return result;
+	}
+
+	public static void instancierF(GameObject f, string _nomPrefab, float _crdX, float _crdY, string _nom, bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0)
+	{
+	}
+
+	/// <summary>
+	/// Rebuilds every window from the Resources prefab "Autres/Fenetre" with its stored start
+	/// values and leaves it inactive. Each pass resets etat and etape to 0. allCreated is cleared
+	/// first and set again only when the "xanat" entry is reached. The previous fGameObject is
+	/// replaced here, not destroyed here.
+	/// </summary>
+	public static void createAll(bool fromRestart = false)
+	{
+		ActionsF.allCreated = false;
+		foreach (ActionsF actionsF in ActionsF.liste)
+		{
+			actionsF.etape = 0;
+			actionsF.etat = 0u;
+			actionsF.fGameObject = (UnityEngine.Object.Instantiate(Resources.Load("Autres/Fenetre")) as GameObject);
+			actionsF.fenetre = actionsF.fGameObject.GetComponent<Fenetre>();
+			actionsF.fenetre.Init(actionsF, actionsF.reset_crdX, actionsF.reset_crdY, actionsF.reset_Nfenetre, actionsF.reset_LYOKOCONNECTneed, actionsF.reset_sizeX, actionsF.reset_sizeY);
+			actionsF.fGameObject.SetActive(false);
+			// The link requirement is copied from the stored value here, so it is false until the
+			// first createAll.
+			actionsF.needLyokoConnect = actionsF.reset_LYOKOCONNECTneed;
+			actionsF.audioSourceFenetre = actionsF.fenetre.audioSourceFenetre;
+			bool flag = actionsF.reset_Nfenetre == "xanat";
+			if (flag)
+			{
+				ActionsF.allActionsLoaded = true;
+				ActionsF.allCreated = true;
+			}
+		}
+	}
+
+	public static bool allActionsLoaded = false;
+
+	public static bool firstLoadReady = false;
+
+	public static bool firstLoadConfirmed = false;
+
+	public static bool allCreated = false;
+
+	/// <summary>
+	/// Static initializers run in textual order, so the instance fields declared after this list
+	/// run their constructors only once it exists. Moving this declaration below them would have
+	/// every constructor add to a null list.
+	/// </summary>
+	private static List<ActionsF> liste = new List<ActionsF>();
+
+	public bool isFlEnabled = true;
+
+	/// <summary>
+	/// Interval in seconds between two reopen steps after a reboot.
+	/// </summary>
+	private static MainTimer T_reOpenAll = new MainTimer(0.5f);
+
+	/// <summary>
+	/// Filled by closeAllByReboot and emptied one entry per timer firing in reboot_reOpenUpdate.
+	/// </summary>
+	private static List<ActionsF> reopenOnReboot = new List<ActionsF>();
+
+	/// <summary>
+	/// Com cards are stored by name, not instance, and reopened through ActionsComCarte.openFor.
+	/// </summary>
+	private static List<string> reopenOnReboot_comCards = new List<string>();
+
+	public static ActionsAnomalie anomalie0 = new ActionsAnomalie(0f, 0f, "anomaly", false, 0, 0);
+
+	public static ActionsAnomalie anomalie1 = new ActionsAnomalie(0f, 0f, "anomaly", false, 0, 0);
+
+	public static ActionsAnomalie anomalie2 = new ActionsAnomalie(0f, 0f, "anomaly", false, 0, 0);
+
+	public static ActionsAnomalie anomalie3 = new ActionsAnomalie(0f, 0f, "anomaly", false, 0, 0);
+
+	public static ActionsAnomalie anomalie4 = new ActionsAnomalie(0f, 0f, "anomaly", false, 0, 0);
+
+	public static ActionsAnomalie anomalie5 = new ActionsAnomalie(0f, 0f, "anomaly", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer0 = new ActionsPictureViewer(-20f, -20f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer1 = new ActionsPictureViewer(-15f, -15f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer2 = new ActionsPictureViewer(-10f, -10f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer3 = new ActionsPictureViewer(-5f, -5f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer4 = new ActionsPictureViewer(0f, 0f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer5 = new ActionsPictureViewer(5f, 5f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer6 = new ActionsPictureViewer(10f, 10f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer7 = new ActionsPictureViewer(15f, 15f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer8 = new ActionsPictureViewer(20f, 20f, "pictureViewer", false, 0, 0);
+
+	public static ActionsPictureViewer pictureViewer9 = new ActionsPictureViewer(25f, 25f, "pictureViewer", false, 0, 0);
+
+	public static ActionsFirewall firewall = new ActionsFirewall(40f, 55f, "firewall", false, 0, 0);
+
+	public static ActionsCarteScann carteScannTrans = new ActionsCarteScann(200f, 0f, "scancard", false, 0, 0);
+
+	public static ActionsCarteScann carteScannDiffer0 = new ActionsCarteScann(100f, 60f, "diffvirt", true, 0, 0);
+
+	public static ActionsCarteScann carteScannDiffer1 = new ActionsCarteScann(340f, -20f, "diffvirt", true, 0, 0);
+
+	public static ActionsCarteScann carteScannDiffer2 = new ActionsCarteScann(580f, -100f, "diffvirt", true, 0, 0);
+
+	public static ActionsCarteScann carteDevirt0 = new ActionsCarteScann(-200f, 150f, "devirt", true, 0, 0);
+
+	public static ActionsCarteScann carteDevirt1 = new ActionsCarteScann(0f, 100f, "devirt", true, 0, 0);
+
+	public static ActionsCarteScann carteDevirt2 = new ActionsCarteScann(200f, 70f, "devirt", true, 0, 0);
+
+	public static ActionsCamUsine camerasUsine = new ActionsCamUsine(50f, 50f, "cam", false, 0, 0);
+
+	public static ActionsCarteVirtuelle carteVirtuelle = new ActionsCarteVirtuelle(0f, 0f, "virtualmap", true, 0, 0);
+
+	public static ActionsCarteVille carteVille = new ActionsCarteVille(-100f, -100f, "citymap", false, 0, 0);
+
+	public static ActionsClimSc climSc = new ActionsClimSc(0f, 0f, "climsc", false, 0, 0);
+
+	public static ActionsClonageLG clonageLG = new ActionsClonageLG(-200f, 80f, "cloneae", true, 0, 0);
+
+	public static ActionsCombat combat0 = new ActionsCombat(100f, 90f, "combat", true, 0, 0);
+
+	public static ActionsCombat combat1 = new ActionsCombat(110f, 100f, "combat", true, 0, 0);
+
+	public static ActionsCombat combat2 = new ActionsCombat(120f, 110f, "combat", true, 0, 0);
+
+	public static ActionsCombat combat3 = new ActionsCombat(130f, 120f, "combat", true, 0, 0);
+
+	public static ActionsCombat combat4 = new ActionsCombat(140f, 130f, "combat", true, 0, 0);
+
+	public static ActionsComCarte comCarte0 = new ActionsComCarte(-600f, 180f, "com", true, 0, 0);
+
+	public static ActionsComCarte comCarte1 = new ActionsComCarte(-635f, 200f, "com", true, 0, 0);
+
+	public static ActionsComCarte comCarte2 = new ActionsComCarte(-640f, 220f, "com", true, 0, 0);
+
+	public static ActionsComCarte comCarte3 = new ActionsComCarte(-645f, 240f, "com", true, 0, 0);
+
+	public static ActionsComCarte comCarte4 = new ActionsComCarte(-650f, 260f, "com", true, 0, 0);
+
+	public static ActionsTerminal terminal = new ActionsTerminal(500f, 200f, "console", false, 0, 0);
+
+	public static ActionsConnexionLyoko connexionLyoko = new ActionsConnexionLyoko(200f, -54f, "lyokoconnect", false, 0, 0);
+
+	public static ActionsConsoleCode consoleCode = new ActionsConsoleCode(-150f, -50f, "consolecode", false, 0, 0);
+
+	public static ActionsCreationLyoko creationLyoko = new ActionsCreationLyoko(183f, 43f, "lyokocreate", true, 0, 0);
+
+	public static ActionsCryptoSmasher cryptoSmasher = new ActionsCryptoSmasher(90f, 90f, "cryptosmasher", false, 0, 0);
+
+	public static ActionsDebug debug = new ActionsDebug(41f, -29f, "debug", false, 0, 0);
+
+	public static ActionsEnergieStat energieStat = new ActionsEnergieStat(-200f, 50f, "statsenergy", false, 0, 0);
+
+	public static ActionsEnergieTransfert energieTransfert = new ActionsEnergieTransfert(200f, 150f, "transfenergy", true, 0, 0);
+
+	public static ActionsReloadLw reloadLw = new ActionsReloadLw(70f, 50f, "reloadLw", true, 0, 0);
+
+	public static ActionsJeremification jeremification = new ActionsJeremification(25f, 30f, "jeremification", true, 0, 0);
+
+	public static ActionsHelp help = new ActionsHelp(20f, -50f, "help", false, 0, 0);
+
+	public static ActionsKiwi kiwi = new ActionsKiwi(-20f, -50f, "kiwi", false, 0, 0);
+
+	public static ActionsFranzEncrypt hopperEncrypt = new ActionsFranzEncrypt(80f, 50f, "encryptaudio", false, 0, 0);
+
+	public static ActionsFranzState hopperState = new ActionsFranzState(70f, 70f, "franzStatus", false, 0, 0);
+
+	public static ActionsHorloge horloge = new ActionsHorloge(490f, -300f, "horloge", false, 0, 0);
+
+	public static ActionsInhibiteurs inhibiteurs = new ActionsInhibiteurs(200f, 20f, "inhibitors", true, 0, 0);
+
+	public static ActionsJournalDecrypt journalDecrypt = new ActionsJournalDecrypt(20f, 50f, "journaldecrypt", false, 0, 0);
+
+	public static ActionsJournalFranz journalFranz = new ActionsJournalFranz(20f, 50f, "journalFranz", false, 0, 0);
+
+	public static ActionsFichiersLorrizo fichiersLorrizo = new ActionsFichiersLorrizo(50f, 60f, "fichiersLorrizo", false, 0, 0);
+
+	public static ActionsJournalVideoFranz journalVideoFranz = new ActionsJournalVideoFranz(20f, 50f, "journalVideoFranz", false, 0, 0);
+
+	public static ActionsJournalVideoLorrizo journalVideoLorrizo = new ActionsJournalVideoLorrizo(-220f, 120f, "journalVideoLorrizo", false, 0, 0);
+
+	public static ActionsKadikeon kadikeon = new ActionsKadikeon(-400f, -300f, "kadikeon", false, 0, 0);
+
+	public static ActionsLegend legend = new ActionsLegend(0f, 0f, "legend", false, 0, 0);
+
+	public static ActionsLecteurCD lecteurCD = new ActionsLecteurCD(70f, 70f, "cdplayer", true, 0, 0);
+
+	public static ActionsLiaison liaison = new ActionsLiaison(0f, 0f, "immusroom", false, 0, 0);
+
+	public static ActionsMatAelita matAelita = new ActionsMatAelita(20f, 20f, "mataelita", true, 0, 0);
+
+	public static ActionsResolve resolve0 = new ActionsResolve(0f, 0f, "resolve", false, 0, 0);
+
+	public static ActionsResolve resolve1 = new ActionsResolve(0f, 0f, "resolve", false, 0, 0);
+
+	public static ActionsResolve resolve2 = new ActionsResolve(0f, 0f, "resolve", false, 0, 0);
+
+	public static ActionsResolve resolve3 = new ActionsResolve(0f, 0f, "resolve", false, 0, 0);
+
+	public static ActionsResolve resolve4 = new ActionsResolve(0f, 0f, "resolve", false, 0, 0);
+
+	public static ActionsResolve resolve5 = new ActionsResolve(0f, 0f, "resolve", false, 0, 0);
+
+	public static ActionsReseauElec reseauElectrique = new ActionsReseauElec(50f, -90f, "reseauelec", false, 0, 0);
+
+	public static ActionsMarabounta marabounta = new ActionsMarabounta(20f, 60f, "marabounta", true, 0, 0);
+
+	public static ActionsMemoireLG memoireLG = new ActionsMemoireLG(66f, 38f, "memoirelg", true, 0, 0);
+
+	public static ActionsElevator elevator = new ActionsElevator(65f, 90f, "elevatorlock", false, 0, 0);
+
+	public static ActionsOvervehicule overbike = new ActionsOvervehicule(-500f, -100f, "overbike", true, 0, 0);
+
+	public static ActionsOvervehicule overboard = new ActionsOvervehicule(-550f, -150f, "overboard", true, 0, 0);
+
+	public static ActionsOvervehicule overwing = new ActionsOvervehicule(-600f, -250f, "overwing", true, 0, 0);
+
+	public static ActionsRvlp rvlp = new ActionsRvlp(50f, 50f, "rvlp", false, 0, 0);
+
+	public static ActionsReboot reboot = new ActionsReboot(100f, 80f, "reboot", false, 0, 0);
+
+	public static ActionsScannerIndiv scannerIndivClonage = new ActionsScannerIndiv(100f, 200f, "scannerindiv", true, 0, 0);
+
+	public static ActionsScannerIndiv scannerIndivMarabounta = new ActionsScannerIndiv(100f, 200f, "scannerindiv", true, 0, 0);
+
+	public static ActionsScanners scanners = new ActionsScanners(-100f, -150f, "scanners", false, 0, 0);
+
+	public static ActionsSatControl satControl = new ActionsSatControl(100f, 0f, "satcontrol", false, 0, 0);
+
+	public static ActionsSatPlanif satPlanif = new ActionsSatPlanif(100f, 0f, "satplanif", false, 0, 0);
+
+	public static ActionsConnexionWeb web = new ActionsConnexionWeb(100f, 0f, "connexionWeb", false, 0, 0);
+
+	public static ActionsSatWeb satWeb = new ActionsSatWeb(100f, 0f, "satweb", false, 0, 0);
+
+	public static ActionsSuperscan superscan = new ActionsSuperscan(20f, 100f, "superscan", true, 0, 0);
+
+	public static ActionsTelephone telephone = new ActionsTelephone(20f, -10f, "telephone", false, 0, 0);
+
+	public static ActionsTelevision television = new ActionsTelevision(30f, 0f, "tv", false, 0, 0);
+
+	public static ActionsTransition transition = new ActionsTransition(-200f, 0f, "transition", true, 0, 0);
+
+	public static ActionsTransporteur transporteur = new ActionsTransporteur(66f, 38f, "transporter", true, 0, 0);
+
+	public static ActionsCarthageDataFlux carthageDataFlux = new ActionsCarthageDataFlux(45f, 67f, "carthageDataFlux", true, 0, 0);
+
+	public static ActionsCarthageCountdown carthageCountdown = new ActionsCarthageCountdown(-100f, 100f, "carthageCountdown", true, 0, 0);
+
+	public static ActionsCarthageSensors carthageSensors = new ActionsCarthageSensors(0f, 0f, "carthageSensors", true, 0, 0);
+
+	public static ActionsCarthageTunnel carthageTunnel = new ActionsCarthageTunnel(0f, 0f, "carthageTunnel", true, 0, 0);
+
+	public static ActionsCarthageCoreStatus carthageCoreStatus = new ActionsCarthageCoreStatus(0f, 0f, "carthageCoreStatus", true, 0, 0);
+
+	public static ActionsVirtualBuilder virtualBuilder = new ActionsVirtualBuilder(0f, 0f, "virtualBuilder", true, 0, 0);
+
+	public static ActionsVirtualHeart virtualHeart0 = new ActionsVirtualHeart(600f, -20f, "virtualHeart", true, 0, 0);
+
+	public static ActionsVirtualHeart virtualHeart1 = new ActionsVirtualHeart(600f, -25f, "virtualHeart", true, 0, 0);
+
+	public static ActionsVirtualHeart virtualHeart2 = new ActionsVirtualHeart(600f, -25f, "virtualHeart", true, 0, 0);
+
+	public static ActionsVirtualHeart virtualHeart3 = new ActionsVirtualHeart(600f, -25f, "virtualHeart", true, 0, 0);
+
+	public static ActionsVirtualHeart virtualHeart4 = new ActionsVirtualHeart(600f, -25f, "virtualHeart", true, 0, 0);
+
+	public static ActionsDigitalSeaSensors digitalSeaSensors = new ActionsDigitalSeaSensors(-100f, 100f, "digitalSeaSensors", true, 0, 0);
+
+	public static ActionsSkidEmbarquement skidEmbarquement = new ActionsSkidEmbarquement(240f, 310f, "skidEnergyze", false, 0, 0);
+
+	public static ActionsSkidCreation skidCreation = new ActionsSkidCreation(230f, 250f, "skidCreation", false, 0, 0);
+
+	public static ActionsSkidControl skidControl = new ActionsSkidControl(200f, 250f, "skidControl", false, 0, 0);
+
+	public static ActionsTranslationMap translationMap = new ActionsTranslationMap(0f, 0f, "translationMap", true, 0, 0);
+
+	public static ActionsReplikaMap replikaMap = new ActionsReplikaMap(0f, 0f, "replikaMap", true, 0, 0);
+
+	public static ActionsReplikaFactory replikaFactory = new ActionsReplikaFactory(0f, 0f, "replikaFactory", true, 0, 0);
+
+	public static ActionsHyperscan hyperscan = new ActionsHyperscan(0f, 0f, "hyperscan", false, 0, 0);
+
+	public static ActionsMultiscan multiscan = new ActionsMultiscan(0f, 0f, "multiscan", false, 0, 0);
+
+	public static ActionsChat chat = new ActionsChat(0f, 0f, "chat", false, 0, 0);
+
+	public static ActionsVoiceDoc voiceDoc = new ActionsVoiceDoc(-150f, 20f, "voicelegend", false, 0, 0);
+
+	public static ActionsVisuelUHD visuelUHD = new ActionsVisuelUHD(0f, 0f, "visuelAelita", true, 0, 0);
+
+	public static ActionsXanaCode xanaCode = new ActionsXanaCode(82f, 52f, "xanac", true, 0, 0);
+
+	/// <summary>
+	/// This entry is declared last and is the only one named "xanat". Its constructor sets
+	/// firstLoadReady, and createAll sets allCreated on reaching it, so both flags mean every
+	/// window before it has been handled. Entries added after it would be processed after those
+	/// flags are set.
+	/// </summary>
+	public static ActionsXanaTerrestre xanaTerrestre = new ActionsXanaTerrestre(298f, 211f, "xanat", true, 0, 0);
+
+	/// <summary>
+	/// 0 means closed, 1 means fully open, 2 means opening (as read by IsOpen). No other values are
+	/// checked.
+	/// </summary>
+	public uint etat;
+
+	public int etape;
+
+	public bool indispo;
+
+	public Procedure procedureLink;
+
+	private string reset_Nfenetre = string.Empty;
+
+	private Fenetre fenetre;
+
+	public GameObject fGameObject;
+
+	private bool needLyokoConnect;
+
+	public AudioSource audioSourceFenetre;
+
+	private float reset_crdX;
+
+	private float reset_crdY;
+
+	private bool reset_LYOKOCONNECTneed;
+
+	private int reset_sizeX;
+
+	private int reset_sizeY;
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Events;
+using Pathfinding;
+using UnityEngine.SceneManagement;
+
+public class CarteGraphDos : MonoBehaviour {
+
+
+
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// No members of its own; everything comes from FContentPrefab.
+/// </summary>
+public class FHyperscanPrefab : FContentPrefab {
+}

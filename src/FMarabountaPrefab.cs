@@ -1,0 +1,10 @@
+/// <summary>
+/// Screen component with no fields or handlers of its own beyond FContentPrefab.
+/// </summary>
+public class FMarabountaPrefab : FContentPrefab
+{
+	public FMarabountaPrefab() 
+	{
+		
+	}
+}

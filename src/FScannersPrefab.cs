@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Adds only the scanner list; all other behaviour comes from FContentPrefab.
+/// </summary>
+public class FScannersPrefab : FContentPrefab
+{
+    public List<ScannerObject> scannersListe;
+
+    public FScannersPrefab() : base() { }
+}

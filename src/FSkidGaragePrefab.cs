@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// Adds no members; all behaviour comes from the FContentPrefab base.
+/// </summary>
+public class FSkidGaragePrefab : FContentPrefab
+{
+    public FSkidGaragePrefab() : base() { }
+}

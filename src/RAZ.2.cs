@@ -1,0 +1,829 @@
+using UnityEngine;
+using CodeStage.AntiCheat.ObscuredTypes;
+using DG.Tweening;
+
+public partial class RAZ : MonoBehaviour
+{
+    public static void escapeIN(bool razNoFlashback = true, bool razKeepInventory = false)
+    {
+        #if DEBUG
+        Debug.Log("TrainStation");
+        #endif
+
+        restarting = true;
+        GameScene.initEnd = true;
+
+        ActionsF.RAZbeetleMission();
+        detachSuperscan();
+
+        //Restore items
+        if (!razKeepInventory) {
+            ButtonItem.animECInventaire();
+            InventoryManager.restoreObjects();
+        }
+
+        ActionsF.superscan.resetSuperscanner(true, false);
+        VarG.fusionDnaTriggered = true;
+        VarG.meduseFonction.changeState(false);
+        VarG.gardienFonction.changeState(false);
+        VarG.kolosseFonction.changeState(true);
+        VarG.kalamarFonction.changeState(false);
+        foreach (CreatureUnique s in CreatureUnique.liste) {
+            s.changeState();
+        }
+        VarG.modePause = false;
+        LyokoGuide.verifContinuelleON = true;
+        detachButtons();
+        virtEscape(false, false);
+        detachBullesEscape();
+        detachMissionGUIPrefab();
+        detachGarageSelection();
+        Tour.razDesactiveAll();
+        MissionGestion.RAZonlyMissionActives();
+        VarG.ModeMission = true;
+        ActionsComCarte.allAnimMeteo();
+        Meteore.detachAll();
+        ActionsF.liaison.razNoInput();
+        ActionsF.satControl.razNoInput();
+        ActionsF.transporteur.raz_out();
+        ActionsF.scanners.animeto();
+        ActionsF.journalDecrypt.detachPrefab();
+        ActionsF.reseauElectrique.raz();
+        ActionsF.clonageLG.animAntiSC();
+        ActionsF.carthageTunnel.razNoInput();
+        ActionsF.horloge.raz();
+        ActionsF.camerasUsine.redimensionneDesactiveBis();
+        Debug.Log("askQuit");
+        if (razNoFlashback) {
+            LyokoGuerrierUtilities.destroyAll();
+        }
+
+        #if DEBUG
+        Debug.Log("_OffsetY");
+        #endif
+
+        GaugeVirtualObject.clearAll();
+
+        #if DEBUG
+        Debug.Log("redimensionneIndispo");
+        #endif
+
+        BarreTransfert.improveVisibilityAll(true);
+        LyokoElement.razALL();
+
+        if (razNoFlashback) {
+            Scanner.razAll();
+        }
+
+        ActionsComCarte.razLock();
+
+        #if DEBUG
+        Debug.Log("newspage");
+        #endif
+
+        EnergieFournisseur.razALL();
+        Supercalculateurs.StopALL();
+        ActionsF.energieTransfert.raz();
+
+
+        #if DEBUG
+        Debug.Log("gardien");
+        #endif
+
+        if (razNoFlashback) {
+            Tour.razAllTours(true);
+            Territoire.razAll();
+            MondeVirtuel.activation(false);
+            MazeGenerator.Instance.BreakMaze();
+        } else {
+            VarG.MV_lyoko.restartInsensible(true);
+        }
+        Camps.xana.reinitialiser(false);
+        AttaqueTour.razListe();
+        ActionsResolve.razWords();
+        ActionsPictureViewer.clearAllImage();
+        ActionsAnomalie.clearAll();
+        ActionsVirtualHeart.clearAllCircles();
+        ActionsF.carthageCoreStatus.raz();
+
+        if (razNoFlashback) {
+            Fenetre.clearAllButtons();
+        }
+
+        #if DEBUG
+        Debug.Log(" TO DO: GARAGE ATTACK");
+        #endif
+
+        ActionsF.climSc.animAndResetBat();
+
+        #if DEBUG
+        Debug.Log("xana");
+        #endif
+
+        ActionsF.connexionLyoko.detachPrefab();
+        EnergieNeeder.detachAll();
+        ActionsF.terminal.razNoInput();
+        GameScene.gVirtData.razTouch();
+        ActionsOvervehicule.placerThomasHorsVirtByRAZ();
+        LyokoGuide.razAll();
+
+        if (razNoFlashback) {
+            FCarteScannPrefab.razEnergie();
+            ActionsCarteScann.RAZ_lumieres();
+            ScannerObject.razALL();
+        }
+
+        DiffVirtManager.reset();
+        ActionsF.xanaTerrestre.raz();
+
+        if (razNoFlashback) {
+            ActionsF.allActionsLoaded = true;
+            VarG.isFl = false;
+            ActionsF.rvlp.raz_off();
+            PhoneGuide.reinitialiserAll();
+        }
+
+        if (razNoFlashback) {
+            FactoryGuide.razAll();
+            RealObjectif.razAll();
+        }
+        CombatScene.RAZ();
+
+        #if DEBUG
+        Debug.Log("schtern");
+        #endif
+
+        ActionsF.television.reinitialize();
+        ActionsF.journalFranz.placerJournalFranzHorsVirtByRAZ();
+        ActionsF.journalDecrypt.detachPrefab();
+        ActionsCombat.RAZ();
+        Fx_Vmap.backFromMap();
+        CarthageAppearPointElement.showFader();
+        RealWorldStage.instance.restart();
+
+        #if DEBUG
+        Debug.Log("BitmapContent/Spritesheet/sps_BlocMenuBase");
+        #endif
+
+        OptimizationManager.ResetCameraAndParticles();
+        restarting = true;
+    }
+
+    public static void meduseOUT(bool razNoFlashback = true, bool razKeepInventory = false)
+    {
+        #if DEBUG
+        Debug.Log("meduse");
+        #endif
+
+        restarting = false;
+        GameScene.initEnd = false;
+
+        ActionsF.RAZ_ScannerIN();
+        attachSuperscan();
+
+        //Restore items
+        if (!razKeepInventory) {
+            ButtonItem.animFromDecInventaire();
+            InventoryManager.restoreObjects();
+        }
+
+        ActionsF.superscan.autoSuperscanner(true, false);
+        VarG.fusionDnaTriggered = false;
+
+        VarG.meduseFonction.restoreState(false);
+        VarG.gardienFonction.restoreState(false);
+        VarG.kolosseFonction.restoreState(false);
+        VarG.kalamarFonction.restoreState(false);
+        foreach (CreatureUnique s in CreatureUnique.liste) {
+            s.initUnique();
+        }
+
+        VarG.modePause = false;
+
+        LyokoGuide.verifContinuelleON = true;
+
+        detachBullesMeduse();
+        virtMeduse(true, false);
+        improveVisibilityDesactiveAll();
+
+        detachMissionGUIPrefab();
+        detachGarageSelection();
+        Tour.razActiveAll();
+        MissionGestion.desRAZonlyMissionActives();
+        VarG.ModeMission = false;
+        ActionsComCarte.RAZ_Alert();
+        Meteore.cacherAll();
+        ActionsF.liaison.raz();
+        ActionsF.satControl.raz();
+        ActionsF.transporteur.raz();
+        ActionsF.scanners.raz_out();
+        ActionsF.journalDecrypt.detachPrefab();
+        ActionsF.reseauElectrique.raz_off();
+        ActionsF.clonageLG.animAntiSC_out();
+        ActionsF.carthageTunnel.razNoInput_out();
+        ActionsF.horloge.raz_out();
+        ActionsF.camerasUsine.redimensionne();
+        #if DEBUG
+        Debug.Log("reducImpo");
+        #endif
+
+        if (razNoFlashback) {
+            LyokoGuerrierUtilities.unlock_destroyAll();
+        }
+
+        #if DEBUG
+        Debug.Log("Inventory // Clear items");
+        #endif
+        GaugeVirtualObject.clearAll();
+
+        #if DEBUG
+        Debug.Log("50618");
+        #endif
+
+        BarreTransfert.raz(true);
+        LyokoElement.restartAllStaticData();
+
+        if (razNoFlashback) {
+            Scanner.restartAllStaticData();
+        }
+
+        ActionsComCarte.RAZ_ALLARM();
+
+        #if DEBUG
+        Debug.Log ("F7command");
+        #endif
+
+        EnergieFournisseur.razAllCount();
+        Supercalculateurs.razALL();
+        ActionsF.energieTransfert.raz_out();
+
+        #if DEBUG
+        Debug.Log("\n\tPoint: ");
+        #endif
+
+        if (razNoFlashback) {
+            Tour.razAllTours(false);
+            Territoire.razAll();
+            MondeVirtuel.activation(true);
+            MazeGenerator.Instance.ResetMaze();
+        } else {
+            VarG.MV_lyoko.recreer(false);
+        }
+        Camps.xana.reinitialiser(false);
+        AttaqueTour.clearAll();
+        ActionsResolve.razWords();
+        ActionsPictureViewer.initializeImageFrame();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.NullDataAndWhite();
+        ActionsF.carthageCoreStatus.raz_out();
+
+        if (razNoFlashback) {
+            Fenetre.restoreDefaultButtons();
+        }
+
+        #if DEBUG
+        Debug.Log("activ");
+        #endif
+
+        ActionsF.climSc.animAndResetBat_out();
+
+        #if DEBUG
+        Debug.Log("carteGraph_distributeDelayed");
+        #endif
+
+        ActionsF.connexionLyoko.raz();
+        EnergieNeeder.restoreAll();
+        ActionsF.terminal.raz_out();
+        GameScene.gVirtData.razTouch_out();
+        ActionsOvervehicule.placerThomasHorsVirtByMODE();
+        LyokoGuide.razAll();
+
+        if (razNoFlashback) {
+            FCarteScannPrefab.razEnergieOut();
+            ActionsCarteScann.RAZ_lumieres();
+            ScannerObject.initializeAllObject();
+        }
+
+        DiffVirtManager.reset();
+        ActionsF.xanaTerrestre.placerJournalFranzHorsVirtByRAZ();
+        if (razNoFlashback) {
+            ActionsF.allActionsLoaded = false;
+            VarG.isFl = false;
+            ActionsF.rvlp.unlock_raz();
+            PhoneGuide.reinitialiserAll();
+        }
+        if (razNoFlashback) {
+            FactoryGuide.razAllWithExceptions();
+            RealObjectif.razAll();
+        }
+        CombatScene.RAZ();
+
+        #if DEBUG
+        Debug.Log("anisotropicLevelSlider");
+        #endif
+
+        ActionsF.television.reinitializeDefault();
+        ActionsF.journalFranz.placerJournalFranzHorsVirtByRAZ_out();
+        ActionsF.journalDecrypt.detachPrefab();
+        ActionsCombat.RAZ_out();
+        Fx_Vmap.backFromMap();
+        CarthageAppearPointElement.hideFader();
+        RealWorldStage.instance.disableUnnecessary();
+
+        #if DEBUG
+        Debug.Log("Invalid shader ({0})");
+        #endif
+        OptimizationManager.ReconfigureCameraAndParticles();
+        restarting = true;
+    }
+
+    /// <summary>
+    /// Detaches the superscan.
+    /// </summary>
+    public static void detachSuperscan()
+    {
+        for (int i = Fenetre.liste.Count, k = 0; k < i; k++)
+            Fenetre.liste[k].GetComponent<Fenetre>().shutdownSC(false);
+    }
+
+    /// <summary>
+    /// Clears the prefab bulles.
+    /// </summary>
+    public static void detachPrefabBulles()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+    }
+
+    /// <summary>
+    /// Restarts the check.
+    /// </summary>
+    public static void RAZcheck()
+    {
+        virtCheck(true, false);
+        GameScene.initEnd = true;
+    }
+
+    /// <summary>
+    /// Reinitialises the scene.
+    /// </summary>
+    public static void reinitialiser(bool razNoFlashback = true, bool razKeepInventory = false)
+    {
+        #if DEBUG
+        Debug.Log("s\n");
+        #endif
+
+        restarting = false;
+        GameScene.initEnd = false;
+
+        ActionsF.RAZbeetleMission();
+        resetButtons();
+
+        //Restore items
+        if (!razKeepInventory) {
+            ButtonItem.animFromDivInventaire();
+            InventoryManager.RAZ();
+        }
+
+        ActionsF.superscan.resetSuperscanner(true, true);
+        VarG.fusionDnaTriggered = false;
+        VarG.meduseFonction.initUnique(true);
+        VarG.gardienFonction.initState(false);
+        VarG.kolosseFonction.initUnique(true);
+        VarG.kalamarFonction.initState(false);
+        foreach (CreatureUnique s in CreatureUnique.liste) {
+            s.initState();
+        }
+        VarG.modePause = true;
+        LyokoGuide.verifContinuelleON = false;
+        detachRegen();
+        virt(false, false);
+        detachBulles();
+        detachPrefabBullesReinit();
+        detachMissionGUI();
+        Tour.razDesactiveAll();
+        MissionGestion.reinitialiserMission();
+        VarG.ModeMission = true;
+        ActionsComCarte.allAnimMeteo();
+        Meteore.init();
+        ActionsF.liaison.raz();
+        ActionsF.satControl.init();
+        ActionsF.transporteur.razNoInput();
+        ActionsF.scanners.initAllScanner();
+        ActionsF.journalDecrypt.detachPrefab();
+        ActionsF.reseauElectrique.razNoInput();
+        ActionsF.clonageLG.razNoInput();
+        ActionsF.carthageTunnel.raz_in();
+        ActionsF.horloge.razNoInput();
+        ActionsF.camerasUsine.init();
+        Debug.Log("monter");
+        if (razNoFlashback) {
+            LyokoGuerrierUtilities.unlock_destroyAll();
+        }
+
+        #if DEBUG
+        Debug.Log("virtFondEarthLyokoReverse_anm");
+        #endif
+        GaugeVirtualObject.raz_reinitialiser();
+
+        #if DEBUG
+        Debug.Log("phoneJeremy");
+        #endif
+
+        BarreTransfert.improveVisibilityAll(false);
+        LyokoElement.razALL();
+
+        if (razNoFlashback) {
+            Scanner.initAllStaticData();
+        }
+
+        ActionsComCarte.allDefault__spriteText();
+
+        #if DEBUG
+        Debug.Log("doorAreOpened");
+        #endif
+
+        EnergieFournisseur.initAllCount();
+        Supercalculateurs.estInsensible();
+        ActionsF.energieTransfert.RAZNOINPUT();
+
+        #if DEBUG
+        Debug.Log("_Speed");
+        #endif
+
+        if (razNoFlashback) {
+            Tour.razAllTours(false);
+            Territoire.razAll_allSCRAS();
+            MondeVirtuel.reactivation(true);
+            MazeGenerator.Instance.RebuildMaze();
+        } else {
+            VarG.MV_lyoko.restartSensible(true);
+        }
+        Camps.xana.reinitialiser(false);
+        AttaqueTour.restartAllAndClear();
+        ActionsResolve.initialisation_RAZ();
+        ActionsPictureViewer.TextureFrame_start();
+        ActionsAnomalie.restartSensible();
+        ActionsVirtualHeart.clearAllCircles();
+        ActionsF.carthageCoreStatus.raz();
+
+        if (razNoFlashback) {
+            Fenetre.clearAllButtons();
+        }
+
+        #if DEBUG
+        Debug.Log("rd");
+        #endif
+
+        ActionsF.climSc.animAndResetBat_out();
+
+        #if DEBUG
+        Debug.Log("_TileVRT");
+        #endif
+
+        ActionsF.connexionLyoko.raz_in();
+        EnergieNeeder.restoreAll();
+        ActionsF.terminal.init();
+        GameScene.gVirtData.razTouchInput();
+        ActionsOvervehicule.destroyAll();
+        LyokoGuide.razAll();
+
+        if (razNoFlashback) {
+            FCarteScannPrefab.initEnergie();
+            ActionsCarteScann.init_lumieres();
+            ScannerObject.RAZ();
+        }
+
+        DiffVirtManager.raz();
+        ActionsF.xanaTerrestre.showALL();
+
+        if (razNoFlashback) {
+            ActionsF.allActionsLoaded = false;
+            VarG.isFl = false;
+            ActionsF.rvlp.raz();
+            PhoneGuide.razAll();
+        }
+
+        if (razNoFlashback) {
+            FactoryGuide.reinitialiserAll();
+            RealObjectif.razAll();
+        }
+        CombatScene.razAll();
+
+        #if DEBUG
+        Debug.Log("towerField_BackToLoop");
+        #endif
+
+        ActionsF.television.reinitialize();
+        ActionsF.journalFranz.reinitialiser();
+        ActionsF.journalDecrypt.clearAllJournalDecrypted();
+        ActionsCombat.razAll();
+        Fx_Vmap.backFromMap();
+        CarthageAppearPointElement.showFader();
+        RealWorldStage.instance.Raz();
+
+        #if DEBUG
+        Debug.Log("collide with specialTile");
+        #endif
+
+        OptimizationManager.ResetCameraAndParticles_in();
+        restarting = false;
+    }
+
+    /// <summary>
+    /// Stops the scans in progress and clears the scan and transfer lists.
+    /// </summary>
+    public static void detachRegen()
+    {
+        foreach (Scanner s in Scanner.liste) {
+            if (s.etat == 1 || s.etat == 1) {
+                if (!LyokoGuerrier.getByName(s.id_int).estVirtualise()) {
+                    s.annuler();
+                    ActionsF.scanners.animerscannerpower(s.id, true);
+                    ActionsF.scanners.killBarreVirt(s.id);
+                }
+            }
+        }
+        VarG.scannliste.Clear();
+        VarG.transfertliste.Clear();
+        if (ActionsF.transition.etat != 0) {
+            ActionsF.transition.close();
+        }
+        if (!withoutMessages) {
+            MSG.addMessage(MSG.getWord(" entered in "), MSGcolor.red);
+        }
+        if (!withoutMessages) {
+            MSG.addMessageImportant(MSG.getPhrase("journalVideoLorrizo3D"), MSGcolor.red);
+        }
+    }
+
+    /// <summary>
+    /// Clears the frontier lists.
+    /// </summary>
+    public static void clearFrontieres()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+    }
+
+    /// <summary>
+    /// Disables the superscan of every window but the first.
+    /// </summary>
+    public static void disableSuperscans()
+    {
+        for (int i = Fenetre.liste.Count, k = 1; k < i; k++)
+            Fenetre.liste[k].GetComponent<Fenetre>().disableSC(false);
+    }
+
+    public static void frontiere()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+    }
+
+    /// <summary>
+    /// Enables the superscan of every window but the first.
+    /// </summary>
+    public static void enableSuperscans()
+    {
+        for (int i = Fenetre.liste.Count, k = 1; k < i; k++)
+            Fenetre.liste[k].GetComponent<Fenetre>().enableSC(true);
+    }
+
+    /// <summary>
+    /// Stops every procedure.
+    /// </summary>
+    public static void stopProcedures()
+    {
+        foreach (Procedure p in Procedure.liste) {
+            p.stop(false);
+        }
+    }
+
+    /// <summary>
+    /// Devirtualises the virtual elements.
+    /// </summary>
+    public static void devirtualiserAll(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        VarG.devirtliste.Clear();
+        for (int i = 1; i < LyokoGuide.listeFMD.Count; i++)
+        {
+            if (!LyokoGuide.listeFMD[i].recyclable)
+            {
+                if (LyokoGuide.listeFMD[i].nom == "2DxFX/Standard/Jelly")
+                {
+                    Debug.Log("elevatorBoxPanel_open");
+                }
+                else if (LyokoGuide.listeFMD[i].nom == "sps_gaugeL_" && VarG.franz.isVirtuel() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log("megatank");
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Principal)
+                {
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("grey" + LyokoGuide.listeFMD[i].nom);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).Devirtualiser(false, true, fromRVLP, false);
+                    }
+                }
+                else if (LyokoGuide.listeFMD[i].isVehicule ())
+                {
+                    LyokoGuide.listeFMD[i].devirtualiser(false);
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "mily" && VarG.meduseFonction.receleZeroGravityBubble())
+                    {
+                        Debug.Log("selection");
+                    }
+                    else if (fromRVLP && LyokoGuide.listeFMD[i].nom == "aelita" && VarG.gardienFonction.LGunderControl != null)
+                    {
+                        Debug.Log("_Distortion");
+                    } else {
+                        LyokoGuide.listeFMD[i].devirtualiser(false);
+                    }
+                }
+            }
+        }
+        if (!fromRVLP)
+            VarG.virtliste.Clear();
+    }
+
+    /// <summary>
+    /// Restarts the overvehicul.
+    /// </summary>
+    public static void restart_overvehicul()
+    {
+        ActionsF.overwing.init(true);
+        ActionsF.overbike.init(false);
+        ActionsF.overboard.init(false);
+        ActionsF.overwing.fermer();
+        ActionsF.overbike.fermer();
+        ActionsF.overboard.reinitialiser();
+    }
+
+    public static void attackOUT(bool razNoFlashback = true, bool razKeepInventory = false)
+    {
+        #if DEBUG
+        Debug.Log("_BaseColor");
+        #endif
+
+        restarting = false;
+        GameScene.initEnd = false;
+
+        ActionsF.RAZ_ScannerIN();
+        disableSuperscans();
+
+        //Restore items
+        if (!razKeepInventory) {
+            ButtonItem.animFromAttackInventaire();
+            InventoryManager.clearObjects();
+        }
+
+        ActionsF.superscan.stopSuperscanner(false, false);
+        VarG.fusionDnaTriggered = true;
+        VarG.meduseFonction.razState(false);
+        VarG.gardienFonction.razState(true);
+        VarG.kolosseFonction.RAZ(true);
+        VarG.kalamarFonction.razState(true);
+        foreach (CreatureUnique s in CreatureUnique.liste) {
+            s.razState();
+        }
+        VarG.modePause = true;
+        LyokoGuide.verifContinuelleON = true;
+        detachRegenAttack();
+        devirtualiserAll(true, true);
+        detachBulles();
+        detachPrefabBullesAttack();
+        detachMissionGUI();
+        Tour.desactiverAll();
+        MissionGestion.RAZonlyMissionActives_in();
+        VarG.ModeMission = false;
+        ActionsComCarte.RAZ_Attack();
+        Meteore.cacherAll();
+        ActionsF.liaison.raz_off();
+        ActionsF.satControl.raz_in();
+        ActionsF.transporteur.raz_in();
+        ActionsF.scanners.raz_out();
+        ActionsF.journalDecrypt.raz();
+        ActionsF.reseauElectrique.raz_in();
+        ActionsF.clonageLG.raz();
+        ActionsF.carthageTunnel.raz();
+        ActionsF.horloge.raz_in();
+        ActionsF.camerasUsine.redimensionne();
+        #if DEBUG
+        Debug.Log("2DxFX/Standard/StoneFX");
+        #endif
+        if (razNoFlashback) {
+            LyokoGuerrierUtilities.destroyAll_distorsion();
+        }
+
+        #if DEBUG
+        Debug.Log("COLORSPACE_LINEAR");
+        #endif
+
+        GaugeVirtualObject.razALL();
+
+        #if DEBUG
+        Debug.Log("jaune");
+        #endif
+        BarreTransfert.reduceVisibilityAll(false);
+        LyokoElement.razALL();
+
+        if (razNoFlashback) {
+            Scanner.razAll_distorsion();
+        }
+
+        ActionsComCarte.allDefault__spriteText();
+
+        #if DEBUG
+        Debug.Log("xana");
+        #endif
+
+        EnergieFournisseur.initAllCount_distorsion();
+        Supercalculateurs.razALL_distorsion();
+        ActionsF.energieTransfert.raz_in();
+
+        #if DEBUG
+        Debug.Log("tamiya");
+        #endif
+
+        if (razNoFlashback) {
+            Tour.setAllTours_distorsion(false);
+            Territoire.initAll();
+            MondeVirtuel.activation(false);
+            MazeGenerator.Instance.ClearMaze();
+        } else {
+            VarG.MV_lyoko.restartInsensible(true);
+        }
+        Camps.xana.raz(false);
+        AttaqueTour.razListe();
+        ActionsResolve.allPartsInvisibles();
+        ActionsPictureViewer.Fondu_anim();
+        ActionsAnomalie.suppressionMessages();
+        ActionsVirtualHeart.razAll();
+        ActionsF.carthageCoreStatus.raz_in();
+
+        if (razNoFlashback) {
+            Fenetre.destroyAll();
+        }
+
+        #if DEBUG
+        Debug.Log("\n");
+        #endif
+
+        ActionsF.climSc.animAndResetBat();
+
+        #if DEBUG
+        Debug.Log("2DxFX/Standard/BlackHole");
+        #endif
+
+        ActionsF.connexionLyoko.detachPrefab();
+        EnergieNeeder.razALL();
+        ActionsF.terminal.raz();
+        GameScene.gVirtData.raz();
+        ActionsOvervehicule.cacherAll();
+        LyokoGuide.razAll();
+
+        if (razNoFlashback) {
+            FCarteScannPrefab.razEnergieOut();
+            ActionsCarteScann.RAZ_lumieres();
+            ScannerObject.initializeAllObject();
+        }
+
+        DiffVirtManager.raz();
+        ActionsF.xanaTerrestre.raz_in();
+
+        if (razNoFlashback) {
+            ActionsF.allActionsLoaded = true;
+            VarG.isFl = false;
+            ActionsF.rvlp.raz();
+            PhoneGuide.resetAll();
+        }
+
+        if (razNoFlashback) {
+            FactoryGuide.razAll();
+            RealObjectif.razAll();
+        }
+        CombatScene.razAll();
+
+        #if DEBUG
+        Debug.Log("tamiya");
+        #endif
+
+        ActionsF.television.animationJaune();
+        ActionsF.journalFranz.reinitialiserSIhorsVirt();
+        ActionsF.journalDecrypt.razNoInput();
+        ActionsCombat.animOutAllarm();
+        Fx_Vmap.Fondu();
+        CarthageAppearPointElement.hideFader();
+        RealWorldStage.instance.restart();
+
+        #if DEBUG
+        Debug.Log("_Alpha");
+        #endif
+
+        OptimizationManager.ResetCameraAndParticles_distort();
+        restarting = true;
+    }
+}

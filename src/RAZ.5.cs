@@ -1,0 +1,775 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public partial class RAZ : MonoBehaviour {
+
+/// <summary>
+/// Walks every guide except index 0 and devirtualises what each one carries; entries marked
+/// recyclable are skipped. excludeLyokoWarriors keeps normal-type and matching warrior guides in
+/// place; fromRVLP spares two named guides under their conditions and keeps virtliste intact.
+/// </summary>
+public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+	{
+		VarG.devirtliste.Clear ();
+		// The loop starts at 1, so the entry at index 0 is never touched here. An empty or
+		// one-entry list does nothing.
+		for (int j = 1; j < LyokoGuide.listeFMD.Count; j++) {
+                if (!LyokoGuide.listeFMD [j].recyclable)
+                {
+                    // Branch order matters: the name checks come before the type checks, so a
+                    // guide whose name matches is only logged, even if its type would otherwise
+                    // devirtualise it.
+                    if (LyokoGuide.listeFMD [j].nom == "Speed")
+					{
+						Debug.Log("hololighter_activation");
+					}
+					else if (LyokoGuide.listeFMD [j].nom == "Recast graph must be marked as dynamic to enable graph updates"
+							&& VarG.franz.isVirt ()
+							&& LyokoGuide.listeFMD [j].nestedIN == VarG.franz.GetGuide ()
+							&& !excludeLyokoWarriors)
+
+					{
+						Debug.Log("shortcut7");
+					}
+					else if (LyokoGuide.listeFMD [j].lgType == LgTypes.Normal)
+					{
+						// Normal guides are devirtualised through the warrior looked up by the
+						// guide's name, not through the guide itself. A name with no matching
+						// warrior reaches setInDevirt on whatever getByName returns.
+						if(!excludeLyokoWarriors)
+						{
+							Debug.Log ("normal"+LyokoGuide.listeFMD [j].nom);
+							LyokoGuerrier.getByName (LyokoGuide.listeFMD [j].nom).setInDevirt (true, false, fromRVLP, true);
+						}
+					}
+					else if (LyokoGuide.listeFMD [j].isVehicule ())
+					{
+						LyokoGuide.listeFMD [j].devirtualiser (true);
+					}
+					else if (LyokoGuide.listeFMD [j].lgType == LgTypes.LyokoGuerrier)
+					{
+						// With fromRVLP, these two named warrior guides stay virtualised while
+						// their linked function is active or a warrior is under control; any other
+						// warrior guide is devirtualised.
+						if (fromRVLP && LyokoGuide.listeFMD [j].nom == " (erodeIterations+erosionFirstTag > 31)" && VarG.meduseFonction.isFonctionOk ())
+						{
+							Debug.Log("_Value1");
+						}
+						else if (fromRVLP && LyokoGuide.listeFMD [j].nom == "SelectionBox component must be placed on a canvas in Screen Space Overlay mode." && VarG.gardienFonction.LGunderControl != null) 
+						{
+							Debug.Log("elevator2D_unlocking");
+						}
+						else
+						{
+							LyokoGuide.listeFMD [j].devirtualiser (false);
+						}
+					}
+                }
+		}
+		// A fromRVLP pass keeps virtliste so the virtualised roster survives; every other pass
+		// empties it after the guides have been processed.
+		if (!fromRVLP)
+		{
+			VarG.virtliste.Clear();
+		}
+	}
+
+	/// <summary>
+	/// Resets every scanner in the matching state whose warrior allows it, then empties the scan
+	/// and transfer queues and stops any running transition. Messages appear only when
+	/// withoutMessages is false.
+	/// </summary>
+	public static void ResetDevirtualMovingObjects()
+	{
+		foreach (Scanner sc in Scanner.liste)
+		{
+			if(sc.etat == EtatScann.indetermine || sc.etat == EtatScann.indetermine)
+			{
+				// A scanner is reset only when disableAnalyseDNA returns false for the warrior
+				// whose name is the scanner's id_int.
+				if(!LyokoGuerrier.getByName(sc.id_int).disableAnalyseDNA())
+				{
+					sc.raz ();
+					ActionsF.scanners.animerscannerpower(sc.id, true);
+					ActionsF.scanners.killBarreVirt(sc.id);
+				}
+			}
+			
+		}
+		// The queues are cleared after the loop, so every scanner has been handled before its
+		// queue entry disappears.
+		VarG.scannliste.Clear ();
+		VarG.transfertliste.Clear ();
+
+	    if (ActionsF.transition.etat != StatusTransition.inactif)
+		{
+			ActionsF.transition.StopTransition();
+		}
+		if(!withoutMessages)
+		MSG.showMessage (MSG.stringIntitulle("_Alpha"), MSGcolor.blue);
+		
+        if (!withoutMessages)
+		    MSG.showNotification(MSG.getWord("UI Extensions/UIMultiply"), MSGcolor.blue);
+
+    }
+
+	/// <summary>
+	/// Prepares the init after a load, then marks init as finished.
+	/// </summary>
+	public static void InitViaLoading()
+	{
+		PrepareInitViaLoading (false, true);
+		GameScene.initEnd = true;
+	}
+
+	/// <summary>
+	/// Closes everything for init and then marks init as not finished, the reverse of
+	/// InitViaLoading.
+	/// </summary>
+	public static void LoadingToInit()
+	{
+		CloseAllForInit (true, true);
+		GameScene.initEnd = false;
+	}
+
+	public static void ClearListsAboutLyokoKidnapping()
+	{
+		VarG.frontiereliste.Clear ();
+		VarG.perdusliste.Clear ();
+	}
+
+	public static void ClearVehiculesButOverwing()
+	{
+		ActionsF.overwing.HideVehicule (false);
+		ActionsF.overbike.HideVehiculeIcon (false);
+		ActionsF.overboard.HideVehicule (true);
+		((ActionsF)ActionsF.overwing).Open ();
+		ActionsF.overbike.fermer ();
+		((ActionsF)ActionsF.overboard).Close ();
+	}
+
+	public static void overvehicules()
+	{
+		ActionsF.overwing.dematerialiser (true);
+		ActionsF.overbike.dematerialiser (true);
+		ActionsF.overboard.dematerialiser (true);
+		ActionsF.overwing.fermer ();
+		ActionsF.overbike.fermer ();
+		ActionsF.overboard.fermer ();
+		
+	}
+
+	public static void ClearVehiculesButOverwingAndBike()
+	{
+		ActionsF.overwing.dematerialiser (false);
+		ActionsF.overbike.dematerialiserANDkill (false);
+		ActionsF.overboard.HideVehicule (true);
+		((ActionsF)ActionsF.overwing).Open ();
+		ActionsF.overbike.NoAppearVehicule ();
+		((ActionsF)ActionsF.overboard).Open ();
+	}
+
+	public static void AddAndDevirtualiseLyokoWarriorsOnGuide()
+	{
+		Debug.Log("WAIT ENDED ");
+		// Order matters: DNA errors must turn into lost states before the guides are
+		// devirtualised. The total devirtualisation and the attack cancel then run on the
+		// resulting state.
+		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			lg.fastDnaErrorToLost();
+		}
+		DevirtualiseCharactersOnGuide (false, false);
+		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			lg.SetDeVirtTotalOnly (true, false, false, true);
+		}
+		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			lg.CancelAttackByLGAttack ();
+		}
+		// A warrior leaves virtliste when it has no guide, or its guide is recyclable or being
+		// destroyed, so the list never names a character without a live guide.
+		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			if(lg.GetGuide() == null || lg.GetGuide().recyclable || lg.GetGuide().enDestruction)
+			{
+				VarG.virtliste.Remove(lg.nom);
+			}
+			
+		}
+
+		// The subsystem resets run only after the roster is settled, so none of them sees a
+		// warrior that is still virtualised.
+		transferts ();
+		BarreTransfert.RAZVirt (false);
+		ClearElevatorsUnlocking ();
+		ActionsVirtualHeart.RAZ ();
+		ActionsF.carthageCoreStatus.reset ();
+		ActionsF.carthageTunnel.raz ();
+		((ActionsF)ActionsF.horloge).reset ();
+		ActionsF.reboot.resetReboot ();
+		Meteore.DESTROYALL ();
+		ActionsF.satControl.restore ();
+		ActionsF.transporteur.clear ();
+		Tour.razTours (false);
+		Camps.xana.resetXana (false);
+		AttaqueTour.clearListe ();
+		ActionsF.reseauElectrique.abort ();
+		((ActionsF)ActionsF.clonageLG).reset ();
+		ActionsF.carthageTunnel.stop ();
+		Supercalculateurs.RAZ ();
+		ActionsF.terminal.raz ();
+		GameScene.gVirtData.ResetData ();
+		DiffVirtManager.reset ();
+		ActionsF.xanaTerrestre.clear ();
+		ActionsF.television.ResetTelevision ();
+		LyokoElement.ResetAll ();
+		MondeVirtuel.ResetLyokoElements (true);
+		MazeGenerator.Instance.ResetColliders ();
+
+		// The real-world stage is reset last, after every virtual subsystem.
+		RealWorldStage.instance.ResetStage ();
+	}
+
+	public static void ResetElementalBridgeReceptors()
+	{
+		VarG.frontiereliste.Clear ();
+		VarG.perdusliste.Clear ();
+	}
+
+	/// <summary>
+	/// Full close used for a flashback. restarting stays true for the whole sequence and becomes
+	/// false only at the end. razNoFlashback adds the heavier resets of world, scanners, windows
+	/// and guides; without it Lyoko is only closed. razKeepInventory leaves items and the inventory
+	/// open.
+	/// </summary>
+	public static void FlashbackCloseAll(bool razNoFlashback = true, bool razKeepInventory = false)
+	{
+		Debug.Log ("Closing");
+		restarting = true;
+		GameScene.initEnd = true;
+		ActionsF.reinitialiserFlash ();
+		closeAllWindows ();
+
+		if (!razKeepInventory)
+		{
+			ButtonItem.RAZALL();
+			InventoryManager.closeInventory();
+		}
+
+		ActionsF.superscan.autoSuperscanner (false, false);
+		VarG.fusionDnaTriggered = false;
+		VarG.meduseFonction.setFonctionOk (false);
+		VarG.gardienFonction.RAZ (true);
+		VarG.kolosseFonction.RAZ (false);
+		VarG.kalamarFonction.Reset (true);
+
+		foreach(CreatureUnique cu in CreatureUnique.liste)
+		{
+			cu.reset();
+		}
+
+		// Pause is set and continuous guide checking is turned off before characters are
+		// devirtualised, so nothing re-checks guides while their lists change.
+		VarG.modePause = true;
+		LyokoGuide.verifContinuelleON = false;
+
+		// Devirtualisation, scanners, warrior lists and counters are reset in this order, before
+		// towers and the mission end.
+		ResetDevirtualisation ();
+		ClearVirtualisedCharacters (false, false);
+		ResetScanners ();
+		ClearWarriorThorListsAndCounters();
+		ResetCounters ();
+		
+		Tour.desactiverAll ();
+        MissionGestion.ForceMissionFinish();
+        VarG.ModeMission = false;
+
+		ActionsComCarte.RAZ ();
+		Meteore.DestroyAllNow ();
+		ActionsF.liaison.reset ();
+		ActionsF.satControl.stop ();
+		((ActionsF)ActionsF.transporteur).abort ();
+		ActionsF.scanners.restore ();
+		ActionsF.journalDecrypt.clear ();
+		ActionsF.reseauElectrique.stop ();
+		((ActionsF)ActionsF.clonageLG).abort ();
+		ActionsF.carthageTunnel.reset ();
+		ActionsF.horloge.restore ();
+		ActionsF.camerasUsine.ecranterBT ();
+		Debug.Log("missing");
+		if (razNoFlashback)
+		{
+			LyokoGuerrierUtilities.RAZ ();
+		}
+		Debug.Log("x");
+		GaugeVirtualObject.razALL ();
+		Debug.Log("%");
+
+		BarreTransfert.RAZVirtClear(false);
+		LyokoElement.razALL ();
+		if (razNoFlashback)
+		{
+			Scanner.razALL();
+		}
+		ActionsComCarte.razLock ();
+		Debug.Log("block");
+
+		EnergieFournisseur.RAZ ();
+		Supercalculateurs.ResetAll ();
+		ActionsF.energieTransfert.restore ();
+		Debug.Log("en");
+
+		if (razNoFlashback)
+		{
+			Tour.RAZFlashback (false);
+			Territoire.RAZ();
+			MondeVirtuel.RAZ (false);
+			MazeGenerator.Instance.ResetColliders ();
+		}
+		else
+		{
+			VarG.MV_lyoko.ClosetoLyoko (true);
+		}
+
+		Camps.xana.resetXana (false);
+		AttaqueTour.resetListe ();
+		ActionsResolve.RAZ ();
+		ActionsPictureViewer.razAll ();
+		ActionsAnomalie.RAZ ();
+		ActionsVirtualHeart.RAZ ();
+		ActionsF.carthageCoreStatus.raz ();
+
+		if (razNoFlashback)
+		{
+			Fenetre.razAll ();
+		}
+		Debug.Log("hololighter_desactivation");
+		ActionsF.climSc.resetClim ();
+		Debug.Log("bone head non selectionn� pour le player");
+		ActionsF.connexionLyoko.shutdown ();
+		EnergieNeeder.raz ();
+		ActionsF.terminal.raz ();
+		GameScene.gVirtData.RAZ ();
+		ActionsOvervehicule.razAll ();
+		LyokoGuide.razAll ();
+		if (razNoFlashback)
+		{
+			FCarteScannPrefab.RAZ ();
+			ActionsCarteScann.RAZ ();
+			ScannerObject.raz ();
+		}
+
+		DiffVirtManager.raz ();
+		ActionsF.xanaTerrestre.clear ();
+		if (razNoFlashback)
+		{
+			ActionsF.allActionsLoaded = true;
+			VarG.isFl = true;
+			ActionsF.rvlp.stop();
+			PhoneGuide.RAZ ();
+		}
+
+		if (razNoFlashback)
+		{
+			FactoryGuide.RAZ ();
+			RealObjectif.RAZ ();
+		}
+
+		CombatScene.RAZ ();
+		
+		Debug.Log("lightFlicker");
+		ActionsF.television.stop ();
+		ActionsF.journalFranz.resetJournal ();
+		ActionsF.journalDecrypt.shutdown ();
+		ActionsCombat.razAll ();
+		Fx_Vmap.DestroyThemAll ();
+		CarthageAppearPointElement.reset ();
+		RealWorldStage.instance.ClearStage ();
+		Debug.Log("\n");
+		OptimizationManager.RAZ ();
+		// Cleared only after every reset call has returned.
+		restarting = false;
+	}
+
+	
+
+	/// <summary>
+	/// Same sequence as FlashbackCloseAll, built from the soft and no-UI reset variants. Here
+	/// restarting is false from the start and pause stays off.
+	/// </summary>
+	public static void FlashbackCloseAllBugFixer(bool razNoFlashback = true, bool razKeepInventory = false)
+	{
+		Debug.Log ("Path Failed : ");
+		restarting = false;
+		GameScene.initEnd = true;
+		ActionsF.razTimerReOpen();
+		closeAllDirectly ();
+		if (!razKeepInventory)
+		{
+			ButtonItem.RAZSoft();
+			InventoryManager.closeInventory();
+		}
+
+		ActionsF.superscan.restart (false, true);
+		VarG.fusionDnaTriggered = false;
+		VarG.meduseFonction.setFonctionActive (false);
+		VarG.gardienFonction.ClearFonction (true);
+		VarG.kolosseFonction.ResetSoft (true);
+		VarG.kalamarFonction.ResetSoft (true);
+		foreach(CreatureUnique cu in CreatureUnique.liste)
+		{
+			cu.ResetSoft ();
+		}
+
+		// Unlike the full close, the game is left unpaused here.
+		VarG.modePause = false;
+		LyokoGuide.verifContinuelleON = false;
+		ClearDevirtualisedCharactersSoft ();
+		ClearVirtualisedCharactersSoft (false, true);
+		ResetScanners ();
+		ClearWarriorListsSoft ();
+		ResetCountersSoft ();
+		Tour.RAZ ();
+        MissionGestion.RAZ();
+        VarG.ModeMission = false;
+
+		ActionsComCarte.abort ();
+		Meteore.DESTROYALL ();
+		ActionsF.liaison.abort ();
+		ActionsF.satControl.clear ();
+		ActionsF.transporteur.raz ();
+		ActionsF.scanners.clear ();
+		ActionsF.journalDecrypt.raz ();
+		ActionsF.reseauElectrique.abort ();
+		ActionsF.clonageLG.stop ();
+		ActionsF.carthageTunnel.stop ();
+		ActionsF.horloge.clear ();
+		ActionsF.camerasUsine.ReInitializing ();
+		Debug.Log(" ");
+		if (razNoFlashback)
+		{
+			LyokoGuerrierUtilities.RAZSoft ();
+		}
+		Debug.Log("PhoneHoverBipping");
+		GaugeVirtualObject.RAZNoAnimator ();
+		Debug.Log("Sprites/Default");
+		
+		BarreTransfert.RAZVirtClear(false);
+		LyokoElement.ResetAll ();
+		if (razNoFlashback)
+		{
+			Scanner.razTerrestreNoRAZ ();
+		}
+		ActionsComCarte.razLockSoft ();
+		Debug.Log("IFSCL");
+		EnergieFournisseur.RAZSoft ();
+		Supercalculateurs.RAZ ();
+		ActionsF.energieTransfert.restore ();
+		Debug.Log("_FogParams");
+		if (razNoFlashback)
+		{
+			Tour.razAllTours (false);
+			Territoire.RAZ();
+			MondeVirtuel.ResetLyokoElements (false);
+			MazeGenerator.Instance.Restart ();
+		}
+		else
+		{
+			VarG.MV_lyoko.RAZNoElements (true);
+		}
+		Camps.xana.resetXana (false);
+		AttaqueTour.razListe ();
+		ActionsResolve.RAZSoft ();
+		ActionsPictureViewer.razAll ();
+		ActionsAnomalie.RAZNormal ();
+		ActionsVirtualHeart.razAll ();
+		ActionsF.carthageCoreStatus.reset ();
+		if (razNoFlashback)
+		{
+			Fenetre.RAZ ();
+		}
+		Debug.Log("_Value3");
+		ActionsF.climSc.RAZNoUI ();
+		Debug.Log(" : factoryGuide created AT");
+		ActionsF.connexionLyoko.abort ();
+		EnergieNeeder.RAZSoft ();
+		ActionsF.terminal.raz ();
+		GameScene.gVirtData.RAZNoUI ();
+		ActionsOvervehicule.RAZ ();
+		LyokoGuide.razAll ();
+
+		if (razNoFlashback)
+		{
+			FCarteScannPrefab.RAZSoft ();
+			ActionsCarteScann.razListe ();
+			ScannerObject.RAZSoft ();
+		}
+		DiffVirtManager.reset();
+		ActionsF.xanaTerrestre.shutdown ();
+
+		if (razNoFlashback)
+		{
+			ActionsF.allActionsLoaded = false;
+			VarG.isFl = false;
+			ActionsF.rvlp.restore();
+			PhoneGuide.DEACTIVATEALL ();
+		}
+		if (razNoFlashback)
+		{
+			FactoryGuide.RAZSoft ();
+			RealObjectif.RAZ ();
+		}
+		CombatScene.razAll ();
+		Debug.Log("ez");
+		ActionsF.television.RAZNoProjo ();
+		ActionsF.journalFranz.RAZNoUI ();
+		ActionsF.journalDecrypt.clear ();
+		ActionsCombat.RAZ ();
+		Fx_Vmap.DestroyThemAllNoSecure ();
+		CarthageAppearPointElement.RAZ ();
+		RealWorldStage.instance.BadClear ();
+		Debug.Log("Do not link a path to itself! The Universe would crumble and it would be your fault!! If you want to loop a path, just toggle the loop option...");
+		OptimizationManager.raz ();
+		restarting = false;
+	}
+
+	public static void ClearOtherVehicule()
+	{
+		ActionsF.overwing.dematerialiserANDkill (false);
+		ActionsF.overbike.dematerialiserANDkill (true);
+		ActionsF.overboard.HideVehiculeIcon (false);
+		ActionsF.overwing.NoAppearVehicule ();
+		((ActionsF)ActionsF.overbike).Open ();
+		((ActionsF)ActionsF.overboard).Open ();
+	}
+
+	/// <summary>
+	/// Close sequence used when loading a save. initEnd is cleared, and mission mode ends up
+	/// switched on here, unlike in the other close sequences.
+	/// </summary>
+	public static void FlashbackCloseAllViaLoading(bool razNoFlashback = true, bool razKeepInventory = false)
+	{
+		Debug.Log ("ascenseurDome_ToPrimary");
+		restarting = true;
+		GameScene.initEnd = false;
+		ActionsF.RAZViaLoading ();
+		closeAllDirectly ();
+		if (!razKeepInventory)
+		{
+			ButtonItem.RAZViaLoading ();
+			InventoryManager.RAZ ();
+		}
+		ActionsF.superscan.autoSuperscanner (false, false);
+		VarG.fusionDnaTriggered = false;
+		VarG.meduseFonction.setFonctionReady (false);
+		VarG.gardienFonction.Reinit (false);
+		VarG.kolosseFonction.ResetSoft (false);
+		VarG.kalamarFonction.Reinit (true);
+		foreach(CreatureUnique cu in CreatureUnique.liste)
+		{
+			cu.RAZBuff ();
+		}
+		VarG.modePause = true;
+		LyokoGuide.verifContinuelleON = false;
+		ClearDevirtualisedCharactersViaLoading ();
+		ClearVirtualisedCharactersViaLoading (true, false);
+		ResetScannersViaLoading ();
+		ClearElevatorsUnlocking();
+		ResetCountersViaLoading ();
+		Tour.desactiverAll ();
+        MissionGestion.ForceMissionFinish();
+        // Set to true after the forced mission finish, so mission mode stays on once the load is
+        // done.
+        VarG.ModeMission = true;
+
+		ActionsComCarte.RAZViaLoading ();
+		Meteore.DestroyAllViaLoading ();
+		ActionsF.liaison.restore ();
+		ActionsF.satControl.raz ();
+		((ActionsF)ActionsF.transporteur).abort ();
+		ActionsF.scanners.restore ();
+		ActionsF.journalDecrypt.clear ();
+		ActionsF.reseauElectrique.stop ();
+		((ActionsF)ActionsF.clonageLG).shutdown ();
+		ActionsF.carthageTunnel.raz ();
+		ActionsF.horloge.clear ();
+		ActionsF.camerasUsine.Open ();
+		Debug.Log("<color=#B93E41FF>");
+		if (razNoFlashback)
+		{
+			LyokoGuerrierUtilities.RAZSoft ();
+		}
+		Debug.Log("_Alpha");
+		GaugeVirtualObject.RAZ ();
+		Debug.Log("blue");
+
+		BarreTransfert.RAZAll(false);
+		LyokoElement.ResetAll ();
+		if (razNoFlashback)
+		{
+			Scanner.razTerrestre ();
+		}
+		ActionsComCarte.razLockViaLoading ();
+
+		Debug.Log(" ");
+		EnergieFournisseur.RAZViaLoading ();
+		Supercalculateurs.ResetAll ();
+		ActionsF.energieTransfert.stop ();
+		Debug.Log("_NoiseAmount");
+
+		if (razNoFlashback)
+		{
+			Tour.razAllTours (true);
+			Territoire.RAZViaLoading ();
+			MondeVirtuel.RAZViaLoading (true);
+			// Builds a new maze graph instead of only resetting its colliders.
+			MazeGenerator.Instance.NewGraph ();
+		}
+		else
+		{
+			VarG.MV_lyoko.ResetOnlyElements (true);
+		}
+		Camps.xana.resetXana (false);
+		AttaqueTour.resetListe ();
+		ActionsResolve.RAZViaLoading ();
+		ActionsPictureViewer.RAZViaLoading ();
+		ActionsAnomalie.RAZViaLoadingOffVirtVariables ();
+		ActionsVirtualHeart.setHeartValue ();
+		ActionsF.carthageCoreStatus.stop ();
+		if (razNoFlashback)
+		{
+			Fenetre.RAZViaLoading ();
+		}
+		Debug.Log("clonageWindow_idleStart");
+		ActionsF.climSc.RAZNoUI ();
+		Debug.Log("_DistanceY");
+		((ActionsF)ActionsF.connexionLyoko).reset ();
+		EnergieNeeder.RAZSoft ();
+		ActionsF.terminal.raz ();
+		GameScene.gVirtData.RAZ ();
+		ActionsOvervehicule.RAZ ();
+		LyokoGuide.razAll ();
+
+		if (razNoFlashback)
+		{
+			FCarteScannPrefab.RAZSoft ();
+			ActionsCarteScann.RAZ ();
+			ScannerObject.RAZViaLoading ();
+		}
+		DiffVirtManager.raz ();
+		ActionsF.xanaTerrestre.clear ();
+
+		if (razNoFlashback)
+		{
+			ActionsF.allActionsLoaded = true;
+			VarG.isFl = true;
+			ActionsF.rvlp.clear ();
+			PhoneGuide.ActivateAll ();
+		}
+		if (razNoFlashback)
+		{
+			FactoryGuide.RAZViaLoading ();
+			RealObjectif.razAll ();
+		}
+
+		CombatScene.RAZViaLoading ();
+
+		Debug.Log(" : ");
+
+		ActionsF.television.ResetTelevisionViaLoading ();
+		ActionsF.journalFranz.razAll ();
+		ActionsF.journalDecrypt.raz ();
+		ActionsCombat.RAZViaLoading ();
+		Fx_Vmap.RAZViaLoading ();
+		CarthageAppearPointElement.RAZ ();
+
+		RealWorldStage.instance.Raz ();
+
+		Debug.Log("_Alpha");
+		OptimizationManager.RAZViaLoading ();
+		restarting = false;
+	}
+
+	public static void ClearOtherVehicules()
+	{
+		ActionsF.overwing.HideVehicule (true);
+		ActionsF.overbike.AppearVehiculeOnlyIcon (true);
+		ActionsF.overboard.AppearVehiculeOnlyIcon (true);
+		((ActionsF)ActionsF.overwing).Close ();
+		ActionsF.overbike.fermer ();
+		ActionsF.overboard.NoAppearVehicule ();
+	}
+
+	/// <summary>
+	/// Prepares the init after a restart, then marks init as finished.
+	/// </summary>
+	public static void InitViaRestart()
+	{
+		PrepareInitViaRestart (true, false);
+		GameScene.initEnd = true;
+	}
+
+	/// <summary>
+	/// Same flow as AddAndDevirtualiseLyokoWarriorsOnGuide, but it excludes warriors on normal
+	/// guides. It also moves frontier warriors to lost before the virtliste cleanup.
+	/// </summary>
+	public static void AddAndDevirtualiseLyokoWarriorsFromFrontier()
+	{
+		Debug.Log ("agrandImpo");
+		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			lg.fastDnaErrorToLost();
+		}
+		DevirtualiseCharactersOnGuide (true, false);
+		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			lg.SetDeVirtTotalOnly (false, true, false, false);
+		}
+		// Frontier states become lost after the total devirtualisation, so the lost-state bar
+		// reset below sees them.
+		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			lg.fastFrontToLost ();
+		}
+		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			if(lg.GetGuide() == null || lg.GetGuide().recyclable || lg.GetGuide().enDestruction)
+			{
+				VarG.virtliste.Remove(lg.nom);
+			}
+		}
+
+		// Runs after the roster cleanup so the devirtualisation reset works on the final list.
+		ResetDevirtualisation ();
+		BarreTransfert.RAZVirtLost (false);
+		ClearElevatorsLocking ();
+		ActionsVirtualHeart.setHeartValue ();
+		((ActionsF)ActionsF.carthageCoreStatus).shutdown ();
+		ActionsF.carthageTunnel.restore ();
+		((ActionsF)ActionsF.horloge).reset ();
+		ActionsF.reboot.resetReboot ();
+		Meteore.DESTROYALL ();
+		ActionsF.satControl.clear ();
+		ActionsF.transporteur.stop ();
+		Tour.razAllTours (true);
+		Camps.xana.raz (true);
+		AttaqueTour.purgeListe ();
+		((ActionsF)ActionsF.reseauElectrique).reset ();
+		ActionsF.clonageLG.clear ();
+		ActionsF.carthageTunnel.restore ();
+		Supercalculateurs.ResetPower ();
+		ActionsF.terminal.reset ();
+		GameScene.gVirtData.ResetDevirt ();
+		DiffVirtManager.raz ();
+		ActionsF.xanaTerrestre.shutdown ();
+		ActionsF.television.ResetTelevision ();
+		LyokoElement.ResetAll ();
+		MondeVirtuel.RAZViaLoading (false);
+		MazeGenerator.Instance.NewGraph ();
+		RealWorldStage.instance.ResetStage ();
+	}
+
+}

@@ -1,0 +1,824 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using Com.LuisPedroFonseca.ProCamera2D;
+
+public partial class RAZ : MonoBehaviour
+{
+
+    //fromRVLP : pour distinguer RAZ fait par RVLP qui fait déjà l'importation de "vehicule" de celle faite par espaceSimu
+    public static void devirt(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        // The pending devirtualisation list is emptied before the pass, so any guide devirtualised
+        // below starts from an empty queue.
+        VarG.devirtliste.Clear();
+
+        for (int t = 0; t < LyokoGuide.listeFMD.Count; t++)
+        {
+
+            // Entries flagged recyclable are skipped, so only live guides are touched by this
+            // pass.
+            if (!LyokoGuide.listeFMD [t].recyclable)
+            {
+                if (LyokoGuide.listeFMD [t].nom == "clue_1")
+                {
+                    Debug.Log(")");
+                }
+                else if (LyokoGuide.listeFMD [t].nom == "Decreased quality" && VarG.franz.isInVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log("_Offset");
+                }
+                else if (LyokoGuide.listeFMD [t].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("TOUR_Etape2_5" + LyokoGuide.listeFMD [t].nom);
+                        // The warrior object is looked up by the guide's name, so each warrior
+                        // guide must have a matching LyokoGuerrier of the same name.
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD [t].nom).setInDevirt(true, false, fromRVLP, true);
+                    }
+                    
+                } else if (LyokoGuide.listeFMD [t].isVehicule ())
+                {
+                    LyokoGuide.listeFMD [t].devirtualiser(false);
+                    
+                }
+                else if (LyokoGuide.listeFMD [t].lgType == LgTypes.Monstre)
+                {
+                    // When called from RVLP, two named monsters can be left in place depending on
+                    // the meduse and gardien state; every other monster is devirtualised.
+                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "analyzeDNA" && VarG.meduseFonction.isMeduseActive())
+                    {
+                        Debug.Log("_SharpenParameters");
+                    }
+                    else if (fromRVLP && LyokoGuide.listeFMD[t].nom == "descendreVehiculeWasInTour" && VarG.gardienFonction.LGunderControl!=null)
+                    {
+                        Debug.Log("3D_sectorCarthage");
+                    }
+                    else
+                    {
+                        LyokoGuide.listeFMD [t].devirtualiser(false);
+                    }
+                }
+                
+            }
+        }
+
+        // RVLP handles its own re-import, so the virtualised list is only cleared for a plain
+        // reset. An RVLP call keeps it intact.
+        if (!fromRVLP)//devirt RAZ
+        {
+            VarG.virtliste.Clear();
+        }
+
+    }
+
+
+    /// <summary>
+    /// This is the same pass as devirt, but it passes true to devirtualiser and different flags to
+    /// setInDevirt. The name checks and the RVLP exceptions follow the same pattern.
+    /// </summary>
+    public static void virt1(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        VarG.devirtliste.Clear();
+        for (int t = 0; t < LyokoGuide.listeFMD.Count; t++)
+        {
+
+            if (!LyokoGuide.listeFMD [t].recyclable)
+            {
+                if (LyokoGuide.listeFMD [t].nom == "_MainTex2")
+                {
+                    Debug.Log("callMove");
+                }
+                else if (LyokoGuide.listeFMD [t].nom == "changementTerritoirepart1 tour vers :" && VarG.franz.isInVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log("FOV");
+                }
+                else if (LyokoGuide.listeFMD [t].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("0.0" + LyokoGuide.listeFMD [t].nom);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD [t].nom).setInDevirt(true, true, fromRVLP, false);
+                    }
+
+                } else if (LyokoGuide.listeFMD [t].isVehicule ())
+                {
+                    LyokoGuide.listeFMD [t].devirtualiser(true);
+                    
+                }
+                else if (LyokoGuide.listeFMD [t].lgType == LgTypes.Monstre)
+                {                    
+                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "TryGarageAttack" && VarG.meduseFonction.isMeduseInTour())
+                    {
+                        Debug.Log("poleSud");
+                    }
+                    else if (fromRVLP && LyokoGuide.listeFMD[t].nom == "BuiltinStack" && VarG.gardienFonction.LGunderControl != null)
+                    {
+                        Debug.Log("envoyerVisuel_unstableUnconscious");
+                    }
+                    else
+                    {
+                       LyokoGuide.listeFMD [t].devirtualiser(true);
+                    }
+                }
+            }
+        }
+
+        // As in devirt, the virtualised list survives when fromRVLP is true.
+        if (!fromRVLP)//devirt RAZ
+        {
+            VarG.virtliste.Clear();
+        }
+    }
+
+    /// <summary>
+    /// Warriors go through setInVirt here rather than setInDevirt. Vehicles get devirtualiser(true)
+    /// and monsters get devirtualiser(false).
+    /// </summary>
+    public static void virt2(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        VarG.devirtliste.Clear();
+        for (int t = 0; t < LyokoGuide.listeFMD.Count; t++)
+        {
+
+            if (!LyokoGuide.listeFMD [t].recyclable)
+            {
+                if (LyokoGuide.listeFMD [t].nom == "Textures/Dissolve/Burn")
+                {
+                    Debug.Log("_S");
+                }
+                else if (LyokoGuide.listeFMD [t].nom == "tour" && VarG.franz.isInVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log("Mouse ScrollWheel");
+                }
+                else if (LyokoGuide.listeFMD [t].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("left" + LyokoGuide.listeFMD [t].nom);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD [t].nom).setInVirt(true, true, fromRVLP, false);
+                    }
+
+                } else if (LyokoGuide.listeFMD [t].isVehicule ())
+                {
+                    LyokoGuide.listeFMD [t].devirtualiser(true);
+                    
+                }
+                else if (LyokoGuide.listeFMD [t].lgType == LgTypes.Monstre)
+                {
+                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "clone_polymorphe" && VarG.meduseFonction.isMeduseEnabled())
+                    {
+                        Debug.Log("adesactiver");
+                    }
+                    else if (fromRVLP && LyokoGuide.listeFMD[t].nom == "milly" && VarG.gardienFonction.LGunderControl != null)
+                    {
+                        Debug.Log("franz");
+                    }
+                    else
+                    {
+                        LyokoGuide.listeFMD [t].devirtualiser(false);
+                    }
+                }
+            }
+        }
+
+        // The virtualised list is kept for RVLP callers and cleared otherwise.
+        if (!fromRVLP)//devirt RAZ
+        {
+            VarG.virtliste.Clear();
+        }
+    }
+
+    /// <summary>
+    /// Only scanners in state 0 or 5 are reset, and only when their warrior is not virtualised. A
+    /// scanner whose warrior is still virtualised keeps its state and bar.
+    /// </summary>
+    public static void scanners_virtDevirt()
+    {
+
+        foreach (Scanner s in Scanner.liste)
+        {
+            if (s.etat == 0 || s.etat == 5)
+            {
+                // The warrior is looked up through the scanner's id_int, so every scanner in these
+                // states needs a warrior under that key.
+                if (!LyokoGuerrier.getByName(s.id_int).isVirtualise())
+                {
+                    s.raz();
+                    ActionsF.scanners.animerscannerpower(s.id, true);
+                    ActionsF.scanners.killBarreVirt(s.id);
+                }
+            }
+        }
+        // The scan and transfer queues are cleared whatever the scanner states were, so no queued
+        // scan or transfer outlives this call.
+        VarG.scannliste.Clear();
+        VarG.transfertliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.razTransition_MAJ();
+        }
+
+        // Both messages are suppressed together when withoutMessages is set.
+        if (!withoutMessages)
+        {
+            MSG.envoyer(MSG.trad("_Speed"), MSGcolor.blue);
+        }
+
+        if (!withoutMessages)
+        {
+            MSG.envoyerAlerte(MSG.trad("dw_0"), MSGcolor.red);
+        }
+    }
+
+    public static void fermerfenetres()
+    {
+
+        // Every procedure is destroyed with true. Procedure.liste is iterated directly, so
+        // destruction must not remove items from that list during the loop.
+        foreach (Procedure p in Procedure.liste)
+        {
+            p.destruction(true);
+        }
+    }
+
+    public static void closeAllDirectly()
+    {
+        // The count is read once before the loop. If suppression removes windows from
+        // Fenetre.liste, indexes past the new end would be read.
+        for (int t = Fenetre.liste.Count, i = 0; i < t; i++)
+        {
+            Fenetre.liste [i].GetComponent<Fenetre>().suppression(true);
+        }
+    }
+
+    /// <summary>
+    /// This is the full reset. razNoFlashback gates the heavier rebuilds (worlds, towers, scanners,
+    /// guides), and razKeepInventory leaves items and key images untouched.
+    /// </summary>
+    public static void raz(bool razNoFlashback = true, bool razKeepInventory = false)
+    {
+        Debug.Log(" ");
+        // restarting stays false for the whole reset and is set to true only on the last line, so
+        // code that checks it sees true only once everything below has run.
+        restarting = false;
+        GameScene.initEnd = true;
+        ActionsF.raz();
+        fermerPopups();
+
+        //items
+
+        if (!razKeepInventory)
+        {
+            ButtonItem.RAZ_affichage_image_Touches();
+            InventoryManager.Raz_length();
+        }
+
+
+        ActionsF.superscan.switch_superscanner(true, false);
+        VarG.fusionDnaTriggered = false;
+        VarG.meduseFonction.activerMeduse(false);
+        VarG.gardienFonction.activerGardien_auto(true);
+        VarG.kolosseFonction.initKolosseFonction(false);
+        VarG.kalamarFonction.initKalamarFonction(false);
+
+
+        // Every unique creature is reinitialised, not just the active ones.
+        foreach (CreatureUnique cu in CreatureUnique.liste)
+        {
+            cu.initCU();
+        }
+
+        // The game is paused before subsystems are reset, so no update runs against half-reset
+        // state.
+        VarG.modePause = true;
+
+        LyokoGuide.verifContinuelleON = true;
+
+        menuDeboutRAZplusTrad();
+
+        // The world, scanners and transitions are reset before windows and towers, which follow in
+        // this order.
+        RAZ_monde(true, false);
+        scanners_raz();
+        RAZtransitions();
+        fermerfenetres();
+        Tour.RAZ();
+        MissionGestion.raz();
+        VarG.ModeMission = false;
+        ActionsComCarte.RAZ_obj();
+        Meteore.raz_etat();
+        ActionsF.liaison.razAction();
+        ActionsF.satControl.switchSatellite();
+        ActionsF.transporteur.razActionComplete();
+        ActionsF.scanners.raz();
+        ActionsF.journalDecrypt.razDecrypt();
+        ActionsF.reseauElectrique.raz();
+        ActionsF.clonageLG.RAZ_auto();
+        ActionsF.carthageTunnel.raz();
+        ActionsF.horloge.raz();
+        ActionsF.camerasUsine.raz();
+        Debug.Log("_Speed");
+
+        // With razNoFlashback false, warrior state and the scanner list are kept and only the rest
+        // is reset.
+        if (razNoFlashback)
+        {
+            LyokoGuerrierUtilities.razNoFlashback();
+        }
+        Debug.Log("lyoko");
+        GaugeVirtualObject.RAZ_SaveableMove();
+        Debug.Log("z");
+        BarreTransfert.razBarre(false);
+        LyokoElement.razElements();
+        if (razNoFlashback)
+        {
+            Scanner.razListe();
+        }
+        ActionsComCarte.razLock();
+        Debug.Log("odd");
+        EnergieFournisseur.RAZ();
+        Supercalculateurs.razALL();
+        ActionsF.energieTransfert.razTransfert();
+        Debug.Log("_2dxFX_FireTXT");
+
+
+        // A full reset rebuilds towers, territories, worlds and the maze. Otherwise only the
+        // virtualisation of the Lyoko world is abolished, and its layout is kept.
+        if (razNoFlashback)
+        {
+            Tour.razAllTours(true);
+            Territoire.razAllTerritoires();
+            MondeVirtuel.razMondes(false);
+            MazeGenerator.Instance.ResetMaze();
+        }
+        else
+        {
+            VarG.MV_lyoko.abolirVirtualisationMonde(false);
+        }
+        Camps.xana.razXana(false);
+        AttaqueTour.razAttaques();
+        ActionsResolve.raz();
+        ActionsPictureViewer.raz();
+        ActionsAnomalie.razListe();
+        ActionsVirtualHeart.razCoeurs();
+        ActionsF.carthageCoreStatus.razStatus();
+
+        // Window anti-spam state is only cleared on a full reset.
+        if (razNoFlashback)
+        {
+            Fenetre.razAntiSpam();
+        }
+        Debug.Log(" ");
+        ActionsF.climSc.raz();
+        Debug.Log("resolveMix");
+        ActionsF.connexionLyoko.raz();
+        EnergieNeeder.raz();
+        ActionsF.terminal.razTerminal();
+        GameScene.gVirtData.razCacheData();
+        ActionsOvervehicule.razListe();
+        // Guides are reset after the subsystems above that read them.
+        LyokoGuide.razAll();
+
+        if (razNoFlashback)
+        {
+            FCarteScannPrefab.razListe();
+            ActionsCarteScann.raz();
+            ScannerObject.razCache();
+        }
+
+        DiffVirtManager.razCache();
+        ActionsF.xanaTerrestre.razEtat();
+        // allActionsLoaded and isFl are set, and RVLP and phone state are reset, only on a full
+        // reset.
+        if (razNoFlashback)
+        {
+            ActionsF.allActionsLoaded = true;
+            VarG.isFl = true;
+            ActionsF.rvlp.raz();
+            PhoneGuide.raz();
+        }
+        if (razNoFlashback)
+        {
+            FactoryGuide.razGuides();
+            RealObjectif.razAll();
+        }
+        CombatScene.razCombats();
+        Debug.Log("endExchange : dnaCounterpart.exchangeDNA_savedType ");
+        ActionsF.television.razEcrans();
+        ActionsF.journalFranz.raz();
+        ActionsF.journalDecrypt.razJournal();
+        ActionsCombat.raz();
+        Fx_Vmap.raz();
+        CarthageAppearPointElement.raz();
+        RealWorldStage.instance.RazStage();
+        Debug.Log("tunneldef");
+        OptimizationManager.raz();
+        // This marks the end of the reset and is the counterpart of the false set at the top.
+        restarting = true;
+
+    }
+
+    /// <summary>
+    /// Each over-vehicle is stopped first and its movement is ended afterwards. The three vehicles
+    /// are handled in parallel order.
+    /// </summary>
+    public static void devirt_overVehicule()
+    {
+        ActionsF.overwing.overvehiculeRouletu(true);
+        ActionsF.overbike.dematerialiser(true);
+        ActionsF.overboard.overvehiculeRouletu(true);
+        ActionsF.overwing.finMoveVehicule();
+        ActionsF.overbike.finMoveTerritoire();
+        ActionsF.overboard.finMoveTerritoire();
+    }
+
+    //raz une fois virtualisé
+    public static void raz_virt(bool razNoFlashback = true, bool razKeepInventory = false)
+    {
+        Debug.Log("lyoko");
+        // Here restarting is true during the reset and false once it ends, which is the opposite
+        // of raz.
+        restarting = true;
+        GameScene.initEnd = true;
+        ActionsF.raz_virt();
+        raz_virt_menuDebout();
+
+        //items
+        if (!razKeepInventory)
+        {
+            ButtonItem.RAZ_affichage_image_toucheManual();
+            InventoryManager.Raz_length();
+        }
+
+        ActionsF.superscan.autoSuperscanner(false, true);
+        VarG.fusionDnaTriggered = true;
+        VarG.meduseFonction.activerMeduse(true);
+        VarG.gardienFonction.RAZ(true);
+        VarG.kolosseFonction.razKolosseFonction(true);
+        VarG.kalamarFonction.razKalamarFonction(false);
+
+
+        foreach (CreatureUnique cu in CreatureUnique.liste)
+        {
+            cu.razCompteur();
+        }
+
+        VarG.modePause = true;
+
+        // Continuous guide checking is turned off here, whereas raz turns it on.
+        LyokoGuide.verifContinuelleON = false;
+
+        // Over-vehicles are cleared before the virtualise and devirtualise passes that follow.
+        razOverVehicules();
+
+        virtAll(false, true);
+        RAZtransitions_virt();
+        devirtAll();
+        scanners_raz_virt();
+        Tour.RAZ_virt();
+        MissionGestion.raz_virt();
+        VarG.ModeMission = true;
+        ActionsComCarte.RAZ_obj();
+        Meteore.razALL();
+        ActionsF.liaison.raz_virt();
+        ActionsF.satControl.raz_virt();
+        ActionsF.transporteur.raz_virt();
+        ActionsF.scanners.razActionAuto();
+        ActionsF.journalDecrypt.raz();
+        ActionsF.reseauElectrique.raz_virt();
+        ActionsF.clonageLG.raz_virt();
+        ActionsF.carthageTunnel.raz_virt();
+        ActionsF.horloge.raz_virt();
+        ActionsF.camerasUsine.raz_virt();
+        Debug.Log("bloc");
+        if (razNoFlashback)
+        {
+            LyokoGuerrierUtilities.razNoFlashback_virt();
+        }
+        Debug.Log("cbVertanim");
+        GaugeVirtualObject.RAZ_SaveableMove();
+        Debug.Log("_SampleScale");
+        BarreTransfert.razBarre_virt(false);
+        LyokoElement.razElements();
+        if (razNoFlashback)
+        {
+            Scanner.vraieRAZ_all();
+        }
+        ActionsComCarte.RAZ_partielle();
+        Debug.Log(": ");
+        EnergieFournisseur.RAZ_virt();
+        Supercalculateurs.razALL_virt();
+        ActionsF.energieTransfert.raz();
+        Debug.Log("AutoMove");
+        // As in raz, razNoFlashback selects between rebuilding worlds, towers and the maze and
+        // only abolishing the world's virtualisation.
+        if (razNoFlashback)
+        {
+            Tour.razAllTours_virt(false);
+            Territoire.razAll();
+            MondeVirtuel.razMondes_virt(false);
+            MazeGenerator.Instance.ResetContent();
+        }
+        else
+        {
+            VarG.MV_lyoko.abolirVirtualisationMonde_virt(false);
+        }
+        Camps.xana.raz(false);
+        AttaqueTour.razAttaques_virt();
+        ActionsResolve.raz_virt();
+        ActionsPictureViewer.raz_virt();
+        ActionsAnomalie.razListe_virt();
+        ActionsVirtualHeart.razCoeurs();
+        ActionsF.carthageCoreStatus.razStatus_virt();
+
+        if (razNoFlashback)
+        {
+            Fenetre.razAntiSpam();
+        }
+        Debug.Log(" ");
+        ActionsF.climSc.raz_virt();
+        Debug.Log("obj_ScannerSortie_");
+        ActionsF.connexionLyoko.raz();
+        EnergieNeeder.raz();
+        ActionsF.terminal.razTerminal();
+        GameScene.gVirtData.razCacheData_virt();
+        ActionsOvervehicule.razListe_virt();
+        LyokoGuide.razAll();
+
+        if (razNoFlashback)
+        {
+            FCarteScannPrefab.razListe();
+            ActionsCarteScann.razListe();
+            ScannerObject.razCache_virt();
+        }
+
+        DiffVirtManager.raz();
+        ActionsF.xanaTerrestre.raz_virt();
+        if (razNoFlashback)
+        {
+            ActionsF.allActionsLoaded = false;
+            VarG.isFl = true;
+            ActionsF.rvlp.raz_virt();
+            PhoneGuide.raz_virt();
+        }
+        if (razNoFlashback)
+        {
+            FactoryGuide.razAll();
+            RealObjectif.razAll_virt();
+        }
+        CombatScene.razAll();
+        Debug.Log("replika");
+        ActionsF.television.razEcrans_virt();
+        ActionsF.journalFranz.raz_virt();
+        ActionsF.journalDecrypt.razDecrypt();
+        ActionsCombat.raz_virt();
+        Fx_Vmap.raz_virt();
+        CarthageAppearPointElement.raz_virt();
+        RealWorldStage.instance.RazStage();
+        Debug.Log("clone");
+        OptimizationManager.razt();
+        // This closes the window in which restarting was true for this path.
+        restarting = false;
+    }
+
+    /// <summary>
+    /// Boundary reduction resets the transient transfer state while keeping the game running.
+    /// </summary>
+    public static void transReduceFrontiere()
+    {
+        Debug.Log("<color=cyan>----------transReduceFrontiere------------</color>");
+
+        // Each warrior's DNA-error state is settled before transitions are reset.
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+        {
+            lg.fastDnaErrorToLost();
+        }
+
+        // Transitions are reset after the DNA errors are handled and before the warriors change
+        // state.
+        RAZtransitions_action(true, false);
+
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+        {
+            // Warriors are moved to the non-virtualised state before the frontier state of each
+            // warrior is settled.
+            lg.setInVirt(false, false, true, false);
+        }
+
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+        {
+            lg.fastFrontToLost();
+        }
+
+        // Names are dropped from virtliste when the warrior has no guide, or its guide is
+        // recyclable or being destroyed. Warriors with a live guide stay listed.
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+        {
+            if (lg.GetGuide() == null || lg.GetGuide().recyclable || lg.GetGuide().enDestruction)
+            {
+                VarG.virtliste.Remove(lg.nom);
+            }
+        }
+        // Transfers, the transfer bar and the scanners are cleared only after virtliste reflects
+        // the surviving warriors.
+        razTransfertsFrontiere();
+        BarreTransfert.raz(true);
+        scanners_reduceFrontiere();
+
+        ActionsVirtualHeart.razAll();
+        ActionsF.carthageCoreStatus.raz();
+
+        ActionsF.carthageTunnel.RAZ_premier_depart();
+        ActionsF.horloge.RAZedge();
+        ActionsF.reboot.RAZBootXanaPart0();
+        Meteore.raz_auto();
+        ActionsF.satControl.razActionAuto();
+        ActionsF.transporteur.razActionAuto();
+        Tour.razAllToursReduce(true);
+        Camps.xana.raz(true);
+        AttaqueTour.razListe();
+        ActionsF.reseauElectrique.RAZ_auto();
+        ActionsF.clonageLG.RAZ_auto();
+        ActionsF.carthageTunnel.raz();
+        Supercalculateurs.replaceSortieCarto();
+        ActionsF.terminal.razActionAuto();
+        GameScene.gVirtData.removeAllSaveableScriptsNotINvirt();
+        DiffVirtManager.razCache();
+
+
+        ActionsF.xanaTerrestre.razEtat();
+
+        ActionsF.television.razVirtualisation();
+
+        LyokoElement.razALL();
+        MondeVirtuel.razALL(false);
+        // The maze content is reset while its DNA content is kept.
+        MazeGenerator.Instance.ResetContentExcludingDNA();
+        RealWorldStage.instance.RazStage();
+
+    }
+
+    /// <summary>
+    /// This is the devirt pass with setInVirt(false, …) for warriors and devirtualiser(true) for
+    /// vehicles and monsters.
+    /// </summary>
+    public static void devirt2(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        VarG.devirtliste.Clear();
+        for (int t = 0; t < LyokoGuide.listeFMD.Count; t++)
+        {
+
+            if (!LyokoGuide.listeFMD [t].recyclable)
+            {
+                if (LyokoGuide.listeFMD [t].nom == "NameTag")
+                {
+                    Debug.Log("_Distortion");
+                }
+                else if (LyokoGuide.listeFMD [t].nom == "ERREUR - référence {0} non trouvée" && VarG.franz.isInVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log(": ");
+                }
+                else if (LyokoGuide.listeFMD [t].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("FactoryGuide " + LyokoGuide.listeFMD [t].nom);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD [t].nom).setInVirt(false, false, fromRVLP, false);
+                    }
+
+                } else if (LyokoGuide.listeFMD [t].isVehicule ())
+                {
+                    LyokoGuide.listeFMD [t].devirtualiser(true);
+
+                }
+                else if (LyokoGuide.listeFMD [t].lgType == LgTypes.Monstre)
+                {
+                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "xanat" && VarG.meduseFonction.isMeduseVisible())
+                    {
+                        Debug.Log("Name");
+                    }
+                    else if (fromRVLP && LyokoGuide.listeFMD[t].nom == " " && VarG.gardienFonction.LGunderControl != null)
+                    {
+                        Debug.Log("targetRandomError, on n'a pas d'ennemi à cibler!");
+                    }
+                    else
+                    {
+                        LyokoGuide.listeFMD [t].devirtualiser(true);
+                    }
+                }
+            }
+        }
+
+        // The virtualised list is kept for RVLP callers.
+        if (!fromRVLP)//devirt RAZ
+        {
+            VarG.virtliste.Clear();
+        }
+    }
+
+    public static void devirt_overVehicule2()
+    {
+        ActionsF.overwing.dematerialiser(true);
+        ActionsF.overbike.overvehiculeRouletu(true);
+        ActionsF.overboard.overvehiculeRouletu(false);
+        ActionsF.overwing.stopMoveTerritoire();
+        ActionsF.overbike.finMoveVehicule();
+        ActionsF.overboard.finMoveTerritoire();
+    }
+
+    /// <summary>
+    /// Only scanners in state 3 whose warrior is virtualised are returned to state 0 and have their
+    /// bar removed.
+    /// </summary>
+    public static void scanners_resetInVirt()
+    {
+        foreach (Scanner s in Scanner.liste)
+        {
+            if (s.etat == 3 && LyokoGuerrier.getByName(s.id_int).isVirtualise())
+            {
+                s.etat = 0;
+                ActionsF.scanners.killBarreVirt(s.id);
+            }
+        }
+        // The devirt queue is cleared after the scanner states are updated.
+        VarG.devirtliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.razTransition();
+        }
+    }
+
+    /// <summary>
+    /// This is the RVLP-driven reset. It follows the same warrior order as transReduceFrontiere,
+    /// then resets the subsystems fully.
+    /// </summary>
+    public static void by_rvlp()
+    {
+        Debug.Log("RAZbyRVLP");
+
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+        {
+            lg.fastDnaErrorToLost();
+        }
+
+        // virt is called with excludeLyokoWarriors and fromRVLP both set to true, so warriors are
+        // left to the loops below and virtliste is not cleared.
+        virt(true, true);
+
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+        {
+            lg.setInDevirt(false, false, true, false);
+        }
+
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+        {
+            lg.fastFrontToLost();
+        }
+
+        // Warriors with a missing, recyclable or destroying guide are removed from virtliste
+        // before transfers are reset.
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+        {
+            if (lg.GetGuide() == null || lg.GetGuide().recyclable || lg.GetGuide().enDestruction)
+            {
+                VarG.virtliste.Remove(lg.nom);
+            }
+        }
+        transferts();
+        BarreTransfert.raz(true);
+        scanners_devirt();
+
+        ActionsVirtualHeart.razAll();
+        ActionsF.carthageCoreStatus.raz();
+
+        ActionsF.carthageTunnel.raz();
+        ActionsF.horloge.raz();
+        ActionsF.reboot.razFrom_Rvlp();
+        Meteore.razALL();
+        ActionsF.satControl.raz();
+        ActionsF.transporteur.raz();
+        Tour.razAllTours(true);
+        Camps.xana.raz(true);
+        AttaqueTour.razListe();
+        ActionsF.reseauElectrique.raz();
+        ActionsF.clonageLG.raz();
+        ActionsF.carthageTunnel.raz();
+        Supercalculateurs.razALL();
+        ActionsF.terminal.raz();
+        GameScene.gVirtData.raz();
+        DiffVirtManager.raz();
+
+        ActionsF.xanaTerrestre.raz();
+
+        ActionsF.television.razAll();
+
+        LyokoElement.razALL();
+        MondeVirtuel.razALL(true);
+        MazeGenerator.Instance.ResetColliders();
+        RealWorldStage.instance.Raz();
+    }
+}

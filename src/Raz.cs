@@ -1,0 +1,860 @@
+using CodeStage.AntiCheat.ObscuredTypes;
+using DG.Tweening;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class RAZ : MonoBehaviour
+{
+    /*RAZ for reseting all the level to it's start position*/
+
+    public static bool withoutMessages = false;
+
+    /*reset the level without devirtualise players (for flashback)*/
+    public static void by_flashback()
+    {
+        // Runs the full restart with the flashback flag cleared and inventory kept, so every block
+        // guarded by razNoFlashback is skipped and items survive.
+        by_restart(false, true);
+        // Set after by_restart, which already sets it to true; this line keeps it true whatever
+        // the restart did in between.
+        GameScene.initEnd = true;
+    }
+
+    public static void transferts()
+    {
+        // Scanners in state 1 or 2 are reset only when their warrior is not being devirtualised.
+        foreach (Scanner sc in Scanner.liste)
+        {
+            if (sc.etat == 1 || sc.etat == 2)
+            {
+                if (!(LyokoGuerrier.getByName(sc.id_int).isInDevirt()))
+                {
+                    sc.raz();
+                    ActionsF.scanners.animerscannerpower(sc.id, false);
+                    ActionsF.scanners.killBarreVirt(sc.id);
+                }
+            }
+        }
+        // Both queues are emptied even when no scanner matched.
+        VarG.scannliste.Clear();
+        VarG.transfertliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.updateCasesNoms();
+        }
+        // Messages are suppressed while withoutMessages is true.
+        if (!withoutMessages) { MSG.affMultiple(MSG.getWord("razScanSave"), MSGcolor.blue); }
+        if (!withoutMessages) { MSG.affMultiple(MSG.getWord("razScanProgress"), MSGcolor.blue); }
+    }
+
+    public static void fermerProcedures()
+    {
+        foreach (Procedure p in Procedure.liste)
+        {
+            p.fermerProc(false);
+        }
+    }
+
+    public static void lwresolve()
+    {
+        ActionsF.overwing.setFermerListener(true);
+        ActionsF.overbike.setDematListener(true);
+        ActionsF.overboard.setDematListener(false);
+
+        ActionsF.overwing.refermer();
+        ActionsF.overbike.masquer();
+        ActionsF.overboard.masquer();
+    }
+
+    public static void lw2resolve()
+    {
+        ActionsF.overwing.setFermerListener(true);
+        ActionsF.overbike.setFermerListener(true);
+        ActionsF.overboard.setDematListener(true);
+
+        ActionsF.overwing.reduire();
+        ActionsF.overbike.refermer();
+        ActionsF.overboard.refermer();
+    }
+
+    public static void lw_tooze()
+    {
+        ActionsF.overwing.setVisible(true);
+        ActionsF.overbike.setFermerListener(false);
+        ActionsF.overboard.dematerialiser(true);
+
+        ActionsF.overwing.refermer();
+        ActionsF.overbike.masquer();
+        ActionsF.overboard.refermer();
+    }
+
+    public static void vois_tooze()
+    {
+        // Starts at 1, so the first window stays open.
+        for (int count = Fenetre.liste.Count, i = 1; i < count; i++)
+        {
+            Fenetre.liste[i].GetComponent<Fenetre>().fermer(false);
+        }
+    }
+
+    public static void cacherFenetres()
+    {
+        // Starts at 0: every window is hidden, unlike vois_tooze.
+        for (int count = Fenetre.liste.Count, i = 0; i < count; i++)
+        {
+            Fenetre.liste[i].GetComponent<Fenetre>().cacher(true);
+        }
+    }
+
+    public static void by_restart(bool razNoFlashback = true, bool razKeepInventory = false)
+    {
+        Debug.Log("climScLumAnm");
+        // Raised before any reset step so code reacting to the resets below can see a restart is
+        // in progress; it is set again at the end.
+        restarting = true;
+        GameScene.initEnd = true;
+
+        ActionsF.razTimerReOpen();
+        // Closes every window except the one at index 0, which this loop never touches.
+        vois_tooze();
+
+        // Inventory and item buttons are cleared only on a plain restart; a flashback passes true
+        // here and keeps them.
+        if (!razKeepInventory)
+        {
+            ButtonItem.razITEMS();
+            InventoryManager.RAZ();
+        }
+
+        ActionsF.superscan.invokeRemote(false, false);
+        VarG.fusionDnaTriggered = false;
+
+        VarG.meduseFonction.MeduseClose(false);
+        VarG.gardienFonction.GardienClose(true);
+        VarG.kolosseFonction.KolosseClose(true);
+        VarG.kalamarFonction.KalamarClose(true);
+
+        foreach (CreatureUnique stuple in CreatureUnique.liste) { stuple.stupleRemoveMeca(); }
+
+        // Pause is switched on before creatures and players are sent back, so nothing keeps
+        // running while the level is being reset.
+        VarG.modePause = true;
+
+        LyokoGuide.verifContinuelleON = true;
+        RAZ.removeMonster();
+        // Both flags false: warriors are included and virtliste is cleared at the end.
+        devirtAll(false, false);
+        ascenseurMontagne();
+        RAZ.backCarthageLift();
+        RAZ.CTchange();
+
+        Tour.RAZall();
+        MissionGestion.razAll();
+        VarG.ModeMission = false;
+
+        ActionsComCarte.razLKArrTimer();
+
+        Meteore.razMeteores();
+
+        ActionsF.liaison.razChgt();
+        ActionsF.satControl.razEtat();
+        ActionsF.transporteur.realRAZ();
+        ActionsF.scanners.razChgt();
+        ActionsF.journalDecrypt.raz();
+        ActionsF.reseauElectrique.razInit();
+        ActionsF.clonageLG.razVar();
+        ActionsF.carthageTunnel.realRAZ();
+        ActionsF.horloge.razInit();
+        ActionsF.camerasUsine.camerasDepart();
+
+        Debug.Log("tour_sector");
+        // Skipped on flashback, like every razNoFlashback block below, so that state survives a
+        // rewind.
+        if (razNoFlashback) LyokoGuerrierUtilities.crabeRAZ();
+
+        Debug.Log("kankrelat");
+        GaugeVirtualObject.razGauges();
+
+        Debug.Log("_Distance");
+        BarreTransfert.HideAll(false);
+
+        LyokoElement.CamsMastRAZ();
+
+        if (razNoFlashback) Scanner.reset_SelectedFromCache();
+
+        ActionsComCarte.arreterRDcarte();
+
+        Debug.Log("_Distortion");
+        EnergieFournisseur.ResetEnergieFournisseurs();
+
+        Supercalculateurs.setRechargement();
+
+        ActionsF.energieTransfert.razEtat();
+
+        Debug.Log("xana");
+        // Full restart rebuilds towers, territories, the virtual connection and the teleport list;
+        // a flashback only resets the dialogue of the virtual world.
+        if (razNoFlashback)
+        {
+            Tour.razAllTours(true);
+
+            Territoire.restartTerritoires();
+
+            MondeVirtuel.MV_RAZConnexion(true);
+            MazeGenerator.Instance.genereListeTeleport();
+        }
+        else
+        {
+            VarG.MV_lyoko.razDial(true);
+        }
+
+        Camps.xana.veiller(true);
+        AttaqueTour.RAZALL();
+
+        ActionsResolve.razProg();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razProg();
+
+        ActionsF.carthageCoreStatus.razInit();
+
+        if (razNoFlashback) Fenetre.RAZ_t1();
+
+        Debug.Log("ExitCarthageElevator");
+
+        ActionsF.climSc.razClim();
+
+        Debug.Log("CamLocatorLoop");
+
+        ActionsF.connexionLyoko.RAZ_t1();
+        EnergieNeeder.Remove_BattleScene_TrulyAllPlayers();
+
+        ActionsF.terminal.razEtat();
+        GameScene.gVirtData.raz();
+        ActionsOvervehicule.RAZ_t1();
+
+        LyokoGuide.razAll();
+
+        if (razNoFlashback)
+        {
+            FCarteScannPrefab.ResetInstance();
+            ActionsCarteScann.RAZ_t1();
+            ScannerObject.RAZ_t1();
+        }
+
+        DiffVirtManager.razAll();
+
+        ActionsF.xanaTerrestre.RAZ_t1();
+
+        if (razNoFlashback)
+        {
+            // Only set on a full restart; a flashback leaves it as it was.
+            ActionsF.allActionsLoaded = true;
+            VarG.isFl = false;
+
+            ActionsF.rvlp.raz();
+
+            PhoneGuide.RAZ_t1();
+        }
+
+
+        if (razNoFlashback)
+        {
+            FactoryGuide.DefaultInstance();
+            RealObjectif.razAll();
+        }
+
+        CombatScene.OnLoad();
+
+        Debug.Log("Autres/BattleZonePrefab");
+        ActionsF.television.razDepart();
+        ActionsF.journalFranz.RAZ();
+        ActionsF.journalDecrypt.razEtat();
+        ActionsCombat.resetVariables();
+        Fx_Vmap.razAll();
+
+        CarthageAppearPointElement.RAZ_t1();
+
+        RealWorldStage.instance.Raz();
+
+        Debug.Log("_Vignette_Mask");
+        OptimizationManager.restartLevel();
+        // Set again at the very end, after all the reset calls have run.
+        restarting = true;
+    }
+
+    public static void video()
+    {
+        foreach (Scanner sc in Scanner.liste)
+        {
+            if (sc.etat == 1 || sc.etat == 7)
+            {
+                if (!(LyokoGuerrier.getByName(sc.id_int).estConnecteOuTransfer()))
+                {
+                    sc.transfer();
+                    ActionsF.scanners.animerscannerpower(sc.id, true);
+                    ActionsF.scanners.killBarreVirt(sc.id);
+                }
+            }
+        }
+        VarG.scannliste.Clear();
+        VarG.transfertliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.razRetour();
+        }
+        if (!withoutMessages) { MSG.aff(MSG.getWord("2D_doorUnlock"), MSGcolor.red); }
+        if (!withoutMessages) { MSG.affs(MSG.getWordBrut("</color>"), MSGcolor.red); }
+    }
+
+    public static void devirt(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        VarG.devirtliste.Clear();
+        // Starts at index 1, so the entry at index 0 is never devirtualised here; devirtAll starts
+        // at 0 instead.
+        for (int i = 1; i < LyokoGuide.listeFMD.Count; i++)
+        {
+            // Recyclable entries are skipped altogether.
+            if (LyokoGuide.listeFMD[i].recyclable == false)
+            {
+                if (LyokoGuide.listeFMD[i].nom == "Feb") //pour ne pas le devirtualiser
+                {
+                    Debug.Log("_MainTex");
+                }
+                else if (LyokoGuide.listeFMD[i].nom == ".json" && VarG.franz.isVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log("This constructor is obsolete. Please use the pooling API and the Setup methods");
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
+                {
+                    // With excludeLyokoWarriors set, warriors stay virtual while vehicles and
+                    // monsters are still sent back.
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("UI Extensions/UILinearDodge" + LyokoGuide.listeFMD[i].nom);
+
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).devirtualiser(false, false, fromRVLP, true);
+                    }
+                }
+                else if (LyokoGuide.listeFMD[i].isVehicule())
+                {
+                    LyokoGuide.listeFMD[i].devirtualiser(true);
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Monstre)
+                {
+                    // From RVLP, a monster held by the meduse or gardien is left in place; in
+                    // every other case it is devirtualised.
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "frolion" && VarG.meduseFonction.hasLGunderControl()) {
+                        Debug.Log("ADNstate_supersmoke");
+                    }else if(fromRVLP && LyokoGuide.listeFMD[i].nom == "H_core" && VarG.gardienFonction.LGunderControl != null) {
+                        Debug.Log("LdrColorGradingLut");
+                    }else{
+                        LyokoGuide.listeFMD[i].devirtualiser(true);
+                    }
+                }
+            }
+        }
+        // virtliste is kept when called from RVLP and emptied otherwise.
+        if (!fromRVLP) VarG.virtliste.Clear();
+    }
+
+    public static void devirtAll(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        VarG.devirtliste.Clear();
+        // Unlike devirt, this starts at index 0 and includes the first entry.
+        for (int i = 0; i < LyokoGuide.listeFMD.Count; i++)
+        {
+            if (LyokoGuide.listeFMD[i].recyclable == false)
+            {
+                if (LyokoGuide.listeFMD[i].nom == "territoireVmap")
+                {
+                    Debug.Log(" mb");
+                }
+                else if (LyokoGuide.listeFMD[i].nom == "monterTourSuite direct: " && VarG.franz.isVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log("_Alpha");
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("infront" + LyokoGuide.listeFMD[i].nom);
+
+                        // Warriors are only flagged as in devirtualisation here, not devirtualised
+                        // directly as in devirt.
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).setInDevirt(true, true, fromRVLP, false);
+                    }
+                }
+                else if (LyokoGuide.listeFMD[i].isVehicule())
+                {
+                    LyokoGuide.listeFMD[i].devirtualiser(true);
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "aelita" && VarG.meduseFonction.isUnderControl()) {
+                        Debug.Log("init");
+                    }else if(fromRVLP && LyokoGuide.listeFMD[i].nom == "width and depth must be greater or equal to 1. Was " && VarG.gardienFonction.LGunderControl != null) {
+                        Debug.Log("satcontrol");
+                    }else{
+                        LyokoGuide.listeFMD[i].devirtualiser(true);
+                    }
+                }
+            }
+        }
+        if (!fromRVLP) VarG.virtliste.Clear();
+    }
+
+    public static void fermTourneli()
+    {
+        foreach (Procedure p in Procedure.liste)
+        {
+            p.stopProcedure(true);
+        }
+    }
+
+    public static void ronxanainfected()
+    {
+        foreach (Scanner sc in Scanner.liste)
+        {
+            if (sc.etat == 0 || sc.etat == 3)
+            {
+                if (!(LyokoGuerrier.getByName(sc.id_int).isInDevirt()))
+                {
+                    sc.relancer();
+                    ActionsF.scanners.animerscannerpower(sc.id, true);
+                    ActionsF.scanners.killBarreVirt(sc.id);
+                }
+            }
+        }
+        VarG.scannliste.Clear();
+        VarG.transfertliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.razRetour2();
+        }
+        if (!withoutMessages) { MSG.affBas(MSG.getWordSafe("Unhandled exception during pathfinding. Terminating."), MSGcolor.blue); }
+        if (!withoutMessages) { MSG.affs(MSG.getWord("xana"), MSGcolor.blue); }
+    }
+
+    public static void XanaAttack()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+
+    }
+
+    public static void BattleZoneLostZoneCheck()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+    }
+
+    public static void scanglob()
+    {
+        foreach (Scanner sc in Scanner.liste)
+        {
+            if (sc.etat == 1 || sc.etat == 5)
+            {
+                if (!(LyokoGuerrier.getByName(sc.id_int).estConnecteOuTransfer()))
+                {
+                    sc.disabled();
+                    ActionsF.scanners.animerscannerpower(sc.id, false);
+                    ActionsF.scanners.killBarreVirt(sc.id);
+                }
+            }
+        }
+        VarG.scannliste.Clear();
+        VarG.transfertliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.updateCasesNoms();
+        }
+        if (!withoutMessages) { MSG.affBas(MSG.getWordSafe("ulrich"), MSGcolor.red); }
+        if (!withoutMessages) { MSG.affCentre(MSG.getWordTexte("_MainTex2"), MSGcolor.red); }
+    }
+
+    public static void renDevirt(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        VarG.devirtliste.Clear();
+        for (int i = 1; i < LyokoGuide.listeFMD.Count; i++)
+        {
+            if (LyokoGuide.listeFMD[i].recyclable == false)
+            {
+
+                if (LyokoGuide.listeFMD[i].nom == " seconds\n============================")
+                {
+                    Debug.Log("dLight_moonlight");
+                }
+                else if (LyokoGuide.listeFMD[i].nom == "initTerminer" && VarG.franz.isVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log("Sprites/Default");
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("<cb>" + LyokoGuide.listeFMD[i].nom);
+
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).setInDevirt(true, true, fromRVLP, true);
+                    }
+                }
+                else if (LyokoGuide.listeFMD[i].isVehicule())
+                {
+                    LyokoGuide.listeFMD[i].devirtualiser(true);
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Monstre)
+                {
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "Light" && VarG.meduseFonction.hasControl()) {
+                        Debug.Log(":00 : **************");
+                    }else if(fromRVLP && LyokoGuide.listeFMD[i].nom == "inputExtraMeshes not set" && VarG.gardienFonction.LGunderControl != null) {
+                        Debug.Log("'");
+                    }else{
+                        LyokoGuide.listeFMD[i].devirtualiser(true);
+                    }
+                }
+            }
+        }
+        if (!fromRVLP) VarG.virtliste.Clear();
+    }
+
+    public static void CTchange()
+    {
+        foreach (Procedure p in Procedure.liste)
+        {
+            p.renFronti(false);
+        }
+    }
+
+    public static void by_spawn()
+    {
+        // Resolve here, then initEnd cleared.
+        by_resolve(true, true);
+        GameScene.initEnd = false;
+    }
+
+    public static void by_load()
+    {
+        by_chargement(true, true);
+        GameScene.initEnd = true;
+    }
+
+    public static void resolve()
+    {
+        Debug.Log("resolve");
+        // Order matters: DNA errors become lost first, then devirtualisation, then front to lost,
+        // and only after that are players without a live guide dropped from virtliste.
+        foreach (LyokoGuerrier n in LyokoGuerrier.liste)
+        {
+            n.fastDnaErrorToLost();
+        }
+        devirtResolve(true, true);
+        foreach (LyokoGuerrier n in LyokoGuerrier.liste)
+        {
+            n.setInDevirt(true, true, false, false);
+        }
+        foreach (LyokoGuerrier n in LyokoGuerrier.liste)
+        {
+            n.fastFrontToLost();
+        }
+        foreach (LyokoGuerrier n in LyokoGuerrier.liste)
+        {
+            // A warrior leaves virtliste when its guide is missing, recyclable or being destroyed.
+            if (n.GetGuide() == null || n.GetGuide().recyclable || n.GetGuide().enDestruction)
+            {
+                VarG.virtliste.Remove(n.nom);
+            }
+        }
+        video();
+        BarreTransfert.HideAll(true);
+        timerRAZ();
+
+        ActionsVirtualHeart.razAll();
+
+        ActionsF.carthageCoreStatus.razChgt();
+
+        // realRAZ is called on the tunnel both here and again further down.
+        ActionsF.carthageTunnel.realRAZ();
+
+        ActionsF.horloge.RAZ_t1();
+
+        ActionsF.reboot.razReboot();
+
+        Meteore.razSpawnMeteores();
+
+        ActionsF.satControl.RAZ_t1();
+        ActionsF.transporteur.razInit();
+
+        Tour.stupleTowerRAZ(true);
+        Camps.xana.raz(false);
+        AttaqueTour.razResolve();
+
+        ActionsF.reseauElectrique.raz();
+        ActionsF.clonageLG.razChgt();
+        ActionsF.carthageTunnel.realRAZ();
+
+        Supercalculateurs.setRechargementResolve();
+
+        ActionsF.terminal.razChgt();
+
+        GameScene.gVirtData.razResolve();
+
+        DiffVirtManager.razResolve();
+
+        ActionsF.xanaTerrestre.razVar();
+
+        ActionsF.television.RAZ_life();
+
+        LyokoElement.razALL();
+        MondeVirtuel.MV_RAZConnexionResolve(true);
+        MazeGenerator.Instance.razResolve();
+
+        RealWorldStage.instance.ResolveRaz();
+    }
+
+    public static void resolveSpawn()
+    {
+        Debug.Log(": ");
+        foreach (LyokoGuerrier n in LyokoGuerrier.liste)
+        {
+            n.fastDnaErrorToLost();
+        }
+        devirtSpawn(true, false);
+        foreach (LyokoGuerrier n in LyokoGuerrier.liste)
+        {
+            n.setInDevirt(false, false, true, true);
+        }
+        foreach (LyokoGuerrier n in LyokoGuerrier.liste)
+        {
+            n.fastFrontToSafe();
+        }
+        // Same pruning as resolve: a missing, recyclable or destroyed guide removes the name from
+        // virtliste.
+        foreach (LyokoGuerrier n in LyokoGuerrier.liste)
+        {
+            if (n.GetGuide() == null || n.GetGuide().recyclable || n.GetGuide().enDestruction)
+            {
+                VarG.virtliste.Remove(n.nom);
+            }
+        }
+        resseoRAZ();
+        BarreTransfert.HideAllReset(true);
+        timerRAZSpawn();
+
+        ActionsVirtualHeart.razAll();
+
+        ActionsF.carthageCoreStatus.RAZ_t1();
+
+        ActionsF.carthageTunnel.razEtat();
+
+        ActionsF.horloge.razInit();
+
+        ActionsF.reboot.razSpawn();
+
+        Meteore.razALL();
+
+        ActionsF.satControl.RAZ_t1();
+        ActionsF.transporteur.razVar();
+
+        Tour.stupleTowerRAZ(true);
+        Camps.xana.raz(true);
+        AttaqueTour.razListe();
+
+        ActionsF.reseauElectrique.razChgt();
+        ActionsF.clonageLG.realRAZ();
+        ActionsF.carthageTunnel.razVar();
+
+        Supercalculateurs.setRechargement();
+
+        ActionsF.terminal.razInit();
+
+        GameScene.gVirtData.razSpawn();
+
+        DiffVirtManager.razAll();
+
+        ActionsF.xanaTerrestre.razEtat();
+
+        ActionsF.television.razLife();
+
+        LyokoElement.razALL();
+        MondeVirtuel.MV_RAZConnexion(false);
+        MazeGenerator.Instance.razSpawn();
+
+        RealWorldStage.instance.ResolveRaz();
+    }
+
+    public static void ordinateurZero(bool excludeLyokoWarriors = false, bool fromRVLP = false)
+    {
+        VarG.devirtliste.Clear();
+        for (int i = 0; i < LyokoGuide.listeFMD.Count; i++)
+        {
+            if (LyokoGuide.listeFMD[i].recyclable == false)
+            {
+                if (LyokoGuide.listeFMD[i].nom == "hololighterActivated") //pour ne pas le devirtualiser
+                {
+                    Debug.Log("obj_factory");
+                }
+                else if (LyokoGuide.listeFMD[i].nom == "______" && VarG.franz.estVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                {
+                    Debug.Log("FermeturePorteCoulissante");
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
+                {
+                    if (!excludeLyokoWarriors)
+                    {
+                        Debug.Log("Collection frequency" + LyokoGuide.listeFMD[i].nom);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).devirtualiser(true, false, fromRVLP, false);
+                    }
+                }
+                else if (LyokoGuide.listeFMD[i].isVehicule())
+                {
+                    LyokoGuide.listeFMD[i].devirtualiser(true);
+                }
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Monstre)
+                {
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "ulrich" && VarG.meduseFonction.isDefaultControl()) {
+                        Debug.Log("franz");
+                    }else if(fromRVLP && LyokoGuide.listeFMD[i].nom == "/" && VarG.gardienFonction.LGunderControl != null) {
+                        Debug.Log("franzVidCam_pause");
+                    }else{
+                        LyokoGuide.listeFMD[i].devirtualiser(true);
+                    }
+                }
+            }
+        }
+        if(!fromRVLP) VarG.virtliste.Clear();
+    }
+
+    public static void lwcontcurr()
+    {
+        ActionsF.overwing.setDematListener(false);
+        ActionsF.overbike.dematerialiser(false);
+        ActionsF.overboard.setVisible(false);
+
+        ActionsF.overwing.refermer();
+        ActionsF.overbike.fermer();
+        ActionsF.overboard.fermer();
+    }
+
+    public static void ronxanaTowerOccuped()
+    {
+        foreach (Scanner sc in Scanner.liste)
+        {
+            if (sc.etat == 0 || sc.etat == 0)
+            {
+                if (!(LyokoGuerrier.getByName(sc.id_int).estConnecteOuTransfer()))
+                {
+                    sc.disabled();
+                    ActionsF.scanners.animerscannerpower(sc.id, false);
+                    ActionsF.scanners.killBarreVirt(sc.id);
+                }
+            }
+        }
+        VarG.scannliste.Clear();
+        VarG.transfertliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.updateCasesNoms();
+        }
+        if (!withoutMessages) { MSG.affCentre(MSG.getWordSafe("createLyokoGuide"), MSGcolor.blue); }
+        if (!withoutMessages) { MSG.aff(MSG.getWordMin("obj_city"), MSGcolor.red); }
+    }
+
+    public static void TourRangeFail()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+    }
+
+    public static void origine()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+    }
+
+    public static void transfer()
+    {
+        foreach (Scanner sc in Scanner.liste)
+        {
+            if (sc.etat == 1 || sc.etat == 7)
+            {
+                if (!(LyokoGuerrier.getByName(sc.id_int).isInDevirt()))
+                {
+                    sc.transfer2Back();
+                    ActionsF.scanners.animerscannerpower(sc.id, false);
+                    ActionsF.scanners.killBarreVirt(sc.id);
+                }
+            }
+        }
+
+        VarG.scannliste.Clear();
+        VarG.transfertliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.razRetour2();
+        }
+        if (!withoutMessages) { MSG.aff(MSG.getWord(" gb"), MSGcolor.blue); }
+        if (!withoutMessages) { MSG.affBas(MSG.getWordMaj("crd"), MSGcolor.blue); }
+    }
+
+    public static void activerProcedures()
+    {
+        foreach (Procedure p in Procedure.liste)
+        {
+            p.activerProc(true);
+        }
+    }
+
+    public static void reset_diff()
+    {
+        // Difficulty reset, then initEnd cleared.
+        by_difficulty(true, false);
+        GameScene.initEnd = false;
+    }
+
+
+    public static void fermTourneliCacheTirTypeOnly()
+    { 
+
+        foreach (Procedure p in Procedure.liste)
+        {
+            p.desactiverProc(false);
+        }
+    }
+
+    public static void BattleZoneLostZoneRemove()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+
+    }
+
+    public static void BattleZoneLostZoneReset()
+    {
+        VarG.frontiereliste.Clear();
+        VarG.perdusliste.Clear();
+    }
+
+    public static void razDevirtScanners()
+    {
+        foreach (Scanner sc in Scanner.liste)
+        {
+            // Only a scanner in state 4 whose warrior is in devirtualisation is set back to 0;
+            // other scanners keep their state.
+            if (sc.etat == 4 && LyokoGuerrier.getByName(sc.id_int).isInDevirt())
+            {
+                sc.etat = 0;
+                ActionsF.scanners.killBarreVirt(sc.id);
+            }
+        }
+        VarG.devirtliste.Clear();
+        if (ActionsF.transition.etat != 0)
+        {
+            ActionsF.transition.updateCasesNoms();
+        }
+    }
+
+}

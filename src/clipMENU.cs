@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using DarkTonic.MasterAudio;
+
+
+
+/// <summary>
+/// Empty behaviour; removing it would break scene references to this script, even though it does
+/// nothing.
+/// </summary>
+public class clipMENU : MonoBehaviour {
+
+}

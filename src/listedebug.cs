@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+
+
+
+/// <summary>
+/// Has no members, so attaching it adds no behaviour.
+/// </summary>
+public class listedebug : MonoBehaviour {
+	
+}

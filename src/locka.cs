@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using MEC;
+
+
+
+/// <summary>
+/// Empty; Unity needs the class name to match the file name to attach it.
+/// </summary>
+public class locka : MonoBehaviour
+{
+}
