@@ -1,0 +1,176 @@
+// The start: plays the Unity player's part. It registers the game's scenes with the engine stand-in,
+// loads LauncherScene, then reads the player's commands from standard input, one a line, and runs frames.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public static class Program
+{
+	// Each scene that the code loads by name, with the components of its root objects.
+	static readonly (string scene, string[] roots)[] Scenes =
+	{
+		("LauncherScene", new[] { "LauncherScene" }),
+	};
+
+	static readonly Assembly Game = Assembly.Load("Game");
+
+	public static int Main()
+	{
+		Run(Console.In);
+		return 0;
+	}
+
+	public static void Run(TextReader input)
+	{
+		foreach (var (scene, roots) in Scenes)
+		{
+			Type[] types = roots.Select(n => Game.GetType(n)).ToArray();
+			if (types.Contains(null))
+			{
+				Console.WriteLine("start: scene " + scene + " is not built yet");
+				continue;
+			}
+			SceneManager.RegisterScene(scene, types);
+		}
+		SceneManager.LoadScene(Scenes[0].scene);
+		EngineLoop.RunFrame();
+		string line;
+		while (!EngineLoop.QuitRequested && (line = input.ReadLine()) != null)
+		{
+			if (!Execute(line.Trim()))
+			{
+				break;
+			}
+		}
+	}
+
+	// Acts on one command, then runs its frames; false on quit.
+	static bool Execute(string line)
+	{
+		if (line.Length == 0 || line.StartsWith("#"))
+		{
+			return true;
+		}
+		string[] words = line.Split(' ', 2);
+		string rest = words.Length > 1 ? words[1] : "";
+		int frames = 1;
+		switch (words[0])
+		{
+		case "quit":
+			return false;
+		case "frames":
+			frames = int.Parse(rest);
+			break;
+		case "key":
+			Input.PressKey(Key(rest));
+			break;
+		case "hold":
+			Input.HoldKey(Key(rest));
+			break;
+		case "release":
+			Input.ReleaseKey(Key(rest));
+			break;
+		case "type":
+			Input.TypeText(rest.EndsWith("\\n") ? rest.Substring(0, rest.Length - 2) + "\n" : rest);
+			break;
+		case "mouse":
+			string[] xy = rest.Split(' ');
+			Input.SetMousePosition(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
+			break;
+		case "click":
+			Input.Click();
+			break;
+		case "call":
+			Call(rest);
+			break;
+		case "press":
+			GameObject target = FindActive(rest);
+			if (target == null || !UiActions.Press(target))
+			{
+				Console.WriteLine("start: nothing to press at " + rest);
+			}
+			break;
+		case "screen":
+			Screen();
+			return true;
+		default:
+			Console.WriteLine("start: unknown command " + words[0]);
+			return true;
+		}
+		EngineLoop.RunFrames(frames);
+		return true;
+	}
+
+	static KeyCode Key(string name)
+	{
+		return (KeyCode)Enum.Parse(typeof(KeyCode), name, true);
+	}
+
+	// `call Type.Method args`: a UI event wired in the inspector, on the live instance of Type (or static).
+	static void Call(string text)
+	{
+		string[] parts = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		int dot = parts[0].LastIndexOf('.');
+		Type type = Game.GetType(parts[0].Substring(0, dot));
+		string[] args = parts.Skip(1).ToArray();
+		MethodInfo method = type?.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
+			.FirstOrDefault(m => m.Name == parts[0].Substring(dot + 1) && m.GetParameters().Length == args.Length);
+		if (method == null)
+		{
+			Console.WriteLine("start: no method " + parts[0]);
+			return;
+		}
+		object instance = method.IsStatic ? null : UnityEngine.Object.FindObjectOfType(type);
+		if (!method.IsStatic && instance == null)
+		{
+			Console.WriteLine("start: no live " + type.Name);
+			return;
+		}
+		object[] values = method.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray();
+		try
+		{
+			method.Invoke(instance, values);
+		}
+		catch (TargetInvocationException e)
+		{
+			Debug.LogException(e.InnerException);
+		}
+	}
+
+	// The active GameObject at a path ("Root/Child/Button"), or whose path ends so.
+	static GameObject FindActive(string path)
+	{
+		return UnityEngine.Object.FindObjectsOfType<Transform>()
+			.Where(t => t.gameObject.activeInHierarchy)
+			.Select(t => (t, p: PathOf(t)))
+			.Where(x => x.p == path || x.p.EndsWith("/" + path))
+			.Select(x => x.t.gameObject)
+			.FirstOrDefault();
+	}
+
+	static string PathOf(Transform t)
+	{
+		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+	}
+
+	// The stand-in for looking at the screen: the open windows, then each active Text.
+	static void Screen()
+	{
+		Console.WriteLine("screen: scene " + SceneManager.GetActiveScene().name);
+		Type window = Game.GetType("Fenetre");
+		foreach (Component open in window == null ? new UnityEngine.Object[0] : UnityEngine.Object.FindObjectsOfType(window))
+		{
+			Console.WriteLine("window: " + open.name);
+		}
+		foreach (string text in UiActions.Screen())
+		{
+			Console.WriteLine(text);
+		}
+	}
+}
