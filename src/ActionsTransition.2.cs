@@ -160,28 +160,6 @@ public partial class ActionsTransition : ActionsF
 	}
 	
 	// virt : Methodes de Scan
-	public int getCaseVirt_toGo (LyokoGuerrier LG, bool withMessage = true)
-	{
-		// While a scan runs no slot is returned and, when withMessage is set, a warning is shown
-		// instead.
-		if(!VarG.scannencours)
-		{
-			// Slot numbers start at 1, so the first entry of transfcases gives 1; -1 means no slot
-			// was found.
-			int i = 1;
-			foreach(TransfCase transf in graph.transfcases)
-			{
-				if(transf.txtC.text == LG.nom)
-					return i;
-				i++;
-			}
-		}
-		else if(withMessage)
-			MSG.affWarningWithBars (MSG.getWordCapitalized("gardien")+"Deserialization Error : Couldn't cast the node to the appropriate type - GridGenerator"+MSG.getWordLowered("test"), MSGcolor.orange);
-		return -1;
-	}
-	
-	// virt : Methodes de Scan
 	public void scanner (string nomperso2="", bool canAutoOpen = false)
 	{
 		// The scan needs the window open, unless canAutoOpen lets it open the window itself; in

@@ -1,7 +1,7 @@
 using UnityEngine;
 using l = EasterEggs;
 
-public class CommandsOther : MonoBehaviour
+public partial class CommandsOther : MonoBehaviour
 {
 
     /// <summary>

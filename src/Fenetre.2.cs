@@ -237,12 +237,6 @@ public partial class Fenetre : MonoBehaviour
 	{
 	}
 
-	public bool fenetresInterdites(int numF)
-	{
-		bool result = false;
-		return result;
-	}
-
 	public void bhd_btn02()
 	{
 		// Applications in this list cannot be closed from the frame button; ActionsScannerIndiv is
@@ -307,42 +301,6 @@ public partial class Fenetre : MonoBehaviour
 			return;
 		}
 		tailleReduite = true;
-		SuiteAgrandirTaille(true);
-	}
-
-	public void RestaurerTaille(bool manual = true)
-	{
-		// The refusal message and return only happen for manual calls; automatic calls fall
-		// through to the remaining checks even when minimized or already full size.
-		if (minimized || !tailleReduite || actionLink.etat != 0U)
-		{
-			if (manual)
-			{
-				MSG.affInfo("pictureViewer", MSGcolor.lime);
-				return;
-			}
-		}
-		// Transition scan cards refuse a manual resize.
-		if (actionLink is ActionsCarteScann && isCST && manual)
-		{
-			MSG.affAvertissement("Monitors", MSGcolor.green);
-			return;
-		}
-		if (actionLink is ActionsVirtualHeart)
-		{
-			ActionsVirtualHeart actionsVirtualHeart = (ActionsVirtualHeart)actionLink;
-			if (actionsVirtualHeart.isAnimatingSizes)
-			{
-				MSG.affInfo("camp</color>", MSGcolor.yellow);
-				return;
-			}
-		}
-		else if (actionLink is ActionsHorloge)
-		{
-			MSG.affNotification("green", MSGcolor.blue);
-			return;
-		}
-		// Only reached when no application rule above returned.
 		SuiteAgrandirTaille(true);
 	}
 
@@ -412,17 +370,6 @@ public partial class Fenetre : MonoBehaviour
 		FollowMAJ();
 	}
 
-	public IEnumerator SomeCoroutineX()
-	{
-		// Waits one frame at a time until the z scale reaches 80% of openLargeur ×
-		// facteurReduction, e.g. 400 × 1 × 0.8 = 320, then disables hover checks.
-		while (base.transform.localScale.z < openLargeur * facteurReduction * 0.8f)
-		{
-			yield return null;
-		}
-		base.SendMessage("deactivateOverCheck");
-	}
-
 	public void ActionfToShow(bool supprDirecte = false)
 	{
 		foreach (AudioSource audioSource in content.audioSources)
@@ -446,32 +393,6 @@ public partial class Fenetre : MonoBehaviour
 			}
 			minimized = true;
 			actionLink.etat = 0U;
-		}
-	}
-
-	public void fermer()
-	{
-		// Skips windows already closed (0) or already closing (3), so repeated clicks do not run
-		// the close twice.
-		if (actionLink.etat != 0U && actionLink.etat != 3U)
-		{
-			actionLink.etat = 3U;
-			if (minimized)
-			{
-				suite();
-			}
-			if (nf == "coeur virtuel")
-			{
-				deactivateFollowMAJ = true;
-			}
-			suite();
-			if (ext || sys)
-			{
-				if (!mirage)
-				{
-					GameScene.CloseApp();
-				}
-			}
 		}
 	}
 

@@ -712,79 +712,6 @@ public partial class Fenetre : MonoBehaviour
 
 
 
-    public void maximiser(bool manual = true)
-    {
-
-        //unmute sounds
-        foreach (AudioSource src in content.audioSources)
-            src.mute = false;
-
-
-        Debug.Log("deja" + nf);
-        // Maximizing acts only on a closed action, state 0, that is flagged as minimized. Manual
-        // requests on the scan map only show a message.
-        if (actionLink.etat == 0 && minimized)
-        {
-            if (actionLink is ActionsCarteScann && manual)
-            {
-                MSG.affInfo("destination", MSGcolor.grey);
-            }
-            else
-            {
-                // freeze étiquette pour carte centrale
-                if (actionLink is ActionsCarteScann)
-                {
-                    ActionsCarteScann act = (ActionsCarteScann)actionLink;
-
-                    if (!act.isTransitionCard)
-                        audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreMaximiser);
-                }
-                else
-                {
-                    audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreMaximiser);
-                }
-
-
-
-                minimized = true;
-
-                if (actionLink is ActionsXanaTerrestre)  // détection spécial pour usage 90° pour ActionsXanaTerrestre, cf ReductionClamping de DragPanel
-                    dragP.appliquerRotation(tailleReduite);
-
-
-                GetComponent<RectTransform>().transform.localScale = new Vector3(714f, 1549f, 1525f);
-                GetComponent<RectTransform>().sizeDelta = new Vector3(openLargeur * facteurReduction, openHauteur * facteurReduction, 1249f);
-                // The window is moved down by a fraction of its scaled height.
-                GetComponent<RectTransform>().localPosition = new Vector3(GetComponent<RectTransform>().localPosition.x, GetComponent<RectTransform>().localPosition.y - (openHauteur * facteurReduction / 1574f), 1386f);
-
-
-
-                ombreB.GetComponent<RectTransform>().transform.localScale = new Vector3(62f, 1586f, 1061f);
-                ombreB.GetComponent<RectTransform>().sizeDelta = new Vector3((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction, 349f);
-                ombreB.GetComponent<RectTransform>().localPosition = new Vector3(facteurPosOmbreX, facteurPosOmbreY, 587f);
-
-
-                fixCS_tailleAndReduc(true);
-
-                // Because of the two != tests joined by ||, the first branch is taken for every
-                // window type. Both branches call rangerFenetres.
-                if ((rangementActif && actionType != ActionsF.carteScannTrans.GetType()) || actionType != ActionsF.firewall.GetType() || actionType != ActionsF.xanaTerrestre.GetType())
-                {
-                    if (actionLink is ActionsComCarte && ActionsComCarte.lockGlobal)
-                        ActionsComCarte.organiserFenetres(ActionsComCarte.mainFenetre, false);
-                    else
-                        deranger();
-
-                    Fenetre.rangerFenetres();
-                }
-                else
-                {
-                    Fenetre.rangerFenetres();
-                }
-            }
-        }
-    }
-
     public void parcourirMinimized()
     {
     }
@@ -824,34 +751,6 @@ public partial class Fenetre : MonoBehaviour
     }
 
 
-
-    public void fermer(bool supprDirecte = false)
-    {
-        //mute sounds
-        foreach (AudioSource src in content.audioSources)
-            src.mute = true;
-
-        // Closing acts only when the state is not 0, and it leaves the action in state 1.
-        if (actionLink.etat != 0)
-        {
-            // onCloseStarted runs only for a direct removal, and always before onClose.
-            if (supprDirecte) { actionLink.onCloseStarted(); }  // cf carte cyber, suppression via inventaire
-            actionLink.onClose();
-            content.desactiver();
-            gameObject.SetActive(true);
-            surbrillance.SetActive(false);
-            // The minimized windows are placed again so that the one being closed leaves no gap.
-            replacerFenetresMinimized();
-
-
-            if (nf == "obj_factory")
-                deactivateFollowMAJ = true;
-
-            minimized = false;
-
-            actionLink.etat = 1;
-        }
-    }
 
 
 

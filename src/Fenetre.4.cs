@@ -12,82 +12,6 @@ using UnityEngine.UI;
 
 public partial class Fenetre : MonoBehaviour
 {
-	/// <summary>
-	/// Shrinks the window to facteurReduction of its open size, animating content scale, border
-	/// shadow and frame together, then sets tailleReduite. Refused with a message for a manual call
-	/// when the window is minimized, already reduced or its action's etat is not 1. A non-manual
-	/// call falls through those state checks.
-	/// </summary>
-	public void ReduireTaille(bool manual = true)
-	{
-		// The state guard returns only when manual is true, so a programmatic call proceeds even
-		// on a minimized or already reduced window.
-		if (minimized || tailleReduite || actionLink.etat != 1u)
-		{
-			if (manual)
-			{
-				Debug.Log("_OffsetX");
-				MSG.affAvertissement("0.00", (MSGcolor)8);
-				return;
-			}
-		}
-		// A scan card with isCST set cannot be resized by hand; a non-manual call is still
-		// allowed.
-		if (actionLink is ActionsCarteScann && isCST && manual)
-		{
-			MSG.aff("Number of elements in matrix was not 16 (got ", MSGcolor.red);
-			return;
-		}
-		// These two action types are never resized here, whether the call is manual or not.
-		if (actionLink is ActionsVirtualHeart)
-		{
-			MSG.affBloquant("C", (MSGcolor)5);
-			return;
-		}
-		if (actionLink is ActionsHorloge)
-		{
-			MSG.affErreur("frolion", MSGcolor.red);
-			return;
-		}
-		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonFenetreReduire);
-		// facteurReduction is stored on the instance, so later minimize and position code reuse
-		// the value chosen here.
-		facteurReduction = 402f;
-		
-		if (actionLink is ActionsCarteVirtuelle)
-		{
-			facteurReduction = 692f;
-		}
-		
-		content.gameObject.transform.GetComponent<RectTransform>().transform.DOScale(facteurReduction, 248f).SetEase((Ease)83);
-		// When minimized, only the width follows openLargeur; the height is set to a fixed value
-		// instead of openHauteur, so the window keeps its collapsed height.
-		if (!minimized)
-		{
-			// The shadow is sized from the open size plus facteurOmbreX/Y, both multiplied by the
-			// same factor, so it stays proportional to the frame.
-			ombreB.transform.GetComponent<RectTransform>().DOSizeDelta(new Vector2((openLargeur + facteurOmbreX) * facteurReduction, (openHauteur + facteurOmbreY) * facteurReduction), 1624f, false).SetEase((Ease)(-25));
-			GetComponent<RectTransform>().DOSizeDelta(new Vector2(openLargeur * facteurReduction, openHauteur * facteurReduction), 1814f, false).SetEase(Ease.InQuad);
-		}
-		else
-		{
-			ombreB.transform.GetComponent<RectTransform>().DOSizeDelta(new Vector2((openLargeur + facteurOmbreX) * facteurReduction, 1208f), 1563f, true).SetEase((Ease)96);
-			GetComponent<RectTransform>().DOSizeDelta(new Vector2(openLargeur * facteurReduction, 889f), 1358f, true).SetEase((Ease)(-91));
-		}
-		// Set right after the tweens start, not when they finish, so a second call during the
-		// animation already sees the reduced state.
-		tailleReduite = true;
-		if (actionLink is ActionsXanaTerrestre || actionLink is ActionsScannerIndiv)
-		{
-			dragP.recalerRotation();
-		}
-		// Called after tailleReduite is set so it works with the new state.
-		fixCS_tailleAndReduc(true);
-		if (actionLink is ActionsTransition)
-		{
-			ActionsF.carteScannTrans.ajusterReduction(false);
-		}
-	}
 	public bool VerifierNumero(int numF)
 	{
 		bool valide = true;
@@ -393,45 +317,6 @@ public partial class Fenetre : MonoBehaviour
 	{
 	}
 	/// <summary>
-	/// Checks the same guards as ReduireTaille, except that the window must already be reduced; the
-	/// virtual heart is refused only while isAnimatingSizes is set. Valid requests go to
-	/// SuiteAgrandirTaille(false).
-	/// </summary>
-	public void AgrandirTaille(bool manual = true)
-	{
-		if (minimized || !tailleReduite || actionLink.etat != 1u)
-		{
-			if (manual)
-			{
-				MSG.aff("redimensionneIndispo", MSGcolor.grey);
-				return;
-			}
-		}
-		if (actionLink is ActionsCarteScann && isCST && manual)
-		{
-			MSG.aff("redimensionneIndispo", MSGcolor.grey);
-			return;
-		}
-		if (actionLink is ActionsVirtualHeart)
-		{
-			ActionsVirtualHeart coeur = (ActionsVirtualHeart)actionLink;
-			if (coeur.isAnimatingSizes)
-			{
-				MSG.aff("redimensionneIndispo", MSGcolor.grey);
-				return;
-			}
-		}
-		else
-		{
-			if (actionLink is ActionsHorloge)
-			{
-				MSG.aff("redimensionneIndispo", MSGcolor.grey);
-				return;
-			}
-		}
-		SuiteAgrandirTaille(false);
-	}
-	/// <summary>
 	/// Animates the scan bar's Y scale to match tailleReduite; direct selects the shorter duration.
 	/// For CST scan cards, the transition card is also moved, to positions scaled by
 	/// facteurReduction.
@@ -696,18 +581,6 @@ public partial class Fenetre : MonoBehaviour
 			tailleReduite = true;
 			SuiteAgrandirTaille(true);
 		}
-	}
-	public uint compterMinimized()
-	{
-		uint total = 0u;
-		foreach (GameObject fenetreGO in liste)
-		{
-			if (fenetreGO.GetComponent<Fenetre>().minimized)
-			{
-				total++;
-			}
-		}
-		return total;
 	}
 	/// <summary>
 	/// Switches the border between the highlighted and normal colours from

@@ -266,12 +266,6 @@ public partial class Fenetre : MonoBehaviour
         mirage = Debug.isDebugBuild;
     }
 
-    public static void viderListes()
-    {
-        liste.Clear();
-        listeFminimized.Clear();
-    }
-
     void majTailleConteneur()
     {
     }
@@ -551,45 +545,6 @@ public partial class Fenetre : MonoBehaviour
 
     #region minimisation
 
-
-    /// <summary>
-    /// peutFermer(false) gates minimising. Several window types are then refused with a message
-    /// instead of being minimised.
-    /// </summary>
-    public void minimiser(bool manual = true)
-    {
-        Debug.Log(")" + nf);
-        if (actionLink.peutFermer(false))
-        {
-            if ((actionLink is ActionsCarteScann) && (manual))
-            {
-                MSG.affInfo("_MainTex2", MSGcolor.green);
-            }
-            else if ((actionLink is ActionsComCarte) && ActionsComCarte.lockGlobal)
-            {
-                MSG.affAvert("matercodeCarthage", MSGcolor.lilac);
-            }
-            else if (actionLink is ActionsXanaCode)
-            {
-                MSG.affNote(" ", MSGcolor.blue);
-            }
-            else if (actionLink is ActionsFirewall)
-            {
-                MSG.affErreur("ZoomedMode", MSGcolor.wine);
-            }
-            else
-            {
-                // The virtual heart window shows a message and returns without minimising.
-                if (actionLink is ActionsVirtualHeart)
-                {
-                    MSG.affInfo("V", MSGcolor.wine);
-                    return;
-                }
-
-                suiteMinimisation();
-            }
-        }
-    }
 
 
     /// <summary>

@@ -5,7 +5,7 @@ using UnityEngine;
 /// instance. Scripts that read these fields in their own Update may see this frame's values or the
 /// last frame's, depending on script execution order.
 /// </summary>
-public class H_Gamepad : MonoBehaviour
+public partial class H_Gamepad : MonoBehaviour
 {
     public static bool L_Up_KeyDowned, L_Up_KeyUp, L_Down_KeyDown, L_Down_KeyDowned, L_Down_KeyUp, L_Left_KeyDown, L_Left_KeyDowned, L_Left_KeyUp, L_Right_KeyDown, L_Right_KeyDowned, L_Right_KeyUp, L1_KeyDown, L1_KeyDowned, L1_KeyUp, L2_KeyDown, L2_KeyDowned, L2_KeyUp, R_Up_KeyDown, R_Up_KeyDowned, R_Up_KeyUp, R_Down_KeyDown, R_Down_KeyDowned, R_Down_KeyUp, R_Left_KeyDown, R_Left_KeyDowned, R_Left_KeyUp, R_Right_KeyDown, R_Right_KeyDowned, R_Right_KeyUp, R1_KeyDown, R1_KeyDowned, R1_KeyUp, R2_KeyDown, R2_KeyDowned, R2_KeyUp, Select_KeyDown, Select_KeyDowned, Select_KeyUp, Start_KeyDown, Start_KeyDowned, Start_KeyUp;
     public static float Input_LStick_X, Input_LStick_Y, Input_RStick_X, Input_RStick_Y;

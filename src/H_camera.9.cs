@@ -16,7 +16,7 @@ using UnityEngine.UI;
 	
 	//SCRIPT CODE//
 
-public class H_camera : MonoBehaviour
+public partial class H_camera : MonoBehaviour
 {
 	//=====================================================
 	//=============	VARIABLES START	===========================

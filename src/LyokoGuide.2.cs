@@ -1059,15 +1059,6 @@ public partial class LyokoGuide : LyokoElement
         T_AttaquerTour.Stop();
     }
 
-    public void stopDefenseTour()
-    {
-        if (savedOrderType == Order.defendTower)
-        {
-            savedOrderType = Order.nothing;
-        }
-        T_AttaquerSkid.Stop();
-    }
-
     public bool hasPassager()
     {
         // More than one user means that there is someone besides the conductor.

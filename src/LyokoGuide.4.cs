@@ -44,60 +44,6 @@ public partial class LyokoGuide : LyokoElement
             ActionsComCarte.getByID(id).AFFbattleMenu();
         }
     }
-    public void autoSet_EndReachDistance()
-    {
-        // Arrival radius in the maze is fixed at 705 whatever the objective. Later assignments
-        // override earlier ones, so an Interface objective during battle keeps 1577 unless the
-        // type is nothing.
-        if (carthagePos == CarthagePos.inMaze)
-        {
-            AI.endReachedDistance = 705f;
-            return;
-        }
-        LyokoElement _finalObjectif = null;
-        if (this.objectifAlternatif != null)
-        {
-            _finalObjectif = objectifAlternatif;
-        }
-        else if (objectif != null)
-        {
-            _finalObjectif = objectif;
-        }
-
-        if (_finalObjectif != null)
-        {
-            if (_finalObjectif.elementType == ElementTypes.Interface)
-            {
-                AI.endReachedDistance = 1577f;
-            }
-            if (this.en_combatEnCours)
-            {
-                if (_finalObjectif.elementType == ElementTypes.nothing)
-                {
-                    AI.endReachedDistance = 1330f;
-                }
-            }
-            else if (_finalObjectif.elementType == ElementTypes.LyokoGuide)
-            {
-                AI.endReachedDistance = 1744f;
-            }
-        }
-        else if (this.camp == Camps.xana)
-        {
-            if (this.en_combatEnCours)
-            {
-                AI.endReachedDistance = 365f;
-            }
-            else
-            {
-                AI.endReachedDistance = 1813f;
-            }
-        }
-        else
-        {
-            this.AI.endReachedDistance = 960f;
-        }
-    }
     public void changerTerritoireEnd()
     {
         Debug.Log("changement de territoire pour " + nom);

@@ -64,34 +64,6 @@ public partial class OptimizationManager : MonoBehaviour {
         CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = false;
     }
 
-    private void TurnLow() {
-        // Each RawImage takes whatever target texture its camera holds right now, so this has to
-        // run after the preset has assigned the render textures. Run earlier, the UI keeps showing
-        // the previous preset's textures.
-        ActionsF.carteVirtuelle.graph.rawImageVmap.texture = RTCamVmap.GetComponent<Camera>().targetTexture;
-        ActionsF.superscan.graph.rawImage.texture = SuperscanTowerField3D.instance.cam.targetTexture;
-        ActionsF.transition.graph.choiceLG.GetComponent<RawImage>().texture = RTCam_LG_virt.GetComponent<Camera>().targetTexture;
-        ActionsF.transition.graph.choiceLG.GetComponent<RawImage>().texture = RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture;
-        ActionsF.transition.graph.rawLyokoMap.texture = RTCamLyokoMap.GetComponent<Camera>().targetTexture;
-        ActionsF.carteVille.graph.rawCityMap.texture = RTCam_CityMap.GetComponent<Camera>().targetTexture;
-        ActionsF.carteVille.graph.rawCityMapFree.texture = RTCam_CityMapFree.GetComponent<Camera>().targetTexture;
-        ActionsF.carteVille.graph.rawGyroMap.texture = RTCam_GyroMap.GetComponent<Camera>().targetTexture;
-        ActionsF.transition.graph.rawFusion.texture = RTCam_Fusion.GetComponent<Camera>().targetTexture;
-        ActionsF.transition.graph.rawConfusion.texture = RTCam_Confusion.GetComponent<Camera>().targetTexture;
-        ActionsF.transition.graph.rawEchange.texture = RTCam_Echange.GetComponent<Camera>().targetTexture;
-
-        // At quality level 5, colour correction and vignette keep whatever state they had before
-        // this call.
-        if(qualityLevel != 5) {
-            colorCorrection.enabled = false;
-            vignette.enabled = false;
-        }
-
-        // OptimizeGuideLow runs once for each guide in LyokoGuide.liste. An empty list does
-        // nothing, and changing the list inside this loop makes the foreach throw.
-        foreach (LyokoGuide guide in LyokoGuide.liste) OptimizeGuideLow(guide);
-    }
-
     public void TurnMidHigh() {
         // Every GetComponent call in this method throws if that camera lacks the named effect or
         // Camera component.

@@ -403,10 +403,4 @@ public partial class OptimizationManager : MonoBehaviour
 		this.CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = false;
 	}
 
-	public static void ResetLastQualityLevel()
-	{
-		// Any value that GetQualityLevel never returns makes the next guarded Update see a
-		// mismatch and reapply the current tier on the following frame.
-		OptimizationManager.lastQualityLevel = 116;
-	}
 }

@@ -66,51 +66,6 @@ public partial class OptimizationManager : MonoBehaviour {
 	/// Each preset writes a fixed set of cameras and effects. Anything a preset does not write
 	/// keeps the value left by the previous preset.
 	/// </summary>
-	public void TurnLow ()
-	{
-		RTCamVmap.GetComponent<Camera>().targetTexture = rTex_vmapSD;
-		RTCamLocator.GetComponent<BloomOptimized>().enabled = true;
-		RTCamLocator.GetComponent<Antialiasing>().enabled = true;
-		// This changes the filter mode on the locator camera's current RenderTexture asset itself,
-		// so every reader of that texture sees it. It throws if the camera has no target texture.
-		RTCamLocator.GetComponent<Camera>().targetTexture.filterMode = FilterMode.Point;
-
-		RTCamSuperscan.GetComponent<Bloom>().enabled = false;
-		RTCamSuperscan.GetComponent<BlurOptimized>().enabled = false;
-		RTCamSuperscan.GetComponent<Camera>().targetTexture = rTex_superscanLow;
-
-		RTCam_LG_virt.GetComponent<Antialiasing>().enabled = false;
-		RTCam_LG_virt.GetComponent<Camera>().targetTexture = rTex_lgSD;
-		// Both LG cameras render into the same texture in every preset, so they always share one
-		// output.
-		RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture = rTex_lgSD;
-
-		RTCamLyokoMap.GetComponent<Camera>().targetTexture = rTex_lyokoMapSD;
-		RTCamLyokoMap.GetComponent<Antialiasing>().enabled = false;
-
-		RTCam_CityMap.GetComponent<Camera>().targetTexture = rTex_cmSD;
-		RTCam_CityMapFree.GetComponent<Camera>().targetTexture = rTex_cmSD;
-
-		RTCam_GyroMap.GetComponent<Antialiasing>().enabled = false;
-		RTCam_GyroMap.GetComponent<Camera>().targetTexture = rTex_gyroSD;
-
-		RTCam_Fusion.GetComponent<Camera>().targetTexture = rTex_lgFusionSD;
-		RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>().enabled = false;
-
-		RTCam_Confusion.GetComponent<Camera>().targetTexture = rTex_lgConfusionSD;
-		RTCam_Confusion.GetComponent<BloomOptimized>().enabled = true;
-		RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>().enabled = false;
-
-		RTCam_Echange.GetComponent<Camera>().targetTexture = rTex_lgEchangeSD;
-		RTCam_Echange.GetComponent<Bloom>().enabled = false;
-
-		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
-		CamPlayerFactory.GetComponent<BloomOptimized>().enabled = false;
-		CamPlayerFactory.GetComponent<Antialiasing>().enabled = true;
-		CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion> ().enabled = true;
-		CamVisual.GetComponent<Antialiasing> ().enabled = true;
-	}
-
 	public void TurnHighSharp ()
 	{
 		// Only this preset writes the Vmap bloom. Switching to another preset afterwards leaves it
@@ -154,47 +109,6 @@ public partial class OptimizationManager : MonoBehaviour {
 		CamPlayerFactory.GetComponent<Antialiasing>().enabled = false;
 		CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion> ().enabled = false;
 		CamVisual.GetComponent<Antialiasing> ().enabled = true;
-	}
-
-	public void TurnMedium ()
-	{
-		RTCamVmap.GetComponent<Camera>().targetTexture = rTex_vmapSD;
-		RTCamLocator.GetComponent<BloomOptimized>().enabled = true;
-		RTCamLocator.GetComponent<Antialiasing>().enabled = false;
-		RTCamLocator.GetComponent<Camera>().targetTexture.filterMode = FilterMode.Bilinear;
-
-		RTCamSuperscan.GetComponent<Bloom>().enabled = false;
-		RTCamSuperscan.GetComponent<BlurOptimized>().enabled = true;
-		RTCamSuperscan.GetComponent<Camera>().targetTexture = rTex_superscanLow;
-
-		RTCam_LG_virt.GetComponent<Antialiasing>().enabled = true;
-		RTCam_LG_virt.GetComponent<Camera>().targetTexture = rTex_lgSD;
-		RTCam_LG_virtComplete.GetComponent<Camera>().targetTexture = rTex_lgSD;
-
-		RTCamLyokoMap.GetComponent<Camera>().targetTexture = rTex_lyokoMapSD;
-		RTCamLyokoMap.GetComponent<Antialiasing>().enabled = false;
-
-		RTCam_CityMap.GetComponent<Camera>().targetTexture = rTex_cmSD;
-		RTCam_CityMapFree.GetComponent<Camera>().targetTexture = rTex_cmSD;
-
-		RTCam_GyroMap.GetComponent<Antialiasing>().enabled = true;
-		RTCam_GyroMap.GetComponent<Camera>().targetTexture = rTex_gyroSD;
-
-		RTCam_Fusion.GetComponent<Camera>().targetTexture = rTex_lgFusionSD;
-		RTCam_Fusion.GetComponent<VignetteAndChromaticAberration>().enabled = true;
-
-		RTCam_Confusion.GetComponent<Camera>().targetTexture = rTex_lgConfusionSD;
-		RTCam_Confusion.GetComponent<BloomOptimized>().enabled = false;
-		RTCam_Confusion.GetComponent<VignetteAndChromaticAberration>().enabled = false;
-
-		RTCam_Echange.GetComponent<Camera>().targetTexture = rTex_lgEchangeSD;
-		RTCam_Echange.GetComponent<Bloom>().enabled = false;
-
-		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
-		CamPlayerFactory.GetComponent<BloomOptimized>().enabled = false;
-		CamPlayerFactory.GetComponent<Antialiasing>().enabled = true;
-		CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion> ().enabled = false;
-		CamVisual.GetComponent<Antialiasing> ().enabled = false;
 	}
 
 	/// <summary>

@@ -1,45 +1,6 @@
 using UnityEngine;
 
-public class VarG : MonoBehaviour {
-    /// <summary>
-    /// These static fields are shared by every VarG instance and stay set until they are assigned
-    /// again.
-    /// </summary>
-    public static Scanner scanner0;
-    public static Scanner scanner1;
-    public static Scanner scanner2;
-    //monde virtuel pour le réseau
-	public static MondeVirtuel MV_reseau;
-	//monde virtuel pour lyoko
-	public static MondeVirtuel MV_lyoko;
-	//monde virtuel pour la replika de montagne
-	public static MondeVirtuel MV_replika_montagne;
-	//...de desert
-	public static MondeVirtuel MV_replika_desert;
-	//...de foret
-	public static MondeVirtuel MV_replika_foret;
-	//...de banquise
-	public static MondeVirtuel MV_replika_banquise;
-	//...de carthage
-	public static MondeVirtuel MV_replika_carthage;
-
-	//territoire montagne
-	public static Territoire montagne;
-	//...desert
-	public static Territoire desert;
-	//...foret
-	public static Territoire foret;
-	//...banquise
-	public static Territoire banquise;
-	//...carthage
-	public static Territoire carthage;
-    //on verifie si le jeu a été relancer
-    public static bool jeuRestart;
-    /// <summary>
-    /// Static like the rest, so it keeps its value until it is assigned again.
-    /// </summary>
-    public static LyokoGuerrier lorrizo;//le joeur
-
+public partial class VarG : MonoBehaviour {
     /// <summary>
     /// Procédure reseau
     /// </summary>
@@ -79,14 +40,6 @@ public class VarG : MonoBehaviour {
 	public static void OuiQuitterJeu()
 	{
         // Application.Quit has no effect in the Unity editor, only in a built player.
-        Application.Quit();
-	}
-
-	/// <summary>
-	/// Fermer l'application
-	/// </summary>
-	public static void fermerJeu()
-	{
         Application.Quit();
 	}
 

@@ -6,23 +6,8 @@ using UnityEngine.UI;
 using CodeStage.AntiCheat.ObscuredTypes;
 using DG.Tweening;
 
-public class VarG : MonoBehaviour
+public partial class VarG : MonoBehaviour
 {
-    #region Attributes
-    public static VarG instance;
-    public static string savePath, screenshotPath, xmlPath;
-    public static List<bool> lockedFileStatus;
-    public static bool useInterfaceCam;
-    public static string followTxtVersion = "";
-    public static List<string> langagesListe;
-    public static List<string> campNames;
-    public static List<string> vehiculesNames;
-    public static List<string> possiblesPassagers;
-    public static Supercalculateurs scFrance, scAmazonie, scNouveauMexique, scJapon, scSiberie, scStationSpatiale;
-    public static ObscuredBool isFl;
-
-    #endregion
-
     public void Awake()
     {
         isFl = false;

@@ -6,24 +6,10 @@ using CodeStage.AntiCheat.ObscuredTypes;
 /// Static-only holder of game-wide state; every field is static, so values persist across scene
 /// loads and are shared by all instances of this component.
 /// </summary>
-public class VarG : MonoBehaviour
+public partial class VarG : MonoBehaviour
 {
     #region LES MONDES VIRTUELS
 
-
-    public static MondeVirtuel MV_reseau;
-    public static MondeVirtuel MV_lyoko;
-    public static MondeVirtuel MV_replika_montagne;
-    public static MondeVirtuel MV_replika_desert;
-    public static MondeVirtuel MV_replika_foret;
-    public static MondeVirtuel MV_replika_banquise;
-    public static MondeVirtuel MV_replika_carthage;
-
-    public static Territoire montagne;
-    public static Territoire desert;
-    public static Territoire foret;
-    public static Territoire banquise;
-    public static Territoire carthage;
 
     /// <summary>
     /// ObscuredBool keeps these flags encrypted in memory, so memory scanners cannot find or flip
