@@ -59,15 +59,15 @@ public class ActionsCombat : ActionsF
         List<LyokoGuide> guerriers = new List<LyokoGuide>();
         foreach (BattleGuide bg in this.graph.combatScene.AllBattleGuides)
         {
-            if (bg.doExists() && bg.lgType == LyokoGuideType.guerrier) guerriers.Add(bg.linkedGuide);
+            if (bg.doExists() && bg.lgType == LgTypes.LyokoGuerrier) guerriers.Add(bg.linkedGuide);
         }
         foreach (LyokoGuide l in this.graph.combatScene.LorrizoGuides_rajout)
         {
-            if (l.lgType == LyokoGuideType.guerrier) guerriers.Add(l);
+            if (l.lgType == LgTypes.LyokoGuerrier) guerriers.Add(l);
         }
         foreach (LyokoGuide l in this.graph.combatScene.XanaGuides_rajout)
         {
-            if (l.lgType == LyokoGuideType.guerrier) guerriers.Add(l);
+            if (l.lgType == LgTypes.LyokoGuerrier) guerriers.Add(l);
         }
         // Card panels open only for warriors not under Xana control that lack one, so repeat
         // openings add no duplicate panels.

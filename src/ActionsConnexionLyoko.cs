@@ -1,8 +1,3 @@
-using LyokoGame;
-using LyokoGame.Energy;
-using LyokoLocalisation;
-using LyokoProtocol;
-using LyokoScenes;
 using UnityEngine;
 
 public class ActionsConnexionLyoko : ActionsF

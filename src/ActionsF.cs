@@ -11,6 +11,11 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class ActionsF
 {
+	public static class ContientHologrammeClient
+	{
+		public const int NONE = 0;
+	}
+
 	public ActionsF(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0)
 	{
 		this.reset_crdX = crdX;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using Pathfinding.Serialization.JsonFx;
 
 /// <summary>
 /// Window actions for the CD program player. It keeps one selected program at a time in

@@ -1,6 +1,5 @@
 using UnityEngine.SceneManagement;
 using UnityEngine;
-using Michsky.UI.Frost;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 

@@ -2,7 +2,6 @@ using CodeStage.AntiCheat.ObscuredTypes;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using l;
 
 public partial class ActionsTerminal : ActionsF
 {

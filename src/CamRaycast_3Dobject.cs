@@ -1,6 +1,5 @@
 using UnityEngine;
 using Pathfinding;
-using Boomlagoon.JSON;
 
 public class CamRaycast_3Dobject : MonoBehaviour {
 

@@ -5,6 +5,11 @@ using UnityEngine.UI;
 
 public class Camps
 {
+	public static class IDCAMP
+	{
+		public const string xana = "xana";
+	}
+
 	public UnityEngine.Color32 towerColor;
 	public UnityEngine.Color32 towerColorSuperscan;
 	public string nom;

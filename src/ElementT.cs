@@ -1,5 +1,4 @@
 using UnityEngine;
-using XmlEvent;
 using DG.Tweening;
 
 public class ElementT : MonoBehaviour {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using XmlEvent;
 
 public class EndGameStats : MonoBehaviour {
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BasicTools;
 using UnityEngine.UI;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BasicTools;
 
 /// <summary>
 /// Empty content type, so the window holds only what the prefab itself sets up.

@@ -1,16 +1,16 @@
 using UnityEngine;
 
+public enum DoorStatus
+{
+    Open,       // Door is open
+    Closed,     // Door is closed
+    Opening,    // Door is opening
+    Closing     // Door is closing
+
+}
+
 public class FactoryDoorController : MonoBehaviour
 {
-    public enum DoorStatus
-    {
-        Open,       // Door is open
-        Closed,     // Door is closed
-        Opening,    // Door is opening
-        Closing     // Door is closing
-
-    }
-
     public Animator porteMC;
     public Animator porteS;
     /// <summary>

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using MIDIPlayerTool;
-using SafeCoroutineEx;
 
 public class FondInterface : MonoBehaviour {
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Pathfinding;
 using DG.Tweening;
-using Pathfinding.Util;
 
 public class GardienFonctions : CreatureUnique
 {

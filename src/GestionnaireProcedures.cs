@@ -1,4 +1,3 @@
-using Edelweiss.DecalSystem;
 using UnityEngine;
 using UnityEngine.UI;
 #if UNITY_5_3_OR_NEWER

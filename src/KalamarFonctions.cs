@@ -1,6 +1,4 @@
 using UnityEngine;
-using Pelrozo;
-using SmartLocalization;
 
 public class KalamarFonctions : CreatureUnique
 {

@@ -8,6 +8,11 @@ using Random = UnityEngine.Random;
 /// </summary>
 public class LyokoGuerrier
 {
+    public static class DnaState
+    {
+        public const DnaModes healthy = DnaModes.nothing;
+    }
+
     #region Variables Statiques
     public static bool codeTerreObligatoire = false;
 

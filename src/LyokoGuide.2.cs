@@ -6,7 +6,6 @@ using UnityEngine.Analytics;
 using UnityEngine.SceneManagement;
 using Pathfinding;
 using Pathfinding.RVO;
-using DG.Tweening.Plugins.Core.PathCore;
 
 public partial class LyokoGuide : LyokoElement
 {

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using SafeCoroutine;
 using DG.Tweening;
 using Random = UnityEngine.Random;
 using System.Linq;
-using DevTools;
 using UnityEngine.UI;
 using Pathfinding;
 

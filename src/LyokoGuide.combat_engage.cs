@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using SafeCoroutine;
 using DG.Tweening;
 using Random = UnityEngine.Random;
-using DevTools;
 using UnityEngine.UI;
 using Pathfinding;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using DG.Tweening.Core;
 using Pathfinding;
 using Pathfinding.RVO;
 using UnityEngine;

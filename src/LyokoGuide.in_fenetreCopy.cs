@@ -1,9 +1,7 @@
 using System;
 using UnityEngine;
-using SafeCoroutine;
 using DG.Tweening;
 using Random = UnityEngine.Random;
-using DevTools;
 using UnityEngine.UI;
 using Pathfinding;
 

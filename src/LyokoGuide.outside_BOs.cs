@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
-using SafeCoroutine;
 using DG.Tweening;
 using Random = UnityEngine.Random;
 using System.Linq;
-using DevTools;
 using UnityEngine.UI;
 using Pathfinding;
 

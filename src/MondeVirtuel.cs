@@ -62,7 +62,7 @@ public class MondeVirtuel
 		foreach (Territoire territoire in listeTerritoires)
 		{
 			// Territories still being created, unavailable ones and non-sector types are left out.
-			if (territoire.status != VirtualBuildStatus.inCreation && !territoire.indispo && territoire.tType == TerritoryType.sector)
+			if (territoire.status != VirtualBuildStatus.inCreation && !territoire.indispo && territoire.tType == TerritoireType.surface)
 			{
 				list.Add(territoire);
 			}

@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using UnityStandardAssets.ImageEffects;
 using UnityEngine.UI;
-using MediaPlayer;
 
 public partial class OptimizationManager : MonoBehaviour {
 

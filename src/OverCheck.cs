@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
-using BB;
-using Locker;
 
 /// <summary>
 /// Tracks pointer hover, press and border drags on one window, and keeps the cursor image and

@@ -1,10 +1,6 @@
 using UnityEngine;
-using DentedPixel;
 
-using MarchingBytes;
 using CodeStage.AntiCheat.ObscuredTypes;
-using DarkTonic.MasterAudio;
-using SpeedUI.Effects;
 
 public partial class RAZ:MonoBehaviour
 {

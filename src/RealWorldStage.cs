@@ -7,6 +7,11 @@ using UnityStandardAssets.ImageEffects;
 /// </summary>
 public class RealWorldStage : MonoBehaviour
 {
+    public static class InfoScreenState
+    {
+        public const RealInfoScreenType CLOSED = RealInfoScreenType.nothing;
+    }
+
     public static bool init;
     public static RealWorldStage instance;
 

@@ -1,10 +1,8 @@
-using Boomlagoon.JSON;
 using UnityEngine;
 
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DG;
 using DG.Tweening;
 
 public class RefLyokoLife : ScriptableObject

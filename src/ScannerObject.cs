@@ -81,8 +81,8 @@ public class ScannerObject : MonoBehaviour {
 					//On change le grapheScanner 
 					//--------------------------------------
 
-					if (ActionsF.scanners.etat == ActionsF.Scanner.RendreDisponible ||
-						ActionsF.scanners.etat == ActionsF.Scanner.Success)
+					if (ActionsF.scanners.etat == 1u ||
+						ActionsF.scanners.etat == 2u)
 					{
 						// Moves at most three units per call toward puissance without
 						// overshooting; for example 10 toward 20 gives 13, then 16, 19, 20.

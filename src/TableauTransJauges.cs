@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using UnityEngine.Video;
 using DG.Tweening;
 using UnityEngine.UI;
 

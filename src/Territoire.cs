@@ -171,7 +171,7 @@ public class Territoire : MonoBehaviour {
         mondeV.addTerritoire(this);
         liste.AddMany(this);
 
-        energieProfile = new EnergieNeeder(DepensesEnergy.territoire, TerritoireType.surface, getNomTraduit());
+        energieProfile = new EnergieNeeder(DepensesEnergy.territoire, (int)TerritoireType.surface, getNomTraduit());
         // The territory starts fully dissolved, with the minimum radius and zero interpolation.
         SetDissolveValues(dissolveDistanceMin, dissolveInterpolationMin);
 

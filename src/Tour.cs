@@ -2,7 +2,6 @@ using DG.Tweening;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Tactics.CampBuilding;
 using UnityEngine;
 using UnityEngine.Analytics;
 

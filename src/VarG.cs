@@ -3,6 +3,38 @@ using UnityEngine;
 
 public partial class VarG : MonoBehaviour
 {
+    public static class l
+    {
+        public const string Camp_1 = "Camp_1";
+        public const string Camp_2 = "Camp_2";
+        public const string Camp_3 = "Camp_3";
+        public const string Camp_4 = "Camp_4";
+        public const string SuperCalculateur_France = "SuperCalculateur_France";
+        public const string SuperCalculateur_Amazonie = "SuperCalculateur_Amazonie";
+        public const string SuperCalculateur_NouveauMexique = "SuperCalculateur_NouveauMexique";
+        public const string SuperCalculateur_Japon = "SuperCalculateur_Japon";
+        public const string SuperCalculateur_Siberie = "SuperCalculateur_Siberie";
+        public const string SuperCalculateur_StationSpatiale = "SuperCalculateur_StationSpatiale";
+        public const string VehiculeTransport_1 = "VehiculeTransport_1";
+        public const string VehiculeTransport_2 = "VehiculeTransport_2";
+        public const string VehiculeTransport_3 = "VehiculeTransport_3";
+        public const string VehiculeTransport_4 = "VehiculeTransport_4";
+        public const string Passagers_1 = "Passagers_1";
+        public const string Passagers_2 = "Passagers_2";
+        public const string Passagers_3 = "Passagers_3";
+        public const string Passagers_4 = "Passagers_4";
+        public const string Passagers_5 = "Passagers_5";
+        public const string Langues_1 = "Langues_1";
+        public const string Langues_2 = "Langues_2";
+        public const string Langues_3 = "Langues_3";
+        public const string Langues_4 = "Langues_4";
+        public const string Langues_5 = "Langues_5";
+        public const string Langues_6 = "Langues_6";
+        public const string Sauvegarde = "Sauvegarde";
+        public const string Screenshots = "Screenshots";
+        public const string xml_sauvegarde = "xml_sauvegarde";
+    }
+
     /// <summary>
     /// Null until something assigns it. Because it is static, the value is shared by every VarG and
     /// outlives any single component.

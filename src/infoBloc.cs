@@ -1,8 +1,6 @@
 using UnityEngine;
-using DarkTonic.MasterAudio;
 using UnityEngine.UI;
 using DG.Tweening;
-using MEC;
 
 
 /// <summary>

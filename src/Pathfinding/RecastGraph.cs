@@ -3,6 +3,9 @@ using UnityEngine;
 namespace Pathfinding {
 	public partial class RecastGraph : NavGraph, INavmesh, IRaycastableGraph, IFunnelGraph, IUpdatableGraph, INavmeshHolder {
 		private sealed partial class NodeGizmoDrawer {
+			internal RecastGraph us;
+			internal PathHandler debugData;
+
 			/// <summary>
 			/// Always returns true. Draws only for triangle nodes: the cast yields null for any
 			/// other node type, and the first member access on it would then throw.

@@ -1,4 +1,3 @@
-using UnityEngine.Assertions;
 using System;
 
 namespace UnityEngine.Rendering.PostProcessing
@@ -12,7 +11,7 @@ namespace UnityEngine.Rendering.PostProcessing
         public float exposure = 0.12f;
         public int height = 256;
 
-        internal override void OnDisable()
+        public override void OnDisable()
         {
             base.OnDisable();
 
@@ -22,7 +21,7 @@ namespace UnityEngine.Rendering.PostProcessing
             this.m_Data = null;
         }
 
-        internal override void Render(PostProcessRenderContext context)
+        public override void Render(PostProcessRenderContext context)
         {
             // Width follows the half-resolution copy's aspect ratio, so the two halvings cancel;
             // e.g. a 1920x1080 frame with height 256 gives scale 1.777..., width 455.
@@ -90,7 +89,7 @@ namespace UnityEngine.Rendering.PostProcessing
         /// Requesting the half-resolution copy is what makes HalfResFinalCopy available for the
         /// blit above.
         /// </summary>
-        internal override bool NeedsHalfRes()
+        public override bool NeedsHalfRes()
         {
             return true;
         }

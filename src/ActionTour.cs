@@ -1,0 +1,5 @@
+public enum ActionTour
+{
+	retrieveData, decypherDiary, codeLyoko, codeEarth, decypherCode, decypherSafe, deactivateTower,
+	destroySector
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Window of the FSkidEmbarquementPrefab content; opened and closed through ActionsF like the other windows.
+/// </summary>
+public class ActionsSkidEmbarquement : ActionsF
+{
+	public FSkidEmbarquementPrefab graph;
+
+	public ActionsSkidEmbarquement(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0)
+		: base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
+	{
+	}
+
+	public override void initialisation(FContentPrefab fenetreGameObject)
+	{
+		base.initialisation(fenetreGameObject);
+		graph = fenetreGameObject.GetComponent<FSkidEmbarquementPrefab>();
+	}
+}

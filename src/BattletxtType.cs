@@ -1,0 +1,4 @@
+public enum BattletxtType
+{
+	attackName, tourAutre, critic, victoire, defaite, egalite, combat
+}

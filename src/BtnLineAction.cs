@@ -1,0 +1,4 @@
+public enum BtnLineAction
+{
+	Click, Init, Enter
+}

@@ -1,0 +1,4 @@
+public enum CarthageBridgeType
+{
+	keyRoom, tower, arena, elevatorDome, elevatorGarage
+}

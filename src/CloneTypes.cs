@@ -1,0 +1,4 @@
+public static class CloneTypes
+{
+	public const int nothing = 0;
+}

@@ -1,0 +1,4 @@
+public enum ConfigConsoleType
+{
+	nothing, rvlp, lyoko
+}

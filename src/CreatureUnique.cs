@@ -1,0 +1,96 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Base of the unique creatures' behaviours (meduse, gardien, kolosse, kalamar, xanafied
+/// warriors): a unique creature exists at most once on Lyoko, and uniqueCree says it has been
+/// created. Every instance registers in liste so the game resets reach them all.
+/// The base keeps no other state: the resets here only clear uniqueCree, and the ones that name
+/// a part the base does not hold (power, state, counters) have nothing to do at this level.
+/// </summary>
+public class CreatureUnique : MonoBehaviour
+{
+	public static List<CreatureUnique> liste = new List<CreatureUnique>();
+
+	public string nom;
+	public bool uniqueCree;
+
+	void Awake()
+	{
+		if (!liste.Contains(this)) liste.Add(this);
+	}
+
+	/// <summary>
+	/// After a devirtualisation the creature is gone and may be created again.
+	/// </summary>
+	public void razClassique()
+	{
+		uniqueCree = false;
+	}
+
+	/// <summary>
+	/// The part of every reset that the base holds: none beyond what razClassique clears.
+	/// </summary>
+	public void razMinimum()
+	{
+	}
+
+	// Variants of razClassique (called when depuisDevirt is true).
+	public void razCreatureAlpha() { razClassique(); }
+	public void razCreatureBravo() { razClassique(); }
+	public void razCreatureCharlie() { razClassique(); }
+	public void razCreatureDelta() { razClassique(); }
+	public void razCreatureEcho() { razClassique(); }
+	public void razCreatureJuliett() { razClassique(); }
+	public void razCreatureKilo() { razClassique(); }
+	public void razCreatureMike() { razClassique(); }
+	public void razCreatureQuebec() { razClassique(); }
+	public void razCreatureRomeo() { razClassique(); }
+	public void razCreatureSierra() { razClassique(); }
+	public void razCreatureUniform() { razClassique(); }
+	public void razCreatureVictor() { razClassique(); }
+	public void razCreatureYankee() { razClassique(); }
+	public void razCreatureZulu() { razClassique(); }
+
+	// Variants of razMinimum (called on every reset).
+	public void razCreatureFoxtrot() { razMinimum(); }
+	public void razCreatureGolf() { razMinimum(); }
+	public void razCreatureHotel() { razMinimum(); }
+	public void razCreatureIndia() { razMinimum(); }
+	public void razCreatureLima() { razMinimum(); }
+	public void razCreatureNovember() { razMinimum(); }
+	public void razCreatureOmega() { razMinimum(); }
+	public void razCreatureOscar() { razMinimum(); }
+	public void razCreaturePapa() { razMinimum(); }
+	public void razCreatureTango() { razMinimum(); }
+	public void razCreatureWhiskey() { razMinimum(); }
+	public void razCreatureXray() { razMinimum(); }
+
+	// Game resets: the creature goes back to not created.
+	public void initUnique(bool b = false) { razClassique(); }
+	public void initState(bool b = false) { razClassique(); }
+	public void initCU() { razClassique(); }
+	public void razState(bool b = false) { razClassique(); }
+	public void razFast(bool b = false) { razClassique(); }
+	public void razSoft(bool b = false) { razClassique(); }
+	public void razStopped(bool b = false) { razClassique(); }
+	public void razFonction(bool b = false) { razClassique(); }
+	public void ResetSoft(bool b = false) { razClassique(); }
+	public void Reinit(bool b = false) { razClassique(); }
+	public void reinit() { razClassique(); }
+	public void reset() { razClassique(); }
+	public void razEtat() { razClassique(); }
+	public void razPourEntry() { razClassique(); }
+	public void RAZBuff() { razClassique(); }
+
+	// Counters, state changes, power and freezing: nothing of these is held by the base.
+	public void razCompteur() { }
+	public void razCompteurFast() { }
+	public void changeState(bool b = false) { }
+	public void restoreState(bool b = false) { }
+	public void stopFonction(bool b = false) { }
+	public void desactiverFonction(bool b = false) { }
+	public void figer() { }
+	public void __BB_OBFUSCATOR_25() { }
+	public void __BB_OBFUSCATOR_59() { }
+}

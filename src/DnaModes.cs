@@ -1,0 +1,5 @@
+public enum DnaModes
+{
+	nothing, manquant, normal, exchange, confusion, bugEarthCode, virtuel, monster, fusion, melange,
+	lg_supprime_CB_placeholder
+}

@@ -1,0 +1,4 @@
+public enum ElevatorStatus
+{
+	isAtPrimaryPosition, isMoving, isAtSecondaryPosition
+}

@@ -1,0 +1,7 @@
+public static class Enum_Scanner
+{
+	public static class enumEtatScanner
+	{
+		public const int idle = 0;
+	}
+}

@@ -1,0 +1,4 @@
+public static class EtatScann
+{
+	public const int indetermine = 1;
+}

@@ -1,0 +1,4 @@
+public static class Etats
+{
+	public const uint nonOuvert = 0u;
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Materialisation window: two animators (model block and main), the result icon and the seven
+/// squares row.
+/// </summary>
+public class FMatAelitaPrefab : FContentPrefab
+{
+	public Animator blocModele;
+	public Animator MainAnim;
+	public Image IconResult;
+	public CarreauxSept carreauxSept;
+}

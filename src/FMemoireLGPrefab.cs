@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class FMemoireLGPrefab : FContentPrefab
+{
+	public Animator animator;
+	public Animator timerAnimator;
+	public Animator brainGaugeAnimator;
+	public Animator brainAnimator;
+	public Animator miniBrainAnimator;
+	public Animator miniBrainAnimator1;
+	public Animator miniBrainAnimator2;
+	public Animator miniBrainAnimator3;
+	public AudioSource loopAudioSource;
+	public GameObject xanaLogo;
+	public Text blueTextField;
+	public Text memoryTextField;
+}

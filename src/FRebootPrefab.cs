@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FRebootPrefab : FContentPrefab
+{
+	public Animator MainAnm;
+}

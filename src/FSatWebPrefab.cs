@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FSatWebPrefab : FContentPrefab
+{
+	public RectTransform contentToScroll;
+}

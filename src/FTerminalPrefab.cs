@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Terminal window: the command line, the output text (MSG writes to aff), and the DNA and energy
+/// displays.
+/// </summary>
+public class FTerminalPrefab : FContentPrefab
+{
+	public InputField commandes;
+	public Text aff;
+	public Text explication;
+	public GameObject inputMobile;
+	public GameObject adn;
+	public GameObject energie;
+}

@@ -1,0 +1,4 @@
+public static class FirewallState
+{
+	public const uint None = 0u;
+}

@@ -1,0 +1,4 @@
+public enum FxType
+{
+	transporter, mantaBirth, chuteColumn, cloneAnalysis, blipTower, attack, towerAttacked, towerRegen
+}

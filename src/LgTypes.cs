@@ -1,0 +1,5 @@
+public enum LgTypes
+{
+	LyokoGuerrier, Overv, Incarne, Monstre, lyokoGuerrier, Clone, Skid, Seav, Tarentule, Vehicule,
+	Aelita, LG, Principal, Lyoko, Normal
+}

@@ -1,0 +1,4 @@
+public enum LyokoLifeSpeed
+{
+	normal, uberslow, veryslow, slow, fast, veryfast, uberfast
+}

@@ -1,0 +1,4 @@
+public enum MazeMoveAction
+{
+	stop, forward, right, left, back
+}

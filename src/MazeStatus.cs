@@ -1,0 +1,4 @@
+public enum MazeStatus
+{
+	resolved, closing, completed, punished, closed, opening, opened
+}

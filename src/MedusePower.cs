@@ -1,0 +1,4 @@
+public enum MedusePower
+{
+	Lyoko, Xanatifier, Frontiere, volMemoire
+}

@@ -1,0 +1,4 @@
+public static class MemoireState
+{
+	public const uint fermee = 0u;
+}

@@ -1,0 +1,4 @@
+public enum Order
+{
+	attackCore, nothing, harass, attackTower, attackSkid, defendTower, attackGarage
+}

@@ -1,0 +1,4 @@
+public enum OtherGames
+{
+	doctorwho, lyokoconquerors, lyokovnEditor, lyokowanderers
+}

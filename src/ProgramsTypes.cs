@@ -1,0 +1,4 @@
+public enum ProgramsTypes
+{
+	firewall, mataelita, cloneaelita, nothing, data, hopperchannel, reboot
+}

@@ -1,0 +1,4 @@
+public enum RealInfoScreenType
+{
+	nothing, warningEndDemo, tabInfo, warningDemo, keyboardChoice, tutoMove
+}

@@ -1,0 +1,4 @@
+public enum RoSousGroupes
+{
+	cathedrale, labo, scanners, superc, immusroom, exterieur, nothing, ascenseur, hangar
+}

@@ -1,0 +1,5 @@
+public enum SecondaryMenu
+{
+	actions, combo, cibleEnnemis, cibleAllies, lyokowarriors, monsters, overvehicules, emplacement,
+	nothing
+}

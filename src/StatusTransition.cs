@@ -1,0 +1,4 @@
+public static class StatusTransition
+{
+	public const uint inactif = 0u;
+}

@@ -1,0 +1,4 @@
+public enum TerritoireType
+{
+	surface, terre, reseau, carthage
+}

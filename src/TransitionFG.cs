@@ -1,0 +1,4 @@
+public enum TransitionFG
+{
+	nothing, monteCharge, initial, montee, scanner, descente, ascenseur, sortie
+}

@@ -1,0 +1,5 @@
+public enum TransitionType
+{
+	gameToResultGameOver, menuToGame, resultToGame, nothing, introToMenu, initMenu, initResults,
+	gameToMenu, gameToResultWin, resultToMenu
+}

@@ -1,0 +1,4 @@
+public enum TypeMenu
+{
+	principal, maze, secondaire, secondaireD
+}

@@ -1,0 +1,4 @@
+public enum TypePopup
+{
+	impossibleInfo, quitConfirm, earthAttackMin, nothing
+}

@@ -1,0 +1,4 @@
+public enum VirtualBuildStatus
+{
+	inCreation, inDestruction, created, destructEnded, notCreated
+}

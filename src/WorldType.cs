@@ -1,0 +1,4 @@
+public enum WorldType
+{
+	factory, meduse, kadic, city, lyoko, merNumerique, replika, frontiere, nothing, off
+}

@@ -1,0 +1,4 @@
+public enum mCarteStatus
+{
+	nothing, selected, tower
+}

@@ -1,0 +1,4 @@
+public enum modeMatUV
+{
+	MeshRenderer, Image, SpriteRenderer, RawImage
+}

@@ -1,0 +1,4 @@
+public enum zoomOnType
+{
+	powerplant, global, kadic, district, nothing
+}
