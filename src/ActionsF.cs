@@ -497,6 +497,1656 @@ public class ActionsF
 	{
 	}
 
+	public virtual void anim_et_audioEnd()
+	{
+	}
+
+	public virtual void anim_et_audioEnd_Activ()
+	{
+	}
+
+	public virtual void anim_et_audioOpen()
+	{
+	}
+
+	public virtual void anim_et_audioOpen_Activ()
+	{
+	}
+
+	public virtual void anim_et_audioStart()
+	{
+	}
+
+	public virtual void anim_et_audioStart_Activ()
+	{
+	}
+
+	public virtual bool canActivate()
+	{
+		return false;
+	}
+
+	public virtual void closeEnv()
+	{
+	}
+
+	public virtual void closeEnvCompletement()
+	{
+	}
+
+	public virtual void closeEnvNow()
+	{
+	}
+
+	public virtual void closeEnvSkip()
+	{
+	}
+
+	public virtual void createBloc()
+	{
+	}
+
+	public virtual void displayManual()
+	{
+	}
+
+	public virtual void fermenture()
+	{
+	}
+
+	public virtual void FirstStart()
+	{
+	}
+
+	public virtual void gestionClavier()
+	{
+	}
+
+	public virtual void gestionClavierAlt()
+	{
+	}
+
+	public virtual bool getCondition_garderOuvert()
+	{
+		return false;
+	}
+
+	public virtual bool getCondition_maintien()
+	{
+		return false;
+	}
+
+	public virtual bool getCondition_ouvrir_Energie()
+	{
+		return false;
+	}
+
+	public virtual bool getCondition_pasEteindre()
+	{
+		return false;
+	}
+
+	public virtual void hideUpperButton()
+	{
+	}
+
+	public virtual void initialisationAffichage(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void initialisationContenu(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void initialisationFocus(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void initialisationVeille(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void isPertinentBuffer()
+	{
+	}
+
+	public virtual void majFenetre()
+	{
+	}
+
+	public virtual void onAction()
+	{
+	}
+
+	public virtual void onBlur()
+	{
+	}
+
+	public virtual void onCancel()
+	{
+	}
+
+	public virtual void onClear()
+	{
+	}
+
+	public virtual void onCloseDone()
+	{
+	}
+
+	public virtual void onDeselect()
+	{
+	}
+
+	public virtual void onEventStack()
+	{
+	}
+
+	public virtual void onEventStack2()
+	{
+	}
+
+	public virtual void onEventStack3()
+	{
+	}
+
+	public virtual void onEventStackALT()
+	{
+	}
+
+	public virtual void onEventStackALT2()
+	{
+	}
+
+	public virtual void onEventStackALT3()
+	{
+	}
+
+	public virtual void onEventStackALT4()
+	{
+	}
+
+	public virtual void onFocus()
+	{
+	}
+
+	public virtual void onFocusLost()
+	{
+	}
+
+	public virtual void OnForceClose()
+	{
+	}
+
+	public virtual void onHide()
+	{
+	}
+
+	public virtual void onIdle()
+	{
+	}
+
+	public virtual void onkeyStack(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void onkeyStack2(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void onkeyStack3(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void onkeyStack4(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void onkeyStackALT(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void onkeyStackALT2(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void onkeyStackALT3(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void onkeyStackALT4(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void onLock()
+	{
+	}
+
+	public virtual void onMaximizeStarted()
+	{
+	}
+
+	public virtual void onMinimize()
+	{
+	}
+
+	public virtual void onOpenStart()
+	{
+	}
+
+	public virtual void onOpenStartALT()
+	{
+	}
+
+	public virtual void onOpenStartALT2()
+	{
+	}
+
+	public virtual void onOpenStartALT3()
+	{
+	}
+
+	public virtual void onOpenStartALT4()
+	{
+	}
+
+	public virtual void onPause()
+	{
+	}
+
+	public virtual void onRefresh()
+	{
+	}
+
+	public virtual void onReset()
+	{
+	}
+
+	public virtual void onRestore()
+	{
+	}
+
+	public virtual void onRestoreStarted()
+	{
+	}
+
+	public virtual void onResume()
+	{
+	}
+
+	public virtual void onSelect()
+	{
+	}
+
+	public virtual void onShow()
+	{
+	}
+
+	public virtual void onSleep()
+	{
+	}
+
+	public virtual void onStop()
+	{
+	}
+
+	public virtual void onSync()
+	{
+	}
+
+	public virtual void Onto()
+	{
+	}
+
+	public virtual void onToggle()
+	{
+	}
+
+	public virtual void onUnFocus()
+	{
+	}
+
+	public virtual void onUnlock()
+	{
+	}
+
+	public virtual void onValidate()
+	{
+	}
+
+	public virtual void onWake()
+	{
+	}
+
+	public virtual void openEnv(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void openEnvNow(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void openVerification(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void postInitialisation(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void preInitialisation(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void quitter()
+	{
+	}
+
+	public virtual void radixComToken_back()
+	{
+	}
+
+	public virtual void radixComToken_createfenetre()
+	{
+	}
+
+	public virtual void radixComToken_raise()
+	{
+	}
+
+	public virtual void radixComToken_showfenetre()
+	{
+	}
+
+	public virtual void reconnexion(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void reinitialisation(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void sendSM()
+	{
+	}
+
+	public virtual void textMaj()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_0()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_0(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_1()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_1(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_2()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_2(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_2(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_3()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_3(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_3(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_4()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_4(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_4(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_5()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_5(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_5(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_6()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_6(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_6(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_7()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_7(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_8()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_8(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_8(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_9()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_9(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_10()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_10(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_10(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_11()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_11(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_11(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_12()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_12(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_12(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_14()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_14(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_14(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_15()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_15(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_15(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_16()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_16(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_17()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_17(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_18()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_18(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_18(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_19()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_19(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_20()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_20(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_20(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_21()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_21(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_21(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_22()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_22(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_23()
+	{
+		this.fenetre.ouvrir(false);
+	}
+
+	public virtual void __BB_OBFUSCATOR_23(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_23(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_24()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_24(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_25()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_25(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_25(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_26()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_26(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_27()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_27(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_28()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_28(bool callFromWindow = false)
+	{
+		this.pushFront(callFromWindow);
+	}
+
+	public virtual void __BB_OBFUSCATOR_29()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_29(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_30()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_30(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_31()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_31(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_33()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_33(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_33(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_34()
+	{
+		this.fenetre.fermer();
+	}
+
+	public virtual void __BB_OBFUSCATOR_34(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_34(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_35()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_36()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_36(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_37()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_37(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_38()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_38(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_38(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_39()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_39(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_40()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_40(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_40(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_41()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_41(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_42()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_42(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_43()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_43(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_43(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_44()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_44(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_44(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_45()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_45(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_45(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_46()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_46(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_47()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_47(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_48()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_48(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_48(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_49()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_49(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_49(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_50()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_50(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_51()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_51(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_51(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_52()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_52(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_52(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_53()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_53(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_54()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_54(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_54(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_55()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_55(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_56()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_56(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_57()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_57(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_57(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_58()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_58(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_58(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_59()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_59(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_59(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_60()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_60(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_60(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_61()
+	{
+		this.fenetre.ouvrir(false);
+	}
+
+	public virtual void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_62()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_62(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_62(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_63()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_63(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_63(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_64()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_64(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_64(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_65()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_65(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_66()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_66(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_67()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_67(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_67(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_68()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_68(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_68(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_69()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_69(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_69(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_70()
+	{
+		this.fenetre.ouvrir(false);
+	}
+
+	public virtual void __BB_OBFUSCATOR_70(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_71()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_71(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_71(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_72()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_72(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_73()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_73(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_74()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_74(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_74(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_75()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_75(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_75(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_76()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_76(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_78()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_78(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_79()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_79(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_79(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_80()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_80(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_80(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_81()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_81(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_82()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_82(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_82(bool callFromWindow = false)
+	{
+		this.pushFront(callFromWindow);
+	}
+
+	public virtual void __BB_OBFUSCATOR_83()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_83(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_84()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_84(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_85()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_85(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_86()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_86(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_87()
+	{
+		this.fenetre.fermer();
+	}
+
+	public virtual void __BB_OBFUSCATOR_87(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_88()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_88(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_88(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_89()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_89(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_90()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_90(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_91()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_91(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_92()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_92(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_93()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_93(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_93(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_94()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_94(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_95()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_95(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_95(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_96()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_96(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_97()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_97(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_98()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_98(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_98(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_99()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_99(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_99(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_100()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_100(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_100(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_101()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_101(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_102()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_104()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_104(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_105()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_105(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_105(bool withErrorMessage = true)
+	{
+		this.suiteExecution(withErrorMessage);
+	}
+
+	public virtual void __BB_OBFUSCATOR_106()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_106(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_107()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_107(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_108()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_108(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public virtual void __BB_OBFUSCATOR_109()
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_109(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
 	/// <summary>
 	/// etat 1 means fully open and etat 2 means opening. With completely set, only 1 counts;
 	/// otherwise both count.

@@ -1,0 +1,58 @@
+// Stand-in for the project's customized copy of A* Pathfinding Project's RVOController
+// (Pathfinding.RVO namespace). The project fields are written from their callers: velocity is the
+// movement of the transform over the last frame, lastPosition is the local position it is measured
+// from, distanceSol is the height above the ground below. The ten obfuscated methods are the
+// obfuscated build's copies of Teleport, as src's callers use them.
+using UnityEngine;
+
+namespace Pathfinding.RVO {
+	public class RVOController : MonoBehaviour {
+		public float radius = 0.5f;
+		public bool locked;
+		public bool lockWhenNotMoving;
+		public bool gravity = true;
+		public bool vol;
+		public bool resetLastPosAfterTransition;
+		public Vector3 lastPosition;
+		/// <summary>The unit this controller moves (set by that unit).</summary>
+		public MonoBehaviour lgLink;
+		public float distanceSol;
+		public float distanceSolDoubleCheck;
+
+		public Vector3 velocity { get; private set; }
+
+		void Update () {
+			if (resetLastPosAfterTransition) {
+				lastPosition = transform.localPosition;
+				resetLastPosAfterTransition = false;
+			}
+			velocity = Time.deltaTime > 0f ? (transform.localPosition - lastPosition) / Time.deltaTime : Vector3.zero;
+			lastPosition = transform.localPosition;
+			// The ground is what a ray straight down meets; with none below, the unit stands on
+			// the walkable surface that its straight-line path runs on.
+			RaycastHit hit;
+			distanceSol = Physics.Raycast(transform.position, Vector3.down, out hit, Mathf.Infinity) ? hit.distance : 0f;
+			distanceSolDoubleCheck = distanceSol;
+		}
+
+		public void Teleport (Vector3 pos) {
+			transform.position = pos;
+			lastPosition = transform.localPosition;
+			velocity = Vector3.zero;
+		}
+
+		public void TeleportFlying (Vector3 pos) { Teleport(pos); }
+		public void TeleportMaze (Vector3 pos) { Teleport(pos); }
+
+		public void __BB_OBFUSCATOR_38 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_41 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_55 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_77 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_79 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_88 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_95 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_108 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_113 (Vector3 pos) { Teleport(pos); }
+		public void __BB_OBFUSCATOR_124 (Vector3 pos) { Teleport(pos); }
+	}
+}
