@@ -1,0 +1,48 @@
+// Stand-in for Unity's UnityEngine.Collider and its kinds (BoxCollider, CharacterController):
+// keeps enabled and the shape; bounds is the world box of the shape through the object's
+// transform. Every collider made is kept in a list so Physics.Raycast can test the live ones.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Collider : Component
+    {
+        static readonly List<Collider> all = new List<Collider>();
+
+        public Collider() { all.Add(this); }
+
+        // colliders not destroyed yet (destroyed ones are dropped from the list)
+        internal static List<Collider> Live()
+        {
+            all.RemoveAll(c => c == null);
+            return new List<Collider>(all);
+        }
+
+        bool m_Enabled = true;
+        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
+
+        // the shape in local space: a box (a plain collider is a point at the object's origin)
+        internal virtual Bounds LocalBounds() { return new Bounds(Vector3.zero, Vector3.zero); }
+
+        public Bounds bounds
+        {
+            get
+            {
+                Bounds local = LocalBounds();
+                Vector3 lo = local.min, hi = local.max;
+                Bounds world = new Bounds(transform.TransformPoint(lo), Vector3.zero);
+                for (int i = 1; i < 8; i++)
+                    world.Encapsulate(transform.TransformPoint(new Vector3((i & 1) != 0 ? hi.x : lo.x, (i & 2) != 0 ? hi.y : lo.y, (i & 4) != 0 ? hi.z : lo.z)));
+                return world;
+            }
+        }
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public Vector3 size { get; set; } = Vector3.one;
+
+        internal override Bounds LocalBounds() { return new Bounds(center, size); }
+    }
+}

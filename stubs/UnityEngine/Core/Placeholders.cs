@@ -1,0 +1,96 @@
+// Stand-in for the scene and prefab files that are not there (not a Unity API): what a scene would have
+// wired in the inspector is a blank placeholder. When a component of scene content is created, each null
+// serialized field of a UnityEngine.Object type gets a blank: a component -> a new child GameObject named
+// after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
+// GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
+// after the field. Arrays and lists stay empty (FillCollection is the place to give them elements).
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    internal static class Placeholders
+    {
+        internal static int MaxDepth = 3;
+        static readonly List<Type> s_Chain = new List<Type>();
+
+        internal static bool CanAdd(Type t)
+        {
+            return typeof(Component).IsAssignableFrom(t) && !t.IsAbstract
+                && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null;
+        }
+
+        // What Unity serializes: public or [SerializeField] instance fields, not readonly, not [NonSerialized].
+        internal static bool IsSerialized(FieldInfo f)
+        {
+            return !f.IsStatic && !f.IsInitOnly && !f.IsLiteral && !f.IsDefined(typeof(NonSerializedAttribute), false)
+                && (f.IsPublic || f.IsDefined(typeof(SerializeField), true));
+        }
+
+        internal static void Fill(Component c, int depth)
+        {
+            var type = c.GetType();
+            if (depth >= MaxDepth || s_Chain.Contains(type)) return;
+            s_Chain.Add(type);
+            try
+            {
+                for (var t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
+                    foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    {
+                        if (!IsSerialized(f) || f.IsDefined(typeof(HideInInspector), true)) continue;
+                        if (!typeof(Object).IsAssignableFrom(f.FieldType)) { FillCollection(c, f); continue; }
+                        if ((Object)f.GetValue(c) != null) continue;
+                        var blank = Make(f.FieldType, f.Name, c.gameObject, depth + 1);
+                        if ((object)blank != null) f.SetValue(c, blank);
+                    }
+            }
+            finally { s_Chain.RemoveAt(s_Chain.Count - 1); }
+        }
+
+        // Arrays and lists of UnityEngine.Object stay empty.
+        static void FillCollection(Component c, FieldInfo f) { }
+
+        static Object Make(Type type, string name, GameObject owner, int depth)
+        {
+            if (type == typeof(GameObject)) return Child(owner, name, depth, owner.transform is RectTransform);
+            if (typeof(Component).IsAssignableFrom(type))
+            {
+                if (!CanAdd(type) || s_Chain.Contains(type)) return null;
+                var go = Child(owner, name, depth, owner.transform is RectTransform || typeof(RectTransform).IsAssignableFrom(type));
+                return go.GetComponent(type);
+            }
+            return Asset(type, name);
+        }
+
+        internal static Object Asset(Type type, string name)
+        {
+            if (type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null) return null;
+            var a = (Object)Activator.CreateInstance(type);
+            a.name = name;
+            return a;
+        }
+
+        static GameObject Child(GameObject owner, string name, int depth, bool rect)
+        {
+            return new GameObject(name, owner.transform, rect, true, depth);
+        }
+
+        // A GameObject.Find that finds nothing: the missing scene objects along the path, as placeholders.
+        internal static GameObject ForPath(string[] parts, int first)
+        {
+            Transform t = null;
+            for (int i = first; i < parts.Length; i++)
+            {
+                Transform next = null;
+                if (t != null) next = t.m_Children.Find(c => c.name == parts[i] && c.gameObject.activeInHierarchy);
+                else
+                    foreach (var go in EngineLoop.s_Objects)
+                        if (!go.m_Destroyed && go.name == parts[i] && go.activeInHierarchy && (first == 0 || go.transform.m_Parent == null)) { next = go.transform; break; }
+                if (next == null) next = new GameObject(parts[i], t, t is RectTransform, true, 0).transform;
+                t = next;
+            }
+            return t.gameObject;
+        }
+    }
+}

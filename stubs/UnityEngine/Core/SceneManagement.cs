@@ -1,0 +1,127 @@
+// Stand-in for Unity's UnityEngine.SceneManagement (SceneManager, Scene, LoadSceneMode). There are no
+// scene files: the start registers each scene (RegisterScene, not Unity API) with the component types of
+// its root objects. Loading (at the start of the next frame, as Unity loads on the next frame) creates one
+// GameObject per type, named after it, holding that component with its blank placeholders; a Single load
+// first destroys the loaded scenes' objects except DontDestroyOnLoad ones. LoadSceneAsync finishes on a
+// later frame and waits at 0.9 while allowSceneActivation is false. Unknown names are logged errors.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.SceneManagement
+{
+    public enum LoadSceneMode { Single = 0, Additive = 1 }
+
+    internal sealed class SceneData
+    {
+        public string name;
+        public int buildIndex = -1;
+        public bool isLoaded;
+        public Type[] roots;
+    }
+
+    public struct Scene
+    {
+        internal SceneData m_Data;
+
+        public string name { get { return m_Data?.name; } }
+        public int buildIndex { get { return m_Data != null ? m_Data.buildIndex : -1; } }
+        public bool isLoaded { get { return m_Data != null && m_Data.isLoaded; } }
+        public bool IsValid() { return m_Data != null; }
+    }
+
+    public static class SceneManager
+    {
+        static readonly List<SceneData> s_Registered = new List<SceneData>();
+        static readonly List<KeyValuePair<SceneData, LoadSceneMode>> s_Pending = new List<KeyValuePair<SceneData, LoadSceneMode>>();
+        static readonly List<KeyValuePair<AsyncOperation, KeyValuePair<SceneData, LoadSceneMode>>> s_Async =
+            new List<KeyValuePair<AsyncOperation, KeyValuePair<SceneData, LoadSceneMode>>>();
+        internal static SceneData s_Active = new SceneData { name = "", isLoaded = true };
+        internal static readonly SceneData s_DontDestroy = new SceneData { name = "DontDestroyOnLoad", isLoaded = true };
+
+        public static event Action<Scene, LoadSceneMode> sceneLoaded;
+
+        public static void RegisterScene(string name, params Type[] rootComponentTypes)
+        {
+            s_Registered.Add(new SceneData { name = name, buildIndex = s_Registered.Count, roots = rootComponentTypes });
+        }
+
+        public static Scene GetActiveScene() { return new Scene { m_Data = s_Active }; }
+        public static Scene GetSceneByName(string name)
+        {
+            var data = s_Registered.Find(s => s.isLoaded && s.name == name);
+            return new Scene { m_Data = data };
+        }
+
+        public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
+        public static void LoadScene(string sceneName, LoadSceneMode mode)
+        {
+            var data = Find(sceneName);
+            if (data != null) s_Pending.Add(new KeyValuePair<SceneData, LoadSceneMode>(data, mode));
+        }
+
+        public static AsyncOperation LoadSceneAsync(string sceneName)
+        {
+            var data = Find(sceneName);
+            if (data == null) return null;
+            var op = new AsyncOperation();
+            s_Async.Add(new KeyValuePair<AsyncOperation, KeyValuePair<SceneData, LoadSceneMode>>(op, new KeyValuePair<SceneData, LoadSceneMode>(data, LoadSceneMode.Single)));
+            return op;
+        }
+
+        static SceneData Find(string name)
+        {
+            var data = s_Registered.Find(s => s.name == name);
+            if (data == null)
+                Debug.LogError("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings or the AssetBundle has not been loaded.");
+            return data;
+        }
+
+        // Called by the EngineLoop at the start of each frame.
+        internal static void Update()
+        {
+            var pending = s_Pending.ToArray();
+            s_Pending.Clear();
+            foreach (var p in pending) Load(p.Key, p.Value);
+            foreach (var a in s_Async.ToArray())
+            {
+                var op = a.Key;
+                if (op.m_Progress >= 0.9f && op.allowSceneActivation)
+                {
+                    s_Async.Remove(a);
+                    Load(a.Value.Key, a.Value.Value);
+                    op.m_Progress = 1f;
+                    op.m_Done = true;
+                }
+                else op.m_Progress = 0.9f;
+            }
+        }
+
+        static void Load(SceneData data, LoadSceneMode mode)
+        {
+            if (mode == LoadSceneMode.Single)
+            {
+                foreach (var go in EngineLoop.s_Objects.ToArray())
+                    if (!go.m_Destroyed && go.transform.m_Parent == null && go.m_Scene != s_DontDestroy) EngineLoop.DestroyNow(go);
+                EngineLoop.s_Objects.RemoveAll(go => go.m_Destroyed);
+                foreach (var s in s_Registered) s.isLoaded = false;
+                s_Active.isLoaded = false;
+            }
+            var previous = s_Active;
+            s_Active = data;
+            data.isLoaded = true;
+            EngineLoop.BeginDefer();
+            try
+            {
+                foreach (var type in data.roots)
+                    new GameObject(type.Name, null, false, true, 0).AddComponent(type);
+            }
+            finally
+            {
+                if (mode == LoadSceneMode.Additive) s_Active = previous;
+                EngineLoop.EndDefer();
+            }
+            if (sceneLoaded != null) sceneLoaded(new Scene { m_Data = data }, mode);
+        }
+    }
+}
+
