@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Window showing the state of the Lyoko core in Carthage. The first hit on the core opens it by
 /// itself; once a shield breaks, the next hit opens it again. The RAZ routines call it under their
@@ -91,27 +89,12 @@ public class ActionsCarthageCoreStatus : ActionsF
 		regenFX = false;
 	}
 
-	public void stop()
-	{
-		StopRegenFX();
-	}
-
-	public void reset() { raz(); }
-	public void reinit() { raz(); }
-	public void razPartiel() { raz(); }
-	public void razSoftNoPause() { raz(); }
 	public void RAZ_t1() { raz(); }
-	public void razChgt() { raz(); }
-	public void razComplet() { raz(); }
-	public void razDonnees() { raz(); }
-	public void razEtat() { raz(); }
 	public void razStatus() { raz(); }
 	public void razStatus_virt() { raz(); }
-	public void raz_in() { raz(); }
-	public void raz_out() { raz(); }
 
 	/// <summary>
 	/// Reset step of the RAZ sequence.
 	/// </summary>
-	public new void __BB_OBFUSCATOR_41() { raz(); }
+	public override void __BB_OBFUSCATOR_41() { raz(); }
 }

@@ -489,6 +489,294 @@ public class ActionsF
 	{
 	}
 
+	public FContentPrefab fenetreGameObject
+	{
+		get
+		{
+			return this.fenetre.content;
+		}
+	}
+
+	public void Open()
+	{
+		this.ouvrir();
+	}
+
+	public void Close()
+	{
+		this.fermer();
+	}
+
+	public void Fermer()
+	{
+		this.fermer();
+	}
+
+	public void validerChoix()
+	{
+		this.fermer();
+	}
+
+	public void reduire()
+	{
+		this.minimiser(true);
+	}
+
+	public bool IsFocused(bool completely = false)
+	{
+		return GameScene.focusOn == this;
+	}
+
+	public bool IsOpenD(bool completely = false)
+	{
+		return this.IsOpen(completely);
+	}
+
+	public bool ContentDisplayable(bool completely = false)
+	{
+		return this.IsOpen(completely);
+	}
+
+	public bool peutMinimiser(bool completely = false)
+	{
+		return this.IsOpen(completely);
+	}
+
+	public void init(FContentPrefab fenetreGameObject)
+	{
+		this.initialisation(fenetreGameObject);
+	}
+
+	public void initialiserContenu(FContentPrefab fenetreGameObject)
+	{
+		this.initialisation(fenetreGameObject);
+	}
+
+	public void lierContenu(FContentPrefab fenetreGameObject)
+	{
+		this.initialisation(fenetreGameObject);
+	}
+
+	public void initialisationBase(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void initialisationAffichageBase(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void setVariablesFromGameObject(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void chargerContenu(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void chargerFenetre(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void rattacherFenetre(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void attacherFenetre(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void lierFenetre(FContentPrefab fenetreGameObject)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void openEnv(FContentPrefab fenetreGameObject, bool withErrorMessage)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void openEnvNow(FContentPrefab fenetreGameObject, bool withErrorMessage)
+	{
+		fenetreGameObject.logicAction = this;
+	}
+
+	public void hideF_end()
+	{
+		this.onCloseStarted();
+	}
+
+	public void forcerFermeture()
+	{
+		this.onCloseStarted();
+	}
+
+	public void showF()
+	{
+		this.onCloseFinished();
+	}
+
+	public void onClosed()
+	{
+		this.onCloseFinished();
+	}
+
+	public void openF_start()
+	{
+		this.onOpenCall();
+	}
+
+	public void preparerOuverture()
+	{
+		this.onOpenCall();
+	}
+
+	public void onOpenInstantCall()
+	{
+		this.onOpenCall();
+	}
+
+	public virtual void raz_virt()
+	{
+		this.raz();
+	}
+
+	public virtual void reinit()
+	{
+		this.raz();
+	}
+
+	public virtual void razNoInput()
+	{
+		this.raz();
+	}
+
+	public virtual void razDonnees()
+	{
+		this.raz();
+	}
+
+	public virtual void stop()
+	{
+		this.raz();
+	}
+
+	public virtual void raz_in()
+	{
+		this.raz();
+	}
+
+	public virtual void razSoftNoPause()
+	{
+		this.raz();
+	}
+
+	public virtual void razLight()
+	{
+		this.raz();
+	}
+
+	public virtual void clear()
+	{
+		this.raz();
+	}
+
+	public virtual void restore()
+	{
+		this.raz();
+	}
+
+	public virtual void razPartiel()
+	{
+		this.raz();
+	}
+
+	public virtual void razSoft()
+	{
+		this.raz();
+	}
+
+	public virtual void razSilent()
+	{
+		this.raz();
+	}
+
+	public virtual void razEtat()
+	{
+		this.raz();
+	}
+
+	public virtual void razAffichage()
+	{
+		this.raz();
+	}
+
+	public virtual void raz_out()
+	{
+		this.raz();
+	}
+
+	public virtual void razPause()
+	{
+		this.raz();
+	}
+
+	public virtual void init()
+	{
+		this.raz();
+	}
+
+	public virtual void shutdown()
+	{
+		this.raz();
+	}
+
+	public virtual void reset()
+	{
+		this.raz();
+	}
+
+	public virtual void razActionAuto()
+	{
+		this.raz();
+	}
+
+	public virtual void abort()
+	{
+		this.raz();
+	}
+
+	public virtual void raz_off()
+	{
+		this.raz();
+	}
+
+	public virtual void razVar()
+	{
+		this.raz();
+	}
+
+	public virtual void razInit()
+	{
+		this.raz();
+	}
+
+	public virtual void razComplet()
+	{
+		this.raz();
+	}
+
+	public virtual void razChgt()
+	{
+		this.raz();
+	}
+
 	public virtual void updateTimers()
 	{
 	}

@@ -95,7 +95,7 @@ public class ActionsFirewall : ActionsF
 	{
 		// All three conditions must hold; the key is read last, so it is only polled while the
 		// window reports open and canClose is set.
-		if (__BB_OBFUSCATOR_27(false) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-13))))
+		if (IsOpen(false) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-13))))
 		{
 			// The close animation starts before fermer(), so it is already playing while the
 			// window closes.
@@ -165,7 +165,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_50()
 	{
-		if (__BB_OBFUSCATOR_27(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-109))))
+		if (IsOpen(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-109))))
 		{
 			graph.mainAnm.Play("superscant", -1, 942f);
 			base.__BB_OBFUSCATOR_87();
@@ -174,7 +174,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_84()
 	{
-		if (__BB_OBFUSCATOR_105(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-61))))
+		if (IsOpen(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-61))))
 		{
 			graph.mainAnm.Play("erreurCoord", -1, 242f);
 			base.__BB_OBFUSCATOR_87();
@@ -203,7 +203,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_59()
 	{
-		if (__BB_OBFUSCATOR_106(false) && canClose && Input.GetKeyDown((KeyCode)74))
+		if (IsOpen(false) && canClose && Input.GetKeyDown((KeyCode)74))
 		{
 			graph.mainAnm.Play("obj_factory", -1, 1459f);
 			base.__BB_OBFUSCATOR_34();
@@ -301,7 +301,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_22()
 	{
-		if (__BB_OBFUSCATOR_106(true) && canClose && Input.GetKeyDown((KeyCode)72))
+		if (IsOpen(true) && canClose && Input.GetKeyDown((KeyCode)72))
 		{
 			graph.mainAnm.Play("gardien", -1, 937f);
 			base.__BB_OBFUSCATOR_34();
@@ -339,7 +339,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_13()
 	{
-		if (__BB_OBFUSCATOR_105(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-93))))
+		if (IsOpen(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-93))))
 		{
 			graph.mainAnm.Play("_DissolveColor", -1, 1718f);
 			base.__BB_OBFUSCATOR_87();
@@ -375,7 +375,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_75()
 	{
-		if (__BB_OBFUSCATOR_27(false) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-72))))
+		if (IsOpen(false) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-72))))
 		{
 			graph.mainAnm.Play("_Alpha", -1, 5f);
 			base.__BB_OBFUSCATOR_34();
@@ -479,7 +479,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_66()
 	{
-		if (__BB_OBFUSCATOR_106(false) && canClose && Input.GetKeyDown((KeyCode)11))
+		if (IsOpen(false) && canClose && Input.GetKeyDown((KeyCode)11))
 		{
 			graph.mainAnm.Play("franz", -1, 718f);
 			fermer();
@@ -551,7 +551,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_78()
 	{
-		if (__BB_OBFUSCATOR_105(false) && canClose && Input.GetKeyDown((KeyCode)22))
+		if (IsOpen(false) && canClose && Input.GetKeyDown((KeyCode)22))
 		{
 			graph.mainAnm.Play(" / 2: ", -1, 1344f);
 			__BB_OBFUSCATOR_108();
@@ -746,7 +746,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_18()
 	{
-		if (__BB_OBFUSCATOR_27(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-95))))
+		if (IsOpen(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-95))))
 		{
 			graph.mainAnm.Play("_DissolveColor", -1, 171f);
 			fermer();

@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Window of the FLegendPrefab content; opened and closed through ActionsF like the other windows.
 /// </summary>

@@ -40,7 +40,7 @@ public partial class Fenetre : MonoBehaviour
 		actionLink = actionF_link;
 		actionType = actionLink.GetType();
 		base.gameObject.name = "carthage" + Nfenetre;
-		nf = MSG.traduire(Nfenetre);
+		nf = MSG.getWName(Nfenetre);
 		base.transform.SetParent(GameScene.fenetresContainer.transform);
 		content.CarthageStartWindowContent(base.transform);
 		// Both sizes must be 0 to fall back to the prefab; a single 0 is taken as a real size of

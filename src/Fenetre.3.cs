@@ -516,7 +516,7 @@ public partial class Fenetre : MonoBehaviour
         actionLink = actionF_link;
         actionType = actionLink.GetType();
         gameObject.name = "hasbeenCalled=false" + Nfenetre;
-        nf = MSG.getNom(Nfenetre);
+        nf = MSG.getWName(Nfenetre);
         transform.SetParent(GameScene.fenetresContainer.transform);
 
         content.attacher(transform);

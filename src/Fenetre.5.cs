@@ -165,7 +165,7 @@ public partial class Fenetre : MonoBehaviour
         actionType = actionLink.GetType();
 
         this.gameObject.name = "clone" + Nfenetre;
-        nf = MSG.traduire(Nfenetre);
+        nf = MSG.getWName(Nfenetre);
         this.transform.SetParent(GameScene.fenetresContainer.transform);
         content.attacherA(this.transform);
         
@@ -735,7 +735,7 @@ public partial class Fenetre : MonoBehaviour
         actionType = actionLink.GetType();
 
         this.gameObject.name = "obj_bridge" + Nfenetre;
-        nf = MSG.traduireNom(Nfenetre);
+        nf = MSG.getWName(Nfenetre);
         this.transform.SetParent(GameScene.fenetresContainer.transform);
 
         content.setParentFenetre(this.transform);

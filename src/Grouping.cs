@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Puts a guide inside another one (a passenger in its vehicle, a monster in its leader's group, a
 /// hero held by a ROC point) and takes it out again. A grouped guide has nestedIN set, is listed in

@@ -363,6 +363,722 @@ public class MSG : MonoBehaviour
         return word;
     }
 
+    public static void __BB_OBFUSCATOR_26()
+    {
+        AffIndispoVersion();
+    }
+
+    public static void __BB_OBFUSCATOR_28()
+    {
+        AffIndispoVersion();
+    }
+
+    public static void __BB_OBFUSCATOR_39()
+    {
+        AffIndispoVersion();
+    }
+
+    public static void __BB_OBFUSCATOR_53()
+    {
+        AffIndispoVersion();
+    }
+
+    public static void __BB_OBFUSCATOR_56()
+    {
+        AffIndispoVersion();
+    }
+
+    public static void __BB_OBFUSCATOR_64()
+    {
+        AffIndispoVersion();
+    }
+
+    public static void __BB_OBFUSCATOR_74()
+    {
+        AffIndispoVersion();
+    }
+
+    public static void __BB_OBFUSCATOR_123()
+    {
+        AffIndispoVersion();
+    }
+
+    public static void __(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void addMessage(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void addMessageImportant(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affAlerte(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affAvertissement(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void affBas(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affBloquant(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void affCentre(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affComposite(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affCompteur(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affConnexion(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affCourt(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affDevirt(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affErreur(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void Afficher(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void afficherAlerte(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void AfficherInfo(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void affInfo(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affLigne(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void affLog(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affMessageWithBars(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affNotif(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void affNotification(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void affs(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affSelectedCoordsMalfunction(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affSimple(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void affStatut(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void affWithBars(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void concatMessagesWhitBars(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void DebugWarning(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void envoyer(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void envoyerAlerte(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void messageAtWorld(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void send(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void sendAlerte(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void sendInfo(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void sendMessage(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void showMessage(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void showNotification(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_6(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_7(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_16(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_24(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_30(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_31(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_40(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_44(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_49(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_50(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_58(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_60(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_61(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_62(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_72(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_73(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_90(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_91(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_99(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affDEJAouvert(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_103(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_109(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_112(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_118(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        aff(msg, msc);
+    }
+
+    public static void __BB_OBFUSCATOR_126(string msg = "", MSGcolor msc = MSGcolor.blue)
+    {
+        affMultiple(msg, msc);
+    }
+
+    public static string espacer(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string get(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getAide(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getCaption(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getHint(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getLabel(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getLibelle(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getLocalizedWord(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getMessage(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getMessageByID(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getMessageByLocalizedName(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getMot(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getNom(string mot)
+    {
+        return getName(mot);
+    }
+
+    public static string getPhrase(string mot)
+    {
+        return getSentence(mot);
+    }
+
+    public static string getRaccourci(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getShortWord(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getString(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getTerm(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getText(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getTexte(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getTitle(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getWordA(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getWordB(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getWordBrut(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getWordC(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getWordCapitalized(string mot)
+    {
+        string word = getWord(mot);
+        return word.Substring(0, 1).ToUpper() + word.Substring(1);
+    }
+
+    public static string getWordD(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getWordLowered(string mot)
+    {
+        return getWord(mot).ToLower();
+    }
+
+    public static string getWordMaj(string mot)
+    {
+        return getWord(mot).ToUpper();
+    }
+
+    public static string getWordMin(string mot)
+    {
+        return getWord(mot).ToLower();
+    }
+
+    public static string getWordSafe(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getWordTexte(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string getWordUpper(string mot)
+    {
+        return getWord(mot).ToUpper();
+    }
+
+    public static string motCle(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string stringIntitulle(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string trad(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string traduction(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string traduire(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string Traduire(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string traduireTexte(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_0(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_1(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_8(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_11(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_12(string mot)
+    {
+        return getName(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_13(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_15(string mot)
+    {
+        return getInventory(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_23(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_27(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_36(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_48(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_52(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_54(string mot)
+    {
+        return getInventory(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_67(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_69(string mot)
+    {
+        return getName(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_70(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_77(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_84(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_86(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_89(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_92(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_97(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_100(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_104(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_107(string mot)
+    {
+        return getName(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_114(string mot)
+    {
+        return getName(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_116(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_117(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_122(string mot)
+    {
+        return getInventory(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_127(string mot)
+    {
+        return getWord(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_128(string mot)
+    {
+        return getInventory(mot);
+    }
+
+    public static string __BB_OBFUSCATOR_129(string mot)
+    {
+        return getWord(mot);
+    }
+
     /// <summary>
     /// Returns the {opening, closing} rich-text tag pair for a colour. Blue and any colour without
     /// its own case give two empty strings, so the line is shown uncoloured. The two parameters are

@@ -33,6 +33,46 @@ public class MenuButton : MonoBehaviour {
                         (underline as Behaviour).enabled=false;
                 }
         }
+        public virtual void initVariantA(){
+        }
+        public virtual void initVariantB(){
+        }
+        public virtual void initVariantC(){
+        }
+        public virtual void initVariantD(){
+        }
+        public virtual void initVariantE(){
+        }
+        public virtual void initVariantF(){
+        }
+        public virtual void initVariantG(){
+        }
+        public virtual void initVariantH(){
+        }
+        public virtual void __BB_OBFUSCATOR_1(){
+        }
+        public virtual void __BB_OBFUSCATOR_5(){
+        }
+        public virtual void __BB_OBFUSCATOR_7(){
+        }
+        public virtual void __BB_OBFUSCATOR_8(){
+        }
+        public virtual void __BB_OBFUSCATOR_10(){
+        }
+        public virtual void __BB_OBFUSCATOR_13(){
+        }
+        public virtual void __BB_OBFUSCATOR_15(){
+        }
+        public virtual void __BB_OBFUSCATOR_17(){
+        }
+        public virtual void __BB_OBFUSCATOR_18(){
+        }
+        public virtual void __BB_OBFUSCATOR_19(){
+        }
+        public virtual void __BB_OBFUSCATOR_20(){
+        }
+        public virtual void __BB_OBFUSCATOR_22(){
+        }
         public void BackOnBaseDESCR(){
                 MenuBase.BackOnBaseDESCR ();
         }

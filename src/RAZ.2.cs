@@ -13,7 +13,7 @@ public partial class RAZ : MonoBehaviour
         restarting = true;
         GameScene.initEnd = true;
 
-        ActionsF.RAZbeetleMission();
+        ActionsF.razTimerReOpen();
         detachSuperscan();
 
         //Restore items
@@ -33,16 +33,16 @@ public partial class RAZ : MonoBehaviour
         }
         VarG.modePause = false;
         LyokoGuide.verifContinuelleON = true;
-        detachButtons();
-        virtEscape(false, false);
-        detachBullesEscape();
-        detachMissionGUIPrefab();
-        detachGarageSelection();
+        detachRegen();
+        virt(false, false);
+        detachPrefabBulles();
+        scanners_devirt();
+        stopProcedures();
         Tour.razDesactiveAll();
         MissionGestion.RAZonlyMissionActives();
         VarG.ModeMission = true;
         ActionsComCarte.allAnimMeteo();
-        Meteore.detachAll();
+        Meteore.razALL();
         ActionsF.liaison.razNoInput();
         ActionsF.satControl.razNoInput();
         ActionsF.transporteur.raz_out();
@@ -62,7 +62,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("_OffsetY");
         #endif
 
-        GaugeVirtualObject.clearAll();
+        GaugeVirtualObject.razALL();
 
         #if DEBUG
         Debug.Log("redimensionneIndispo");
@@ -82,7 +82,7 @@ public partial class RAZ : MonoBehaviour
         #endif
 
         EnergieFournisseur.razALL();
-        Supercalculateurs.StopALL();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.raz();
 
 
@@ -93,10 +93,10 @@ public partial class RAZ : MonoBehaviour
         if (razNoFlashback) {
             Tour.razAllTours(true);
             Territoire.razAll();
-            MondeVirtuel.activation(false);
+            MondeVirtuel.razALL(false);
             MazeGenerator.Instance.BreakMaze();
         } else {
-            VarG.MV_lyoko.restartInsensible(true);
+            VarG.MV_lyoko.recreer(true);
         }
         Camps.xana.reinitialiser(false);
         AttaqueTour.razListe();
@@ -121,7 +121,7 @@ public partial class RAZ : MonoBehaviour
         #endif
 
         ActionsF.connexionLyoko.detachPrefab();
-        EnergieNeeder.detachAll();
+        EnergieNeeder.razALL();
         ActionsF.terminal.razNoInput();
         GameScene.gVirtData.razTouch();
         ActionsOvervehicule.placerThomasHorsVirtByRAZ();
@@ -133,7 +133,7 @@ public partial class RAZ : MonoBehaviour
             ScannerObject.razALL();
         }
 
-        DiffVirtManager.reset();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.raz();
 
         if (razNoFlashback) {
@@ -147,7 +147,7 @@ public partial class RAZ : MonoBehaviour
             FactoryGuide.razAll();
             RealObjectif.razAll();
         }
-        CombatScene.RAZ();
+        CombatScene.razAll();
 
         #if DEBUG
         Debug.Log("schtern");
@@ -157,7 +157,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.journalFranz.placerJournalFranzHorsVirtByRAZ();
         ActionsF.journalDecrypt.detachPrefab();
         ActionsCombat.RAZ();
-        Fx_Vmap.backFromMap();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.showFader();
         RealWorldStage.instance.restart();
 
@@ -165,7 +165,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("BitmapContent/Spritesheet/sps_BlocMenuBase");
         #endif
 
-        OptimizationManager.ResetCameraAndParticles();
+        OptimizationManager.raz();
         restarting = true;
     }
 
@@ -178,8 +178,8 @@ public partial class RAZ : MonoBehaviour
         restarting = false;
         GameScene.initEnd = false;
 
-        ActionsF.RAZ_ScannerIN();
-        attachSuperscan();
+        ActionsF.razTimerReOpen();
+        enableSuperscans();
 
         //Restore items
         if (!razKeepInventory) {
@@ -202,17 +202,17 @@ public partial class RAZ : MonoBehaviour
 
         LyokoGuide.verifContinuelleON = true;
 
-        detachBullesMeduse();
-        virtMeduse(true, false);
-        improveVisibilityDesactiveAll();
+        detachPrefabBulles();
+        virt(true, false);
+        detachPrefabBulles();
 
-        detachMissionGUIPrefab();
-        detachGarageSelection();
+        scanners_devirt();
+        stopProcedures();
         Tour.razActiveAll();
         MissionGestion.desRAZonlyMissionActives();
         VarG.ModeMission = false;
         ActionsComCarte.RAZ_Alert();
-        Meteore.cacherAll();
+        Meteore.razALL();
         ActionsF.liaison.raz();
         ActionsF.satControl.raz();
         ActionsF.transporteur.raz();
@@ -234,7 +234,7 @@ public partial class RAZ : MonoBehaviour
         #if DEBUG
         Debug.Log("Inventory // Clear items");
         #endif
-        GaugeVirtualObject.clearAll();
+        GaugeVirtualObject.razALL();
 
         #if DEBUG
         Debug.Log("50618");
@@ -253,7 +253,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log ("F7command");
         #endif
 
-        EnergieFournisseur.razAllCount();
+        EnergieFournisseur.razALL();
         Supercalculateurs.razALL();
         ActionsF.energieTransfert.raz_out();
 
@@ -264,13 +264,13 @@ public partial class RAZ : MonoBehaviour
         if (razNoFlashback) {
             Tour.razAllTours(false);
             Territoire.razAll();
-            MondeVirtuel.activation(true);
+            MondeVirtuel.razALL(true);
             MazeGenerator.Instance.ResetMaze();
         } else {
             VarG.MV_lyoko.recreer(false);
         }
         Camps.xana.reinitialiser(false);
-        AttaqueTour.clearAll();
+        AttaqueTour.razListe();
         ActionsResolve.razWords();
         ActionsPictureViewer.initializeImageFrame();
         ActionsAnomalie.razAll();
@@ -292,7 +292,7 @@ public partial class RAZ : MonoBehaviour
         #endif
 
         ActionsF.connexionLyoko.raz();
-        EnergieNeeder.restoreAll();
+        EnergieNeeder.razALL();
         ActionsF.terminal.raz_out();
         GameScene.gVirtData.razTouch_out();
         ActionsOvervehicule.placerThomasHorsVirtByMODE();
@@ -304,7 +304,7 @@ public partial class RAZ : MonoBehaviour
             ScannerObject.initializeAllObject();
         }
 
-        DiffVirtManager.reset();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.placerJournalFranzHorsVirtByRAZ();
         if (razNoFlashback) {
             ActionsF.allActionsLoaded = false;
@@ -316,7 +316,7 @@ public partial class RAZ : MonoBehaviour
             FactoryGuide.razAllWithExceptions();
             RealObjectif.razAll();
         }
-        CombatScene.RAZ();
+        CombatScene.razAll();
 
         #if DEBUG
         Debug.Log("anisotropicLevelSlider");
@@ -326,14 +326,14 @@ public partial class RAZ : MonoBehaviour
         ActionsF.journalFranz.placerJournalFranzHorsVirtByRAZ_out();
         ActionsF.journalDecrypt.detachPrefab();
         ActionsCombat.RAZ_out();
-        Fx_Vmap.backFromMap();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.hideFader();
         RealWorldStage.instance.disableUnnecessary();
 
         #if DEBUG
         Debug.Log("Invalid shader ({0})");
         #endif
-        OptimizationManager.ReconfigureCameraAndParticles();
+        OptimizationManager.raz();
         restarting = true;
     }
 
@@ -360,7 +360,7 @@ public partial class RAZ : MonoBehaviour
     /// </summary>
     public static void RAZcheck()
     {
-        virtCheck(true, false);
+        virt(true, false);
         GameScene.initEnd = true;
     }
 
@@ -376,8 +376,8 @@ public partial class RAZ : MonoBehaviour
         restarting = false;
         GameScene.initEnd = false;
 
-        ActionsF.RAZbeetleMission();
-        resetButtons();
+        ActionsF.razTimerReOpen();
+        detachSuperscan();
 
         //Restore items
         if (!razKeepInventory) {
@@ -398,14 +398,14 @@ public partial class RAZ : MonoBehaviour
         LyokoGuide.verifContinuelleON = false;
         detachRegen();
         virt(false, false);
-        detachBulles();
-        detachPrefabBullesReinit();
-        detachMissionGUI();
+        detachPrefabBulles();
+        detachPrefabBulles();
+        stopProcedures();
         Tour.razDesactiveAll();
         MissionGestion.reinitialiserMission();
         VarG.ModeMission = true;
         ActionsComCarte.allAnimMeteo();
-        Meteore.init();
+        Meteore.razALL();
         ActionsF.liaison.raz();
         ActionsF.satControl.init();
         ActionsF.transporteur.razNoInput();
@@ -424,7 +424,7 @@ public partial class RAZ : MonoBehaviour
         #if DEBUG
         Debug.Log("virtFondEarthLyokoReverse_anm");
         #endif
-        GaugeVirtualObject.raz_reinitialiser();
+        GaugeVirtualObject.razALL();
 
         #if DEBUG
         Debug.Log("phoneJeremy");
@@ -443,8 +443,8 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("doorAreOpened");
         #endif
 
-        EnergieFournisseur.initAllCount();
-        Supercalculateurs.estInsensible();
+        EnergieFournisseur.razALL();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.RAZNOINPUT();
 
         #if DEBUG
@@ -453,14 +453,14 @@ public partial class RAZ : MonoBehaviour
 
         if (razNoFlashback) {
             Tour.razAllTours(false);
-            Territoire.razAll_allSCRAS();
-            MondeVirtuel.reactivation(true);
+            Territoire.razAll();
+            MondeVirtuel.razALL(true);
             MazeGenerator.Instance.RebuildMaze();
         } else {
-            VarG.MV_lyoko.restartSensible(true);
+            VarG.MV_lyoko.recreer(true);
         }
         Camps.xana.reinitialiser(false);
-        AttaqueTour.restartAllAndClear();
+        AttaqueTour.razListe();
         ActionsResolve.initialisation_RAZ();
         ActionsPictureViewer.TextureFrame_start();
         ActionsAnomalie.restartSensible();
@@ -482,7 +482,7 @@ public partial class RAZ : MonoBehaviour
         #endif
 
         ActionsF.connexionLyoko.raz_in();
-        EnergieNeeder.restoreAll();
+        EnergieNeeder.razALL();
         ActionsF.terminal.init();
         GameScene.gVirtData.razTouchInput();
         ActionsOvervehicule.destroyAll();
@@ -518,7 +518,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.journalFranz.reinitialiser();
         ActionsF.journalDecrypt.clearAllJournalDecrypted();
         ActionsCombat.razAll();
-        Fx_Vmap.backFromMap();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.showFader();
         RealWorldStage.instance.Raz();
 
@@ -526,7 +526,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("collide with specialTile");
         #endif
 
-        OptimizationManager.ResetCameraAndParticles_in();
+        OptimizationManager.raz();
         restarting = false;
     }
 
@@ -671,7 +671,7 @@ public partial class RAZ : MonoBehaviour
         restarting = false;
         GameScene.initEnd = false;
 
-        ActionsF.RAZ_ScannerIN();
+        ActionsF.razTimerReOpen();
         disableSuperscans();
 
         //Restore items
@@ -691,16 +691,16 @@ public partial class RAZ : MonoBehaviour
         }
         VarG.modePause = true;
         LyokoGuide.verifContinuelleON = true;
-        detachRegenAttack();
+        detachRegen();
         devirtualiserAll(true, true);
-        detachBulles();
-        detachPrefabBullesAttack();
-        detachMissionGUI();
+        detachPrefabBulles();
+        detachPrefabBulles();
+        stopProcedures();
         Tour.desactiverAll();
         MissionGestion.RAZonlyMissionActives_in();
         VarG.ModeMission = false;
         ActionsComCarte.RAZ_Attack();
-        Meteore.cacherAll();
+        Meteore.razALL();
         ActionsF.liaison.raz_off();
         ActionsF.satControl.raz_in();
         ActionsF.transporteur.raz_in();
@@ -740,8 +740,8 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("xana");
         #endif
 
-        EnergieFournisseur.initAllCount_distorsion();
-        Supercalculateurs.razALL_distorsion();
+        EnergieFournisseur.razALL();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.raz_in();
 
         #if DEBUG
@@ -750,11 +750,11 @@ public partial class RAZ : MonoBehaviour
 
         if (razNoFlashback) {
             Tour.setAllTours_distorsion(false);
-            Territoire.initAll();
-            MondeVirtuel.activation(false);
+            Territoire.razAll();
+            MondeVirtuel.razALL(false);
             MazeGenerator.Instance.ClearMaze();
         } else {
-            VarG.MV_lyoko.restartInsensible(true);
+            VarG.MV_lyoko.recreer(true);
         }
         Camps.xana.raz(false);
         AttaqueTour.razListe();
@@ -815,7 +815,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.journalFranz.reinitialiserSIhorsVirt();
         ActionsF.journalDecrypt.razNoInput();
         ActionsCombat.animOutAllarm();
-        Fx_Vmap.Fondu();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.hideFader();
         RealWorldStage.instance.restart();
 
@@ -823,7 +823,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("_Alpha");
         #endif
 
-        OptimizationManager.ResetCameraAndParticles_distort();
+        OptimizationManager.raz();
         restarting = true;
     }
 }

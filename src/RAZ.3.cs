@@ -16,10 +16,10 @@ public partial class RAZ : MonoBehaviour {
         restarting = false;
 
         GameScene.initEnd = true;
-        ActionsF.__BB_OBFUSCATOR_58();
+        ActionsF.razTimerReOpen();
 
         // Inventory is wiped only when not kept. Everything after this point runs either way.
-        __BB_OBFUSCATOR_56();
+        closeAllDirectly();
         if (!razKeepInventory)
         {
             ButtonItem.RAZ();
@@ -45,10 +45,10 @@ public partial class RAZ : MonoBehaviour {
         VarG.modePause = true;
         LyokoGuide.verifContinuelleON = true;
         __BB_OBFUSCATOR_128();
-        __BB_OBFUSCATOR_107(false, false);
-        __BB_OBFUSCATOR_3();
+        __BB_OBFUSCATOR_101(false, false);
+        frontiere();
         __BB_OBFUSCATOR_117();
-        __BB_OBFUSCATOR_83();
+        procedures();
         Tour.__BB_OBFUSCATOR_67();
         MissionGestion.__BB_OBFUSCATOR_135();
         VarG.ModeMission = false;
@@ -79,7 +79,7 @@ public partial class RAZ : MonoBehaviour {
         }
 
         print("BattleGuide recyclable");
-        GaugeVirtualObject.__BB_OBFUSCATOR_1();
+        GaugeVirtualObject.razALL();
         print("territoire");
 
         BarreTransfert.__BB_OBFUSCATOR_67(true);
@@ -94,7 +94,7 @@ public partial class RAZ : MonoBehaviour {
         print("xana");
 
         EnergieFournisseur.__BB_OBFUSCATOR_82();
-        Supercalculateurs.__BB_OBFUSCATOR_26();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.__BB_OBFUSCATOR_10();
         Debug.Log("============================\n\t\t\t\tProfile results:\n============================\n");
 
@@ -104,16 +104,16 @@ public partial class RAZ : MonoBehaviour {
         if (razNoFlashback)
         {
             Tour.__BB_OBFUSCATOR_52(false);
-            Territoire.__BB_OBFUSCATOR_109();
-            MondeVirtuel.__BB_OBFUSCATOR_29(true);
+            Territoire.razAll();
+            MondeVirtuel.razALL(true);
             MazeGenerator.Instance.__BB_OBFUSCATOR_21();
         }
         else
         {
-            VarG.MV_lyoko.__BB_OBFUSCATOR_18(false);
+            VarG.MV_lyoko.recreer(false);
         }
         Camps.xana.__BB_OBFUSCATOR_39(true);
-        AttaqueTour.__BB_OBFUSCATOR_27();
+        AttaqueTour.razListe();
         ActionsResolve.__BB_OBFUSCATOR_32();
         ActionsPictureViewer.__BB_OBFUSCATOR_2();
         ActionsAnomalie.__BB_OBFUSCATOR_56();
@@ -129,7 +129,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.climSc.__BB_OBFUSCATOR_3();
         Debug.Log("NOTFOUND photo : ");
         ActionsF.connexionLyoko.__BB_OBFUSCATOR_1();
-        EnergieNeeder.__BB_OBFUSCATOR_80();
+        EnergieNeeder.razALL();
         ActionsF.terminal.__BB_OBFUSCATOR_67();
         GameScene.gVirtData.__BB_OBFUSCATOR_4();
         ActionsOvervehicule.__BB_OBFUSCATOR_105();
@@ -161,19 +161,19 @@ public partial class RAZ : MonoBehaviour {
             RealObjectif.__BB_OBFUSCATOR_24();
         }
 
-        CombatScene.__BB_OBFUSCATOR_52();
+        CombatScene.razAll();
         print("Autres/CarteGraph");
         ActionsF.television.__BB_OBFUSCATOR_59();
         ActionsF.journalFranz.__BB_OBFUSCATOR_51();
         ((ActionsF)ActionsF.journalDecrypt).__BB_OBFUSCATOR_10();
         ActionsCombat.__BB_OBFUSCATOR_92();
 
-        Fx_Vmap.__BB_OBFUSCATOR_23();
+        Fx_Vmap.razAll();
 
         CarthageAppearPointElement.razAll();
         RealWorldStage.instance.__BB_OBFUSCATOR_19();
         print("{0:00}:{1:00}:<size=25>{2:00}</size>");
-        OptimizationManager.__BB_OBFUSCATOR_98();
+        OptimizationManager.raz();
         // This is cleared again at the end, so later code sees a finished reset.
         restarting = false;
     }
@@ -306,7 +306,7 @@ public partial class RAZ : MonoBehaviour {
         restarting = false;
 
         GameScene.initEnd = true;
-        ActionsF.__BB_OBFUSCATOR_14();
+        ActionsF.razTimerReOpen();
 
         closeAllDirectly();
         if (!razKeepInventory)
@@ -332,8 +332,8 @@ public partial class RAZ : MonoBehaviour {
         VarG.modePause = false;
         LyokoGuide.verifContinuelleON = true;
         transferts();
-        __BB_OBFUSCATOR_107(true, false);
-        __BB_OBFUSCATOR_112();
+        __BB_OBFUSCATOR_101(true, false);
+        frontiere();
         scanners_devirt();
         procedures();
         Tour.__BB_OBFUSCATOR_28();
@@ -377,23 +377,23 @@ public partial class RAZ : MonoBehaviour {
         ActionsComCarte.__BB_OBFUSCATOR_113();
         print("unnamedSeaVehicle");
         EnergieFournisseur.__BB_OBFUSCATOR_82();
-        Supercalculateurs.__BB_OBFUSCATOR_18();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.__BB_OBFUSCATOR_99();
         print("jeremif.");
 
         if (razNoFlashback)
         {
             Tour.__BB_OBFUSCATOR_52(false);
-            Territoire.__BB_OBFUSCATOR_66();
-            MondeVirtuel.__BB_OBFUSCATOR_29(false);
+            Territoire.razAll();
+            MondeVirtuel.razALL(false);
             MazeGenerator.Instance.ResetColliders();
         }
         else
         {
-            VarG.MV_lyoko.__BB_OBFUSCATOR_4(false);
+            VarG.MV_lyoko.recreer(false);
         }
         Camps.xana.__BB_OBFUSCATOR_39(true);
-        AttaqueTour.__BB_OBFUSCATOR_2();
+        AttaqueTour.razListe();
         ActionsResolve.__BB_OBFUSCATOR_85();
         ActionsPictureViewer.__BB_OBFUSCATOR_22();
         ActionsAnomalie.__BB_OBFUSCATOR_31();
@@ -425,7 +425,7 @@ public partial class RAZ : MonoBehaviour {
             ScannerObject.__BB_OBFUSCATOR_20();
         }
 
-        DiffVirtManager.__BB_OBFUSCATOR_18();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.__BB_OBFUSCATOR_67();
 
         // allActionsLoaded is set false here, unlike the other reset, which sets it true.
@@ -443,20 +443,20 @@ public partial class RAZ : MonoBehaviour {
             RealObjectif.__BB_OBFUSCATOR_1();
         }
 
-        CombatScene.__BB_OBFUSCATOR_74();
+        CombatScene.razAll();
         print(" - dissolveDistanceMaxTotal:");
         ActionsF.television.__BB_OBFUSCATOR_59();
         ActionsF.journalFranz.__BB_OBFUSCATOR_83();
         ((ActionsF)ActionsF.journalDecrypt).__BB_OBFUSCATOR_10();
         ActionsCombat.__BB_OBFUSCATOR_26();
 
-        Fx_Vmap.__BB_OBFUSCATOR_10();
+        Fx_Vmap.razAll();
 
         CarthageAppearPointElement.razAll();
         RealWorldStage.instance.__BB_OBFUSCATOR_15();
 
         print("_Exposure");
-        OptimizationManager.__BB_OBFUSCATOR_51();
+        OptimizationManager.raz();
         restarting = false;
     }
 
@@ -478,7 +478,7 @@ public partial class RAZ : MonoBehaviour {
 
         // This runs with both flags true. Warriors are excluded and the rewind path is taken, so
         // VarG.virtliste survives for the pruning loop further down.
-        __BB_OBFUSCATOR_129(true, true);
+        __BB_OBFUSCATOR_93(true, true);
 
         foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
         {
@@ -516,27 +516,27 @@ public partial class RAZ : MonoBehaviour {
 
 
         ActionsF.reboot.razFrom_Rvlp();
-        Meteore.__BB_OBFUSCATOR_12();
+        Meteore.razALL();
         ActionsF.satControl.__BB_OBFUSCATOR_67();
 
         ((ActionsF)ActionsF.transporteur).__BB_OBFUSCATOR_10();
 
         Tour.razAllTours(false);
         Camps.xana.__BB_OBFUSCATOR_39(true);
-        AttaqueTour.__BB_OBFUSCATOR_27();
+        AttaqueTour.razListe();
         ActionsF.reseauElectrique.__BB_OBFUSCATOR_47();
         ActionsF.clonageLG.raz();
         ActionsF.carthageTunnel.raz();
-        Supercalculateurs.__BB_OBFUSCATOR_46();
+        Supercalculateurs.razALL();
         ActionsF.terminal.__BB_OBFUSCATOR_41();
         GameScene.gVirtData.__BB_OBFUSCATOR_62();
-        DiffVirtManager.__BB_OBFUSCATOR_18();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.__BB_OBFUSCATOR_41();
         ActionsF.television.__BB_OBFUSCATOR_37();
 
         LyokoElement.razALL();
 
-        MondeVirtuel.__BB_OBFUSCATOR_27(false);
+        MondeVirtuel.razALL(false);
         MazeGenerator.Instance.__BB_OBFUSCATOR_25();
 
         RealWorldStage.instance.__BB_OBFUSCATOR_19();

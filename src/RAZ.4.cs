@@ -22,7 +22,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.razTimerReOpen();
 
-        close_all_scripts();
+        close_all_scripts_directly();
 
         if( !razKeepInventory )
         {
@@ -55,11 +55,11 @@ public partial class RAZ : MonoBehaviour
         
         // Transfers, virtualisation, frontier, scanner devirtualisation and procedures are reset
         // before towers, missions and maps are cleared below.
-        transferts_direct();
+        transferts();
         virt( true, false );
-        frontiere_direct();
-        scanners_devirt_direct();
-        procedures_direct();
+        frontiere_clear();
+        scanners_devirt();
+        procedures();
 
 
         Tour.desactiverToutes();
@@ -67,7 +67,7 @@ public partial class RAZ : MonoBehaviour
         VarG.ModeMission = false;
         
         ActionsComCarte.deleteAllCartes();
-        Meteore.razAllFast();
+        Meteore.razALL();
         ActionsF.liaison.razSoft();
         ActionsF.satControl.razSoftNoPause();
         ActionsF.transporteur.razLight();
@@ -85,7 +85,7 @@ public partial class RAZ : MonoBehaviour
         
         Debug.Log("fb");
 
-        GaugeVirtualObject.razAllFast();
+        GaugeVirtualObject.razALL();
         
         Debug.Log("recyclable");
 
@@ -99,8 +99,8 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log("AP_PV_AnimBitmap_");
 
-        EnergieFournisseur.razAllFast();
-        Supercalculateurs.razAllFast();
+        EnergieFournisseur.razALL();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.raz();
 
         Debug.Log("lorrizo");
@@ -109,8 +109,8 @@ public partial class RAZ : MonoBehaviour
         if( razNoFlashback )
         {
             Tour.razToursFast( false );
-            Territoire.razAllFast();
-            MondeVirtuel.razAllFast( false );
+            Territoire.razAll();
+            MondeVirtuel.razALL( false );
             
             MazeGenerator.Instance.ResetColliders();
         }
@@ -122,7 +122,7 @@ public partial class RAZ : MonoBehaviour
         // The opposing camp and tower attack list are reset on both branches, after the world
         // reset or rebuild.
         Camps.xana.razFast(false);
-        AttaqueTour.razListeFast();
+        AttaqueTour.razListe();
 
         ActionsResolve.razAllFast();
 
@@ -184,7 +184,7 @@ public partial class RAZ : MonoBehaviour
             RealObjectif.razAll();
         }
 
-        CombatScene.razAllFast();
+        CombatScene.razAll();
 
 
 
@@ -199,13 +199,13 @@ public partial class RAZ : MonoBehaviour
         ActionsF.journalDecrypt.razLight();
         ActionsCombat.razAllFast();
 
-        Fx_Vmap.razAllFast();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.razAllFast();
 
         RealWorldStage.instance.RazFast();
 
         Debug.Log("tour");
-        OptimizationManager.razFast();
+        OptimizationManager.raz();
 
         // Cleared only if no step above threw.
         restarting = false;
@@ -233,7 +233,7 @@ public partial class RAZ : MonoBehaviour
         restarting = false;
         GameScene.initEnd = false;
 
-        ActionsF.razTimerStopped();
+        ActionsF.razTimerReOpen();
         
         closeAllDirectly();
 
@@ -261,18 +261,18 @@ public partial class RAZ : MonoBehaviour
 
         LyokoGuide.verifContinuelleON = true;
 
-        transferts_stopped();
-        virt_stopped( false, false );
+        transferts();
+        virt( false, false );
         frontiere_clear();
-        scanners_devirt_stopped();
-        procedures_stopped();
+        scanners_devirt();
+        procedures();
 
         Tour.desactiverToutes();
         MissionGestion.deleteAllStopped();
         // Mission mode is left on here, while every other variant turns it off.
         VarG.ModeMission = true;
         ActionsComCarte.deleteAll();
-        Meteore.razAllStopped();
+        Meteore.razALL();
         ActionsF.liaison.razPause();
         ActionsF.satControl.raz();
         ActionsF.transporteur.razSoftNoPause();
@@ -290,7 +290,7 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log("attaque coeur empêchée: pas assez de chances: ");
         
-        GaugeVirtualObject.razAllFast();
+        GaugeVirtualObject.razALL();
 
         Debug.Log("Escape");
 
@@ -303,8 +303,8 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log(" ");
 
-        EnergieFournisseur.razAllStopped();
-        Supercalculateurs.razAllStopped();
+        EnergieFournisseur.razALL();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.razSilent();
         
         Debug.Log("_HueSatCon");
@@ -312,7 +312,7 @@ public partial class RAZ : MonoBehaviour
         // reset.
         if( razNoFlashback ) {
             Tour.razToursStopped( true );
-            Territoire.razAllStopped();
+            Territoire.razAll();
             MondeVirtuel.razALL( false );
 
             MazeGenerator.Instance.ResetCollidersStopped();
@@ -323,7 +323,7 @@ public partial class RAZ : MonoBehaviour
             MV_LYOKO.recreerStopped(false);
         }
         Camps.xana.raz(true);
-        AttaqueTour.razListeStopped();
+        AttaqueTour.razListe();
         
         ActionsResolve.razAllStopped();
 
@@ -342,7 +342,7 @@ public partial class RAZ : MonoBehaviour
         
         ActionsF.connexionLyoko.razLight();
 
-        EnergieNeeder.razAllStopped();
+        EnergieNeeder.razALL();
         ActionsF.terminal.razLight();
 
         GameScene.gVirtData.razFast();
@@ -358,7 +358,7 @@ public partial class RAZ : MonoBehaviour
             ScannerObject.razListeStopped();
         }
 
-        DiffVirtManager.razStopped();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.razSoft();
 
 
@@ -378,7 +378,7 @@ public partial class RAZ : MonoBehaviour
             RealObjectif.razAll();
         }
 
-        CombatScene.razAllStopped();
+        CombatScene.razAll();
 
         Debug.Log("\nPath Number ");
 
@@ -388,14 +388,14 @@ public partial class RAZ : MonoBehaviour
 
         ActionsCombat.razAllFast();
 
-        Fx_Vmap.razAllStopped();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.razAllStopped();
 
         RealWorldStage.instance.RazStopped();
 
         Debug.Log(" (");
 
-        OptimizationManager.razStopped();
+        OptimizationManager.raz();
 
         restarting = false;
     }
@@ -428,7 +428,7 @@ public partial class RAZ : MonoBehaviour
 
         // Presumably passes true for the return-to-the-past flag, which would keep the virtualised
         // list so the loop below can prune it selectively.
-        devirt_rvlp( true, true );
+        devirtualiser_all( true, true );
 
         foreach( LyokoGuerrier lg in LyokoGuerrier.liste )
         {
@@ -451,9 +451,9 @@ public partial class RAZ : MonoBehaviour
             }
         }
 
-        transferts_direct();
+        transferts();
         BarreTransfert.razSoft( false );
-        scanners_devirt_rvlp();
+        scanners_devirt();
 
         ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razPartiel();
@@ -465,19 +465,19 @@ public partial class RAZ : MonoBehaviour
         ActionsF.transporteur.raz();
         Tour.razAllTours( true );
         Camps.xana.raz( true );
-        AttaqueTour.razListeStopped();
+        AttaqueTour.razListe();
         ActionsF.reseauElectrique.razSoft();
         ActionsF.clonageLG.razPartiel();
         // The tunnel is reset a second time, fully this time, after the pause reset above.
         ActionsF.carthageTunnel.raz();
-        Supercalculateurs.razAllStopped();
+        Supercalculateurs.razALL();
         ActionsF.terminal.razPartiel();
         GameScene.gVirtData.razRvlp();
-        DiffVirtManager.razSoft();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.razSoftNoPause();
         ActionsF.television.razRvlp();
         LyokoElement.razAllStopped();
-        MondeVirtuel.razAllSoft( false );
+        MondeVirtuel.razALL( false );
         MazeGenerator.Instance.ResetCollidersStopped();
         RealWorldStage.instance.RazFast();
     }
@@ -806,7 +806,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.razTimerReOpen();
          
-        close_scripts_soft();
+        close_all_scripts_directly();
 
         if( !razKeepInventory )
         {
@@ -834,19 +834,19 @@ public partial class RAZ : MonoBehaviour
 
         LyokoGuide.verifContinuelleON = true;
 
-        transferts_soft();
+        transferts();
 
 
-        virt_soft( true, true );
+        virt( true, true );
         frontiere_reset();
-        scanners_devirt_soft();
-        procedures_soft();
+        scanners_devirt();
+        procedures();
 
         Tour.desactiverAllSoft();
         MissionGestion.deleteAllMissions();
         VarG.ModeMission = false;
         ActionsComCarte.deleteAllSoft();
-        Meteore.razAllFast();
+        Meteore.razALL();
         ActionsF.liaison.razSoft();
         ActionsF.satControl.razPause();
         ActionsF.transporteur.razPartiel();
@@ -864,7 +864,7 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log("objectifAlternatif To NULL");
 
-        GaugeVirtualObject.razAllSoft();
+        GaugeVirtualObject.razALL();
 
         Debug.Log("dnaAnalysisProblem");
 
@@ -877,8 +877,8 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log("_ColorR");
         
-        EnergieFournisseur.razAllSoft();
-        Supercalculateurs.razAllSoft();
+        EnergieFournisseur.razALL();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.razLight();
 
         Debug.Log("_WaveTimeX");
@@ -886,8 +886,8 @@ public partial class RAZ : MonoBehaviour
         if( razNoFlashback )
         {
             Tour.razToursFast( true );
-            Territoire.razAllSoft();
-            MondeVirtuel.razAllSoft( true );
+            Territoire.razAll();
+            MondeVirtuel.razALL( true );
 
             MazeGenerator.Instance.ResetCollidersSoft();
         }
@@ -898,7 +898,7 @@ public partial class RAZ : MonoBehaviour
         }
 
         Camps.xana.razFast(true);
-        AttaqueTour.razListeSoft();
+        AttaqueTour.razListe();
 
         ActionsResolve.razAllSoft();
 
@@ -919,7 +919,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.connexionLyoko.razSoft();
 
-        EnergieNeeder.razAllSoft();
+        EnergieNeeder.razALL();
         ActionsF.terminal.razSoftNoPause();
 
         GameScene.gVirtData.razSoft();
@@ -935,7 +935,7 @@ public partial class RAZ : MonoBehaviour
             ScannerObject.razListeSoft();
         }
 
-        DiffVirtManager.razSoft();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.razLight();
 
         if( razNoFlashback )
@@ -955,7 +955,7 @@ public partial class RAZ : MonoBehaviour
             RealObjectif.razAll();
         }
 
-        CombatScene.razAllFast();
+        CombatScene.razAll();
         
         Debug.Log("decryptage");
 
@@ -971,7 +971,7 @@ public partial class RAZ : MonoBehaviour
         RealWorldStage.instance.RazFast();
 
         Debug.Log("CRDManager_TargetOverV ");
-        OptimizationManager.razSoft();
+        OptimizationManager.raz();
         // Left true when this method returns, the opposite of every other variant.
         restarting = true;
     }

@@ -118,7 +118,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 	/// </summary>
 	public static void InitViaLoading()
 	{
-		PrepareInitViaLoading (false, true);
+		FlashbackCloseAllViaLoading (false, true);
 		GameScene.initEnd = true;
 	}
 
@@ -128,7 +128,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 	/// </summary>
 	public static void LoadingToInit()
 	{
-		CloseAllForInit (true, true);
+		FlashbackCloseAll (true, true);
 		GameScene.initEnd = false;
 	}
 
@@ -179,7 +179,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		{
 			lg.fastDnaErrorToLost();
 		}
-		DevirtualiseCharactersOnGuide (false, false);
+		ClearDevirtualisedCharacters (false, false);
 		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
 		{
 			lg.SetDeVirtTotalOnly (true, false, false, true);
@@ -203,29 +203,29 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		// warrior that is still virtualised.
 		transferts ();
 		BarreTransfert.RAZVirt (false);
-		ClearElevatorsUnlocking ();
+		scanners_devirt ();
 		ActionsVirtualHeart.RAZ ();
 		ActionsF.carthageCoreStatus.reset ();
 		ActionsF.carthageTunnel.raz ();
 		((ActionsF)ActionsF.horloge).reset ();
 		ActionsF.reboot.resetReboot ();
-		Meteore.DESTROYALL ();
+		Meteore.razALL ();
 		ActionsF.satControl.restore ();
 		ActionsF.transporteur.clear ();
 		Tour.razTours (false);
 		Camps.xana.resetXana (false);
-		AttaqueTour.clearListe ();
+		AttaqueTour.razListe ();
 		ActionsF.reseauElectrique.abort ();
 		((ActionsF)ActionsF.clonageLG).reset ();
 		ActionsF.carthageTunnel.stop ();
-		Supercalculateurs.RAZ ();
+		Supercalculateurs.razALL ();
 		ActionsF.terminal.raz ();
 		GameScene.gVirtData.ResetData ();
-		DiffVirtManager.reset ();
+		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.clear ();
 		ActionsF.television.ResetTelevision ();
 		LyokoElement.ResetAll ();
-		MondeVirtuel.ResetLyokoElements (true);
+		MondeVirtuel.razALL (true);
 		MazeGenerator.Instance.ResetColliders ();
 
 		// The real-world stage is reset last, after every virtual subsystem.
@@ -249,8 +249,8 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		Debug.Log ("Closing");
 		restarting = true;
 		GameScene.initEnd = true;
-		ActionsF.reinitialiserFlash ();
-		closeAllWindows ();
+		ActionsF.razTimerReOpen();
+		closeAllDirectly ();
 
 		if (!razKeepInventory)
 		{
@@ -277,18 +277,18 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		// Devirtualisation, scanners, warrior lists and counters are reset in this order, before
 		// towers and the mission end.
-		ResetDevirtualisation ();
-		ClearVirtualisedCharacters (false, false);
-		ResetScanners ();
-		ClearWarriorThorListsAndCounters();
-		ResetCounters ();
+		ResetDevirtualMovingObjects ();
+		ClearDevirtualisedCharacters (false, false);
+		scanners_devirt ();
+		ClearListsAboutLyokoKidnapping();
+		procedures ();
 		
 		Tour.desactiverAll ();
         MissionGestion.ForceMissionFinish();
         VarG.ModeMission = false;
 
 		ActionsComCarte.RAZ ();
-		Meteore.DestroyAllNow ();
+		Meteore.razALL ();
 		ActionsF.liaison.reset ();
 		ActionsF.satControl.stop ();
 		((ActionsF)ActionsF.transporteur).abort ();
@@ -317,25 +317,25 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsComCarte.razLock ();
 		Debug.Log("block");
 
-		EnergieFournisseur.RAZ ();
-		Supercalculateurs.ResetAll ();
+		EnergieFournisseur.razALL ();
+		Supercalculateurs.razALL ();
 		ActionsF.energieTransfert.restore ();
 		Debug.Log("en");
 
 		if (razNoFlashback)
 		{
 			Tour.RAZFlashback (false);
-			Territoire.RAZ();
-			MondeVirtuel.RAZ (false);
+			Territoire.razAll();
+			MondeVirtuel.razALL (false);
 			MazeGenerator.Instance.ResetColliders ();
 		}
 		else
 		{
-			VarG.MV_lyoko.ClosetoLyoko (true);
+			VarG.MV_lyoko.recreer (true);
 		}
 
 		Camps.xana.resetXana (false);
-		AttaqueTour.resetListe ();
+		AttaqueTour.razListe ();
 		ActionsResolve.RAZ ();
 		ActionsPictureViewer.razAll ();
 		ActionsAnomalie.RAZ ();
@@ -378,18 +378,18 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			RealObjectif.RAZ ();
 		}
 
-		CombatScene.RAZ ();
+		CombatScene.razAll ();
 		
 		Debug.Log("lightFlicker");
 		ActionsF.television.stop ();
 		ActionsF.journalFranz.resetJournal ();
 		ActionsF.journalDecrypt.shutdown ();
 		ActionsCombat.razAll ();
-		Fx_Vmap.DestroyThemAll ();
+		Fx_Vmap.razAll ();
 		CarthageAppearPointElement.reset ();
 		RealWorldStage.instance.ClearStage ();
 		Debug.Log("\n");
-		OptimizationManager.RAZ ();
+		OptimizationManager.raz ();
 		// Cleared only after every reset call has returned.
 		restarting = false;
 	}
@@ -427,17 +427,17 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		// Unlike the full close, the game is left unpaused here.
 		VarG.modePause = false;
 		LyokoGuide.verifContinuelleON = false;
-		ClearDevirtualisedCharactersSoft ();
-		ClearVirtualisedCharactersSoft (false, true);
-		ResetScanners ();
-		ClearWarriorListsSoft ();
-		ResetCountersSoft ();
+		ResetDevirtualMovingObjects ();
+		ClearDevirtualisedCharacters (false, true);
+		scanners_devirt ();
+		ClearListsAboutLyokoKidnapping ();
+		procedures ();
 		Tour.RAZ ();
         MissionGestion.RAZ();
         VarG.ModeMission = false;
 
 		ActionsComCarte.abort ();
-		Meteore.DESTROYALL ();
+		Meteore.razALL ();
 		ActionsF.liaison.abort ();
 		ActionsF.satControl.clear ();
 		ActionsF.transporteur.raz ();
@@ -454,7 +454,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			LyokoGuerrierUtilities.RAZSoft ();
 		}
 		Debug.Log("PhoneHoverBipping");
-		GaugeVirtualObject.RAZNoAnimator ();
+		GaugeVirtualObject.razALL ();
 		Debug.Log("Sprites/Default");
 		
 		BarreTransfert.RAZVirtClear(false);
@@ -465,20 +465,20 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		}
 		ActionsComCarte.razLockSoft ();
 		Debug.Log("IFSCL");
-		EnergieFournisseur.RAZSoft ();
-		Supercalculateurs.RAZ ();
+		EnergieFournisseur.razALL ();
+		Supercalculateurs.razALL ();
 		ActionsF.energieTransfert.restore ();
 		Debug.Log("_FogParams");
 		if (razNoFlashback)
 		{
 			Tour.razAllTours (false);
-			Territoire.RAZ();
-			MondeVirtuel.ResetLyokoElements (false);
+			Territoire.razAll();
+			MondeVirtuel.razALL (false);
 			MazeGenerator.Instance.Restart ();
 		}
 		else
 		{
-			VarG.MV_lyoko.RAZNoElements (true);
+			VarG.MV_lyoko.recreer (true);
 		}
 		Camps.xana.resetXana (false);
 		AttaqueTour.razListe ();
@@ -495,7 +495,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.climSc.RAZNoUI ();
 		Debug.Log(" : factoryGuide created AT");
 		ActionsF.connexionLyoko.abort ();
-		EnergieNeeder.RAZSoft ();
+		EnergieNeeder.razALL ();
 		ActionsF.terminal.raz ();
 		GameScene.gVirtData.RAZNoUI ();
 		ActionsOvervehicule.RAZ ();
@@ -507,7 +507,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			ActionsCarteScann.razListe ();
 			ScannerObject.RAZSoft ();
 		}
-		DiffVirtManager.reset();
+		DiffVirtManager.raz();
 		ActionsF.xanaTerrestre.shutdown ();
 
 		if (razNoFlashback)
@@ -528,7 +528,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.journalFranz.RAZNoUI ();
 		ActionsF.journalDecrypt.clear ();
 		ActionsCombat.RAZ ();
-		Fx_Vmap.DestroyThemAllNoSecure ();
+		Fx_Vmap.razAll ();
 		CarthageAppearPointElement.RAZ ();
 		RealWorldStage.instance.BadClear ();
 		Debug.Log("Do not link a path to itself! The Universe would crumble and it would be your fault!! If you want to loop a path, just toggle the loop option...");
@@ -555,7 +555,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		Debug.Log ("ascenseurDome_ToPrimary");
 		restarting = true;
 		GameScene.initEnd = false;
-		ActionsF.RAZViaLoading ();
+		ActionsF.razTimerReOpen();
 		closeAllDirectly ();
 		if (!razKeepInventory)
 		{
@@ -574,11 +574,11 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		}
 		VarG.modePause = true;
 		LyokoGuide.verifContinuelleON = false;
-		ClearDevirtualisedCharactersViaLoading ();
-		ClearVirtualisedCharactersViaLoading (true, false);
-		ResetScannersViaLoading ();
-		ClearElevatorsUnlocking();
-		ResetCountersViaLoading ();
+		ResetDevirtualMovingObjects ();
+		ClearDevirtualisedCharacters (true, false);
+		scanners_devirt ();
+		scanners_devirt();
+		procedures ();
 		Tour.desactiverAll ();
         MissionGestion.ForceMissionFinish();
         // Set to true after the forced mission finish, so mission mode stays on once the load is
@@ -586,7 +586,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
         VarG.ModeMission = true;
 
 		ActionsComCarte.RAZViaLoading ();
-		Meteore.DestroyAllViaLoading ();
+		Meteore.razALL ();
 		ActionsF.liaison.restore ();
 		ActionsF.satControl.raz ();
 		((ActionsF)ActionsF.transporteur).abort ();
@@ -603,7 +603,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			LyokoGuerrierUtilities.RAZSoft ();
 		}
 		Debug.Log("_Alpha");
-		GaugeVirtualObject.RAZ ();
+		GaugeVirtualObject.razALL ();
 		Debug.Log("blue");
 
 		BarreTransfert.RAZAll(false);
@@ -615,25 +615,25 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsComCarte.razLockViaLoading ();
 
 		Debug.Log(" ");
-		EnergieFournisseur.RAZViaLoading ();
-		Supercalculateurs.ResetAll ();
+		EnergieFournisseur.razALL ();
+		Supercalculateurs.razALL ();
 		ActionsF.energieTransfert.stop ();
 		Debug.Log("_NoiseAmount");
 
 		if (razNoFlashback)
 		{
 			Tour.razAllTours (true);
-			Territoire.RAZViaLoading ();
-			MondeVirtuel.RAZViaLoading (true);
+			Territoire.razAll ();
+			MondeVirtuel.razALL (true);
 			// Builds a new maze graph instead of only resetting its colliders.
 			MazeGenerator.Instance.NewGraph ();
 		}
 		else
 		{
-			VarG.MV_lyoko.ResetOnlyElements (true);
+			VarG.MV_lyoko.recreer (true);
 		}
 		Camps.xana.resetXana (false);
-		AttaqueTour.resetListe ();
+		AttaqueTour.razListe ();
 		ActionsResolve.RAZViaLoading ();
 		ActionsPictureViewer.RAZViaLoading ();
 		ActionsAnomalie.RAZViaLoadingOffVirtVariables ();
@@ -647,7 +647,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.climSc.RAZNoUI ();
 		Debug.Log("_DistanceY");
 		((ActionsF)ActionsF.connexionLyoko).reset ();
-		EnergieNeeder.RAZSoft ();
+		EnergieNeeder.razALL ();
 		ActionsF.terminal.raz ();
 		GameScene.gVirtData.RAZ ();
 		ActionsOvervehicule.RAZ ();
@@ -675,7 +675,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			RealObjectif.razAll ();
 		}
 
-		CombatScene.RAZViaLoading ();
+		CombatScene.razAll ();
 
 		Debug.Log(" : ");
 
@@ -683,13 +683,13 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.journalFranz.razAll ();
 		ActionsF.journalDecrypt.raz ();
 		ActionsCombat.RAZViaLoading ();
-		Fx_Vmap.RAZViaLoading ();
+		Fx_Vmap.razAll ();
 		CarthageAppearPointElement.RAZ ();
 
 		RealWorldStage.instance.Raz ();
 
 		Debug.Log("_Alpha");
-		OptimizationManager.RAZViaLoading ();
+		OptimizationManager.raz ();
 		restarting = false;
 	}
 
@@ -708,7 +708,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 	/// </summary>
 	public static void InitViaRestart()
 	{
-		PrepareInitViaRestart (true, false);
+		by_restart (true, false);
 		GameScene.initEnd = true;
 	}
 
@@ -723,7 +723,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		{
 			lg.fastDnaErrorToLost();
 		}
-		DevirtualiseCharactersOnGuide (true, false);
+		ClearDevirtualisedCharacters (true, false);
 		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
 		{
 			lg.SetDeVirtTotalOnly (false, true, false, false);
@@ -743,31 +743,31 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		}
 
 		// Runs after the roster cleanup so the devirtualisation reset works on the final list.
-		ResetDevirtualisation ();
+		ResetDevirtualMovingObjects ();
 		BarreTransfert.RAZVirtLost (false);
-		ClearElevatorsLocking ();
+		scanners_devirt ();
 		ActionsVirtualHeart.setHeartValue ();
 		((ActionsF)ActionsF.carthageCoreStatus).shutdown ();
 		ActionsF.carthageTunnel.restore ();
 		((ActionsF)ActionsF.horloge).reset ();
 		ActionsF.reboot.resetReboot ();
-		Meteore.DESTROYALL ();
+		Meteore.razALL ();
 		ActionsF.satControl.clear ();
 		ActionsF.transporteur.stop ();
 		Tour.razAllTours (true);
 		Camps.xana.raz (true);
-		AttaqueTour.purgeListe ();
+		AttaqueTour.razListe ();
 		((ActionsF)ActionsF.reseauElectrique).reset ();
 		ActionsF.clonageLG.clear ();
 		ActionsF.carthageTunnel.restore ();
-		Supercalculateurs.ResetPower ();
+		Supercalculateurs.razALL ();
 		ActionsF.terminal.reset ();
 		GameScene.gVirtData.ResetDevirt ();
 		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.shutdown ();
 		ActionsF.television.ResetTelevision ();
 		LyokoElement.ResetAll ();
-		MondeVirtuel.RAZViaLoading (false);
+		MondeVirtuel.razALL (false);
 		MazeGenerator.Instance.NewGraph ();
 		RealWorldStage.instance.ResetStage ();
 	}

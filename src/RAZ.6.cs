@@ -266,8 +266,8 @@ public partial class RAZ : MonoBehaviour
         // code that checks it sees true only once everything below has run.
         restarting = false;
         GameScene.initEnd = true;
-        ActionsF.raz();
-        fermerPopups();
+        ActionsF.razTimerReOpen();
+        closeAllDirectly();
 
         //items
 
@@ -298,19 +298,19 @@ public partial class RAZ : MonoBehaviour
 
         LyokoGuide.verifContinuelleON = true;
 
-        menuDeboutRAZplusTrad();
+        scanners_virtDevirt();
 
         // The world, scanners and transitions are reset before windows and towers, which follow in
         // this order.
-        RAZ_monde(true, false);
-        scanners_raz();
-        RAZtransitions();
+        devirt(true, false);
+        scanners_resetInVirt();
+        frontiere();
         fermerfenetres();
         Tour.RAZ();
         MissionGestion.raz();
         VarG.ModeMission = false;
         ActionsComCarte.RAZ_obj();
-        Meteore.raz_etat();
+        Meteore.razALL();
         ActionsF.liaison.razAction();
         ActionsF.satControl.switchSatellite();
         ActionsF.transporteur.razActionComplete();
@@ -330,7 +330,7 @@ public partial class RAZ : MonoBehaviour
             LyokoGuerrierUtilities.razNoFlashback();
         }
         Debug.Log("lyoko");
-        GaugeVirtualObject.RAZ_SaveableMove();
+        GaugeVirtualObject.razALL();
         Debug.Log("z");
         BarreTransfert.razBarre(false);
         LyokoElement.razElements();
@@ -340,7 +340,7 @@ public partial class RAZ : MonoBehaviour
         }
         ActionsComCarte.razLock();
         Debug.Log("odd");
-        EnergieFournisseur.RAZ();
+        EnergieFournisseur.razALL();
         Supercalculateurs.razALL();
         ActionsF.energieTransfert.razTransfert();
         Debug.Log("_2dxFX_FireTXT");
@@ -351,16 +351,16 @@ public partial class RAZ : MonoBehaviour
         if (razNoFlashback)
         {
             Tour.razAllTours(true);
-            Territoire.razAllTerritoires();
-            MondeVirtuel.razMondes(false);
+            Territoire.razAll();
+            MondeVirtuel.razALL(false);
             MazeGenerator.Instance.ResetMaze();
         }
         else
         {
-            VarG.MV_lyoko.abolirVirtualisationMonde(false);
+            VarG.MV_lyoko.recreer(false);
         }
         Camps.xana.razXana(false);
-        AttaqueTour.razAttaques();
+        AttaqueTour.razListe();
         ActionsResolve.raz();
         ActionsPictureViewer.raz();
         ActionsAnomalie.razListe();
@@ -390,7 +390,7 @@ public partial class RAZ : MonoBehaviour
             ScannerObject.razCache();
         }
 
-        DiffVirtManager.razCache();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.razEtat();
         // allActionsLoaded and isFl are set, and RVLP and phone state are reset, only on a full
         // reset.
@@ -406,13 +406,13 @@ public partial class RAZ : MonoBehaviour
             FactoryGuide.razGuides();
             RealObjectif.razAll();
         }
-        CombatScene.razCombats();
+        CombatScene.razAll();
         Debug.Log("endExchange : dnaCounterpart.exchangeDNA_savedType ");
         ActionsF.television.razEcrans();
         ActionsF.journalFranz.raz();
         ActionsF.journalDecrypt.razJournal();
         ActionsCombat.raz();
-        Fx_Vmap.raz();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.raz();
         RealWorldStage.instance.RazStage();
         Debug.Log("tunneldef");
@@ -444,8 +444,8 @@ public partial class RAZ : MonoBehaviour
         // of raz.
         restarting = true;
         GameScene.initEnd = true;
-        ActionsF.raz_virt();
-        raz_virt_menuDebout();
+        ActionsF.razTimerReOpen();
+        closeAllDirectly();
 
         //items
         if (!razKeepInventory)
@@ -473,12 +473,12 @@ public partial class RAZ : MonoBehaviour
         LyokoGuide.verifContinuelleON = false;
 
         // Over-vehicles are cleared before the virtualise and devirtualise passes that follow.
-        razOverVehicules();
+        razOvervehicules();
 
-        virtAll(false, true);
-        RAZtransitions_virt();
+        virt1(false, true);
+        frontiere();
         devirtAll();
-        scanners_raz_virt();
+        scanners_resetInVirt();
         Tour.RAZ_virt();
         MissionGestion.raz_virt();
         VarG.ModeMission = true;
@@ -500,7 +500,7 @@ public partial class RAZ : MonoBehaviour
             LyokoGuerrierUtilities.razNoFlashback_virt();
         }
         Debug.Log("cbVertanim");
-        GaugeVirtualObject.RAZ_SaveableMove();
+        GaugeVirtualObject.razALL();
         Debug.Log("_SampleScale");
         BarreTransfert.razBarre_virt(false);
         LyokoElement.razElements();
@@ -510,8 +510,8 @@ public partial class RAZ : MonoBehaviour
         }
         ActionsComCarte.RAZ_partielle();
         Debug.Log(": ");
-        EnergieFournisseur.RAZ_virt();
-        Supercalculateurs.razALL_virt();
+        EnergieFournisseur.razALL();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.raz();
         Debug.Log("AutoMove");
         // As in raz, razNoFlashback selects between rebuilding worlds, towers and the maze and
@@ -520,15 +520,15 @@ public partial class RAZ : MonoBehaviour
         {
             Tour.razAllTours_virt(false);
             Territoire.razAll();
-            MondeVirtuel.razMondes_virt(false);
+            MondeVirtuel.razALL(false);
             MazeGenerator.Instance.ResetContent();
         }
         else
         {
-            VarG.MV_lyoko.abolirVirtualisationMonde_virt(false);
+            VarG.MV_lyoko.recreer(false);
         }
         Camps.xana.raz(false);
-        AttaqueTour.razAttaques_virt();
+        AttaqueTour.razListe();
         ActionsResolve.raz_virt();
         ActionsPictureViewer.raz_virt();
         ActionsAnomalie.razListe_virt();
@@ -576,11 +576,11 @@ public partial class RAZ : MonoBehaviour
         ActionsF.journalFranz.raz_virt();
         ActionsF.journalDecrypt.razDecrypt();
         ActionsCombat.raz_virt();
-        Fx_Vmap.raz_virt();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.raz_virt();
         RealWorldStage.instance.RazStage();
         Debug.Log("clone");
-        OptimizationManager.razt();
+        OptimizationManager.raz();
         // This closes the window in which restarting was true for this path.
         restarting = false;
     }
@@ -600,7 +600,7 @@ public partial class RAZ : MonoBehaviour
 
         // Transitions are reset after the DNA errors are handled and before the warriors change
         // state.
-        RAZtransitions_action(true, false);
+        devirt2(true, false);
 
         foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
         {
@@ -625,9 +625,9 @@ public partial class RAZ : MonoBehaviour
         }
         // Transfers, the transfer bar and the scanners are cleared only after virtliste reflects
         // the surviving warriors.
-        razTransfertsFrontiere();
+        transferts();
         BarreTransfert.raz(true);
-        scanners_reduceFrontiere();
+        scanners_resetInVirt();
 
         ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.raz();
@@ -635,7 +635,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageTunnel.RAZ_premier_depart();
         ActionsF.horloge.RAZedge();
         ActionsF.reboot.RAZBootXanaPart0();
-        Meteore.raz_auto();
+        Meteore.razALL();
         ActionsF.satControl.razActionAuto();
         ActionsF.transporteur.razActionAuto();
         Tour.razAllToursReduce(true);
@@ -644,10 +644,10 @@ public partial class RAZ : MonoBehaviour
         ActionsF.reseauElectrique.RAZ_auto();
         ActionsF.clonageLG.RAZ_auto();
         ActionsF.carthageTunnel.raz();
-        Supercalculateurs.replaceSortieCarto();
+        Supercalculateurs.razALL();
         ActionsF.terminal.razActionAuto();
         GameScene.gVirtData.removeAllSaveableScriptsNotINvirt();
-        DiffVirtManager.razCache();
+        DiffVirtManager.raz();
 
 
         ActionsF.xanaTerrestre.razEtat();

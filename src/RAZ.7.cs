@@ -49,11 +49,11 @@ public partial class RAZ : MonoBehaviour {
         VarG.modePause = true;
         LyokoGuide.verifContinuelleON = false;
 
-        razScanners();
-        razTransfert(true, true);
-        razBridges();
-        razVirts();
-        cleanVirtLyoko();
+        transferts();
+        virt(true, true);
+        bridges_disponibles();
+        scanners_devirt_2();
+        procedures();
 
         Tour.desactiverAll();
 
@@ -83,7 +83,7 @@ public partial class RAZ : MonoBehaviour {
 
         }
         Debug.Log("EnableBridges: ");
-        GaugeVirtualObject.razAll();
+        GaugeVirtualObject.razALL();
         Debug.Log("Failed to load necessary files, SpriteColorShiftRadial disabled.");
 
         BarreTransfert.razBarres(true);
@@ -94,7 +94,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsComCarte.razCommandes();
         Debug.Log("start >= end");
 
-        EnergieFournisseur.razAll();
+        EnergieFournisseur.razALL();
         Supercalculateurs.razALL();
         ActionsF.energieTransfert.reinit();
         Debug.Log("AP_PV_AnimBitmap_33");
@@ -103,17 +103,17 @@ public partial class RAZ : MonoBehaviour {
         if(razNoFlashback){
             Tour.razAllTours(true);
             Territoire.razAll();
-            MondeVirtuel.razMondes(true);
+            MondeVirtuel.razALL(true);
             // Reached only through the flashback-free path, together with the tower, territory and
             // world resets.
             MazeGenerator.Instance.ResetColliders();
         }
         else{
-            VarG.MV_lyoko.razLaby(true);
+            VarG.MV_lyoko.recreer(true);
         }
 
         Camps.xana.razCamp(false);
-        AttaqueTour.razAll();
+        AttaqueTour.razListe();
         ActionsResolve.raz();
         ActionsPictureViewer.razAll();
         ActionsAnomalie.razAll();
@@ -128,7 +128,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.climSc.razClim();
         Debug.Log("y");
         ActionsF.connexionLyoko.fermer();
-        EnergieNeeder.razAll();
+        EnergieNeeder.razALL();
         ActionsF.terminal.fermer();
         GameScene.gVirtData.vider();
         ActionsOvervehicule.razAll();
@@ -139,7 +139,7 @@ public partial class RAZ : MonoBehaviour {
             ScannerObject.viderListe();
         }
 
-        DiffVirtManager.razAll();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.reinit();
         if(razNoFlashback){
             // Marks the actions as not loaded; razModeLibre and razModeRetour set this back to
@@ -159,11 +159,11 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.journalFranz.fermer();
         ActionsF.journalDecrypt.razDonnees();
         ActionsCombat.razAll();
-        Fx_Vmap.vider();
+        Fx_Vmap.razAll();
         CarthageAppearPointElement.razAll();
         RealWorldStage.instance.Raz();
         Debug.Log("GUICamera");
-        OptimizationManager.razAll();
+        OptimizationManager.raz();
         restarting = true;
     
     }
@@ -266,7 +266,7 @@ public partial class RAZ : MonoBehaviour {
                 VarG.virtliste.Remove(lg.nom);
             }
         }
-        nettoyerVirt();
+        transferts();
         BarreTransfert.masquerBarres(false);
         scanners_devirt();
         ActionsVirtualHeart.razAll();
@@ -280,11 +280,11 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.transporteur.razAffichage();
         Tour.razTours(true);
         Camps.xana.razCamp(false);
-        AttaqueTour.viderListe();
+        AttaqueTour.razListe();
         ActionsF.reseauElectrique.reinit();
         ActionsF.clonageLG.razDonnees();
         ActionsF.carthageTunnel.reinit();
-        Supercalculateurs.liaisonActuelleOff();
+        Supercalculateurs.razALL();
         ActionsF.terminal.razAffichage();
         GameScene.gVirtData.razDonnees();
         DiffVirtManager.raz();
@@ -426,7 +426,7 @@ public partial class RAZ : MonoBehaviour {
 
         // Free mode leaves GameScene.initEnd false, while razModeMission sets it to true.
         GameScene.initEnd = false;
-        ActionsF.razTimers();
+        ActionsF.razTimerReOpen();
         // Closes the windows but keeps the first one (see cleanUI).
         cleanUI();
 
@@ -454,11 +454,11 @@ public partial class RAZ : MonoBehaviour {
         VarG.modePause = false;
         LyokoGuide.verifContinuelleON = true;
 
-        razScannersLibre();
-        razTransfertLibre(true, true);
-        razBridgesLibre();
-        cleanUI2();
-        razVirtsLibre();
+        transferts();
+        virt(true, true);
+        bridges_disponibles();
+        cleanUI();
+        scanners_devirt_2();
 
         Tour.activerAll();
         MissionGestion.resetLibre();
@@ -468,7 +468,7 @@ public partial class RAZ : MonoBehaviour {
 
         ActionsComCarte.activerCarte();
 
-        Meteore.razLibre();
+        Meteore.razALL();
         ActionsF.liaison.reinit();
         ActionsF.satControl.razAffichage();
         ActionsF.transporteur.raz();
@@ -486,7 +486,7 @@ public partial class RAZ : MonoBehaviour {
         }
         Debug.Log("no GameScene Instance found");
 
-        GaugeVirtualObject.reinitAll();
+        GaugeVirtualObject.razALL();
         Debug.Log("_WaveTimeY");
 
         BarreTransfert.razBarres(true);
@@ -499,18 +499,18 @@ public partial class RAZ : MonoBehaviour {
         Debug.Log("onEndDevirt");
         
 
-        EnergieFournisseur.reinitAll();
+        EnergieFournisseur.razALL();
         Supercalculateurs.razALL();
         ActionsF.energieTransfert.reinit();
         Debug.Log("\n scanlist: ");
         if(razNoFlashback){
             Tour.razTours(false);
-            Territoire.reinitAll();
+            Territoire.razAll();
             MondeVirtuel.razALL(false);
             MazeGenerator.Instance.FullDoOpen();
         }
         else{
-            VarG.MV_lyoko.razLabyLibre(true);
+            VarG.MV_lyoko.recreer(true);
         }
         Camps.xana.raz(false);
         AttaqueTour.razListe();
@@ -527,7 +527,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.climSc.razClimLibre();
         Debug.Log("Default UI Material");
         ActionsF.connexionLyoko.razEtat();
-        EnergieNeeder.reinitAll();
+        EnergieNeeder.razALL();
         ActionsF.terminal.razComplet();
         GameScene.gVirtData.raz();
         ActionsOvervehicule.reinitAll();
@@ -538,7 +538,7 @@ public partial class RAZ : MonoBehaviour {
             ScannerObject.razListe();
         }
 
-        DiffVirtManager.reinitAll();
+        DiffVirtManager.raz();
         ActionsF.xanaTerrestre.razEtat();
         if(razNoFlashback){
             ActionsF.allActionsLoaded = true;
@@ -560,7 +560,7 @@ public partial class RAZ : MonoBehaviour {
         CarthageAppearPointElement.reinitAll();
         RealWorldStage.instance.Raz();
         Debug.Log("Renderer");
-        OptimizationManager.reinitAll();
+        OptimizationManager.raz();
         restarting = false;
     
     }
@@ -654,7 +654,7 @@ public partial class RAZ : MonoBehaviour {
     /// Runs razInit and then marks the initialization as finished.
     /// </summary>
     public static void razDebut() { 
-        razInit(true, false);
+        razModeMission(true, false);
         GameScene.initEnd = true;
     }
 
@@ -668,7 +668,7 @@ public partial class RAZ : MonoBehaviour {
         restarting = false;
 
         GameScene.initEnd = false;
-        ActionsF.razTimers();
+        ActionsF.razTimerReOpen();
         closeAllDirectly();
 
         if (!razKeepInventory)
@@ -694,12 +694,12 @@ public partial class RAZ : MonoBehaviour {
         VarG.modePause = false;
         LyokoGuide.verifContinuelleON = false;
 
-        razScanners();
-        razTransfertRetour(false, false);
-        razBridgesRetour();
+        transferts();
+        virt(false, false);
+        bridges_disponibles();
         // Runs after razScanners, so only scanners still in state 8 are sent back to rest.
         scannersRetourRepos();
-        cleanVirtRetour();
+        procedures();
 
         Tour.razEtats();
         MissionGestion.resetRetour();
@@ -726,7 +726,7 @@ public partial class RAZ : MonoBehaviour {
         }
         Debug.Log(" : ");
 
-        GaugeVirtualObject.reinitAll();
+        GaugeVirtualObject.razALL();
         Debug.Log("garageSkid");
 
         BarreTransfert.razBarresRetour(true);
@@ -738,18 +738,18 @@ public partial class RAZ : MonoBehaviour {
         ActionsComCarte.razCommandesRetour();
         Debug.Log(": ");
 
-        EnergieFournisseur.razAllRetour();
-        Supercalculateurs.razRetour();
+        EnergieFournisseur.razALL();
+        Supercalculateurs.razALL();
         ActionsF.energieTransfert.razEtat();
         Debug.Log("\nPool Sizes (size/total created)");
         if(razNoFlashback){
             Tour.razToursRetour(false);
-            Territoire.razAllRetour();
+            Territoire.razAll();
             MondeVirtuel.razALL(true);
             MazeGenerator.Instance.ResetColliders();
         }
         else{
-            VarG.MV_lyoko.razLabyRetour(true);
+            VarG.MV_lyoko.recreer(true);
         }
         Camps.xana.raz(true);
         AttaqueTour.razListe();
@@ -766,7 +766,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.climSc.razClimRetour();
         Debug.Log("decryptCase_Init");
         ActionsF.connexionLyoko.razDonnees();
-        EnergieNeeder.razRetour();
+        EnergieNeeder.razALL();
         ActionsF.terminal.reinit();
         GameScene.gVirtData.razDonnees();
         ActionsOvervehicule.reinitAll();
@@ -791,7 +791,7 @@ public partial class RAZ : MonoBehaviour {
             FactoryGuide.razRetour();
             RealObjectif.razAll();
         }
-        CombatScene.razRetour();
+        CombatScene.razAll();
         Debug.Log("ulrichOnStartup");
         ActionsF.television.razChaine();
         ActionsF.journalFranz.razComplet();
@@ -801,7 +801,7 @@ public partial class RAZ : MonoBehaviour {
         CarthageAppearPointElement.reinitAll();
         RealWorldStage.instance.RazRetour();
         Debug.Log("vSyncToggle");
-        OptimizationManager.razRetour();
+        OptimizationManager.raz();
         restarting = false;
     
     }

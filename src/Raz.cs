@@ -304,13 +304,13 @@ public partial class RAZ : MonoBehaviour
     public static void by_spawn()
     {
         // Resolve here, then initEnd cleared.
-        by_resolve(true, true);
+        by_restart(true, true);
         GameScene.initEnd = false;
     }
 
     public static void by_load()
     {
-        by_chargement(true, true);
+        by_restart(true, true);
         GameScene.initEnd = true;
     }
 
@@ -323,7 +323,7 @@ public partial class RAZ : MonoBehaviour
         {
             n.fastDnaErrorToLost();
         }
-        devirtResolve(true, true);
+        devirtAll(true, true);
         foreach (LyokoGuerrier n in LyokoGuerrier.liste)
         {
             n.setInDevirt(true, true, false, false);
@@ -342,7 +342,7 @@ public partial class RAZ : MonoBehaviour
         }
         video();
         BarreTransfert.HideAll(true);
-        timerRAZ();
+        razDevirtScanners();
 
         ActionsVirtualHeart.razAll();
 
@@ -355,33 +355,33 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.reboot.razReboot();
 
-        Meteore.razSpawnMeteores();
+        Meteore.razALL();
 
         ActionsF.satControl.RAZ_t1();
         ActionsF.transporteur.razInit();
 
         Tour.stupleTowerRAZ(true);
         Camps.xana.raz(false);
-        AttaqueTour.razResolve();
+        AttaqueTour.razListe();
 
         ActionsF.reseauElectrique.raz();
         ActionsF.clonageLG.razChgt();
         ActionsF.carthageTunnel.realRAZ();
 
-        Supercalculateurs.setRechargementResolve();
+        Supercalculateurs.razALL();
 
         ActionsF.terminal.razChgt();
 
         GameScene.gVirtData.razResolve();
 
-        DiffVirtManager.razResolve();
+        DiffVirtManager.raz();
 
         ActionsF.xanaTerrestre.razVar();
 
         ActionsF.television.RAZ_life();
 
         LyokoElement.razALL();
-        MondeVirtuel.MV_RAZConnexionResolve(true);
+        MondeVirtuel.razALL(true);
         MazeGenerator.Instance.razResolve();
 
         RealWorldStage.instance.ResolveRaz();
@@ -394,7 +394,7 @@ public partial class RAZ : MonoBehaviour
         {
             n.fastDnaErrorToLost();
         }
-        devirtSpawn(true, false);
+        devirtAll(true, false);
         foreach (LyokoGuerrier n in LyokoGuerrier.liste)
         {
             n.setInDevirt(false, false, true, true);
@@ -412,9 +412,9 @@ public partial class RAZ : MonoBehaviour
                 VarG.virtliste.Remove(n.nom);
             }
         }
-        resseoRAZ();
+        video();
         BarreTransfert.HideAllReset(true);
-        timerRAZSpawn();
+        razDevirtScanners();
 
         ActionsVirtualHeart.razAll();
 
@@ -439,20 +439,20 @@ public partial class RAZ : MonoBehaviour
         ActionsF.clonageLG.realRAZ();
         ActionsF.carthageTunnel.razVar();
 
-        Supercalculateurs.setRechargement();
+        Supercalculateurs.razALL();
 
         ActionsF.terminal.razInit();
 
         GameScene.gVirtData.razSpawn();
 
-        DiffVirtManager.razAll();
+        DiffVirtManager.raz();
 
         ActionsF.xanaTerrestre.razEtat();
 
         ActionsF.television.razLife();
 
         LyokoElement.razALL();
-        MondeVirtuel.MV_RAZConnexion(false);
+        MondeVirtuel.razALL(false);
         MazeGenerator.Instance.razSpawn();
 
         RealWorldStage.instance.ResolveRaz();
@@ -583,7 +583,7 @@ public partial class RAZ : MonoBehaviour
     public static void reset_diff()
     {
         // Difficulty reset, then initEnd cleared.
-        by_difficulty(true, false);
+        by_restart(true, false);
         GameScene.initEnd = false;
     }
 

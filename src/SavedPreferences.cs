@@ -10,7 +10,7 @@ using UnityEngine;
 public static class SavedPreferences
 {
 	//Options
-	public static LevelPreference quality = new LevelPreference("quality", 5, 0, false);
+	public static LevelPreference quality = new LevelPreference("quality", 3, 0, false);
 	public static LevelPreference motionBlur = new LevelPreference("motionBlur", 1, 0, false);
 	public static LevelPreference subtitles = new LevelPreference("subtitles", 1, 0, false);
 	public static LevelPreference camSensibility = new LevelPreference("camSensibility", 3, 0, false);

@@ -38,7 +38,10 @@ public static class Program
 			}
 			SceneManager.RegisterScene(scene, types);
 		}
-		SceneManager.LoadScene(Scenes[0].scene);
+		if (Game.GetType(Scenes[0].roots[0]) != null)
+		{
+			SceneManager.LoadScene(Scenes[0].scene);
+		}
 		EngineLoop.RunFrame();
 		string line;
 		while (!EngineLoop.QuitRequested && (line = input.ReadLine()) != null)

@@ -1,8 +1,6 @@
 // Stand-in for Unity's UnityEngine.Component and UnityEngine.Behaviour: a part of a GameObject.
 // Keeps its GameObject (set by AddComponent), the shortcuts to it (transform, tag, GetComponent*,
 // SendMessage) and, for Behaviour, the enabled flag with OnEnable/OnDisable through the EngineLoop.
-using System;
-
 namespace UnityEngine
 {
     public class Component : Object
@@ -14,7 +12,6 @@ namespace UnityEngine
         public string tag { get { return m_GameObject.tag; } set { m_GameObject.tag = value; } }
 
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
         public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(false); }
         public T GetComponentInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
         public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(false); }

@@ -5,7 +5,6 @@
 // answer GetComponent for a component they lack by adding a blank one (see Placeholders).
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
@@ -118,11 +117,17 @@ namespace UnityEngine
                 return transform;
             }
             foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                foreach (var t in new[] { req.m_Type0, req.m_Type1 })
                     if (t != null && !HasComponent(t)) AddComponent(t);
             var c = AddComponentRaw(componentType);
-            if (isPlaceholder) Placeholders.Fill(c, placeholderDepth);
-            EngineLoop.Added(c);
+            // Queued for Awake before its placeholders' components, and woken once they are filled in.
+            EngineLoop.BeginDefer();
+            try
+            {
+                EngineLoop.Added(c);
+                if (isPlaceholder) Placeholders.Fill(c, placeholderDepth);
+            }
+            finally { EngineLoop.EndDefer(); }
             return c;
         }
 

@@ -12,7 +12,7 @@ namespace UnityEngine
     public class Object
     {
         static int s_NextId;
-        readonly int m_Id = ++s_NextId;
+        int m_Id = ++s_NextId;
         string m_Name = "";
         internal bool m_Destroyed;
 
@@ -45,7 +45,6 @@ namespace UnityEngine
             if (go != null) go.transform.root.gameObject.m_Scene = SceneManagement.SceneManager.s_DontDestroy;
         }
 
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
         public static Object FindObjectOfType(Type type) { var all = FindObjectsOfType(type); return all.Length > 0 ? all[0] : null; }
         public static T[] FindObjectsOfType<T>() where T : Object { return (T[])FindObjectsOfType(typeof(T)); }
         public static Object[] FindObjectsOfType(Type type)
@@ -62,22 +61,23 @@ namespace UnityEngine
             return (Object[])arr;
         }
 
-        public static Object Instantiate(Object original) { return Clone(original, null, false, null, default(Quaternion)); }
-        public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent, false, null, default(Quaternion)); }
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) { return Clone(original, parent, instantiateInWorldSpace, null, default(Quaternion)); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, null, false, position, rotation); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) { return Clone(original, parent, false, position, rotation); }
-        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, false, null, default(Quaternion)); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Clone(original, parent, false, null, default(Quaternion)); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Clone(original, null, false, position, rotation); }
+        public static Object Instantiate(Object original) { return Clone(original, null, null, default(Quaternion)); }
+        public static Object Instantiate(Object original, Transform parent) { return Clone(original, parent, null, default(Quaternion)); }
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, null, position, rotation); }
+        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null, default(Quaternion)); }
+        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Clone(original, parent, null, default(Quaternion)); }
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Clone(original, null, position, rotation); }
 
-        static Object Clone(Object original, Transform parent, bool worldSpace, Vector3? position, Quaternion rotation)
+        // Instantiate(original, parent) keeps the original's local pose under the new parent; without a
+        // parent the clone takes the original's world pose, or the one given.
+        static Object Clone(Object original, Transform parent, Vector3? position, Quaternion rotation)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             var srcGo = original as GameObject ?? (original as Component)?.gameObject;
             if (srcGo == null)
             {
                 var copy = (Object)original.MemberwiseClone();
+                copy.m_Id = ++s_NextId;
                 copy.m_Name = original.name + "(Clone)";
                 return copy;
             }
@@ -89,7 +89,7 @@ namespace UnityEngine
                 clone = CloneTree(srcGo, parent, map);
                 clone.name = srcGo.name + "(Clone)";
                 if (position.HasValue) { clone.transform.position = position.Value; clone.transform.rotation = rotation; }
-                else if (parent == null || worldSpace) { clone.transform.position = srcGo.transform.position; clone.transform.rotation = srcGo.transform.rotation; }
+                else if (parent == null) { clone.transform.position = srcGo.transform.position; clone.transform.rotation = srcGo.transform.rotation; }
                 foreach (var pair in map)
                     if (pair.Key is Component && !(pair.Key is Transform)) CopyFields(pair.Key, pair.Value, map);
             }

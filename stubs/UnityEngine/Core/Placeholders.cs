@@ -4,6 +4,8 @@
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
 // after the field. Arrays and lists stay empty (FillCollection is the place to give them elements).
+// Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
+// for one later would otherwise swap its Transform and leave references to the old one dead.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -53,12 +55,11 @@ namespace UnityEngine
 
         static Object Make(Type type, string name, GameObject owner, int depth)
         {
-            if (type == typeof(GameObject)) return Child(owner, name, depth, owner.transform is RectTransform);
+            if (type == typeof(GameObject)) return Child(owner, name, depth);
             if (typeof(Component).IsAssignableFrom(type))
             {
                 if (!CanAdd(type) || s_Chain.Contains(type)) return null;
-                var go = Child(owner, name, depth, owner.transform is RectTransform || typeof(RectTransform).IsAssignableFrom(type));
-                return go.GetComponent(type);
+                return Child(owner, name, depth).GetComponent(type);
             }
             return Asset(type, name);
         }
@@ -71,9 +72,9 @@ namespace UnityEngine
             return a;
         }
 
-        static GameObject Child(GameObject owner, string name, int depth, bool rect)
+        static GameObject Child(GameObject owner, string name, int depth)
         {
-            return new GameObject(name, owner.transform, rect, true, depth);
+            return new GameObject(name, owner.transform, true, true, depth);
         }
 
         // A GameObject.Find that finds nothing: the missing scene objects along the path, as placeholders.
@@ -87,7 +88,7 @@ namespace UnityEngine
                 else
                     foreach (var go in EngineLoop.s_Objects)
                         if (!go.m_Destroyed && go.name == parts[i] && go.activeInHierarchy && (first == 0 || go.transform.m_Parent == null)) { next = go.transform; break; }
-                if (next == null) next = new GameObject(parts[i], t, t is RectTransform, true, 0).transform;
+                if (next == null) next = new GameObject(parts[i], t, true, true, 0).transform;
                 t = next;
             }
             return t.gameObject;

@@ -22,7 +22,7 @@ namespace UnityEngine
             var name = path.Substring(path.LastIndexOf('/') + 1);
             if (systemTypeInstance == typeof(GameObject) || typeof(Component).IsAssignableFrom(systemTypeInstance))
             {
-                var prefab = new GameObject(name, null, false, true, 0, true);
+                var prefab = new GameObject(name, null, true, true, 0, true);
                 o = systemTypeInstance == typeof(GameObject) ? prefab : prefab.GetComponent(systemTypeInstance);
             }
             else o = Placeholders.Asset(systemTypeInstance, name);

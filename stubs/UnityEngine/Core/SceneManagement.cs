@@ -113,14 +113,15 @@ namespace UnityEngine.SceneManagement
             try
             {
                 foreach (var type in data.roots)
-                    new GameObject(type.Name, null, false, true, 0).AddComponent(type);
+                    new GameObject(type.Name, null, true, true, 0).AddComponent(type);
             }
             finally
             {
                 if (mode == LoadSceneMode.Additive) s_Active = previous;
                 EngineLoop.EndDefer();
             }
-            if (sceneLoaded != null) sceneLoaded(new Scene { m_Data = data }, mode);
+            if (sceneLoaded != null)
+                try { sceneLoaded(new Scene { m_Data = data }, mode); } catch (Exception e) { Debug.LogException(e); }
         }
     }
 }
