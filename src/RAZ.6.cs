@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using Com.LuisPedroFonseca.ProCamera2D;
 
 public partial class RAZ : MonoBehaviour
 {
@@ -241,7 +240,7 @@ public partial class RAZ : MonoBehaviour
         // destruction must not remove items from that list during the loop.
         foreach (Procedure p in Procedure.liste)
         {
-            p.destruction(true);
+            p.terminer(true);
         }
     }
 
@@ -274,7 +273,7 @@ public partial class RAZ : MonoBehaviour
         if (!razKeepInventory)
         {
             ButtonItem.RAZ_affichage_image_Touches();
-            InventoryManager.Raz_length();
+            InventoryManager.RAZ();
         }
 
 
@@ -307,7 +306,7 @@ public partial class RAZ : MonoBehaviour
         frontiere();
         fermerfenetres();
         Tour.RAZ();
-        MissionGestion.raz();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
         ActionsComCarte.RAZ_obj();
         Meteore.razALL();
@@ -414,7 +413,7 @@ public partial class RAZ : MonoBehaviour
         ActionsCombat.raz();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.raz();
-        RealWorldStage.instance.RazStage();
+        RealWorldStage.instance.Raz();
         Debug.Log("tunneldef");
         OptimizationManager.raz();
         // This marks the end of the reset and is the counterpart of the false set at the top.
@@ -451,7 +450,7 @@ public partial class RAZ : MonoBehaviour
         if (!razKeepInventory)
         {
             ButtonItem.RAZ_affichage_image_toucheManual();
-            InventoryManager.Raz_length();
+            InventoryManager.RAZ();
         }
 
         ActionsF.superscan.autoSuperscanner(false, true);
@@ -480,7 +479,7 @@ public partial class RAZ : MonoBehaviour
         devirtAll();
         scanners_resetInVirt();
         Tour.RAZ_virt();
-        MissionGestion.raz_virt();
+        MissionGestion.deleteAll();
         VarG.ModeMission = true;
         ActionsComCarte.RAZ_obj();
         Meteore.razALL();
@@ -568,7 +567,7 @@ public partial class RAZ : MonoBehaviour
         if (razNoFlashback)
         {
             FactoryGuide.razAll();
-            RealObjectif.razAll_virt();
+            RealObjectif.razAll();
         }
         CombatScene.razAll();
         Debug.Log("replika");
@@ -578,7 +577,7 @@ public partial class RAZ : MonoBehaviour
         ActionsCombat.raz_virt();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.raz_virt();
-        RealWorldStage.instance.RazStage();
+        RealWorldStage.instance.Raz();
         Debug.Log("clone");
         OptimizationManager.raz();
         // This closes the window in which restarting was true for this path.
@@ -658,7 +657,7 @@ public partial class RAZ : MonoBehaviour
         MondeVirtuel.razALL(false);
         // The maze content is reset while its DNA content is kept.
         MazeGenerator.Instance.ResetContentExcludingDNA();
-        RealWorldStage.instance.RazStage();
+        RealWorldStage.instance.Raz();
 
     }
 

@@ -20,7 +20,7 @@ namespace UnityEngine
         static readonly List<Invocation> s_Invokes = new List<Invocation>();
         static readonly List<KeyValuePair<Object, float>> s_Destroys = new List<KeyValuePair<Object, float>>();
         static readonly List<Behaviour> s_Deferred = new List<Behaviour>();
-        static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> s_Messages = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
+        static readonly Dictionary<(Type, string), MethodInfo> s_Messages = new Dictionary<(Type, string), MethodInfo>();
         static int s_Defer, s_Tick;
         const int Fixed = 0, Normal = 1, EndOfFrame = 2;
 
@@ -70,7 +70,7 @@ namespace UnityEngine
         // ---- messages ----
         static object Send(Behaviour b, string message)
         {
-            var key = new KeyValuePair<Type, string>(b.GetType(), message);
+            var key = (b.GetType(), message);
             MethodInfo m;
             if (!s_Messages.TryGetValue(key, out m))
             {

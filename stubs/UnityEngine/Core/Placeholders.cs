@@ -4,6 +4,7 @@
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
 // after the field. Arrays and lists stay empty (FillCollection is the place to give them elements).
+// Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
 using System;
@@ -37,13 +38,15 @@ namespace UnityEngine
             s_Chain.Add(type);
             try
             {
-                for (var t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
+                for (var t = type; t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
                     foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         if (!IsSerialized(f) || f.IsDefined(typeof(HideInInspector), true)) continue;
                         if (!typeof(Object).IsAssignableFrom(f.FieldType)) { FillCollection(c, f); continue; }
                         if ((Object)f.GetValue(c) != null) continue;
-                        var blank = Make(f.FieldType, f.Name, c.gameObject, depth + 1);
+                        Object blank = null;
+                        try { blank = Make(f.FieldType, f.Name, c.gameObject, depth + 1); }
+                        catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
                     }
             }

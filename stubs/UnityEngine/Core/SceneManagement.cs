@@ -113,7 +113,8 @@ namespace UnityEngine.SceneManagement
             try
             {
                 foreach (var type in data.roots)
-                    new GameObject(type.Name, null, true, true, 0).AddComponent(type);
+                    try { new GameObject(type.Name, null, true, true, 0).AddComponent(type); }
+                    catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
             }
             finally
             {
