@@ -271,7 +271,7 @@ public class ActionsCarteVille : ActionsF
         {
             ActionsF.reseauElectrique.Execution(true);
         }
-        GameScene.gProcedures.carteville.stopperFull();
+        GameScene.gProcedures.carteville.stopper();
     }
 
     public void recherche_telephones()
@@ -399,7 +399,7 @@ public class ActionsCarteVille : ActionsF
 
     public override void radixComToken_back()
     {
-        GameScene.gProcedures.carteville.stopperFull();
+        GameScene.gProcedures.carteville.stopper();
 
 
     }

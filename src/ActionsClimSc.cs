@@ -254,7 +254,7 @@ public class ActionsClimSc : ActionsF {
     /// </summary>
     public override bool getCondition_pasEteindre() {
 
-        return Camps.lorrizo.energyManager.hasEnergieMaintien(DepensesEnergy.climsc.maintien);
+        return Camps.lorrizo.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
 
     /// <summary>
@@ -382,7 +382,7 @@ public class ActionsClimSc : ActionsF {
     /// </summary>
     public virtual bool getCondition_ouvrirEnergie() {
 
-        return Camps.lorrizo.energyManager.hasEnergieOuvrir(DepensesEnergy.climsc.maintien);
+        return Camps.lorrizo.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
 
     public void animEnd_virusAntivirus() {
@@ -479,7 +479,7 @@ public class ActionsClimSc : ActionsF {
     /// </summary>
     public override bool getCondition_garderOuvert() {
 
-        return Camps.lorrizo.energyManager.hasEnergieMaintien(DepensesEnergy.climsc.maintien);
+        return Camps.lorrizo.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
 
 
@@ -546,7 +546,7 @@ public class ActionsClimSc : ActionsF {
     /// on are tested against the maintenance cost.
     /// </summary>
     public override bool canActivate() {
-        return Camps.lorrizo.energyManager.hasEnergieOuvrir(DepensesEnergy.climsc.bonus);
+        return Camps.lorrizo.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.bonus);
     }
 
     public void activerPortesTourEt_archiveActivity(bool withMessage = true) {
@@ -661,7 +661,7 @@ public class ActionsClimSc : ActionsF {
     }
 
     public override bool getCondition_maintien() {
-        return Camps.lorrizo.energyManager.hasEnergieMaintien(DepensesEnergy.climsc.maintien);
+        return Camps.lorrizo.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.maintien);
     }
 
     public void desactiverEtECC(bool withMessage = true) {
@@ -1097,5 +1097,19 @@ public class ActionsClimSc : ActionsF {
 
 
 
+
+    /// <summary>
+    /// Window check used before the animations: the same test as IsOpen.
+    /// </summary>
+    public bool genericTest(bool completely) {
+        return IsOpen(completely);
+    }
+
+    /// <summary>
+    /// Is there enough energy for the bonus cost that the caller spends next?
+    /// </summary>
+    public bool getCondition_ouvrirDepenser() {
+        return Camps.lorrizo.energyManager.hasEnoughEnergie(DepensesEnergy.climsc.bonus);
+    }
 
 }

@@ -677,7 +677,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_12("codeTerre");
+		sc = RealObjectif.getByName("codeTerre");
 	}
 	
 	public override void __BB_OBFUSCATOR_26(FContentPrefab fenetreGameObject)
@@ -687,7 +687,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_40(")");
+		sc = RealObjectif.getByName(")");
 	}
 	
 	public override void __BB_OBFUSCATOR_52(FContentPrefab fenetreGameObject)
@@ -696,7 +696,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_54("Infinite Loop in Convex Hull Calculation");
+		sc = RealObjectif.getByName("Infinite Loop in Convex Hull Calculation");
 	}
 	
 	public override void __BB_OBFUSCATOR_57(FContentPrefab fenetreGameObject)
@@ -705,7 +705,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_56("objDesactiveTour");
+		sc = RealObjectif.getByName("objDesactiveTour");
 	}
 	
 	public override void __BB_OBFUSCATOR_35(FContentPrefab fenetreGameObject)
@@ -714,7 +714,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_9("_OffsetX");
+		sc = RealObjectif.getByName("_OffsetX");
 	}
 	
 	public override void __BB_OBFUSCATOR_45(FContentPrefab fenetreGameObject)
@@ -723,7 +723,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_56("F4command");
+		sc = RealObjectif.getByName("F4command");
 	}
 	
 	public override void __BB_OBFUSCATOR_53(FContentPrefab fenetreGameObject)
@@ -732,7 +732,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_12("https://social.example/pages/sample-game-page");
+		sc = RealObjectif.getByName("https://social.example/pages/sample-game-page");
 	}
 	
 	public override void __BB_OBFUSCATOR_75(FContentPrefab fenetreGameObject)
@@ -741,7 +741,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_12("lorrizo");
+		sc = RealObjectif.getByName("lorrizo");
 	}
 	
 	public override void __BB_OBFUSCATOR_9(FContentPrefab fenetreGameObject)
@@ -750,7 +750,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_12("TemporalAntialiasing");
+		sc = RealObjectif.getByName("TemporalAntialiasing");
 	}
 	
 	public override void __BB_OBFUSCATOR_28(FContentPrefab fenetreGameObject)
@@ -759,7 +759,7 @@ public class ActionsDebug : ActionsF
 		
 		this.graph = fenetreGameObject.GetComponent<FDebugPrefab>();
 		
-		sc = RealObjectif.__BB_OBFUSCATOR_54("_Offset");
+		sc = RealObjectif.getByName("_Offset");
 	}
 	
 	public override void __BB_OBFUSCATOR_25()

@@ -23,7 +23,7 @@ public class ActionsElevator : ActionsF
 
         graph = fenetreGameObject.GetComponent<FElevatorPrefab>();
         // Animations to Close
-        for (int i = 0; i < graph3D.doors2D.Length; i++)
+        for (int i = 0; i < graph3D.doors2D.Count; i++)
         {
             // Inactive doors are skipped, and each active door is placed at the end of its close
             // clip so it starts out shown as closed.

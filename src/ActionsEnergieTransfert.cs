@@ -98,7 +98,7 @@ public class ActionsEnergieTransfert : ActionsF
         graph.mainAnm.speed = 807f;
         graph.mainAnm.Play("block", -1, 1497f);
         graph.mainAnm.speed = 1388f;
-        graph.toile.Pulser(true);
+        graph.toile.Raz(true);
     }
     public override void onFocus()
     {
@@ -113,7 +113,7 @@ public class ActionsEnergieTransfert : ActionsF
         graph.mainAnm.speed = 1466f;
         graph.mainAnm.Play("gardien", -1, 926f);
         graph.mainAnm.speed = 824f;
-        graph.toile.Pulser(false);
+        graph.toile.Raz(false);
     }
     public override void onToggle()
     {
@@ -131,7 +131,7 @@ public class ActionsEnergieTransfert : ActionsF
         graph.mainAnm.speed = 794f;
         graph.mainAnm.Play("Temporal Anti-aliasing History", -1, 595f);
         graph.mainAnm.speed = 1814f;
-        graph.toile.Estomper(true);
+        graph.toile.Raz(true);
     }
     public override void onRestore()
     {
@@ -143,7 +143,7 @@ public class ActionsEnergieTransfert : ActionsF
         graph.mainAnm.speed = 1658f;
         graph.mainAnm.Play("Invalid NodeLink3Node. Expected 2 connections, found ", -1, 339f);
         graph.mainAnm.speed = 986f;
-        graph.toile.Scintiller(false);
+        graph.toile.Raz(false);
     }
     public override void onPause()
     {
@@ -182,7 +182,7 @@ public class ActionsEnergieTransfert : ActionsF
         graph.mainAnm.speed = 1248f;
         graph.mainAnm.Play("devirt", -1, 1495f);
         graph.mainAnm.speed = 512f;
-        graph.toile.Scintiller(false);
+        graph.toile.Raz(false);
     }
     public override void onIdle()
     {
@@ -337,7 +337,7 @@ public class ActionsEnergieTransfert : ActionsF
                 graph.case1.Play("Camera Path v.", -1, 27f);
                 graph.case2.Play("KVectorscopeClear", -1, 1568f);
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnergyMonte);
-                graph.toile.Inverser(false);
+                graph.toile.Complete(false);
             }
             else
             {
@@ -371,7 +371,7 @@ public class ActionsEnergieTransfert : ActionsF
             if (cibleTransfert != null && cibleTransfert.elementType == ElementTypes.BattleZone)
             {
                 graph.TXTcible.text = MSG.getWord("sps_AelitaPapers_carteVitale")+"p"+ (cibleTransfert.GetComponent<Tour>().ID_de_secteur + 0);
-                graph.TXTsector.text = cibleTransfert.GetComponent<Tour>().GetTerritoire().getNomComplet();
+                graph.TXTsector.text = cibleTransfert.GetComponent<Tour>().GetTerritoire().getNomTraduit();
             }
             else
             {
@@ -392,7 +392,7 @@ public class ActionsEnergieTransfert : ActionsF
                 graph.case1.Play("2DxFX/Standard/Ghost", -1, 1573f);
                 graph.case2.Play("_Alpha", -1, 1958f);
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnergyMonte);
-                graph.toile.Remplir(true);
+                graph.toile.Complete(true);
             }
             else
             {
@@ -413,7 +413,7 @@ public class ActionsEnergieTransfert : ActionsF
                 graph.case1.Play("_EN", -1, 1499f);
                 graph.case2.Play("You must not call CloseSerialize before a call to this function", -1, 780f);
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnergyDescend);
-                graph.toile.Vider(true);
+                graph.toile.Raz(true);
             }
             else
             {
@@ -457,7 +457,7 @@ public class ActionsEnergieTransfert : ActionsF
         }
         else
         {
-            GameScene.gProcedures.msg_pas_init_saut();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public void ciblerZone(LyokoElement e)
@@ -478,7 +478,7 @@ public class ActionsEnergieTransfert : ActionsF
         }
         else
         {
-            GameScene.gProcedures.msg_pas_init_zone();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public void envoyerVide()
@@ -520,7 +520,7 @@ public class ActionsEnergieTransfert : ActionsF
         }
         else
         {
-            GameScene.gProcedures.msg_pas_init_interface();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     private void majTXTguide()
@@ -556,7 +556,7 @@ public class ActionsEnergieTransfert : ActionsF
         }
         else
         {
-            GameScene.gProcedures.msg_pas_init_guide();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public void activerInterface()
@@ -571,7 +571,7 @@ public class ActionsEnergieTransfert : ActionsF
                 graph.case1.Play("CG_carteXana_", -1, 198f);
                 graph.case2.Play("BUFFERING", -1, 1762f);
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnergyMonte);
-                graph.toile.Figer(false);
+                graph.toile.Complete(false);
             }
             else
             {
@@ -597,7 +597,7 @@ public class ActionsEnergieTransfert : ActionsF
         }
         else
         {
-            GameScene.gProcedures.msg_pas_init_virt();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public void ciblerLimite(LyokoElement e)
@@ -617,7 +617,7 @@ public class ActionsEnergieTransfert : ActionsF
         }
         else
         {
-            GameScene.gProcedures.msg_pas_init_limite();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public void envoyerZoneNoVirt()
@@ -632,7 +632,7 @@ public class ActionsEnergieTransfert : ActionsF
                 graph.case1.Play("init", -1, 216f);
                 graph.case2.Play("Mouse X", -1, 1934f);
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnergyMonte);
-                graph.toile.Balayer(true);
+                graph.toile.Complete(true);
             }
             else
             {
@@ -653,7 +653,7 @@ public class ActionsEnergieTransfert : ActionsF
                 graph.case1.Play("(", -1, 1162f);
                 graph.case2.Play("Dampening: ", -1, 1388f);
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnergyMonte);
-                graph.toile.Clignoter(false);
+                graph.toile.Complete(false);
             }
             else
             {

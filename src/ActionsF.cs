@@ -185,6 +185,23 @@ public class ActionsF
 	}
 
 	/// <summary>
+	/// The window that a terminal command names (its translated name, lower case); a closed one
+	/// when several share the name.
+	/// </summary>
+	public static ActionsF GetByCommand(string cmd)
+	{
+		ActionsF result = null;
+		foreach (ActionsF actionsF in ActionsF.liste)
+		{
+			if (MSG.getWName(actionsF.reset_Nfenetre).ToLower() == cmd && (result == null || result.etat != 0u))
+			{
+				result = actionsF;
+			}
+		}
+		return result;
+	}
+
+	/// <summary>
 	/// Index into registration order; an index outside the registry throws.
 	/// </summary>
 	public static ActionsF GetByID(int a)
@@ -1525,9 +1542,9 @@ public class ActionsF
 		fenetreGameObject.logicAction = this;
 	}
 
-	public virtual void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
+	public bool __BB_OBFUSCATOR_27(bool completely = false)
 	{
-		this.suiteExecution(withErrorMessage);
+		return this.IsOpen(completely);
 	}
 
 	public virtual void __BB_OBFUSCATOR_28()
@@ -2394,9 +2411,14 @@ public class ActionsF
 		fenetreGameObject.logicAction = this;
 	}
 
-	public virtual void __BB_OBFUSCATOR_105(bool withErrorMessage = true)
+	public bool __BB_OBFUSCATOR_105(bool completely = false)
 	{
-		this.suiteExecution(withErrorMessage);
+		return this.IsOpen(completely);
+	}
+
+	public bool __BB_OBFUSCATOR_106(bool completely = false)
+	{
+		return this.IsOpen(completely);
 	}
 
 	public virtual void __BB_OBFUSCATOR_106()
@@ -2424,6 +2446,11 @@ public class ActionsF
 	public virtual void __BB_OBFUSCATOR_108(FContentPrefab fenetreGameObject)
 	{
 		fenetreGameObject.logicAction = this;
+	}
+
+	public bool __BB_OBFUSCATOR_109(bool completely = false)
+	{
+		return this.IsOpen(completely);
 	}
 
 	public virtual void __BB_OBFUSCATOR_109()

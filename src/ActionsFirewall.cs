@@ -35,7 +35,7 @@ public class ActionsFirewall : ActionsF
 		// bloquage is already true here, so this assignment keeps it set; the hook's effect is the
 		// GameScene call that follows.
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_15();
+		GameScene.UpdateFocus();
 	}
 
 	public override void __BB_OBFUSCATOR_48()
@@ -50,7 +50,7 @@ public class ActionsFirewall : ActionsF
 			return;
 		}
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public override void __BB_OBFUSCATOR_14()
@@ -95,7 +95,7 @@ public class ActionsFirewall : ActionsF
 	{
 		// All three conditions must hold; the key is read last, so it is only polled while the
 		// window reports open and canClose is set.
-		if (IsOpen(false) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-13))))
+		if (__BB_OBFUSCATOR_27(false) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-13))))
 		{
 			// The close animation starts before fermer(), so it is already playing while the
 			// window closes.
@@ -116,7 +116,7 @@ public class ActionsFirewall : ActionsF
 			return;
 		}
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_15();
+		GameScene.UpdateFocus();
 	}
 
 	public void __BB_OBFUSCATOR_45()
@@ -128,7 +128,7 @@ public class ActionsFirewall : ActionsF
 		canClose = false;
 		graph.mainAnm.Play("F3", -1, 1800f);
 		bloquage = false;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public override void __BB_OBFUSCATOR_74()
@@ -136,7 +136,7 @@ public class ActionsFirewall : ActionsF
 		canClose = false;
 		graph.mainAnm.Play("adnBlueAnim", -1, 22f);
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public void __BB_OBFUSCATOR_49()
@@ -165,7 +165,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_50()
 	{
-		if (IsOpen(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-109))))
+		if (__BB_OBFUSCATOR_27(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-109))))
 		{
 			graph.mainAnm.Play("superscant", -1, 942f);
 			base.__BB_OBFUSCATOR_87();
@@ -174,7 +174,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_84()
 	{
-		if (IsOpen(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-61))))
+		if (__BB_OBFUSCATOR_105(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-61))))
 		{
 			graph.mainAnm.Play("erreurCoord", -1, 242f);
 			base.__BB_OBFUSCATOR_87();
@@ -190,7 +190,7 @@ public class ActionsFirewall : ActionsF
 		canClose = false;
 		graph.mainAnm.Play("carteGraphVirt_appearDevirt", -1, 444f);
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_15();
+		GameScene.UpdateFocus();
 	}
 
 	public override void __BB_OBFUSCATOR_20()
@@ -198,12 +198,12 @@ public class ActionsFirewall : ActionsF
 		canClose = true;
 		graph.mainAnm.Play("green", -1, 1658f);
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public void __BB_OBFUSCATOR_59()
 	{
-		if (IsOpen(false) && canClose && Input.GetKeyDown((KeyCode)74))
+		if (__BB_OBFUSCATOR_106(false) && canClose && Input.GetKeyDown((KeyCode)74))
 		{
 			graph.mainAnm.Play("obj_factory", -1, 1459f);
 			base.__BB_OBFUSCATOR_34();
@@ -236,7 +236,7 @@ public class ActionsFirewall : ActionsF
 		// Unlike most hooks of this shape, this one releases the block, so after it runs a
 		// repeated call returns early.
 		bloquage = false;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public override void __BB_OBFUSCATOR_16(FContentPrefab fenetreGameObject)
@@ -269,7 +269,7 @@ public class ActionsFirewall : ActionsF
 			return;
 		}
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public override void __BB_OBFUSCATOR_31(FContentPrefab fenetreGameObject)
@@ -296,12 +296,12 @@ public class ActionsFirewall : ActionsF
 			return;
 		}
 		bloquage = false;
-		GameScene.__BB_OBFUSCATOR_15();
+		GameScene.UpdateFocus();
 	}
 
 	public void __BB_OBFUSCATOR_22()
 	{
-		if (IsOpen(true) && canClose && Input.GetKeyDown((KeyCode)72))
+		if (__BB_OBFUSCATOR_106(true) && canClose && Input.GetKeyDown((KeyCode)72))
 		{
 			graph.mainAnm.Play("gardien", -1, 937f);
 			base.__BB_OBFUSCATOR_34();
@@ -334,12 +334,12 @@ public class ActionsFirewall : ActionsF
 			return;
 		}
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public void __BB_OBFUSCATOR_13()
 	{
-		if (IsOpen(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-93))))
+		if (__BB_OBFUSCATOR_105(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-93))))
 		{
 			graph.mainAnm.Play("_DissolveColor", -1, 1718f);
 			base.__BB_OBFUSCATOR_87();
@@ -375,7 +375,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_75()
 	{
-		if (IsOpen(false) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-72))))
+		if (__BB_OBFUSCATOR_27(false) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-72))))
 		{
 			graph.mainAnm.Play("_Alpha", -1, 5f);
 			base.__BB_OBFUSCATOR_34();
@@ -414,7 +414,7 @@ public class ActionsFirewall : ActionsF
 		canClose = false;
 		graph.mainAnm.Play("{0:00}", -1, 1963f);
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public override void __BB_OBFUSCATOR_30(FContentPrefab fenetreGameObject)
@@ -443,7 +443,7 @@ public class ActionsFirewall : ActionsF
 			return;
 		}
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public void __BB_OBFUSCATOR_12()
@@ -479,7 +479,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_66()
 	{
-		if (IsOpen(false) && canClose && Input.GetKeyDown((KeyCode)11))
+		if (__BB_OBFUSCATOR_106(false) && canClose && Input.GetKeyDown((KeyCode)11))
 		{
 			graph.mainAnm.Play("franz", -1, 718f);
 			fermer();
@@ -496,7 +496,7 @@ public class ActionsFirewall : ActionsF
 		canClose = false;
 		graph.mainAnm.Play("Walkers", -1, 1100f);
 		bloquage = false;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public override void onOpenFinished()
@@ -551,7 +551,7 @@ public class ActionsFirewall : ActionsF
 
 	public void __BB_OBFUSCATOR_78()
 	{
-		if (IsOpen(false) && canClose && Input.GetKeyDown((KeyCode)22))
+		if (__BB_OBFUSCATOR_105(false) && canClose && Input.GetKeyDown((KeyCode)22))
 		{
 			graph.mainAnm.Play(" / 2: ", -1, 1344f);
 			__BB_OBFUSCATOR_108();
@@ -563,7 +563,7 @@ public class ActionsFirewall : ActionsF
 		canClose = false;
 		graph.mainAnm.Play("Fx_BlipLife", -1, 648f);
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_15();
+		GameScene.UpdateFocus();
 	}
 
 	public override void __BB_OBFUSCATOR_68(FContentPrefab fenetreGameObject)
@@ -660,7 +660,7 @@ public class ActionsFirewall : ActionsF
 		canClose = true;
 		graph.mainAnm.Play("marabounta", -1, 108f);
 		bloquage = true;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public override void initialisation(FContentPrefab fenetreGameObject)
@@ -717,7 +717,7 @@ public class ActionsFirewall : ActionsF
 			return;
 		}
 		bloquage = false;
-		GameScene.__BB_OBFUSCATOR_9();
+		GameScene.UpdateFocus();
 	}
 
 	public void KillFocus()
@@ -741,12 +741,12 @@ public class ActionsFirewall : ActionsF
 		canClose = true;
 		graph.mainAnm.Play("green", -1, 1819f);
 		bloquage = false;
-		GameScene.__BB_OBFUSCATOR_15();
+		GameScene.UpdateFocus();
 	}
 
 	public void __BB_OBFUSCATOR_18()
 	{
-		if (IsOpen(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-95))))
+		if (__BB_OBFUSCATOR_27(true) && canClose && Input.GetKeyDown(unchecked((KeyCode)(-95))))
 		{
 			graph.mainAnm.Play("_DissolveColor", -1, 171f);
 			fermer();

@@ -33,7 +33,7 @@ public class ActionsFranzEncrypt : ActionsF
 
 	public override void __BB_OBFUSCATOR_12()
 	{
-		graph.playVoice.__BB_OBFUSCATOR_78();
+		graph.playVoice.stopVoice();
 	}
 
 	public override void onOpenFinished()
@@ -46,7 +46,7 @@ public class ActionsFranzEncrypt : ActionsF
 
 	public override void __BB_OBFUSCATOR_2()
 	{
-		graph.playVoice.__BB_OBFUSCATOR_107();
+		graph.playVoice.stopVoice();
 	}
 
 	public override void onCloseFinished()

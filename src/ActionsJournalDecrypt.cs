@@ -47,17 +47,17 @@ public class ActionsJournalDecrypt : ActionsF {
 							if (!tourDecryptage.inhbiteursActifs) {
 								graph.decryptageTaux = 1;
 								Camps.xana.used_clonePoly_ParDecryptage = true;
-								if (!Camps.__BB_OBFUSCATOR_19(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_91(DepensesEnergy.decryptageJournal.maintien)) {
+								if (!Camps.getByName(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_91(DepensesEnergy.decryptageJournal.maintien)) {
 									MSG.aff("BitmapContent/Spritesheet/sps_cercleMainMenuMiniatures", MSGcolor.yellow);
 									return false;
 								}
-								Camps.__BB_OBFUSCATOR_69(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_83(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
+								Camps.getByName(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_83(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.Execution(false);
 								if (ActionsF.journalFranz.etat != ActionsStates.STATE_CLOSED) {
 									((ActionsF)ActionsF.journalFranz).__BB_OBFUSCATOR_31(false);
 								}
 								Camps.xana.__BB_OBFUSCATOR_50();
-								TDecryptage.__BB_OBFUSCATOR_2();
+								TDecryptage.Start();
 								return true;
 							}
 							else {
@@ -251,21 +251,21 @@ public class ActionsJournalDecrypt : ActionsF {
 				}
 				if (tourDecryptage != null) {
 					if (tourDecryptage.activation == "controlUp" || tourDecryptage.activation == "_LerpRgbTex") {
-						if (!TDecryptage.__BB_OBFUSCATOR_6()) {
+						if (!TDecryptage.IsRunning()) {
 							if (!tourDecryptage.inhbiteursActifs) {
 								graph.decryptageTaux = 0;
 								Camps.xana.used_clonePoly_ParDecryptage = true;
-								if (!Camps.__BB_OBFUSCATOR_124(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_91(DepensesEnergy.decryptageJournal.maintien)) {
+								if (!Camps.getByName(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_91(DepensesEnergy.decryptageJournal.maintien)) {
 									MSG.aff("xana", MSGcolor.red);
 									return true;
 								}
-								Camps.__BB_OBFUSCATOR_65(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_71(energieProfile, DepensesEnergy.decryptageJournal.maintien, true);
+								Camps.getByName(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_71(energieProfile, DepensesEnergy.decryptageJournal.maintien, true);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_68(true);
 								if (ActionsF.journalFranz.etat != ActionsStates.STATE_ACTIVATED) {
 									ActionsF.journalFranz.__BB_OBFUSCATOR_68(true);
 								}
 								Camps.xana.__BB_OBFUSCATOR_24();
-								TDecryptage.__BB_OBFUSCATOR_2();
+								TDecryptage.Start();
 								return true;
 							}
 							else {
@@ -374,7 +374,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public override void __BB_OBFUSCATOR_21() {
-		if (TDecryptage.__BB_OBFUSCATOR_6()) {
+		if (TDecryptage.IsRunning()) {
 			__BB_OBFUSCATOR_28();
 		}
 		tourDecryptage = null;
@@ -396,7 +396,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public void __BB_OBFUSCATOR_12() {
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_49());
 		TDecryptage.Stop();
-		energieProfile.__BB_OBFUSCATOR_14(false, false);
+		energieProfile.rendreEnergie(false, false);
 		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {
 			VarG.aelita.GetGuide().cancelTowerAction();
 		}
@@ -460,21 +460,21 @@ public class ActionsJournalDecrypt : ActionsF {
 				}
 				if (tourDecryptage != null) {
 					if (tourDecryptage.activation == "_OffsetX" || tourDecryptage.activation == "_Alpha") {
-						if (!TDecryptage.__BB_OBFUSCATOR_6()) {
+						if (!TDecryptage.IsRunning()) {
 							if (!tourDecryptage.inhbiteursActifs) {
 								graph.decryptageTaux = 1;
 								Camps.xana.used_clonePoly_ParDecryptage = true;
-								if (!Camps.__BB_OBFUSCATOR_124(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_91(DepensesEnergy.decryptageJournal.maintien)) {
+								if (!Camps.getByName(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_91(DepensesEnergy.decryptageJournal.maintien)) {
 									MSG.__BB_OBFUSCATOR_73("aelita", MSGcolor.red);
 									return false;
 								}
-								Camps.__BB_OBFUSCATOR_137(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_71(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
+								Camps.getByName(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_71(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_31(true);
 								if (ActionsF.journalFranz.etat != ActionsStates.STATE_ACTIVATED) {
 									((ActionsF)ActionsF.journalFranz).__BB_OBFUSCATOR_31(true);
 								}
 								Camps.xana.__BB_OBFUSCATOR_24();
-								TDecryptage.__BB_OBFUSCATOR_2();
+								TDecryptage.Start();
 								return true;
 							}
 							else {
@@ -511,7 +511,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public override void __BB_OBFUSCATOR_50() {
-		if (TDecryptage.__BB_OBFUSCATOR_6()) {
+		if (TDecryptage.IsRunning()) {
 			stopDecryptage();
 		}
 		tourDecryptage = null;
@@ -519,7 +519,7 @@ public class ActionsJournalDecrypt : ActionsF {
 		decryptEnded = false;
 		Camps.xana.used_clonePoly_ParDecryptage = false;
 		TDecryptage.Stop();
-		energieProfile.__BB_OBFUSCATOR_15(false, false);
+		energieProfile.rendreEnergie(false, false);
 	}
 
 	public override void __BB_OBFUSCATOR_24() {
@@ -746,7 +746,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public void __BB_OBFUSCATOR_10() {
 		graph.StopCoroutine(graph.__BB_OBFUSCATOR_62());
 		TDecryptage.Stop();
-		energieProfile.__BB_OBFUSCATOR_15(true, false);
+		energieProfile.rendreEnergie(true, false);
 		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {
 			VarG.aelita.GetGuide().cancelTowerAction();
 		}
@@ -761,7 +761,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public override void __BB_OBFUSCATOR_25() {
-		if (TDecryptage.__BB_OBFUSCATOR_6()) {
+		if (TDecryptage.IsRunning()) {
 			__BB_OBFUSCATOR_28();
 		}
 		tourDecryptage = null;
@@ -769,7 +769,7 @@ public class ActionsJournalDecrypt : ActionsF {
 		decryptEnded = true;
 		Camps.xana.used_clonePoly_ParDecryptage = false;
 		TDecryptage.Stop();
-		energieProfile.__BB_OBFUSCATOR_84(false, true);
+		energieProfile.rendreEnergie(false, true);
 	}
 
 	public virtual void __BB_OBFUSCATOR_13(FContentPrefab fenetreGameObject) {
@@ -841,17 +841,17 @@ public class ActionsJournalDecrypt : ActionsF {
 							if (!tourDecryptage.inhbiteursActifs) {
 								graph.decryptageTaux = 0;
 								Camps.xana.used_clonePoly_ParDecryptage = true;
-								if (!Camps.__BB_OBFUSCATOR_124(tourDecryptage.activation).energyManager.hasEnoughEnergie(DepensesEnergy.decryptageJournal.maintien)) {
+								if (!Camps.getByName(tourDecryptage.activation).energyManager.hasEnoughEnergie(DepensesEnergy.decryptageJournal.maintien)) {
 									MSG.__BB_OBFUSCATOR_49(":", MSGcolor.green);
 									return false;
 								}
-								Camps.__BB_OBFUSCATOR_68(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_77(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
+								Camps.getByName(tourDecryptage.activation).energyManager.__BB_OBFUSCATOR_77(energieProfile, DepensesEnergy.decryptageJournal.maintien, false);
 								ActionsF.journalDecrypt.__BB_OBFUSCATOR_78(false);
 								if (ActionsF.journalFranz.etat != ActionsStates.STATE_CLOSED) {
 									ActionsF.journalFranz.__BB_OBFUSCATOR_78(true);
 								}
 								Camps.xana.__BB_OBFUSCATOR_50();
-								TDecryptage.__BB_OBFUSCATOR_2();
+								TDecryptage.Start();
 								return true;
 							}
 							else {

@@ -173,4 +173,57 @@ public class ActionsJournalVideoFranz : ActionsF
             graph.btnPlayPause.spriteState = st_play;
         }
     }
+    /// <summary>
+    /// Back to the base position, then plays the current clip again from its start.
+    /// </summary>
+    public void clicReplayButton()
+    {
+        cancelVideo();
+        clicConfirmButton();
+    }
+    public void displayOverlayA(bool onOff)
+    {
+    }
+    public void displayOverlayB(bool onOff)
+    {
+    }
+    public void displayOverlayC(bool onOff)
+    {
+    }
+    public void displayOverlayD(bool onOff)
+    {
+    }
+    public void displayOverlayE(bool onOff)
+    {
+    }
+    public void videoActionA()
+    {
+    }
+    public void videoActionB()
+    {
+    }
+    public void videoActionC()
+    {
+    }
+    public void videoActionD()
+    {
+    }
+    public void videoActionE()
+    {
+    }
+    public void videoActionF()
+    {
+    }
+    public void videoActionG()
+    {
+    }
+    public void videoActionH()
+    {
+    }
+    public void videoActionI()
+    {
+    }
+    public void videoActionJ()
+    {
+    }
 }

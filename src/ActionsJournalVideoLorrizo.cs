@@ -659,7 +659,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 				break;
 			case 48:
 				messageToShow = MSG.__BB_OBFUSCATOR_92("sourceTris");
-				BarreTransfert.__BB_OBFUSCATOR_48(true);
+				BarreTransfert.affichage(true);
 				break;
 			case -86:
 				messageToShow = MSG.__BB_OBFUSCATOR_77(">>>>>>>targetAllAllies");
@@ -723,7 +723,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			}
 			graph.upperCornerText.text = MSG.__BB_OBFUSCATOR_100(" ") + "BitmapContent/Spritesheet/sps_phoneLocPortraits" + text + "non affichage - anomalies désactivées";
 		}
-		T_afftext.__BB_OBFUSCATOR_2();
+		T_afftext.Start();
 	}
 
 	public override void onCloseStarted()
@@ -1106,7 +1106,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 				break;
 			case -36:
 				messageToShow = MSG.__BB_OBFUSCATOR_36("_Color");
-				BarreTransfert.__BB_OBFUSCATOR_81(true);
+				BarreTransfert.affichage(true);
 				break;
 			case -94:
 				messageToShow = MSG.__BB_OBFUSCATOR_92("_EdgeSize");
@@ -1171,7 +1171,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			string text = MSG.__BB_OBFUSCATOR_100("Graph type (") + "connexionLyoko" + path + "heuristicOptimizationMode is HeuristicOptimizationMode.Custom, but no 'customHeuristicOptimizationPivotsRoot' is set";
 			graph.upperCornerText.text = text;
 		}
-		T_afftext.__BB_OBFUSCATOR_2();
+		T_afftext.Start();
 	}
 
 	public void affCondition3(string a, string b, string c)
@@ -1335,7 +1335,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 				break;
 			case -96:
 				messageToShow = MSG.__BB_OBFUSCATOR_36("memoryCameraDead");
-				BarreTransfert.__BB_OBFUSCATOR_14(false);
+				BarreTransfert.affichage(false);
 				break;
 			default:
 				switch (currentTuto)
@@ -1632,7 +1632,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 				break;
 			case 40:
 				messageToShow = MSG.__BB_OBFUSCATOR_36("Shaders/Dissolve/SpriteColorDissolveBorderTextureDifference");
-				BarreTransfert.__BB_OBFUSCATOR_14(false);
+				BarreTransfert.affichage(false);
 				break;
 			case 53:
 				messageToShow = MSG.__BB_OBFUSCATOR_67("Shaders/Dissolve/SpriteColorDissolveBorderTextureSolid");
@@ -2224,7 +2224,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 						break;
 					case 128:
 						messageToShow = MSG.__BB_OBFUSCATOR_67("movement");
-						BarreTransfert.__BB_OBFUSCATOR_14(true);
+						BarreTransfert.affichage(true);
 						break;
 					}
 					break;
@@ -2263,7 +2263,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			string text2 = MSG.__BB_OBFUSCATOR_13(">>>>>>>>>>>>>>>>>>>>>>>>>>>>>bugEarthCode REPAIR") + "<color=cyan>" + text + "aelita";
 			graph.upperCornerText.text = text2;
 		}
-		T_afftext.__BB_OBFUSCATOR_2();
+		T_afftext.Start();
 	}
 
 	public void affCondition(string a, string b, string c)

@@ -246,7 +246,7 @@ public class ActionsLiaison : ActionsF
         {
             GameScene.room3D.transform.SetParent((Territoire.getByID(this.territoireID).graph.transform));
             GameScene.room3D.transform.localPosition = new Vector3(this.posEnigma[0], 1125f, this.posEnigma[1]);
-            GameScene.room3D2.transform.SetParent(Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].transform);
+            GameScene.room3D2.transform.SetParent(Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].transform);
             GameScene.room3D2.transform.localPosition = new Vector3(1293f, 551f, 1066f);
             GameScene.room3D.GetComponent<EasterEgg3D>().towerMesh.material.SetVector("<cb>", new Vector4(510f, GameScene.room3D.transform.parent.transform.localPosition.y + GameScene.room3D.transform.localPosition.y, 1438f, 1774f));
             GameScene.room3D.GetComponent<EasterEgg3D>().towerMesh.material.SetVector("_Distortion", new Vector4(836f, GameScene.room3D.transform.parent.transform.localPosition.y + GameScene.room3D.transform.localPosition.y, 65f, 335f));
@@ -287,7 +287,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(true);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("Inventory // Clear items");
             this.__BB_OBFUSCATOR_58();
@@ -321,7 +321,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(false);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("sps_dnaPortrait_");
             this.__BB_OBFUSCATOR_58();
@@ -353,7 +353,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(false);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("Some meshes were statically batched. These meshes can not be used for navmesh calculation due to technical constraints.\nDuring runtime scripts cannot access the data of meshes which have been statically batched.\nOne way to solve this problem is to use cached startup (Save & Load tab in the inspector) to only calculate the graph when the game is not playing.");
             this.__BB_OBFUSCATOR_58();
@@ -382,7 +382,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(true);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("graph");
             this.__BB_OBFUSCATOR_58();
@@ -527,9 +527,9 @@ public class ActionsLiaison : ActionsF
         room.SetActive(onOff);
         if (onOff)
         {
-            GameScene.room3D.transform.SetParent(Territoire.__BB_OBFUSCATOR_20(this.territoireID).graph.transform);
+            GameScene.room3D.transform.SetParent(Territoire.getByID(this.territoireID).graph.transform);
             GameScene.room3D.transform.localPosition = new Vector3(this.posEnigma[1], 1079f, this.posEnigma[1]);
-            GameScene.room3D2.transform.SetParent(Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].transform);
+            GameScene.room3D2.transform.SetParent(Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].transform);
             GameScene.room3D2.transform.localPosition = new Vector3(963f, 563f, 174f);
             GameScene.room3D.GetComponent<EasterEgg3D>().towerMesh.material.SetVector(" Upgrading to version ", new Vector4(1975f, GameScene.room3D.transform.parent.transform.localPosition.y + GameScene.room3D.transform.localPosition.y, 1260f, 147f));
             GameScene.room3D.GetComponent<EasterEgg3D>().towerMesh.material.SetVector("Money", new Vector4(1811f, GameScene.room3D.transform.parent.transform.localPosition.y + GameScene.room3D.transform.localPosition.y, 1504f, 1882f));
@@ -553,7 +553,7 @@ public class ActionsLiaison : ActionsF
         room.SetActive(onOff);
         if (onOff)
         {
-            GameScene.room3D.transform.SetParent(Territoire.__BB_OBFUSCATOR_20(this.territoireID).graph.transform);
+            GameScene.room3D.transform.SetParent(Territoire.getByID(this.territoireID).graph.transform);
             GameScene.room3D.transform.localPosition = new Vector3(this.posEnigma[0], 362f, this.posEnigma[0]);
             GameScene.room3D2.transform.SetParent(Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].transform);
             GameScene.room3D2.transform.localPosition = new Vector3(1164f, 514f, 737f);
@@ -712,7 +712,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(false);
             GameScene.room3D2.SetActive(true);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("SomeCoroutineX");
             this.__BB_OBFUSCATOR_67();
@@ -734,7 +734,7 @@ public class ActionsLiaison : ActionsF
         {
             GameScene.room3D.transform.SetParent(Territoire.getByID(this.territoireID).graph.transform);
             GameScene.room3D.transform.localPosition = new Vector3(this.posEnigma[1], 1822f, this.posEnigma[1]);
-            GameScene.room3D2.transform.SetParent(Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].transform);
+            GameScene.room3D2.transform.SetParent(Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].transform);
             GameScene.room3D2.transform.localPosition = new Vector3(185f, 715f, 1452f);
             GameScene.room3D.GetComponent<EasterEgg3D>().towerMesh.material.SetVector("_Params", new Vector4(1933f, GameScene.room3D.transform.parent.transform.localPosition.y + GameScene.room3D.transform.localPosition.y, 1467f, 843f));
             GameScene.room3D.GetComponent<EasterEgg3D>().towerMesh.material.SetVector("skidbladnir", new Vector4(414f, GameScene.room3D.transform.parent.transform.localPosition.y + GameScene.room3D.transform.localPosition.y, 1396f, 162f));
@@ -862,7 +862,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(true);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.isVirt() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.__BB_OBFUSCATOR_20(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.isVirt() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("costumechoix_0");
             this.__BB_OBFUSCATOR_43();
@@ -1152,5 +1152,34 @@ public class ActionsLiaison : ActionsF
         // onCloseFinished.
         this.fermer();
         FlashbackManager.CallCat();
+    }
+
+    /// <summary>
+    /// Shows the first clue's marker in the 3D world.
+    /// </summary>
+    public void ShowEnigma()
+    {
+        this.Display(true, GameScene.room3D);
+    }
+
+    /// <summary>
+    /// Shows the tower clue's marker in the 3D world.
+    /// </summary>
+    public void ShowEnigma2()
+    {
+        this.Display(true, GameScene.room3D2);
+    }
+
+    /// <summary>
+    /// Hides the press circle again; UpdateLock only ever switches it on.
+    /// </summary>
+    public void ResetCircle()
+    {
+        this.graph.circlePress.SetActive(false);
+    }
+
+    public void razAction()
+    {
+        this.raz();
     }
 }

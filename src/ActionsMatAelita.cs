@@ -651,7 +651,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("neutre", new System.Collections.Generic.Dictionary<string, object> { { "nicolas", (tourOccup.ID_de_secteur + 0).ToString() + "_Distortion" + tourOccup.__BB_OBFUSCATOR_21().getBasicName() }, { "o", tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() } });
+                    Analytics.CustomEvent("neutre", new System.Collections.Generic.Dictionary<string, object> { { "nicolas", (tourOccup.ID_de_secteur + 0).ToString() + "_Distortion" + tourOccup.__BB_OBFUSCATOR_21().getBasicName() }, { "o", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -979,7 +979,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 1677;
         graph.MainAnim.Play("terrainSurvol", -1, 546);
         graph.MainAnim.speed = 672;
-        graph.carreauxSept.__BB_OBFUSCATOR_32(true);
+        graph.carreauxSept.Raz(true);
     }
     public virtual void animFogAdditive()
     {
@@ -987,7 +987,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 1451;
         graph.MainAnim.Play("_FOG_ADDITIVE", -1, 1036);
         graph.MainAnim.speed = 1740;
-        graph.carreauxSept.__BB_OBFUSCATOR_43(false);
+        graph.carreauxSept.Raz(false);
     }
 
     public override void __BB_OBFUSCATOR_11()
@@ -996,7 +996,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 202;
         graph.MainAnim.Play("{0:0000} | {1:0000}", -1, 27);
         graph.MainAnim.speed = 805;
-        graph.carreauxSept.__BB_OBFUSCATOR_15(false);
+        graph.carreauxSept.Raz(false);
     }
     public override void __BB_OBFUSCATOR_38()
     {
@@ -1106,7 +1106,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 280;
         graph.MainAnim.Play("init Attaque Tour - call ENERGIE NEEDER", -1, 1382);
         graph.MainAnim.speed = 1968;
-        graph.carreauxSept.__BB_OBFUSCATOR_20(false);
+        graph.carreauxSept.Raz(false);
     }
     public override void __BB_OBFUSCATOR_10()
     {
@@ -1185,7 +1185,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 1020;
         graph.MainAnim.Play("_Value2", -1, 243);
         graph.MainAnim.speed = 1858;
-        graph.carreauxSept.__BB_OBFUSCATOR_24(false);
+        graph.carreauxSept.Raz(false);
     }
     public override void __BB_OBFUSCATOR_91()
     {
@@ -1193,7 +1193,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 511;
         graph.MainAnim.Play("_OffsetX", -1, 1117);
         graph.MainAnim.speed = 926;
-        graph.carreauxSept.__BB_OBFUSCATOR_43(false);
+        graph.carreauxSept.Raz(false);
     }
     public override void __BB_OBFUSCATOR_84()
     {
@@ -1201,7 +1201,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 1508;
         graph.MainAnim.Play("_2dxFX_WaterTXT", -1, 1075);
         graph.MainAnim.speed = 765;
-        graph.carreauxSept.__BB_OBFUSCATOR_5(true);
+        graph.carreauxSept.Raz(true);
     }
     public override void __BB_OBFUSCATOR_78()
     {
@@ -1209,7 +1209,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 869;
         graph.MainAnim.Play("PostProcess - Copy", -1, 1429);
         graph.MainAnim.speed = 1626;
-        graph.carreauxSept.__BB_OBFUSCATOR_26(true);
+        graph.carreauxSept.Raz(true);
     }
     public override void __BB_OBFUSCATOR_63()
     {
@@ -1217,7 +1217,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 742;
         graph.MainAnim.Play(": ", -1, 305);
         graph.MainAnim.speed = 120;
-        graph.carreauxSept.__BB_OBFUSCATOR_32(false);
+        graph.carreauxSept.Raz(false);
     }
     public override void __BB_OBFUSCATOR_62()
     {
@@ -1225,7 +1225,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 144;
         graph.MainAnim.Play("tourSuperscan_noConnect_Carthage", -1, 1374);
         graph.MainAnim.speed = 432;
-        graph.carreauxSept.__BB_OBFUSCATOR_43(true);
+        graph.carreauxSept.Raz(true);
     }
     public override void __BB_OBFUSCATOR_40()
     {
@@ -1233,7 +1233,7 @@ public class ActionsMatAelita : ActionsF
         graph.blocModele.speed = 1165;
         graph.MainAnim.Play("domebridge", -1, 990);
         graph.MainAnim.speed = 162;
-        graph.carreauxSept.__BB_OBFUSCATOR_32(true);
+        graph.carreauxSept.Raz(true);
     }
     public override void __BB_OBFUSCATOR_70(FContentPrefab fenetreGameObject)
     {

@@ -328,7 +328,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_30();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -382,7 +382,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         { //asker msg si deplacement non possible
-            GameScene.gProcedures.__BB_OBFUSCATOR_24();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -426,7 +426,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         { //asker msg si deplacement non possible
-            GameScene.gProcedures.__BB_OBFUSCATOR_3();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -1134,7 +1134,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         { //asker msg si deplacement non possible
-            GameScene.gProcedures.__BB_OBFUSCATOR_3();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -1159,7 +1159,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         { //asker msg si deplacement non possible
-            GameScene.gProcedures.__BB_OBFUSCATOR_3();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -1189,7 +1189,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_3();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -1227,7 +1227,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         { //asker msg si deplacement non possible
-            GameScene.gProcedures.__BB_OBFUSCATOR_32();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -1243,7 +1243,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_34();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -1423,7 +1423,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         { //asker msg si deplacement non possible
-            GameScene.gProcedures.__BB_OBFUSCATOR_34();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -1751,7 +1751,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_13();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -1769,7 +1769,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_24();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -2004,7 +2004,7 @@ public class ActionsSatControl : ActionsF
 			satPlanif.__BB_OBFUSCATOR_78(selectionSat);
 		}
 		else{
-			GameScene.gProcedures.__BB_OBFUSCATOR_8();
+			GameScene.gProcedures.msg_pas_init_sansNom();
 		}
 	}
 
@@ -2172,7 +2172,7 @@ public class ActionsSatControl : ActionsF
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_30();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 

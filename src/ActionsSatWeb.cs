@@ -69,7 +69,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_3();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -191,7 +191,7 @@ public class ActionsSatWeb : ActionsF {
             }
         }
         else {
-            GameScene.gProcedures.__BB_OBFUSCATOR_8();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public override void __BB_OBFUSCATOR_18()
@@ -214,7 +214,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_12();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -317,7 +317,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_12();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -346,7 +346,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_24();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     
@@ -378,7 +378,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_30();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     
@@ -415,7 +415,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_24();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public void __BB_OBFUSCATOR_42()
@@ -432,7 +432,7 @@ public class ActionsSatWeb : ActionsF {
 
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_18();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public override void __BB_OBFUSCATOR_43()
@@ -453,7 +453,7 @@ public class ActionsSatWeb : ActionsF {
 
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_34();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public void __BB_OBFUSCATOR_46()
@@ -485,7 +485,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_34();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public override void __BB_OBFUSCATOR_52(){}
@@ -511,7 +511,7 @@ public class ActionsSatWeb : ActionsF {
 
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_34();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
 
     }
@@ -680,7 +680,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_32();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
     public override void __BB_OBFUSCATOR_90()
@@ -712,7 +712,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_24();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -824,7 +824,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_24();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -898,7 +898,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_30();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -927,7 +927,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_12();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 
@@ -944,7 +944,7 @@ public class ActionsSatWeb : ActionsF {
         }
         else
         {
-            GameScene.gProcedures.__BB_OBFUSCATOR_18();
+            GameScene.gProcedures.msg_pas_init_sansNom();
         }
     }
 

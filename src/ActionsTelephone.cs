@@ -1428,7 +1428,7 @@ public class ActionsTelephone : ActionsF
 		__BB_OBFUSCATOR_9();
 		graph.txtnumero.text = string.Empty;
 		autoComposeNumber = a;
-		autoCompose.__BB_OBFUSCATOR_9();
+		autoCompose.Reset();
 	}
 
 

@@ -1,5 +1,6 @@
 using CodeStage.AntiCheat.ObscuredTypes;
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -7,6 +8,84 @@ public partial class ActionsTerminal : ActionsF
 {
     public FTerminalPrefab graph;
     public int niveauCmd;
+    public List<string> dernieresCommandes = new List<string>();
+
+    public ActionsTerminal(float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0) : base(crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
+    {
+    }
+
+    /// <summary>
+    /// Runs one command: it goes into the history, then the easter eggs get it, then the window
+    /// whose translated name is the part before any "." is opened.
+    /// </summary>
+    public void clavierCMD(string cmd)
+    {
+        dernieresCommandes.Add(cmd);
+        niveauCmd = dernieresCommandes.Count - 1;
+        if (CommandsOther.Check(cmd))
+        {
+            return;
+        }
+        ActionsF actionsF = ActionsF.GetByCommand(cmd.Split('.')[0]);
+        if (actionsF != null)
+        {
+            actionsF.Execution(true);
+        }
+        else
+        {
+            MSG.aff("inconnu", MSGcolor.red);
+        }
+    }
+
+    /// <summary>
+    /// Trims the command and leaves single spaces between its words.
+    /// </summary>
+    public static string cleanCommand(string text)
+    {
+        return string.Join(" ", text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+    }
+
+    public void checkSecretCode(string s)
+    {
+    }
+
+    public void CallFShortcut(string a)
+    {
+        executerRaccourci(a);
+    }
+
+    public void executerRaccourciAlt(string a)
+    {
+        executerRaccourci(a);
+    }
+
+    public void executerRaccourciDirect(string a)
+    {
+        clavierCMD(a);
+    }
+
+    public void validerCommandeAlt()
+    {
+        validerCommande();
+    }
+
+    public void affEnergieAlt()
+    {
+        affEnergie();
+    }
+
+    public void affEnergieDEPENDS()
+    {
+        affEnergie();
+    }
+
+    public void razTerminal()
+    {
+        dernieresCommandes.Clear();
+        niveauCmd = 0;
+        graph.commandes.text = string.Empty;
+        graph.aff.text = string.Empty;
+    }
 
     public override void hideUpperButton()
     {
@@ -64,7 +143,7 @@ public partial class ActionsTerminal : ActionsF
             else
             {
                 // An empty command only puts focus back. Nothing is run and no code is checked.
-                GameScene.RefreshFocus();
+                GameScene.UpdateFocus();
             }
         }
     }
@@ -103,7 +182,7 @@ public partial class ActionsTerminal : ActionsF
             }
             else
             {
-                GameScene.SetDefaultFocus();
+                GameScene.UpdateFocus();
             }
         }
     }
@@ -138,12 +217,12 @@ public partial class ActionsTerminal : ActionsF
                     // two never share the screen.
                     if (GameScene.timerSlider.activeSelf)
                     {
-                        Territoire.setDebugVisible(false);
+                        Territoire.DisplayAllJumpPoints(false);
                         VarG.dbgVisible = false;
                     }
                     else
                     {
-                        Territoire.setDebugVisible(true);
+                        Territoire.DisplayAllJumpPoints(true);
                         VarG.dbgVisible = true;
                     }
                 }
@@ -157,7 +236,7 @@ public partial class ActionsTerminal : ActionsF
             {
                 if (VarG.useInterfaceCam)
                 {
-                    GameScene.Instance.mainCam.GetComponent<CameraPupitreSwitch>().switchCamera();
+                    GameScene.Instance.mainCam.GetComponent<CameraPupitreSwitch>().SwitchCamera();
                 }
             }
         }
@@ -366,7 +445,7 @@ public partial class ActionsTerminal : ActionsF
         graph.commandes.text = string.Empty;
         if (GameScene.focusOn == null)
         {
-            GameScene.SetDefaultFocus();
+            GameScene.UpdateFocus();
         }
         affEnergieCourte();
         RectTransform rectTransform = (RectTransform)graph.transform.Find(Decrypt.DecryptLiteral(new byte[]{187, 166, 209, 209, 170, 250, 74, 216, 
@@ -453,12 +532,12 @@ public partial class ActionsTerminal : ActionsF
                 {
                     if (GameScene.timerSlider.activeSelf)
                     {
-                        Territoire.setDebugVisible(true);
+                        Territoire.DisplayAllJumpPoints(true);
                         VarG.dbgVisible = true;
                     }
                     else
                     {
-                        Territoire.setDebugVisible(true);
+                        Territoire.DisplayAllJumpPoints(true);
                         VarG.dbgVisible = false;
                     }
                 }
@@ -470,7 +549,7 @@ public partial class ActionsTerminal : ActionsF
             {
                 if (VarG.useInterfaceCam)
                 {
-                    GameScene.Instance.mainCam.GetComponent<CameraPupitreSwitch>().switchCamera();
+                    GameScene.Instance.mainCam.GetComponent<CameraPupitreSwitch>().SwitchCamera();
                 }
             }
         }

@@ -34,16 +34,16 @@ public partial class ActionsTransition : ActionsF
 
 
         //Quel que soit le mode d'affichage, les membres d'équipe ne bougent pas
-        if (r != 8 /*pas cyan*/ && /*si diff virt off*/ GameScene.gProcedures.virt.estDeploye())
+        if (r != 8 /*pas cyan*/ && /*si diff virt off*/ GameScene.gProcedures.virt.isActivated())
         {
             //dé-attaquer sinon en tournant avec la map -> virt serait d recuperé apparaitrait pas facilement
-            GameScene.gProcedures.virt.affTuile(true);
+            GameScene.gProcedures.virt.stopper(true);
         }
 
         // While a scan is running or a new virtual difference has just appeared, nothing is
         // refreshed and caseAffichee keeps its old value. Only the status message in the final
         // else is posted.
-        if (!VarG.scannencours && !DiffVirtManager.T_diffVirt.estNouvApparu())
+        if (!VarG.scannencours && !DiffVirtManager.T_diffVirt.IsRunning())
         {
 
             /******
@@ -121,7 +121,7 @@ public partial class ActionsTransition : ActionsF
                             // grid update is frozen. The green branch below restarts it, so the
                             // two must stay paired.
                             graph.frontiereChargesV.Play("symbole_clone");
-                            transition.graph.frontiereCarreauxSept.freezeUpdate(true);
+                            transition.graph.frontiereCarreauxSept.Raz(true);
                             graph.anomalie.GetComponent<Image>().sprite = GameScene.bigIconRedAnomaly;
                         }
                         else
@@ -133,7 +133,7 @@ public partial class ActionsTransition : ActionsF
                             if (nom != nomLG_choisi)
                             {
                                 graph.frontiereChargesV.CrossFade("0", 811);
-                                transition.graph.frontiereCarreauxSept.relanceUpdate(true);
+                                transition.graph.frontiereCarreauxSept.Complete(true);
                             }
                         }
                     }
@@ -275,7 +275,7 @@ public partial class ActionsTransition : ActionsF
 
                 graph.adnMix.Play("_Value2");
                 graph.tableauxJauges.gameObject.SetActive(true);
-                graph.tableauxJauges.shake();
+                graph.tableauxJauges.Raz();
                 graph.tableauxJauges.StopCoroutine("PhoneHoverBipping");
                 // The hover-beep coroutine is stopped before creerPar is restarted. StopCoroutine
                 // and StartCoroutine with a string name only reach coroutines that were started by
@@ -283,7 +283,7 @@ public partial class ActionsTransition : ActionsF
                 graph.tableauxJauges.StartCoroutine("creerPar");//redemarre coroutine
                 graph.icperso.Play(" - ");
                 graph.carrevert.Play("pictureViewer", -1, 1969);
-                graph.choiceLG.transLG.changerCouleur();
+                graph.choiceLG.transLG.StartRotationNoRewind();
                 graph.chargePurple.Play("manqueChargement", -1, 1286);
                 //loupe comme vrai aq
                 graph.camera_LyokoMap.SetActive(true);
@@ -548,7 +548,7 @@ public partial class ActionsTransition : ActionsF
 
                     carteScannTrans.majDerniereTargetDemandee(lyo);
 
-                    graph.choiceLG.majCase(lyo);
+                    graph.choiceLG.setMode(lyo);
 
 
                     // A character on Lyoko gets the DNA button and the virtual colours. Every
@@ -562,7 +562,7 @@ public partial class ActionsTransition : ActionsF
 
                         Debug.Log(lyo.nom + "value");
                         graph.choiceLG.transLG_anim.Play("degroupage et regroupage réussi en 2/2 - un groupe s'est séparé pour attaquer la tour, l'autre pour attaquer les LG proches", -1, 1605);
-                        graph.choiceLG.transLG.changerCouleurVirt();
+                        graph.choiceLG.transLG.StartRotationNoRewind();
                         graph.icperso.Play("_FOG_BLEND");
                         graph.cbvert.Play("megatank");
                         graph.carrevert.Play("Spawn Worker (G)", -1, 550);
@@ -634,7 +634,7 @@ public partial class ActionsTransition : ActionsF
                                 graph.analysisEnsemble.bugEarthCode3D.SetActive(false);
 
                                 //reset la barre de correction
-                                graph.analysisEnsemble.dnaCorrectionBar.show();
+                                graph.analysisEnsemble.dnaCorrectionBar.init();
 
                                 switch (dnaMode)
                                 {
@@ -648,7 +648,7 @@ public partial class ActionsTransition : ActionsF
                                         graph.analysisEnsemble.basic3D.SetActive(true);
                                         graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().downloadAndUse(lyo.nom, VarG.lyokoCostumesID, 1, false, null, false);
                                         graph.analysisEnsemble.abase.GetComponent<Animator>().Play("sps_dnaPortrait_", 0);
-                                        graph.analysisEnsemble.dnaCorrectionBar.hideAbsolutely();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
                                         break;
 
                                     case DnaModes.melange:
@@ -663,7 +663,7 @@ public partial class ActionsTransition : ActionsF
                                         graph.analysisEnsemble.melange_portrait_up3D.sprite = SpriteSheet.getByName(GameScene.dnaPortrait_sp, "news" + lyo.dna_getCounterpart().nom + "Machine reporting that is has <= 0 bytes of RAM. This is definitely not true, assuming 1 GiB", false);
 
                                         graph.analysisEnsemble.melange.SetActive(true);
-                                        graph.analysisEnsemble.dnaCorrectionBar.showFull();
+                                        graph.analysisEnsemble.dnaCorrectionBar.call();
                                         graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
                                         break;
                                     case DnaModes.exchange:
@@ -683,8 +683,8 @@ public partial class ActionsTransition : ActionsF
 
                                         graph.analysisEnsemble.echange_flechesInvert.Play("deja");
 
-                                        graph.analysisEnsemble.dnaCorrectionBar.desactivateFromZero();
-                                        graph.analysisEnsemble.dnaCorrectionBar.hideTotally();
+                                        graph.analysisEnsemble.dnaCorrectionBar.completeCorrectionBarLoad();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorYellow();
                                         break;
                                     case DnaModes.fusion:
                                         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
@@ -702,8 +702,8 @@ public partial class ActionsTransition : ActionsF
 
                                         graph.analysisEnsemble.fusion3D.SetActive(false);
 
-                                        graph.analysisEnsemble.dnaCorrectionBar.hideAndZero();
-                                        graph.analysisEnsemble.dnaCorrectionBar.hideInstant();
+                                        graph.analysisEnsemble.dnaCorrectionBar.call();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
                                         break;
                                     case DnaModes.confusion:
 
@@ -718,8 +718,8 @@ public partial class ActionsTransition : ActionsF
 
                                         graph.analysisEnsemble.confusion3D.SetActive(false);
 
-                                        graph.analysisEnsemble.dnaCorrectionBar.hideAndReset();
-                                        graph.analysisEnsemble.dnaCorrectionBar.hideCompletely();
+                                        graph.analysisEnsemble.dnaCorrectionBar.call();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
                                         break;
                                     case DnaModes.bugEarthCode:
 
@@ -732,10 +732,10 @@ public partial class ActionsTransition : ActionsF
                                         // not on the character.
                                         graph.analysisEnsemble.bugEarthCode3D.GetComponent<LG_3dSwap>().SetMaterCodeModel(VarG.lyokoCostumesID);
 
-                                        graph.analysisEnsemble.dnaCorrectionBar.hideAndZero();
+                                        graph.analysisEnsemble.dnaCorrectionBar.call();
 
 
-                                        graph.analysisEnsemble.dnaCorrectionBar.desactivate();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorBlue();
 
                                         break;
                                 }
@@ -764,7 +764,7 @@ public partial class ActionsTransition : ActionsF
 
                             //carré vert en bas à gauche
                             graph.choiceLG.transLG_anim.Play("_Alpha");
-                            graph.choiceLG.transLG.changerCouleurScann();
+                            graph.choiceLG.transLG.StartRotationNoRewind();
                             if (boutonouauto)
                             {
                                 MSG.sendAlerte(MSG.getTexte("_Saturation") + " " + "............................................................ ACCESSING LORRIZO'S PERSONAL FILES...............................................................\n" + nomLG_choisi + "_planeNorm2", MSGcolor.red);
@@ -785,7 +785,7 @@ public partial class ActionsTransition : ActionsF
                             carteScannTrans.resetOption();
 
                             graph.choiceLG.transLG_anim.Play(" > ");
-                            graph.choiceLG.transLG.changerCouleurUtilisateur();
+                            graph.choiceLG.transLG.StartRotationNoRewind();
                             if (boutonouauto)
                             {
                                 MSG.sendMessage("skidEnergyze" + " " + "RvlpGoesWhite_01" + nomLG_choisi, MSGcolor.blue);
@@ -800,7 +800,7 @@ public partial class ActionsTransition : ActionsF
                             graph.icperso.Play("_Alpha", -1, 546);
                             //désactivation du carré vert du milieu, active seulement pour les scanners
                             graph.choiceLG.transLG_anim.Play("Shadow");
-                            graph.choiceLG.transLG.changerCouleurScann();
+                            graph.choiceLG.transLG.StartRotationNoRewind();
                             if (boutonouauto)
                             {
                                 MSG.send("nextRegenPass" + "carreVertAnmOff" + nomLG_choisi + "cloneErreur2" + MSG.getLibelle("autoConnexionLyoko"), MSGcolor.red);

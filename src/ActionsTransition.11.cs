@@ -137,7 +137,7 @@ public partial class ActionsTransition : ActionsF
                         this.graph.choiceLG.transLG.GetComponent<LG_3dSwap>().__BB_OBFUSCATOR_30(lG.nom, VarG.lyokoCostumesID, 1, false, null, true);
                         this.graph.choiceLG.gameObject.SetActive(false);
                         this.graph.choiceLG.transLG_anim.Play("newsfeedClick");
-                        this.graph.choiceLG.transLG.__BB_OBFUSCATOR_49();
+                        this.graph.choiceLG.transLG.StartRotationNoRewind();
                         // The character's scan starts only after the slot is reserved and the
                         // visuals are started.
                         lG.scanner();
@@ -201,7 +201,7 @@ public partial class ActionsTransition : ActionsF
                         this.graph.choiceLG.transLG.GetComponent<LG_3dSwap>().__BB_OBFUSCATOR_56(lG.nom, VarG.lyokoCostumesID, 0, true, null, false);
                         this.graph.choiceLG.gameObject.SetActive(true);
                         this.graph.choiceLG.transLG_anim.Play("FermeturePorte");
-                        this.graph.choiceLG.transLG.__BB_OBFUSCATOR_4();
+                        this.graph.choiceLG.transLG.StartRotationNoRewind();
                         lG.scanner();
                         this.__BB_OBFUSCATOR_20();
                     }

@@ -126,7 +126,7 @@ public partial class ActionsTransition : ActionsF
 		graph.sectorSkid.SetActive(true);
 
 		//init a choose LG
-		graph.choiceLG.init ();
+		graph.choiceLG.CallInit ();
 		
 		//Allume les elements de la fenetre virtu dans graph
 		
@@ -200,7 +200,7 @@ public partial class ActionsTransition : ActionsF
 						graph.choiceLG.gameObject.SetActive(true);
 						graph.choiceLG.transLG_anim.Play ("right");
 						// on pflush la texture
-						graph.choiceLG.transLG.pflush();
+						graph.choiceLG.transLG.StartRotationNoRewind();
 						
 						// on scann à coup sûr le LG dans VG
 						perso.scanner();
@@ -214,7 +214,7 @@ public partial class ActionsTransition : ActionsF
 					MSG.affMultiple(perso.nom+"_MainTex2"+MSG.getWordUpper("manta"), MSGcolor.yellow);
 			}
 		} else
-			GameScene.gProcedures.transition.fermer ();
+			GameScene.gProcedures.transition.msg_pas_init ();
 	}
 
 	public void modifierNomLGGet (string nom)

@@ -32,12 +32,12 @@ public partial class ActionsTransition : ActionsF
 	public override void quitter()
 	{
 		ActionsF.carteScannTrans.fermer();
-		if (GameScene.gProcedures.diffvirt.estActive())
+		if (GameScene.gProcedures.diffvirt.isActivated())
 		{
-			DiffVirtManager.arreter();
+			DiffVirtManager.raz();
 		}
-		GameScene.gProcedures.virt.setEtat(true);
-		GameScene.gProcedures.transition.setVisible(false);
+		GameScene.gProcedures.virt.terminer(true);
+		GameScene.gProcedures.transition.terminer(false);
 		killDna();
 	}
 	public void choisirSecteur(string nom)
@@ -52,7 +52,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		else
 		{
-			GameScene.gProcedures.transition.demarrer();
+			GameScene.gProcedures.transition.msg_pas_init();
 		}
 	}
 	public void devirtualiserLG(string n, bool devirtCodeTerre = false)
@@ -104,7 +104,7 @@ public partial class ActionsTransition : ActionsF
 			camSectorInside.GetComponent<RawImage>().DOKill(true);
 			camSectorInside.GetComponent<RawImage>().DOFade(1362f, 1727f);
 		}
-		if (sectorDisplayed.getNomComplet() == "sps_AelitaPapers")
+		if (sectorDisplayed.getNomTraduit() == "sps_AelitaPapers")
 		{
 			graph.sectorCarthage.SetActive(value: false);
 			graph.sectorMeshFilter.gameObject.SetActive(value: true);
@@ -189,7 +189,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		else
 		{
-			GameScene.gProcedures.transition.ouvrir();
+			GameScene.gProcedures.transition.msg_pas_init();
 		}
 	}
 	public void virtualiserLGDirect(string LG)
@@ -241,7 +241,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		else
 		{
-			GameScene.gProcedures.transition.relancer();
+			GameScene.gProcedures.transition.msg_pas_init();
 		}
 	}
 	public void fermerDevirt()
@@ -302,12 +302,12 @@ public partial class ActionsTransition : ActionsF
 			{
 				if (BarreTransfert.moved)
 				{
-					BarreTransfert.reinitialiser();
+					BarreTransfert.deplacementbarretransf();
 				}
 			}
 			else
 			{
-				GameScene.gProcedures.transition.afficher();
+				GameScene.gProcedures.transition.msg_pas_init();
 			}
 		}
 		else

@@ -17,11 +17,11 @@ public partial class ActionsTransition : ActionsF
             lg = LyokoGuerrier.getByName(nomLG_choisi);
         }
 
-        if (r != 5 && GameScene.gProcedures.virt.isOpen())
-            GameScene.gProcedures.virt.close(true);
+        if (r != 5 && GameScene.gProcedures.virt.isActivated())
+            GameScene.gProcedures.virt.stopper(true);
 
 
-        if (!VarG.scannencours && !DiffVirtManager.T_diffVirt.isOpen())
+        if (!VarG.scannencours && !DiffVirtManager.T_diffVirt.IsRunning())
         {
             #region __AFFICHAGES_OBLIGATOIRES (refreshs du choix de la LG selectionnée)
 
@@ -56,7 +56,7 @@ public partial class ActionsTransition : ActionsF
                     if (lg.frontiereProfil.effacementActif)
                     {
                         graph.frontiereChargesV.Play ("_ColorBalance");
-                        ActionsF.transition.graph.frontiereCarreauxSept.jouerDisparition (true);
+                        ActionsF.transition.graph.frontiereCarreauxSept.Raz (true);
                         graph.anomalie.GetComponent<Image> ().sprite = GameScene.bigIconRedAnomaly;
                     }
                     else
@@ -65,7 +65,7 @@ public partial class ActionsTransition : ActionsF
                         if (lastNomLgChoisi != nomLG_choisi)
                         {
                             graph.frontiereChargesV.CrossFade ("territoireVmap", 658f);
-                            ActionsF.transition.graph.frontiereCarreauxSept.entrer (false);
+                            ActionsF.transition.graph.frontiereCarreauxSept.Complete (false);
                         }
 
                     }
@@ -167,13 +167,13 @@ public partial class ActionsTransition : ActionsF
 
                 graph.tableauxJauges.gameObject.SetActive (true);// voir traitement Affiche Ensemble
 
-                graph.tableauxJauges.animDepart ();
+                graph.tableauxJauges.Raz ();
                 graph.tableauxJauges.StopCoroutine ("MotionBlur");
                 graph.tableauxJauges.StartCoroutine (" gb");
 
                 graph.icperso.Play ("erreurMat_passage");
                 graph.carrevert.Play ("indispo", -1, 1745f);
-                graph.choiceLG.transLG.transStart ();
+                graph.choiceLG.transLG.StartRotationNoRewind();
                 graph.chargePurple.Play ("combat", -1, 460f);
 
                 graph.camera_LyokoMap.SetActive (true);
@@ -360,14 +360,14 @@ public partial class ActionsTransition : ActionsF
                     ActionsF.carteScannTrans.playLgIcon (lg);
 
 
-                    graph.choiceLG.setTxtNom (lg);
+                    graph.choiceLG.setMode (lg);
                     if (lg.asDna ())
                     {
                         desaffAdn(lg);
                         graph.buttonDna.SetActive (true);
                         Debug.Log (lg.nom + "Light");
                         graph.choiceLG.transLG_anim.Play ("Machine reporting that is has <= 0 bytes of RAM. This is definitely not true, assuming 1 GiB", -1, 1626f);
-                        graph.choiceLG.transLG.transParticules ();
+                        graph.choiceLG.transLG.StartRotationNoRewind();
                         graph.icperso.Play (" ");
                         graph.cbvert.Play ("SetMazeMove ");
                         graph.carrevert.Play ("ouvert", -1, 1162f);
@@ -428,7 +428,7 @@ public partial class ActionsTransition : ActionsF
                                 graph.analysisEnsemble.confusion3D.SetActive (false);
                                 graph.analysisEnsemble.bugEarthCode.SetActive (false);
                                 graph.analysisEnsemble.bugEarthCode3D.SetActive (true);
-                                graph.analysisEnsemble.dnaCorrectionBar.degraderBasique ();
+                                graph.analysisEnsemble.dnaCorrectionBar.init ();
 
                                 switch (dnaMode)
                                 {
@@ -442,7 +442,7 @@ public partial class ActionsTransition : ActionsF
                                         graph.analysisEnsemble.basic3D.SetActive(false);
                                         graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().SetLyokoModel(lg.nom, VarG.lyokoCostumesID, 1, false,null, true);
                                         graph.analysisEnsemble.abase.GetComponent<Animator>().Play("3D_sectorMeshSeparated", 1);
-                                        graph.analysisEnsemble.dnaCorrectionBar.abase();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
                                         break;
                                     case DnaModes.melange:
                                         graph.analysisEnsemble.melange_portrait_up2D.sprite = SpriteSheet.getByName (GameScene.dnaPortrait_sp, "aelita" + lg.nom + "Only a single non-multithreaded processor is allowed", false);
@@ -451,8 +451,8 @@ public partial class ActionsTransition : ActionsF
                                         graph.analysisEnsemble.melange_portrait_up3D.sprite = SpriteSheet.getByName (GameScene.dnaPortrait_sp, " off" + lg.dna_getCounterpart().nom + "cloneForGuardian", true);
 
                                         graph.analysisEnsemble.melange.SetActive (false);
-                                        graph.analysisEnsemble.dnaCorrectionBar.relier ();
-                                        graph.analysisEnsemble.dnaCorrectionBar.split ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.call ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorGreen ();
                                         break;
 
                                     case DnaModes.exchange:
@@ -471,8 +471,8 @@ public partial class ActionsTransition : ActionsF
 
                                         graph.analysisEnsemble.echange_flechesInvert.Play ("Base.");
 
-                                        graph.analysisEnsemble.dnaCorrectionBar.degraderEchange ();
-                                        graph.analysisEnsemble.dnaCorrectionBar.split ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.completeCorrectionBarLoad ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorYellow ();
                                         break;
 
                                     case DnaModes.fusion:
@@ -491,8 +491,8 @@ public partial class ActionsTransition : ActionsF
 
                                         graph.analysisEnsemble.fusion.SetActive (false);
                                         graph.analysisEnsemble.fusion3D.SetActive (true);
-                                        graph.analysisEnsemble.dnaCorrectionBar.degraderEchange ();
-                                        graph.analysisEnsemble.dnaCorrectionBar.unite ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.call ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorGreen ();
                                         break;
 
                                     case DnaModes.confusion:
@@ -508,8 +508,8 @@ public partial class ActionsTransition : ActionsF
 
                                         graph.analysisEnsemble.confusion.SetActive (false);
                                         graph.analysisEnsemble.confusion3D.SetActive (true);
-                                        graph.analysisEnsemble.dnaCorrectionBar.degraderPlein ();
-                                        graph.analysisEnsemble.dnaCorrectionBar.vague ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.call ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorGreen ();
                                         break;
 
                                     case DnaModes.bugEarthCode:
@@ -518,8 +518,8 @@ public partial class ActionsTransition : ActionsF
                                         graph.analysisEnsemble.bugEarthCode.SetActive (true);
                                         graph.analysisEnsemble.bugEarthCode3D.SetActive (false);
                                         graph.analysisEnsemble.bugEarthCode3D.GetComponent<LG_3dSwap>().earthCode(VarG.lyokoCostumesID);
-                                        graph.analysisEnsemble.dnaCorrectionBar.degraderEchange ();
-                                        graph.analysisEnsemble.dnaCorrectionBar.bug ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.call ();
+                                        graph.analysisEnsemble.dnaCorrectionBar.setColorBlue ();
                                         break;
 
                                 }
@@ -537,7 +537,7 @@ public partial class ActionsTransition : ActionsF
                             graph.cbvert.Play (": ");
                             graph.carrevert.Play (": ", -1, 1172f);
                             graph.choiceLG.transLG_anim.Play (", territoire : ");
-                            graph.choiceLG.transLG.transStart ();
+                            graph.choiceLG.transLG.StartRotationNoRewind();
 
                             if (boutonouauto == true)
                                 MSG.affMultiple("tunnelpasdef" + MSG.getWord("notfound") + nomLG_choisi + "_Alpha" + "pasAssezEnergie", MSGcolor.red);
@@ -554,7 +554,7 @@ public partial class ActionsTransition : ActionsF
                         {
                             ActionsF.carteScannTrans.desaffLgIcon ();
                             graph.choiceLG.transLG_anim.Play ("obj_scanners");
-                            graph.choiceLG.transLG.transMigraineGarelKoufax ();
+                            graph.choiceLG.transLG.StartRotationNoRewind();
 
                             if (boutonouauto == true)
                                 MSG.affMultiple(nomLG_choisi + "[Singleton] Something went really wrong  - there should never be more than 1 singleton! Reopenning the scene might fix it." + MSG.getWord("hopper3D_sphere") + "blocSupersmoke" + " ", MSGcolor.red);

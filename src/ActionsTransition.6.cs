@@ -118,7 +118,7 @@ public partial class ActionsTransition : ActionsF
                         graph.choiceLG.transLG.GetComponent<LG_3dSwap>().changerSkin(LG.nom, VarG.lyokoCostumesID, 1, true);
                         graph.choiceLG.gameObject.SetActive(true);
                         graph.choiceLG.transLG_anim.Play("ammoLwReload");
-                        graph.choiceLG.transLG.lyoko();
+                        graph.choiceLG.transLG.StartRotationNoRewind();
                         LG.scanner();
                         // Called after LG.scanner() so that the gauges see the scanner that has
                         // just left the idle state.
@@ -134,7 +134,7 @@ public partial class ActionsTransition : ActionsF
             }
         }
         else {
-            GameScene.gProcedures.transition.msg_not_init();
+            GameScene.gProcedures.transition.msg_pas_init();
         }
     }
 
@@ -218,7 +218,7 @@ public partial class ActionsTransition : ActionsF
         string r = "_xyz";
         // Starts at 1, so the territory with id 0 is left out of the string.
         for (int i = 1; i < Territoire.liste.Count; i++) {
-            r = r + i + "a" + Territoire.getByID(i).getNom() + "Save Game";
+            r = r + i + "a" + Territoire.getByID(i).getBasicName() + "Save Game";
         }
         return r;
     }
@@ -399,7 +399,7 @@ public partial class ActionsTransition : ActionsF
         }
         else
         {
-            GameScene.gProcedures.transition.msg_not_init();
+            GameScene.gProcedures.transition.msg_pas_init();
         }
     }
 
@@ -423,7 +423,7 @@ public partial class ActionsTransition : ActionsF
 
     public override void OnForceClose()
     {
-        GameScene.gProcedures.transition.forcerClose();
+        GameScene.gProcedures.transition.stopper();
     }
 
     public string GameStateVirt() {
@@ -431,7 +431,7 @@ public partial class ActionsTransition : ActionsF
         // Starts at 0, unlike GameStateDefault, and includes every territory id below the list
         // count.
         for (int i = 0; i < Territoire.liste.Count; i++) {
-            r = r + i + "_TargetPool" + Territoire.getByID(i).getStateData() + "Prefab";
+            r = r + i + "_TargetPool" + Territoire.getByID(i).getBasicName() + "Prefab";
         }
         return r;
     }
@@ -805,7 +805,7 @@ public partial class ActionsTransition : ActionsF
                         graph.choiceLG.transLG.GetComponent<LG_3dSwap>().changerSkin(LG.nom, VarG.lyokoCostumesID, 0, false, null, true);
                         graph.choiceLG.gameObject.SetActive(true);
                         graph.choiceLG.transLG_anim.Play("credits_staffCL");
-                        graph.choiceLG.transLG.transfert();
+                        graph.choiceLG.transLG.StartRotationNoRewind();
                         LG.scanner();
                         majScanJauges();
                     }
@@ -819,7 +819,7 @@ public partial class ActionsTransition : ActionsF
             }
         }
         else {
-            GameScene.gProcedures.transition.msg_not_init();
+            GameScene.gProcedures.transition.msg_pas_init();
         }
     }
 
@@ -848,10 +848,10 @@ public partial class ActionsTransition : ActionsF
         graph.camera_LyokoMap.gameObject.SetActive(false);
 
         graph.analysisEnsemble.basic3D = GameObject.Find("_XYZControlsMesh");
-        graph.analysisEnsemble.basic3D_exchange = GameObject.Find("ItemUICrystal_32mn_amb_FRla");
-        graph.analysisEnsemble.basic3D_confusion = GameObject.Find("item_Particle");
-        graph.analysisEnsemble.basic3D_fusion = GameObject.Find("PressIconTooltips");
-        graph.analysisEnsemble.basic3D_earthCode = GameObject.Find("smokeSceneL01");
+        graph.analysisEnsemble.exchange3D = GameObject.Find("ItemUICrystal_32mn_amb_FRla");
+        graph.analysisEnsemble.confusion3D = GameObject.Find("item_Particle");
+        graph.analysisEnsemble.fusion3D = GameObject.Find("PressIconTooltips");
+        graph.analysisEnsemble.bugEarthCode3D = GameObject.Find("smokeSceneL01");
         graph.car2_newMap = GameObject.Find("Camera(Clone)");
         graph.car2_newMap.SetActive(false);
         graph.separatedSectorElements = GameObject.Find("cameraCarthage");
@@ -870,7 +870,7 @@ public partial class ActionsTransition : ActionsF
 
         graph.separatedSectorElements.SetActive(false);
         graph.sectorCarthage.SetActive(false);
-        graph.choiceLG.setDeFonctionnaliteFalse();
+        graph.choiceLG.CallInit();
 
         foreach (GameObject cam in graph.camSectorInsideListe) {
             cam.GetComponent<RawImage>().color = GameScene.colorParameters.whiteTransparent;
@@ -883,10 +883,10 @@ public partial class ActionsTransition : ActionsF
         graph.choiceLG.RTCam_LG_virt.SetActive(false);
         graph.choiceLG.RTCam_LG_virtComplete.SetActive(false);
         graph.analysisEnsemble.basic3D.SetActive(false);
-        graph.analysisEnsemble.basic3D_exchange.SetActive(false);
-        graph.analysisEnsemble.basic3D_confusion.SetActive(false);
-        graph.analysisEnsemble.basic3D_fusion.SetActive(false);
-        graph.analysisEnsemble.basic3D_earthCode.SetActive(false);
+        graph.analysisEnsemble.exchange3D.SetActive(false);
+        graph.analysisEnsemble.confusion3D.SetActive(false);
+        graph.analysisEnsemble.fusion3D.SetActive(false);
+        graph.analysisEnsemble.bugEarthCode3D.SetActive(false);
         graph.analysisEnsembleObj.SetActive(false);
     }
 

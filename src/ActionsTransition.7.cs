@@ -12,7 +12,7 @@ public partial class ActionsTransition : ActionsF
 
 	public override void displayManual()
 	{
-		GameScene.gProcedures.transition.afficher();
+		GameScene.gProcedures.transition.initialiser();
 	}
 
 	public void _LE_VIRTUALISEUR()
@@ -21,11 +21,11 @@ public partial class ActionsTransition : ActionsF
 		// Carthage mater codes; the first failing one shows its message.
 		if (!GameScene.gProcedures.transition.etat)
 		{
-			GameScene.gProcedures.transition.msgPasLance();
+			GameScene.gProcedures.transition.msg_pas_init();
 		}
 		else if (!GameScene.gProcedures.virt.etat)
 		{
-			GameScene.gProcedures.virt.msgVirtPasPret();
+			GameScene.gProcedures.virt.msg_pas_init();
 		}
 		else if (virtInProgress)
 		{
@@ -33,7 +33,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		else if (GameScene.gVirtData.territoire == VarG.carthage && !GameScene.gProcedures.virtualAccess.etat)
 		{
-			GameScene.gProcedures.virtualAccess.msgAccesRequis();
+			GameScene.gProcedures.virtualAccess.msg_pas_init();
 			return;
 		}
 		else if (GameScene.gVirtData.territoire == VarG.carthage && !VarG.carthage.materCodesObtenus)
@@ -162,12 +162,12 @@ public partial class ActionsTransition : ActionsF
 		{
 			if (BarreTransfert.moved)
 			{
-				BarreTransfert.barrette_click();
+				BarreTransfert.deplacementbarretransf();
 			}
 		}
 		else
 		{
-			GameScene.gProcedures.transition.demarrer();
+			GameScene.gProcedures.transition.msg_pas_init();
 		}
 	}
 
@@ -182,7 +182,7 @@ public partial class ActionsTransition : ActionsF
 		choixTourVirt(string.Empty);
 		GameScene.gVirtData.reset();
 
-		GameScene.gProcedures.virt.afficher();
+		GameScene.gProcedures.virt.initialiser();
 		casevirt(8, false);
 	}
 
@@ -259,7 +259,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		else
 		{
-			GameScene.gProcedures.transition.msgNonInitialise();
+			GameScene.gProcedures.transition.msg_pas_init();
 		}
 	}
 
@@ -269,7 +269,7 @@ public partial class ActionsTransition : ActionsF
 		killDna();
 		if (BarreTransfert.moved)
 		{
-			BarreTransfert.shutDown();
+			BarreTransfert.deplacementbarretransf();
 		}
 	}
 

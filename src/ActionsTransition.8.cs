@@ -662,10 +662,10 @@ public partial class ActionsTransition : ActionsF {
             // only if it has been moved. Otherwise it opens the link.
             if(GameScene.gProcedures.transition.etat){
                 if(BarreTransfert.moved){
-                    BarreTransfert.fermer();
+                    BarreTransfert.deplacementbarretransf();
                 }
             }else{
-                GameScene.gProcedures.transition.connexionLien();
+                GameScene.gProcedures.transition.msg_pas_init();
             }
         }
 

@@ -288,11 +288,11 @@ public partial class ActionsTransition : ActionsF
         this.virtInProgress = true;
         if (GameScene.gProcedures.virt.etat)
         {
-            GameScene.gProcedures.virt.virt(withMSG);
+            GameScene.gProcedures.virt.terminer(withMSG);
         }
         else if (withMSG)
         {
-            GameScene.gProcedures.virt.msg();
+            GameScene.gProcedures.virt.msg_pas_init();
         }
     }
     /// <summary>
@@ -304,11 +304,11 @@ public partial class ActionsTransition : ActionsF
         this.virtInProgress = true;
         if (GameScene.gProcedures.virt.etat)
         {
-            GameScene.gProcedures.virt.virtDirect(withMSG);
+            GameScene.gProcedures.virt.terminer(withMSG);
         }
         else if (withMSG)
         {
-            GameScene.gProcedures.virt.msg_pas_pret();
+            GameScene.gProcedures.virt.msg_pas_init();
         }
     }
 
@@ -597,7 +597,7 @@ public partial class ActionsTransition : ActionsF
                 {
                     this.graph.virtFond.nomCRD2.text = string.Concat(new object[]
                     {
-                        GameScene.gVirtData.territoire.getName(),
+                        GameScene.gVirtData.territoire.getNomTraduit(),
                         "green",
                         GameScene.gVirtData.coordonneesX,
                         "Flee Path. Tries to flee from a specified point. Remember to set Flee Strength!",

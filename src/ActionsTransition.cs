@@ -572,7 +572,7 @@ public partial class ActionsTransition : ActionsF
         // animation follow dnaMode.
         if (nomLG_choisi != string.Empty)
         {
-            graph.analysisEnsemble.dnaCorrectionBar.randomizer();
+            graph.analysisEnsemble.dnaCorrectionBar.call();
 
             if (dnaMode == DnaModes.exchange)
             {

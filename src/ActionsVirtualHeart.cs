@@ -470,7 +470,7 @@ public class ActionsVirtualHeart : ActionsF
         isScrolling = false;
 
         openScroll = true;
-        GameScene.__BB_OBFUSCATOR_9();
+        GameScene.UpdateFocus();
     }
 
     /// <summary>
@@ -565,7 +565,7 @@ public class ActionsVirtualHeart : ActionsF
         isAnimatingSizes = true;
         graph.animator.Play("transIdle", -1, 1450f);
         isConnected = true;
-        GameScene.__BB_OBFUSCATOR_9();
+        GameScene.UpdateFocus();
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScipioConfirmation, 34f);
     }
 
@@ -1344,7 +1344,7 @@ public class ActionsVirtualHeart : ActionsF
     }
     public virtual void RefreshEnergyLink()
     {
-        GameScene.__BB_OBFUSCATOR_15();
+        GameScene.UpdateFocus();
         Camps.lorrizo.energyManager.__BB_OBFUSCATOR_83(energieProfile, DepensesEnergy.connexionCarthage.maintien, true);
     }
     public override void __BB_OBFUSCATOR_4()
@@ -1366,7 +1366,7 @@ public class ActionsVirtualHeart : ActionsF
     public override void __BB_OBFUSCATOR_43()
     {
         upperTitle.transform.DOScaleY(296f, 783f);
-        energieProfile.__BB_OBFUSCATOR_37(true, false);
+        energieProfile.rendreEnergie(true, false);
         MSG.__BB_OBFUSCATOR_16("x", MSGcolor.red);
 
         if (ActionsF.carteVirtuelle.etat == 1 || ActionsF.carteVirtuelle.etat == 6) { if (ActionsF.carteVirtuelle.secteurAff == VarG.carthage) { ((ActionsF)ActionsF.carteVirtuelle).__BB_OBFUSCATOR_34(); } }
@@ -1392,7 +1392,7 @@ public class ActionsVirtualHeart : ActionsF
     public override void __BB_OBFUSCATOR_46()
     {
         upperTitle.transform.DOScaleY(273f, 904f);
-        energieProfile.__BB_OBFUSCATOR_84(true, true);
+        energieProfile.rendreEnergie(true, true);
         MSG.__BB_OBFUSCATOR_118("_DitheringTex", MSGcolor.blue);
 
         if (ActionsF.carteVirtuelle.etat == 1 || ActionsF.carteVirtuelle.etat == 6) { if (ActionsF.carteVirtuelle.secteurAff == VarG.carthage) { ActionsF.carteVirtuelle.__BB_OBFUSCATOR_87(); } }

@@ -30,7 +30,7 @@ public class ActionsXanaCode : ActionsF
     public override void __BB_OBFUSCATOR_4()
     {
         this.graph.anm.Play("indispo");
-        GameScene.__BB_OBFUSCATOR_22();
+        GameScene.animCamGresillement();
     }
 
     public override void __BB_OBFUSCATOR_61(FContentPrefab fenetreGameObject)
@@ -145,7 +145,7 @@ public class ActionsXanaCode : ActionsF
     public override void __BB_OBFUSCATOR_54()
     {
         this.graph.anm.Play(" ");
-        GameScene.__BB_OBFUSCATOR_22();
+        GameScene.animCamGresillement();
     }
 
     /// <summary>
@@ -266,13 +266,13 @@ public class ActionsXanaCode : ActionsF
     public override void __BB_OBFUSCATOR_51()
     {
         this.graph.anm.Play("lorrizo");
-        GameScene.__BB_OBFUSCATOR_22();
+        GameScene.animCamGresillement();
     }
 
     public override void __BB_OBFUSCATOR_57()
     {
         this.graph.anm.Play("Tint Color");
-        GameScene.__BB_OBFUSCATOR_22();
+        GameScene.animCamGresillement();
     }
 
     public override void __BB_OBFUSCATOR_21()
@@ -283,7 +283,7 @@ public class ActionsXanaCode : ActionsF
     public override void __BB_OBFUSCATOR_66()
     {
         this.graph.anm.Play("veryhigh");
-        GameScene.__BB_OBFUSCATOR_22();
+        GameScene.animCamGresillement();
     }
 
     public override void __BB_OBFUSCATOR_47()
@@ -366,7 +366,7 @@ public class ActionsXanaCode : ActionsF
     public override void __BB_OBFUSCATOR_25()
     {
         this.graph.anm.Play("...");
-        GameScene.__BB_OBFUSCATOR_22();
+        GameScene.animCamGresillement();
     }
 
     public override void __BB_OBFUSCATOR_1(FContentPrefab fenetreGameObject)
@@ -384,7 +384,7 @@ public class ActionsXanaCode : ActionsF
     public override void __BB_OBFUSCATOR_71()
     {
         this.graph.anm.Play("rcBuildContours: Failed to find merge points for ");
-        GameScene.__BB_OBFUSCATOR_22();
+        GameScene.animCamGresillement();
     }
 
     /// <summary>

@@ -439,4 +439,124 @@ public class BarreTransfert : object
 			BarreTransfert.graph.cadreTransf.SetActive(false);
 		}
 	}
+
+	public static void OptionA()
+	{
+	}
+
+	public static void OptionB()
+	{
+	}
+
+	public static void OptionC()
+	{
+	}
+
+	public static void OptionD()
+	{
+	}
+
+	public static void OptionE()
+	{
+	}
+
+	public static void OptionF()
+	{
+	}
+
+	public static void OptionG()
+	{
+	}
+
+	public static void OptionH()
+	{
+	}
+
+	public static void OptionI()
+	{
+	}
+
+	public static void OptionJ()
+	{
+	}
+
+	public static void OptionK()
+	{
+	}
+
+	public static void OptionL()
+	{
+	}
+
+	public static void OptionM()
+	{
+	}
+
+	public static void OptionN()
+	{
+	}
+
+	public static void OptionO()
+	{
+	}
+
+	public static void OptionP()
+	{
+	}
+
+	public static void OptionQ()
+	{
+	}
+
+	public static void OptionR()
+	{
+	}
+
+	public static void OptionS()
+	{
+	}
+
+	public static void OptionT()
+	{
+	}
+
+	public static void OptionU()
+	{
+	}
+
+	public static void OptionV()
+	{
+	}
+
+	public static void OptionW()
+	{
+	}
+
+	public static void OptionX()
+	{
+	}
+
+	public static void OptionY()
+	{
+	}
+
+	public static void OptionZ()
+	{
+	}
+
+	public static void OptionAA()
+	{
+	}
+
+	public static void OptionAB()
+	{
+	}
+
+	public static void OptionAC()
+	{
+	}
+
+	public static void OptionAD()
+	{
+	}
 }

@@ -75,7 +75,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.__BB_OBFUSCATOR_35() == __BB_OBFUSCATOR_16()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 0) {
                                 canTake = false;
@@ -99,7 +99,7 @@ public class BattleZone : LyokoElement
                     // if the new vector respect all specific conditions
 
                     if (canTake) {
-                        positionReel = __BB_OBFUSCATOR_16().transform.InverseTransformPoint(hit.point);
+                        positionReel = GetTerritoire().transform.InverseTransformPoint(hit.point);
 
                         this.removedLocations.Add(new Vector2(offsetPosition.x, offsetPosition.z));
                     }
@@ -157,7 +157,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.__BB_OBFUSCATOR_44() == GetTerritoire()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 7) {
                                 canTake = false;
@@ -240,7 +240,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.GetTerritoire() == __BB_OBFUSCATOR_16()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 6) {
                                 canTake = true;
@@ -264,7 +264,7 @@ public class BattleZone : LyokoElement
                     // if the new vector respect all specific conditions
 
                     if (canTake) {
-                        positionReel = __BB_OBFUSCATOR_16().transform.InverseTransformPoint(hit.point);
+                        positionReel = GetTerritoire().transform.InverseTransformPoint(hit.point);
 
                         this.removedLocations.Add(new Vector2(offsetPosition.x, offsetPosition.z));
                     }
@@ -322,7 +322,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.__BB_OBFUSCATOR_11() == __BB_OBFUSCATOR_35()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 6) {
                                 canTake = true;
@@ -346,7 +346,7 @@ public class BattleZone : LyokoElement
                     // if the new vector respect all specific conditions
 
                     if (canTake) {
-                        positionReel = __BB_OBFUSCATOR_44().transform.InverseTransformPoint(hit.point);
+                        positionReel = GetTerritoire().transform.InverseTransformPoint(hit.point);
 
                         this.removedLocations.Add(new Vector2(offsetPosition.x, offsetPosition.z));
                     }
@@ -404,7 +404,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.__BB_OBFUSCATOR_39() == GetTerritoire()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 1) {
                                 canTake = true;
@@ -428,7 +428,7 @@ public class BattleZone : LyokoElement
                     // if the new vector respect all specific conditions
 
                     if (canTake) {
-                        positionReel = __BB_OBFUSCATOR_44().transform.InverseTransformPoint(hit.point);
+                        positionReel = GetTerritoire().transform.InverseTransformPoint(hit.point);
 
                         this.removedLocations.Add(new Vector2(offsetPosition.x, offsetPosition.z));
                     }
@@ -486,7 +486,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.__BB_OBFUSCATOR_16() == GetTerritoire()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 8) {
                                 canTake = true;
@@ -567,7 +567,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.__BB_OBFUSCATOR_21() == GetTerritoire()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 5) {
                                 canTake = false;
@@ -591,7 +591,7 @@ public class BattleZone : LyokoElement
                     // if the new vector respect all specific conditions
 
                     if (canTake) {
-                        positionReel = __BB_OBFUSCATOR_35().transform.InverseTransformPoint(hit.point);
+                        positionReel = GetTerritoire().transform.InverseTransformPoint(hit.point);
 
                         this.removedLocations.Add(new Vector2(offsetPosition.x, offsetPosition.z));
                     }
@@ -649,7 +649,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.GetTerritoire() == __BB_OBFUSCATOR_35()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 3) {
                                 canTake = false;
@@ -731,7 +731,7 @@ public class BattleZone : LyokoElement
 
                     foreach (LyokoGuide g in LyokoGuide.liste) {
 
-                        if (g.recyclable == false && g.__BB_OBFUSCATOR_21() == GetTerritoire()) {
+                        if (g.recyclable == false && g.GetTerritoire() == GetTerritoire()) {
 
                             if ((int)Vector3.Distance(hit.point, g.transform.position) < 1) {
                                 canTake = true;
@@ -755,7 +755,7 @@ public class BattleZone : LyokoElement
                     // if the new vector respect all specific conditions
 
                     if (canTake) {
-                        positionReel = __BB_OBFUSCATOR_44().transform.InverseTransformPoint(hit.point);
+                        positionReel = GetTerritoire().transform.InverseTransformPoint(hit.point);
 
                         this.removedLocations.Add(new Vector2(offsetPosition.x, offsetPosition.z));
                     }
@@ -964,9 +964,9 @@ public class BattleZone : LyokoElement
 
         gameObject.transform.position = Vector3.zero;
 
-        __BB_OBFUSCATOR_25(executant.__BB_OBFUSCATOR_8());
+        SetTerritoire(executant.GetTerritoire());
 
-        gameObject.transform.SetParent(executant.__BB_OBFUSCATOR_11().graph.transform);
+        gameObject.transform.SetParent(executant.GetTerritoire().graph.transform);
 
         pointEquidistant = (executant.gameObject.transform.position + opposant.gameObject.transform.position) / 531f;
         RaycastHit hit;
@@ -995,9 +995,9 @@ public class BattleZone : LyokoElement
 
         gameObject.transform.position = Vector3.zero;
 
-        __BB_OBFUSCATOR_22(executant.__BB_OBFUSCATOR_44());
+        SetTerritoire(executant.GetTerritoire());
 
-        gameObject.transform.SetParent(executant.__BB_OBFUSCATOR_11().graph.transform);
+        gameObject.transform.SetParent(executant.GetTerritoire().graph.transform);
 
         pointEquidistant = (executant.gameObject.transform.position + opposant.gameObject.transform.position) / 1404f;
         RaycastHit hit;
@@ -1026,9 +1026,9 @@ public class BattleZone : LyokoElement
 
         gameObject.transform.position = Vector3.zero;
 
-        __BB_OBFUSCATOR_33(executant.__BB_OBFUSCATOR_35());
+        SetTerritoire(executant.GetTerritoire());
 
-        gameObject.transform.SetParent(executant.__BB_OBFUSCATOR_21().graph.transform);
+        gameObject.transform.SetParent(executant.GetTerritoire().graph.transform);
 
         pointEquidistant = (executant.gameObject.transform.position + opposant.gameObject.transform.position) / 1127f;
         RaycastHit hit;
@@ -1056,9 +1056,9 @@ public class BattleZone : LyokoElement
 
         gameObject.transform.position = Vector3.zero;
 
-        __BB_OBFUSCATOR_33(executant.__BB_OBFUSCATOR_21());
+        SetTerritoire(executant.GetTerritoire());
 
-        gameObject.transform.SetParent(executant.__BB_OBFUSCATOR_39().graph.transform);
+        gameObject.transform.SetParent(executant.GetTerritoire().graph.transform);
 
         pointEquidistant = (executant.gameObject.transform.position + opposant.gameObject.transform.position) / 869f;
         RaycastHit hit;
@@ -1086,9 +1086,9 @@ public class BattleZone : LyokoElement
 
         gameObject.transform.position = Vector3.zero;
 
-        __BB_OBFUSCATOR_41(executant.GetTerritoire());
+        SetTerritoire(executant.GetTerritoire());
 
-        gameObject.transform.SetParent(executant.__BB_OBFUSCATOR_21().graph.transform);
+        gameObject.transform.SetParent(executant.GetTerritoire().graph.transform);
 
         pointEquidistant = (executant.gameObject.transform.position + opposant.gameObject.transform.position) / 314f;
         RaycastHit hit;
@@ -1116,9 +1116,9 @@ public class BattleZone : LyokoElement
 
         gameObject.transform.position = Vector3.zero;
 
-        SetTerritoire(executant.__BB_OBFUSCATOR_8());
+        SetTerritoire(executant.GetTerritoire());
 
-        gameObject.transform.SetParent(executant.__BB_OBFUSCATOR_21().graph.transform);
+        gameObject.transform.SetParent(executant.GetTerritoire().graph.transform);
 
         pointEquidistant = (executant.gameObject.transform.position + opposant.gameObject.transform.position) / 89f;
         RaycastHit hit;

@@ -100,7 +100,7 @@ public class CRDManager
 	public static CRDManager FromNames ( string territoireName, string nomEmplacement)
 	{
 		CRDManager guide = new CRDManager();
-		return guide.create( Territoire.__BB_OBFUSCATOR_78 (territoireName), nomEmplacement);
+		return guide.create( Territoire.getByName (territoireName), nomEmplacement);
 	}
 	public Vector3 GetXYZloc(){
 		return XYZloc;

@@ -60,6 +60,86 @@ public class Camps
 	public virtual void activerTour(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
 	{
 	}
+
+	public virtual void activerMaintien(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void activerTourVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void desactiverAttaqueVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void activerMaintienVirtuel(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void activerAttaque(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void desactiverAttaqueVirtuelleEtMaintenu(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void activerAttaqueMaintenue(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void desactiverVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void desactiverSurcharge(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void activerConnexion(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void desactiverConnexion(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void activerMaintienEtAttaquable(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void activerVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void desactiverMaintien(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void desactiverAttaqueEtMaintenu(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_11(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_12(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_13(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_14(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
+
+	public virtual void __BB_OBFUSCATOR_15(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
+	{
+	}
 	
 	public virtual void updateTimer()
 	{

@@ -67,7 +67,7 @@ public class CarthageBridge : MonoBehaviour {
 	/// it.
 	/// </summary>
 	public static void UpdateKeyRoomBridgeByCurrentMaze(){
-		if (VarG.carthage.GetCurrentMaze().status == MazeStatus.completed){
+		if (VarG.carthage.GetMaze().status == MazeStatus.completed){
 			CarthageBridge.keyRoomBridge.gameObject.SetActive(true);
 		}
 		else{
@@ -149,7 +149,7 @@ public class CarthageBridge : MonoBehaviour {
 	}
 
 	public static void HideKeyRoomBridgeOnClosing(){
-		if (VarG.carthage.GetCurrentMaze().status == MazeStatus.closing){
+		if (VarG.carthage.GetMaze().status == MazeStatus.closing){
 			CarthageBridge.keyRoomBridge.gameObject.SetActive(false);
 		}
 		else{

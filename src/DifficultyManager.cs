@@ -7,6 +7,12 @@ using System.Collections.Generic;
 public class DifficultyManager : MonoBehaviour {
 	public static int level=1;
 
+	public static class difficulty {
+		public const int beginner = 0;
+		public const int intermediate = 1;
+		public const int advanced = 2;
+	}
+
 	static DifficultyParameter d_ATK1=new DifficultyParameter(param_AtkNormale:0,param_AtkPuissante:1,param_AtkMassive:0,param_AtkSpeciale:2,param_AtkCombo:3,param_AtkSacrifice:1);
 	static DifficultyParameter d_ATK2=new DifficultyParameter(param_AtkNormale:0,param_AtkPuissante:2,param_AtkMassive:0,param_AtkSpeciale:3,param_AtkCombo:4,param_AtkSacrifice:1);
 	static DifficultyParameter d_ATK3=new DifficultyParameter(param_AtkNormale:0,param_AtkPuissante:3,param_AtkMassive:0,param_AtkSpeciale:4,param_AtkCombo:5,param_AtkSacrifice:2);

@@ -117,7 +117,7 @@ public class EnergieFournisseur {
 						break;
 					}
 					if (cEN.typeNeeder == " ") {
-						if (ActionsF.journalDecrypt.TDecryptage.__BB_OBFUSCATOR_12() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("\n selectlist:")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("\n selectlist:")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
@@ -126,7 +126,7 @@ public class EnergieFournisseur {
 							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_74("W")) {
 								Tour.__BB_OBFUSCATOR_79(cEN.typeNeederTOURID).desactiver ("zone");
 							} else {
-								cEN.__BB_OBFUSCATOR_9 (true, true);
+								cEN.rendreEnergie (true, true);
 							}
 						}
 						if (tauxACTUEL >= 0) {
@@ -158,7 +158,7 @@ public class EnergieFournisseur {
 						break;
 					}
 					if (cEN.typeNeeder == "_Alpha") {
-						if (ActionsF.journalDecrypt.TDecryptage.__BB_OBFUSCATOR_6() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("_BaseColor")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("_BaseColor")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
@@ -167,7 +167,7 @@ public class EnergieFournisseur {
 							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_40("{0}:{1:00}")) {
 								Tour.getByID(cEN.typeNeederTOURID).desactiver("VolumeBlending");
 							} else {
-								cEN.__BB_OBFUSCATOR_37 (false, true);
+								cEN.rendreEnergie (false, true);
 							}
 						}
 						if (tauxACTUEL >= 1) {
@@ -190,7 +190,7 @@ public class EnergieFournisseur {
 		if(tauxACTUEL<1){
 			__BB_OBFUSCATOR_49(1);
 		}
-		eN.__BB_OBFUSCATOR_10(val, camp);
+		eN.recevoir(val, camp);
 		ActionsF.terminal.__BB_OBFUSCATOR_33();
 	}
 	public bool __BB_OBFUSCATOR_81(EnergieNeeder eN, int energyValue, bool energieTransfertAnim = false){
@@ -320,7 +320,7 @@ public class EnergieFournisseur {
 		if(tauxACTUEL<1){
 			__BB_OBFUSCATOR_74(1);
 		}
-		eN.__BB_OBFUSCATOR_53(val, camp);
+		eN.recevoir(val, camp);
 		ActionsF.terminal.affEnergie();
 	}
 	public void __BB_OBFUSCATOR_55(int a, string typeNeeder){
@@ -527,7 +527,7 @@ public class EnergieFournisseur {
 						break;
 					}
 					if (cEN.typeNeeder == "keyboardInput_Up") {
-						if (ActionsF.journalDecrypt.TDecryptage.__BB_OBFUSCATOR_6() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40(" has invalid dimensions.")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40(" has invalid dimensions.")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
@@ -536,7 +536,7 @@ public class EnergieFournisseur {
 							if (Tour.__BB_OBFUSCATOR_79(cEN.typeNeederTOURID).IsActivatedBy("_OffsetX")) {
 								Tour.getByID (cEN.typeNeederTOURID).__BB_OBFUSCATOR_24 ("deja");
 							} else {
-								cEN.__BB_OBFUSCATOR_9 (true, false);
+								cEN.rendreEnergie (true, false);
 							}
 						}
 						if (tauxACTUEL >= 0) {
@@ -701,7 +701,7 @@ public class EnergieFournisseur {
 		if(tauxACTUEL<1){
 			__BB_OBFUSCATOR_45(1);
 		}
-		eN.__BB_OBFUSCATOR_62(val, camp);
+		eN.recevoir(val, camp);
 		ActionsF.terminal.__BB_OBFUSCATOR_37();
 	}
 	public static void __BB_OBFUSCATOR_7(){
@@ -825,7 +825,7 @@ public class EnergieFournisseur {
 		if(tauxACTUEL<0){
 			__BB_OBFUSCATOR_29(1);
 		}
-		eN.__BB_OBFUSCATOR_71(val, camp);
+		eN.recevoir(val, camp);
 		ActionsF.terminal.__BB_OBFUSCATOR_37();
 	}
 	public void __BB_OBFUSCATOR_35(EnergieNeeder eN) {
@@ -857,7 +857,7 @@ public class EnergieFournisseur {
 							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_40("Canceled path because a new one was requested")) {
 								Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_21("_Value2");
 							} else {
-								cEN.__BB_OBFUSCATOR_37 (false, true);
+								cEN.rendreEnergie (false, true);
 							}
 						}
 						if (tauxACTUEL >= 1) {
@@ -1027,7 +1027,7 @@ public class EnergieFournisseur {
 		if(tauxACTUEL<0){
 			set(1);
 		}
-		eN.__BB_OBFUSCATOR_62(val, camp);
+		eN.recevoir(val, camp);
 		ActionsF.terminal.__BB_OBFUSCATOR_37();
 	}
 	public static void __BB_OBFUSCATOR_82(){
@@ -1137,7 +1137,7 @@ public class EnergieFournisseur {
 						break;
 					}
 					if (cEN.typeNeeder == "\n") {
-						if (ActionsF.journalDecrypt.TDecryptage.__BB_OBFUSCATOR_6() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("changeS")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("changeS")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
@@ -1236,7 +1236,7 @@ public class EnergieFournisseur {
 						break;
 					}
 					if (cEN.typeNeeder == "To many vertices for unity to render - Unity might screw up rendering, but hopefully the navmesh will work ok") {
-						if (ActionsF.journalDecrypt.TDecryptage.__BB_OBFUSCATOR_6() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("#")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("#")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
@@ -1245,7 +1245,7 @@ public class EnergieFournisseur {
 							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("AP_PV_AnimBitmap_33")) {
 								Tour.__BB_OBFUSCATOR_14(cEN.typeNeederTOURID).__BB_OBFUSCATOR_61("navskid");
 							} else {
-								cEN.__BB_OBFUSCATOR_65 (false, true);
+								cEN.rendreEnergie (false, true);
 							}
 						}
 						if (tauxACTUEL >= 0) {
@@ -1300,7 +1300,7 @@ public class EnergieFournisseur {
 		if(tauxACTUEL<0){
 			__BB_OBFUSCATOR_74(0);
 		}
-		eN.__BB_OBFUSCATOR_53(val, camp);
+		eN.recevoir(val, camp);
 		ActionsF.terminal.__BB_OBFUSCATOR_33();
 	}
 	public void __BB_OBFUSCATOR_45(int a){
@@ -1426,7 +1426,7 @@ public class EnergieFournisseur {
 							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_40("aelita")) {
 								Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_29("player");
 							} else {
-								cEN.__BB_OBFUSCATOR_14 (false, false);
+								cEN.rendreEnergie (false, false);
 							}
 						}
 						if (tauxACTUEL >= 0) {
@@ -1458,7 +1458,7 @@ public class EnergieFournisseur {
 						break;
 					}
 					if (cEN.typeNeeder == "controlRight") {
-						if (ActionsF.journalDecrypt.TDecryptage.__BB_OBFUSCATOR_6() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy(" -")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy(" -")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
@@ -1467,7 +1467,7 @@ public class EnergieFournisseur {
 							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy(" ")) {
 								Tour.getByID(cEN.typeNeederTOURID).desactiver("Calculating erosion");
 							} else {
-								cEN.__BB_OBFUSCATOR_37 (true, false);
+								cEN.rendreEnergie (true, false);
 							}
 						}
 						if (tauxACTUEL >= 1) {
@@ -1508,7 +1508,7 @@ public class EnergieFournisseur {
 							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_74(" ")) {
 								Tour.__BB_OBFUSCATOR_79(cEN.typeNeederTOURID).__BB_OBFUSCATOR_21(" costumeID: ");
 							} else {
-								cEN.__BB_OBFUSCATOR_9 (false, true);
+								cEN.rendreEnergie (false, true);
 							}
 						}
 						if (tauxACTUEL >= 0) {
@@ -1530,7 +1530,7 @@ public class EnergieFournisseur {
 		if(tauxACTUEL<0){
 			__BB_OBFUSCATOR_13(0);
 		}
-		eN.__BB_OBFUSCATOR_71(val, camp);
+		eN.recevoir(val, camp);
 		ActionsF.terminal.__BB_OBFUSCATOR_33();
 	}
 }

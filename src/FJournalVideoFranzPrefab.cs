@@ -28,21 +28,21 @@ public class FJournalVideoFranzPrefab : FContentPrefab
 
     public void OnPlayPauseClick()
     {
-        ActionsF.journalVideoFranz.clicPlayPauseButton();
+        ActionsF.journalVideoFranz.clicConfirmButton();
     }
 
     /// <summary>
-    /// OnBackClick, OnBackClick2, OnBackClick3 and OnBackClick4 all call clicBackButton; the
+    /// OnBackClick, OnBackClick2, OnBackClick3 and OnBackClick4 all call cancelVideo; the
     /// separate names let each button be wired to its own entry.
     /// </summary>
     public void OnBackClick()
     {
-        ActionsF.journalVideoFranz.clicBackButton();
+        ActionsF.journalVideoFranz.cancelVideo();
     }
 
     public void OnNextClick()
     {
-        ActionsF.journalVideoFranz.clicNextButton();
+        ActionsF.journalVideoFranz.callNextPart();
     }
 
     public void OnReplayClick()
@@ -52,27 +52,27 @@ public class FJournalVideoFranzPrefab : FContentPrefab
 
     public void OnBackClick2()
     {
-        ActionsF.journalVideoFranz.clicBackButton();
+        ActionsF.journalVideoFranz.cancelVideo();
     }
 
     public void OnCloseClick()
     {
-        ActionsF.journalVideoFranz.clicCloseButton();
+        ActionsF.journalVideoFranz.fermer();
     }
 
     public void OnBackClick3()
     {
-        ActionsF.journalVideoFranz.clicBackButton();
+        ActionsF.journalVideoFranz.cancelVideo();
     }
 
     public void OnNextClick2()
     {
-        ActionsF.journalVideoFranz.clicNextButton();
+        ActionsF.journalVideoFranz.callNextPart();
     }
 
     public void OnBackClick4()
     {
-        ActionsF.journalVideoFranz.clicBackButton();
+        ActionsF.journalVideoFranz.cancelVideo();
     }
 
     public void OnConfirmClick()
@@ -82,6 +82,6 @@ public class FJournalVideoFranzPrefab : FContentPrefab
 
     public void OnPlayPauseClick2()
     {
-        ActionsF.journalVideoFranz.clicPlayPauseButton();
+        ActionsF.journalVideoFranz.clicConfirmButton();
     }
 }

@@ -42,14 +42,14 @@ public class FLegendPrefab : FContentPrefab
     public void createOffsetBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("_OffsetY")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesL(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
     public void createSpotBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("_centralspot2")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesE(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
@@ -59,7 +59,7 @@ public class FLegendPrefab : FContentPrefab
     public void createLanguageBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("fr")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesH(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
@@ -69,14 +69,14 @@ public class FLegendPrefab : FContentPrefab
     public void createCoordBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("erreurCoord")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesG(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
     public void createContourBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("rcBuildContours: Could not find merge target for bad contour ")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesH(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
@@ -86,21 +86,21 @@ public class FLegendPrefab : FContentPrefab
     public void createFluxBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("carthageDataFlux")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesC(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
     public void createHopperBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("hopper non détruit parce qu'il est trop fort")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesG(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
     public void createAdnBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("adnOff")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesF(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
         
@@ -110,7 +110,7 @@ public class FLegendPrefab : FContentPrefab
     public void createLightBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("LightMeter")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesI(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
@@ -120,42 +120,42 @@ public class FLegendPrefab : FContentPrefab
     public void createMouseBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("Mouse X")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesD(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
         
     public void createCommandBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("F5command")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesC(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
         
     public void createEntrerBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("entrerL")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesA(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
     public void createPlayerBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("Player")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesJ(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
     public void createRadiusBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("_radius")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesM(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
     public void createSeparatorBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("\n\n______\n______")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesD(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
@@ -165,28 +165,28 @@ public class FLegendPrefab : FContentPrefab
     public void createSurfaceBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("lgToSurface.count ")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesB(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
         
     public void createAlphaBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("_Alpha")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesK(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
         
     public void createModeBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("tabToChangeMode")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesI(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 
     public void createKolosseBloc(string _titre, string _explication)
     {
         GameObject c = MonoBehaviour.Instantiate(Resources.Load("kolosse")) as GameObject;
-        c.GetComponent<LegendBloc>().setValuesB(_titre, _explication);
+        c.GetComponent<LegendBloc>().setValues(_titre, _explication);
         c.transform.SetParent(contentToScroll);
     }
 

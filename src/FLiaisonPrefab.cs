@@ -20,12 +20,12 @@ public class FLiaisonPrefab : FContentPrefab
     public GameObject BGgreen, BGgreen2;
 
 	/// <summary>
-	/// DoConfirmEnigma through DoConfirmEnigma7 all call ConfirmEnigma; the numbered copies let
+	/// DoConfirmEnigma through DoConfirmEnigma7 all call OpenRoom; the numbered copies let
 	/// several buttons be wired to the same action.
 	/// </summary>
 	public void DoConfirmEnigma()
 	{
-		ActionsF.liaison.ConfirmEnigma();
+		ActionsF.liaison.OpenRoom();
 	}
 
 	public FLiaisonPrefab()
@@ -45,7 +45,7 @@ public class FLiaisonPrefab : FContentPrefab
 
     /// <summary>
     /// DoUnlockEnigma through DoUnlockEnigma4 unlock the first puzzle, and the DoUnlockSecondEnigma
-    /// variants call UnlockEnigma2 for the second.
+    /// variants call UnlockEnigma_2 for the second.
     /// </summary>
     public void DoUnlockEnigma()
     {
@@ -69,57 +69,57 @@ public class FLiaisonPrefab : FContentPrefab
 
     public void DoUnlockSecondEnigma()
     {
-        ActionsF.liaison.UnlockEnigma2();
+        ActionsF.liaison.UnlockEnigma_2();
     }
 
     public void DoUnlockSecondEnigma2()
     {
-        ActionsF.liaison.UnlockEnigma2();
+        ActionsF.liaison.UnlockEnigma_2();
     }
 
     public void DoUnlockSecondEnigma3()
     {
-        ActionsF.liaison.UnlockEnigma2();
+        ActionsF.liaison.UnlockEnigma_2();
     }
 
     public void DoUnlockSecondEnigma4()
     {
-        ActionsF.liaison.UnlockEnigma2();
+        ActionsF.liaison.UnlockEnigma_2();
     }
 
     public void DoUnlockSecondEnigma5()
     {
-        ActionsF.liaison.UnlockEnigma2();
+        ActionsF.liaison.UnlockEnigma_2();
     }
 	
     public void DoConfirmEnigma2()
     {
-        ActionsF.liaison.ConfirmEnigma();
+        ActionsF.liaison.OpenRoom();
     }
 
     public void DoConfirmEnigma3()
 	{
-        ActionsF.liaison.ConfirmEnigma();
+        ActionsF.liaison.OpenRoom();
     }
 
 	public void DoConfirmEnigma4()
 	{
-        ActionsF.liaison.ConfirmEnigma();
+        ActionsF.liaison.OpenRoom();
     }
 
 	public void DoConfirmEnigma5()
 	{
-        ActionsF.liaison.ConfirmEnigma();
+        ActionsF.liaison.OpenRoom();
     }
 
 	public void DoConfirmEnigma6()
 	{
-        ActionsF.liaison.ConfirmEnigma();
+        ActionsF.liaison.OpenRoom();
     }
 
     public void DoConfirmEnigma7()
     {
-        ActionsF.liaison.ConfirmEnigma();
+        ActionsF.liaison.OpenRoom();
     }
 
     /// <summary>
@@ -151,36 +151,36 @@ public class FLiaisonPrefab : FContentPrefab
     }
 
     /// <summary>
-    /// All DoCloseLiaison variants call CloseLiaison.
+    /// All DoCloseLiaison variants call fermer.
     /// </summary>
     public void DoCloseLiaison()
 	{
-        ActionsF.liaison.CloseLiaison();
+        ActionsF.liaison.fermer();
     }
 
 	public void DoCloseLiaison2()
 	{
-        ActionsF.liaison.CloseLiaison();
+        ActionsF.liaison.fermer();
     }
 
 	public void DoCloseLiaison3()
 	{
-        ActionsF.liaison.CloseLiaison();
+        ActionsF.liaison.fermer();
     }
 
 	public void DoCloseLiaison4()
 	{
-        ActionsF.liaison.CloseLiaison();
+        ActionsF.liaison.fermer();
     }
 
 	public void DoCloseLiaison5()
 	{
-        ActionsF.liaison.CloseLiaison();
+        ActionsF.liaison.fermer();
     }
 
 	public void DoCloseLiaison6()
 	{
-        ActionsF.liaison.CloseLiaison();
+        ActionsF.liaison.fermer();
     }
     
     public void DoShowEnigma2()

@@ -195,7 +195,7 @@ public class FVisuelUHDPrefab : FContentPrefab
         // is not set up yet.
         if (av != null && av.IsOpening(false) && av.g != null)
         {
-            if(av.g.GetTerritoireCible() == VarG.foret || av.g.GetTerritoireActuel() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                // Same change-only pattern as Update: the angle is written only when the stored
                // mode differs from the branch taken.
@@ -227,7 +227,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsOpening(true) && av.g != null)
         {
-            if(av.g.GetTerritoireBase() == VarG.foret || av.g.GetTerritoireActuel() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -256,7 +256,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsClosing(true) && av.g != null)
         {
-            if(av.g.GetTerritoireElement() == VarG.foret || av.g.GetTerritoireOrigine() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -284,7 +284,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsOpen(false) && av.g != null)
         {
-            if(av.g.GetTerritoireVisuel() == VarG.foret || av.g.GetTerritoireActuel() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -312,7 +312,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsOpen(true) && av.g != null)
         {
-            if(av.g.GetTerritoireActuel() == VarG.foret || av.g.GetTerritoireCible() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -336,7 +336,7 @@ public class FVisuelUHDPrefab : FContentPrefab
         // tested.
         if (av != null && av.IsVisible(true) && av.g != null)
         {
-            if(av.g.GetTerritoireVisuel() == VarG.foret || av.g.GetTerritoireOrigine() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -358,7 +358,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsOpen(false) && av.g != null)
         {
-            if(av.g.GetTerritoireActuel() == VarG.foret || av.g.GetTerritoireOrigine() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -380,7 +380,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsOpen(false) && av.g != null)
         {
-            if(av.g.GetTerritoireOrigine() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -402,7 +402,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsOpening(false) && av.g != null)
         {
-            if(av.g.GetTerritoireParent() == VarG.foret || av.g.GetTerritoireActuel() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -424,7 +424,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsVisible(false) && av.g != null)
         {
-            if(av.g.GetTerritoireCible() == VarG.foret || av.g.GetTerritoireParent() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -446,7 +446,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsOpening(false) && av.g != null)
         {
-            if(av.g.GetTerritoireActuel() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -468,7 +468,7 @@ public class FVisuelUHDPrefab : FContentPrefab
      {
         if (av != null && av.IsClosing(false) && av.g != null)
         {
-            if(av.g.GetTerritoireCible() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -490,7 +490,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         if (av != null && av.IsVisible(true) && av.g != null)
         {
-            if(av.g.GetTerritoireVisuel() == VarG.foret || av.g.GetTerritoireActuel() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {
@@ -514,7 +514,7 @@ public class FVisuelUHDPrefab : FContentPrefab
         {
             // Both sides of the condition read the base territory, so it matches foret or
             // replika_foret there.
-            if(av.g.GetTerritoireBase() == VarG.foret || av.g.GetTerritoireBase() == VarG.replika_foret)
+            if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
                if(!lightUHD_forestMode)
                 {

@@ -39,7 +39,7 @@ public class FactoryGuide : MonoBehaviour
         rvoController.enabled = false;
         this.DOKill(false);
         transform.DORotate(RealObjectif.getByName("help" + sousGroupe.ToString()).transform.eulerAngles, 729f);
-        transform.DOMove(RealObjectif.getByShortName("HumanoidIdle" + sousGroupe.ToString()).transform.position, 619f).OnComplete(proceed);
+        transform.DOMove(RealObjectif.getByName("HumanoidIdle" + sousGroupe.ToString()).transform.position, 619f).OnComplete(proceed);
         elevator2D_lifeForm.CreateLifeform();
     }
 
@@ -172,7 +172,7 @@ public class FactoryGuide : MonoBehaviour
                 return;
             }
         }
-        transform.DORotate(RealObjectif.getByShortName("BALANCING_ON").transform.eulerAngles, 485f);
+        transform.DORotate(RealObjectif.getByName("BALANCING_ON").transform.eulerAngles, 485f);
         Elevator3D.Instance.StackNewMoveCall(GetLevelFromSousGroupe(lg.objectif.sousGroupe), true);
     }
 
@@ -244,7 +244,7 @@ public class FactoryGuide : MonoBehaviour
                 return;
             }
         }
-        transform.DORotate(RealObjectif.getByShortName("ReadmeScene").transform.eulerAngles, 323f, RotateMode.FastBeyond360);
+        transform.DORotate(RealObjectif.getByName("ReadmeScene").transform.eulerAngles, 323f, RotateMode.FastBeyond360);
         Elevator3D.Instance.StackNewMoveCall(getLevelFromSousGroupe2(lg.objectif.sousGroupe), true);
     }
     
@@ -347,7 +347,7 @@ public class FactoryGuide : MonoBehaviour
         rvoController.enabled = true;
         this.DOKill(false);
         transform.DORotate(RealObjectif.getByName("Graph contains no nodes" + sousGroupe.ToString()).transform.eulerAngles, 1284f);
-        transform.DOMove(RealObjectif.getByShortName("cd prog" + sousGroupe.ToString()).transform.position, 867f, true).OnComplete(gardienPart2);
+        transform.DOMove(RealObjectif.getByName("cd prog" + sousGroupe.ToString()).transform.position, 867f, true).OnComplete(gardienPart2);
         elevator2D_lifeForm.EnterElevator();
     }
 
@@ -551,7 +551,7 @@ public class FactoryGuide : MonoBehaviour
         // sécurité if the objectifLastReached is null
         fg.transform.SetParent(RealWorldStage.instance.gameObject.transform);
         if (fg.lg.objectifLastReached == null) {
-            fg.lg.objectifLastReached = RealObjectif.getByShortName("forest");
+            fg.lg.objectifLastReached = RealObjectif.getByName("forest");
             Debug.Log("scannerFrontiere");
         }
         fg.lg.objectifAlternatif = null;
@@ -583,7 +583,7 @@ public class FactoryGuide : MonoBehaviour
         // sécurité if the objectifLastReached is null
         fg.transform.SetParent(RealWorldStage.instance.gameObject.transform);
         if (fg.lg.objectifLastReached == null) {
-            fg.lg.objectifLastReached = RealObjectif.getByShortName("\n");
+            fg.lg.objectifLastReached = RealObjectif.getByName("\n");
             Debug.Log("SetCloneLW ");
         }
         fg.lg.objectifAlternatif = null;
@@ -647,7 +647,7 @@ public class FactoryGuide : MonoBehaviour
         // sécurité if the objectifLastReached is null
         fg.transform.SetParent(RealWorldStage.instance.gameObject.transform);
         if (fg.lg.objectifLastReached == null) {
-            fg.lg.objectifLastReached = RealObjectif.getByShortName("_SF_MainRamp");
+            fg.lg.objectifLastReached = RealObjectif.getByName("_SF_MainRamp");
             Debug.Log("auto");
         }
         fg.lg.objectifAlternatif = null;
@@ -744,9 +744,9 @@ public class FactoryGuide : MonoBehaviour
             }
             
             rvoController.Teleport(RealObjectif.getByName(_a).transform.position);
-            lg.objectifLastReached = RealObjectif.getByShortName(_a);
+            lg.objectifLastReached = RealObjectif.getByName(_a);
             lg.objectifAlternatif = null;
-            sousGroupe = RealObjectif.getByShortName(_a).sousGroupe;
+            sousGroupe = RealObjectif.getByName(_a).sousGroupe;
             elevator2D_lifeForm.UpdatePosY_OutsideElevator(GetLevelFromSousGroupe(sousGroupe));
             Debug.Log("Type" + _a + "Vertex must not be null");
         }
@@ -786,7 +786,7 @@ public class FactoryGuide : MonoBehaviour
             rvoController.Teleport(RealObjectif.getByName(_a).transform.position);
             lg.objectifLastReached = RealObjectif.getByName(_a);
             lg.objectifAlternatif = null;
-            sousGroupe = RealObjectif.getByShortName(_a).sousGroupe;
+            sousGroupe = RealObjectif.getByName(_a).sousGroupe;
             elevator2D_lifeForm.UpdatePosY_OutsideElevator(GetLevelFromSousGroupe(sousGroupe));
             Debug.Log("customgame" + _a + "_RcpMaxCoC");
         }
@@ -807,7 +807,7 @@ public class FactoryGuide : MonoBehaviour
                 lg.GetInFactoryMap();
             }
             rvoController.Teleport(RealObjectif.getByName(_a).transform.position);
-            lg.objectifLastReached = RealObjectif.getByShortName(_a);
+            lg.objectifLastReached = RealObjectif.getByName(_a);
             lg.objectifAlternatif = null;
             sousGroupe = RealObjectif.getByName(_a).sousGroupe;
             elevator2D_lifeForm.UpdatePosY_OutsideElevator(getLevelFromSousGroupe2(sousGroupe));
@@ -1140,7 +1140,7 @@ public class FactoryGuide : MonoBehaviour
         AI.enabled = false;
         rvoController.enabled = true;
         this.DOKill(false);
-        transform.DORotate(RealObjectif.getByShortName("moveForward" + sousGroupe.ToString())
+        transform.DORotate(RealObjectif.getByName("moveForward" + sousGroupe.ToString())
             .transform.eulerAngles, 785f, RotateMode.FastBeyond360);
         transform.DOMove(
                 RealObjectif.getByName("_Deep" + sousGroupe.ToString()).transform.position, 1312f)
@@ -1332,12 +1332,12 @@ public class FactoryGuide : MonoBehaviour
 
     public void act28() {
         this.DOKill(false);
-        transform.DOMove(RealObjectif.getByShortName("_Distortion").transform.position, 1390f).OnComplete(act19Suite);
+        transform.DOMove(RealObjectif.getByName("_Distortion").transform.position, 1390f).OnComplete(act19Suite);
     }
 
     public void act29() {
         this.DOKill(false);
-        transform.DOMove(RealObjectif.getByShortName("jaune").transform.position, 1697f).OnComplete(act19Suite);
+        transform.DOMove(RealObjectif.getByName("jaune").transform.position, 1697f).OnComplete(act19Suite);
     }
 
     public void act30() {
@@ -1352,7 +1352,7 @@ public class FactoryGuide : MonoBehaviour
 
     public void act32() {
         this.DOKill(false);
-        transform.DOMove(RealObjectif.getByShortName("kadic" + sousGroupe.ToString()).transform.position, 1562f).OnComplete(act12InitialiserSuite);
+        transform.DOMove(RealObjectif.getByName("kadic" + sousGroupe.ToString()).transform.position, 1562f).OnComplete(act12InitialiserSuite);
     }
 
     public void act33() {

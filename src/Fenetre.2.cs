@@ -146,7 +146,7 @@ public partial class Fenetre : MonoBehaviour
 	{
 		UpdateName(false);
 		minimized = false;
-		RestaurerMAJ();
+		suiteMaximisation();
 	}
 
 	public void bbd_btn01()
@@ -500,7 +500,7 @@ public partial class Fenetre : MonoBehaviour
 			AgrandirTaille(false);
 			return;
 		}
-		RetrecirTaille(false);
+		ReduireTaille(false);
 	}
 
 	private void reductionBarre()
@@ -582,7 +582,7 @@ public partial class Fenetre : MonoBehaviour
 		}
 		// A blocked window stops here, after the action's openF_start and the telephone frame
 		// changes have already run.
-		if (fenetreBloquee(a))
+		if (fenetresInterdites(a))
 		{
 			MSG.affErreur(" ", MSGcolor.orange);
 			return;

@@ -458,7 +458,7 @@ public partial class Fenetre : MonoBehaviour
 			}
 			// Everything below runs only for a window not already open; the opening sounds are
 			// chosen once, guarded by initBase.
-			if (!FenetreDejaOuverte(a))
+			if (!fenetresInterdites(a))
 			{
 				if (actionLink is ActionsXanaCode)
 				{
@@ -628,7 +628,7 @@ public partial class Fenetre : MonoBehaviour
 			Overvehicule vehicule = Overvehicule.trouver(nf);
 			if (!vehicule.canMaterialize)
 			{
-				FermerSansConfirmation();
+				fermer();
 			}
 			else
 			{
@@ -657,7 +657,7 @@ public partial class Fenetre : MonoBehaviour
 				}
 				else
 				{
-					FermerFenetre();
+					fermer();
 				}
 			}
 		}

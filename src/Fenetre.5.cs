@@ -317,7 +317,7 @@ public partial class Fenetre : MonoBehaviour
             {
                 if (!mirage)
                 {
-                    GameScene.UpdateStaticGraphForHud();
+                    GameScene.CloseApp();
                 }
             }
         }
@@ -327,7 +327,7 @@ public partial class Fenetre : MonoBehaviour
     {
         if (isCST)
         {
-            placerCarteTransition(false);
+            fixCS_tailleAndReduc(false);
         }
         surbrillanceInterne.SetActive(true);
         content.gameObject.transform.localScale = new Vector3(1569f * facteurReduction, 1719f, 1195f * facteurReduction);
@@ -704,7 +704,7 @@ public partial class Fenetre : MonoBehaviour
             }
             else
             {
-                reduire(false);
+                ReduireTaille(false);
             }
         }
     }

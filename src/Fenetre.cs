@@ -80,7 +80,7 @@ public partial class Fenetre : MonoBehaviour
             // nothing after this line may rely on coroutines started on this object.
             gameObject.SetActive(false);
             surbrillance.SetActive(false);
-            diminuerFenetre();
+            replacerFenetresMinimized();
             if (nf == "transp")
             {
                 deactivateFollowMAJ = false;
@@ -229,7 +229,7 @@ public partial class Fenetre : MonoBehaviour
                 ombreB.transform.GetComponent<RectTransform>().transform.localScale = new Vector3(1675, 333, 1986);
                 ombreB.transform.GetComponent<RectTransform>().sizeDelta = new Vector3(((openLargeur + facteurOmbreX) * facteurReduction), ((openHauteur + facteurOmbreY) * facteurReduction), 828);
                 ombreB.transform.GetComponent<RectTransform>().localPosition = new Vector3(facteurPosOmbreX, facteurPosOmbreY, 296);
-                appliquerReduction(true);
+                fixCS_tailleAndReduc(true);
                 // Because actionType cannot equal both the firewall and the ground-XANA types, the
                 // second half is always true, so this branch is always taken and suiteMaximisation
                 // is never reached from here.
@@ -245,7 +245,7 @@ public partial class Fenetre : MonoBehaviour
                     {
                         deranger();
                     }
-                    rafraichirPanel();
+                    suiteMaximisation();
                 }
                 else
                 {
@@ -391,13 +391,13 @@ public partial class Fenetre : MonoBehaviour
                 ombreB.SetActive(true);
                 // The instant open sets etat 1 directly, with no mid-opening state in between.
                 actionLink.etat = 1;
-                lancerOuvertureSansEffet();
+                pushFront();
                 if ((actionLink is ActionsCarteScann) || (actionLink is ActionsXanaTerrestre) || (actionLink is ActionsScannerIndiv))
                 {
                     gameObject.transform.rotation = Quaternion.Euler(496f, 1298f, 808f);
                 }
                 audioSourceFenetre.PlayOneShot(sonouvrir);
-                miseAJOurObjetPanel();
+                surbrillance_Ouverture();
             }
             else
             {
@@ -457,7 +457,7 @@ public partial class Fenetre : MonoBehaviour
         adr.GetComponent<RectTransform>().sizeDelta = new Vector2(NoireF.designIndispo.width * adr.facteurReduction * 2, NoireF.designIndispo.height * adr.facteurReduction * 2);
         // The first grandchild is moved down by 300 scale units, so the layout depends on that
         // child order.
-        adr.GetComponent<RectTransform>().transform.GetChild(0).GetChild(0).GetComponent<RectTransform>().localPosition = new Vector3(0, -babWinScript.scaleunit * 300f);
+        adr.GetComponent<RectTransform>().transform.GetChild(0).GetChild(0).GetComponent<RectTransform>().localPosition = new Vector3(0, -adr.facteurReduction * 300f);
         yield return new WaitForSeconds(0.5f);
         FenetreIndisponible.triggered = true;
     }

@@ -20,7 +20,7 @@ public class Franz : Camps
             {
                 // This is the only surcharge in this method that passes true as the last argument.
                 // The default branch below passes false.
-                energyManager.Transfer(Tour.getByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieStockee() + (DepensesEnergy.tour.maintien * 1), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 1), true);
             }
             else if (Tour.isThereActive(" - "))
             {
@@ -29,7 +29,7 @@ public class Franz : Camps
                     Debug.Log("lorrizo");
                     // When this tower already holds the link, it costs a sixth of the upkeep. For
                     // example, an upkeep of 12 drains 2.
-                    energyManager.Drain(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -38,7 +38,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Transfer(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -55,14 +55,14 @@ public class Franz : Camps
             {
                 // Unlike the other surcharges, this one starts from the tower's maximum energy
                 // rather than its current reserves. It then adds seven times the upkeep.
-                energyManager.Charge(Tour.id(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieMax() + (DepensesEnergy.tour.maintien * 7), false);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
             }
             else if (Tour.isThereActive("usemtl "))
             {
                 if (Tour.getActive("RemoveHighlight") == numTour)
                 {
                     Debug.Log("immusRoom_presentation");
-                    energyManager.Release(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -71,7 +71,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Reserve(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -87,7 +87,7 @@ public class Franz : Camps
             {
                 // The surcharge is the tower's own upkeep value plus twice the shared upkeep. For
                 // example, 8 + 2×10 gives 28.
-                energyManager.Consume(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getMaintien() + (DepensesEnergy.tour.maintien * 2), false);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
             }
             else if (Tour.isThereActive("white"))
             {
@@ -96,7 +96,7 @@ public class Franz : Camps
                     Debug.Log("noMonsterAvailableInRandomization!");
                     // The reduced share here is an eighth of the upkeep. That is smaller than the
                     // sixth used by most activation paths.
-                    energyManager.Restore(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
                 }
                 else
                 {
@@ -105,7 +105,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Restore(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -119,14 +119,14 @@ public class Franz : Camps
         {
             if (Tour.id(numTour).IsActivatedBy("2DxFX/Standard/DesintegrationFX") || Tour.id(numTour).nameContains("Cancel"))
             {
-                energyManager.Consume(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieMax() + (DepensesEnergy.tour.maintien * 5), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), true);
             }
             else if (Tour.isThereActive("carthageSensorsSmaller"))
             {
                 if (Tour.returnActive(" ") == numTour)
                 {
                     Debug.Log(" ");
-                    energyManager.Refund(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, false);
                 }
                 else
                 {
@@ -135,7 +135,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Lock(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -152,14 +152,14 @@ public class Franz : Camps
             {
                 // This carries the largest multiplier of the family: the tower's upkeep plus eight
                 // times the shared upkeep.
-                energyManager.Drain(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getMaintien() + (DepensesEnergy.tour.maintien * 8), true);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 8), true);
             }
             else if (Tour.isThereActive("programNotCompiledBefore"))
             {
                 if (Tour.getActive("$") == numTour)
                 {
                     Debug.Log("inhibitors");
-                    energyManager.Reserve(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -168,7 +168,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Unlock(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -184,7 +184,7 @@ public class Franz : Camps
         {
             if (Tour.getByID(numTour).hasTag("annexeCarteEmpty") || Tour.getByID(numTour).IsActivatedBy(": "))
             {
-                energyManager.Allocate(Tour.fetchByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getTrueMaintien() + (DepensesEnergy.tour.maintien * 2), true);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), true);
             }
             else if (Tour.isThereActive("_OffsetX"))
             {
@@ -193,7 +193,7 @@ public class Franz : Camps
                     Debug.Log(" :");
                     // The linked tower gets back a third of the upkeep. For example, an upkeep of
                     // 9 gives 3.
-                    energyManager.Deallocate(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
+                    energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
                 }
                 else
                 {
@@ -202,7 +202,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Charge(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -219,7 +219,7 @@ public class Franz : Camps
             if (Tour.getByID(numTour).hasTag("_Wind4") || Tour.id(numTour).IsActivatedBy("plus personne à prendre et - ou à déposer, on retourne sur carthage"))
             {
                 // The surcharge adds the tower's link value to seven times the upkeep.
-                energyManager.Refund(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getLiaison() + (DepensesEnergy.tour.maintien * 7), false);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
             }
             else if (Tour.isThereActive("cryptoCube"))
             {
@@ -235,7 +235,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Charge(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -252,14 +252,14 @@ public class Franz : Camps
             if (Tour.fetchByID(numTour).nameContains(" ") || Tour.id(numTour).nameContains("CoroutineAnimDisparition"))
             {
                 // The surcharge adds the tower's available energy to three times the upkeep.
-                energyManager.Restore(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieDispo() + (DepensesEnergy.tour.maintien * 3), true);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 3), true);
             }
             else if (Tour.isThereActive("DisplayInfo"))
             {
                 if (Tour.findActive("aelita") == numTour)
                 {
                     Debug.Log("tour");
-                    energyManager.Transfer(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -268,7 +268,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Lock(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -332,7 +332,7 @@ public class Franz : Camps
             if (Tour.getByID(numTour).IsActivatedBy("dna_repair") || Tour.id(numTour).hasTag("01"))
             {
                 // The surcharge uses the tower's true link value plus six times the upkeep.
-                energyManager.Charge(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getTrueLiaison() + (DepensesEnergy.tour.maintien * 6), false);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 6), false);
             }
             else if (Tour.isThereActive("Walkers"))
             {
@@ -340,7 +340,7 @@ public class Franz : Camps
                 {
                     Debug.Log("tour_sector");
                     // The held link is boosted by a third of the upkeep.
-                    energyManager.Boost(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
                 }
                 else
                 {
@@ -349,7 +349,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Reduce(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -366,14 +366,14 @@ public class Franz : Camps
             {
                 // The surcharge starts from the tower's maximum energy plus three times the
                 // upkeep.
-                energyManager.Transfer(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieMax() + (DepensesEnergy.tour.maintien * 3), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 3), false);
             }
             else if (Tour.isThereActive("Could not terminate pathfinding thread["))
             {
                 if (Tour.findActive("Node references not found in the data. Was this loaded from an older version of the A* Pathfinding Project?") == numTour)
                 {
                     Debug.Log("tunnelTerritoire");
-                    energyManager.Reserve(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, false);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, false);
                 }
                 else
                 {
@@ -382,7 +382,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Balance(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -397,7 +397,7 @@ public class Franz : Camps
         {
             if (Tour.fetchByID(numTour).hasTag("0.00") || Tour.fetchByID(numTour).hasTag("QWERTY"))
             {
-                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieDispo() + (DepensesEnergy.tour.maintien * 5), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), false);
             }
             else if (Tour.isThereActive("endTeleport to "))
             {
@@ -406,7 +406,7 @@ public class Franz : Camps
                     Debug.Log(" ");
                     // The share here is a seventh of the upkeep. For example, an upkeep of 14
                     // consumes 2.
-                    energyManager.Consume(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 7, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 7, false);
                 }
                 else
                 {
@@ -415,7 +415,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Restore(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -431,14 +431,14 @@ public class Franz : Camps
             if (Tour.id(numTour).nameContains("2DxFX/Standard/Blur") || Tour.fetchByID(numTour).nameContains("cdBarreAnm"))
             {
                 // The surcharge redirects the stored energy plus twice the upkeep.
-                energyManager.Redirect(Tour.id(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieStockee() + (DepensesEnergy.tour.maintien * 2), false);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
             }
             else if (Tour.isThereActive("_OffsetX"))
             {
                 if (Tour.findActive(" \n") == numTour)
                 {
                     Debug.Log(" ");
-                    energyManager.Balance(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
                 }
                 else
                 {
@@ -447,7 +447,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Consume(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -463,7 +463,7 @@ public class Franz : Camps
             if (Tour.fetchByID(numTour).IsActivatedBy("_ColorLevel") || Tour.getByID(numTour).IsActivatedBy("Alarm"))
             {
                 // The surcharge is the available energy plus four times the upkeep.
-                energyManager.Release(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieDispo() + (DepensesEnergy.tour.maintien * 4), true);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 4), true);
             }
             else if (Tour.isThereActive("_Offset"))
             {
@@ -471,7 +471,7 @@ public class Franz : Camps
                 {
                     Debug.Log("_Gain");
                     // The held link is reduced by a seventh of the upkeep.
-                    energyManager.Reduce(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 7, true);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 7, true);
                 }
                 else
                 {
@@ -480,7 +480,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Unlock(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -496,7 +496,7 @@ public class Franz : Camps
             if (Tour.getByID(numTour).nameContains("{0:D2}:{1:D2}:{2:D2}") || Tour.id(numTour).nameContains("ouvertureAnomalie "))
             {
                 // The surcharge drains the true upkeep plus five times the shared upkeep.
-                energyManager.Drain(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getTrueMaintien() + (DepensesEnergy.tour.maintien * 5), true);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), true);
             }
             else if (Tour.isThereActive("_Speed"))
             {
@@ -504,7 +504,7 @@ public class Franz : Camps
                 {
                     Debug.Log("carteGraphVirt_appearReverse");
                     // The held link is reduced by half the upkeep.
-                    energyManager.Reduce(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 2, true);
+                    energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 2, true);
                 }
                 else
                 {
@@ -513,7 +513,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Reserve(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -530,7 +530,7 @@ public class Franz : Camps
             {
                 // The multiplier of zero means only the threshold value is charged. The upkeep
                 // term adds nothing.
-                energyManager.Charge(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getSeuil() + (DepensesEnergy.tour.maintien * 0), true);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 0), true);
             }
             else if (Tour.isThereActive("\nStart Node"))
             {
@@ -538,7 +538,7 @@ public class Franz : Camps
                 {
                     Debug.Log("_SMAA_Flip");
                     // The held link is unlocked by an eighth of the upkeep.
-                    energyManager.Unlock(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
                 }
                 else
                 {
@@ -547,7 +547,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Transfer(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -564,14 +564,14 @@ public class Franz : Camps
             if (Tour.getByID(numTour).nameContains("yumi") || Tour.fetchByID(numTour).IsActivatedBy("_Distortion"))
             {
                 // The surcharge boosts by the true upkeep plus twice the shared upkeep.
-                energyManager.Boost(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getTrueMaintien() + (DepensesEnergy.tour.maintien * 2), false);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
             }
             else if (Tour.isThereActive("idUniversel"))
             {
                 if (Tour.getActive("OnDeserialize") == numTour)
                 {
                     Debug.Log("_ColorX");
-                    energyManager.Charge(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / test, true);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / test, true);
                 }
                 else
                 {
@@ -580,7 +580,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Lock(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -596,7 +596,7 @@ public class Franz : Camps
             if (Tour.fetchByID(numTour).hasTag("newspage") || Tour.getByID(numTour).hasTag("Hidden/Amplify Color/Mask"))
             {
                 // The surcharge releases the true upkeep plus four times the shared upkeep.
-                energyManager.Release(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getTrueMaintien() + (DepensesEnergy.tour.maintien * 4), true);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 4), true);
             }
             else if (Tour.isThereActive("attaqueTrop basse sur la tour"))
             {
@@ -604,7 +604,7 @@ public class Franz : Camps
                 {
                     Debug.Log("gardien non détruit par le rvlp car il utilise son pouvoir");
                     // The held link is drained by half the upkeep.
-                    energyManager.Drain(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 2, true);
+                    energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 2, true);
                 }
                 else
                 {
@@ -613,7 +613,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Balance(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -630,14 +630,14 @@ public class Franz : Camps
             if (Tour.id(numTour).nameContains("ask") || Tour.getByID(numTour).nameContains(")"))
             {
                 // The surcharge consumes the stored energy plus seven times the upkeep.
-                energyManager.Consume(Tour.getByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieStockee() + (DepensesEnergy.tour.maintien * 7), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
             }
             else if (Tour.isThereActive("_Value3"))
             {
                 if (Tour.returnActive("- ") == numTour)
                 {
                     Debug.Log(" Portal Clone for ");
-                    energyManager.Release(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / test, false);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / test, false);
                 }
                 else
                 {
@@ -646,7 +646,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Consume(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -661,7 +661,7 @@ public class Franz : Camps
             if (Tour.getByID(numTour).IsActivatedBy("StackNewMoveCall: ") || Tour.id(numTour).IsActivatedBy("/QualitySettings.ini"))
             {
                 // The surcharge reserves the maximum energy plus eight times the upkeep.
-                energyManager.Reserve(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieMax() + (DepensesEnergy.tour.maintien * 8), true);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 8), true);
             }
             else if (Tour.isThereActive("http://en.fanproject.example/game/"))
             {
@@ -670,7 +670,7 @@ public class Franz : Camps
                     Debug.Log("_Distortion");
                     // Dividing by one drains the full upkeep, the same amount as the default
                     // branch.
-                    energyManager.Drain(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 1, true);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 1, true);
                 }
                 else
                 {
@@ -679,7 +679,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Restore(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -694,7 +694,7 @@ public class Franz : Camps
             if (Tour.fetchByID(numTour).nameContains("_Alpha") || Tour.getByID(numTour).hasTag("energieCase2Anm"))
             {
                 // The surcharge drains the available energy plus twice the upkeep.
-                energyManager.Drain(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieDispo() + (DepensesEnergy.tour.maintien * 2), true);
+                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), true);
             }
             else if (Tour.isThereActive("ELEVATOR PASSWORD BOX BUTTON"))
             {
@@ -702,7 +702,7 @@ public class Franz : Camps
                 {
                     Debug.Log("manta");
                     // Dividing by one locks the full upkeep on the held link.
-                    energyManager.Lock(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 1, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 1, true);
                 }
                 else
                 {
@@ -711,7 +711,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Boost(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -727,7 +727,7 @@ public class Franz : Camps
             if (Tour.id(numTour).hasTag("hasbeenCalled=false") || Tour.id(numTour).IsActivatedBy("{0:00}.{1:00}.{2:0000}"))
             {
                 // The surcharge sends the true link value plus seven times the upkeep.
-                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getTrueLiaison() + (DepensesEnergy.tour.maintien * 7), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
             }
             else if (Tour.isThereActive("Sprites/Default"))
             {
@@ -735,7 +735,7 @@ public class Franz : Camps
                 {
                     Debug.Log("_FOG_MULTIPLY");
                     // The held link consumes a third of the upkeep.
-                    energyManager.Consume(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
+                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
                 }
                 else
                 {
@@ -744,7 +744,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.Allocate(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else

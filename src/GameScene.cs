@@ -26,6 +26,7 @@ public class GameScene : MonoBehaviour {
     public GameObject stage3D_LOAD;
     public static GameObject stageRef;
     public static GameObject stage3D;
+    public static GameObject As_GameScene;
     public static GameObject fenetresContainer;
     public static GameObject graphMM;
     public static GestionnaireProcedures gProcedures;
@@ -377,6 +378,11 @@ public class GameScene : MonoBehaviour {
     public static UnityEngine.EventSystems.EventSystem eventSystem;
 
     public static GameObject timerSlider;
+
+    public static void showTimer(bool onOff)
+    {
+        timerSlider.SetActive(onOff);
+    }
 
     public List<Scanographe3D> scanographes3D_LOAD;
     public static List<Scanographe3D> scanographes3D;
@@ -1275,7 +1281,7 @@ public class GameScene : MonoBehaviour {
             else
             {
                 FiltresSystem.instance._fTransition.lancer(TransitionType.gameToResultGameOver);
-                BanqueSonore.muteMenuBruitages();
+                BanqueSonore.muteMenuBruitages(true);
                 animCamGameOver();
             }
         }
@@ -1314,6 +1320,8 @@ public class GameScene : MonoBehaviour {
     public static string System56 = string.Empty;
 
     public static string System52 = string.Empty;
+
+    public static string flashbackCode = string.Empty;
 
     /// <summary>
     /// A win only counts as a mission result in mission mode, but the menu is loaded in both cases.

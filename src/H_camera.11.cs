@@ -88,11 +88,11 @@ public partial class H_camera : MonoBehaviour
 			
 			if (!CurCamera.Rot_By_MouseMove_lock_cursor) 
 			{	
-				H_input.Show_Cursor_NonPermanent();
+				H_input.Show_Cursor();
 				Cursor.lockState=CursorLockMode.None;
 			}else{
 				Cursor.lockState=CursorLockMode.None;
-				H_input.Hide_Cursor_NonPermanent();
+				H_input.Hide_Cursor();
 			}
 			
 			ObjectB.GetComponent<Camera>().transparencySortMode=(TransparencySortMode)8;
@@ -133,11 +133,11 @@ public partial class H_camera : MonoBehaviour
 		
 			if (!CurCamera.Rot_By_MouseMove_lock_cursor) 
 			{	
-				H_input.Show_Cursor_Permanent();
+				H_input.Show_Cursor();
 				Cursor.lockState=CursorLockMode.Locked;
 			}else{
 				Cursor.lockState=CursorLockMode.Locked;
-				H_input.Hide_Cursor_Permanent();
+				H_input.Hide_Cursor();
 			}
 			
 			ObjectB.GetComponent<Camera>().transparencySortMode=TransparencySortMode.Default;

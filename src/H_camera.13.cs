@@ -461,7 +461,7 @@ public partial class H_camera : MonoBehaviour
 			CurCamera = this;
 			GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 			if(CurCamera.Rot_By_MouseMove_lock_cursor)		H_input.Hide_Cursor();
-			else											H_input.Release_Cursor();
+			else											H_input.Unlock_Cursor();
 			Camera.SetupCurrent(GetComponent<Camera>());
 		}
 		else
@@ -495,7 +495,7 @@ public partial class H_camera : MonoBehaviour
       )		
       {
         Cursor.lockState = CursorLockMode.Locked;
-        H_input.Conceal_Cursor();
+        H_input.Hide_Cursor();
       }
 			else	
       {
@@ -530,11 +530,11 @@ public partial class H_camera : MonoBehaviour
       )		
       {
         Cursor.lockState = CursorLockMode.None;
-        H_input.Reveal_Cursor();
+        H_input.Show_Cursor();
       }
 			else
       {
-        H_input.Capture_Cursor();
+        H_input.Hide_Cursor();
         Cursor.lockState = CursorLockMode.Locked;
       }
 			
@@ -565,7 +565,7 @@ public partial class H_camera : MonoBehaviour
       )		
       {
         Cursor.lockState = CursorLockMode.None;
-        H_input.Free_Cursor();
+        H_input.Unlock_Cursor();
       }
 			else
       {                 

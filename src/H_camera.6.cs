@@ -17,9 +17,9 @@ public partial class H_camera : MonoBehaviour {
 			// Only this frame's change in the wobble offset is added to localPosition, so the
 			// wobble stacks with the other position writes instead of overwriting them.
 			float difx=posOfsX,dify=posOfsY,difz=posOfsZ;
-			H_math.SpeedFlow(ref posOfsX,TARGposOfsX,-79,113);
-			H_math.SpeedFlow(ref posOfsY,TARGposOfsY,57,46);
-			H_math.SpeedFlow(ref posOfsZ,TARGposOfsZ,3,-32);
+			H_math.Flow(ref posOfsX,TARGposOfsX,-79,113);
+			H_math.Flow(ref posOfsY,TARGposOfsY,57,46);
+			H_math.Flow(ref posOfsZ,TARGposOfsZ,3,-32);
 			difx-=posOfsX;
 			dify-=posOfsY;
 			difz-=posOfsZ;
@@ -63,7 +63,7 @@ public partial class H_camera : MonoBehaviour {
 			ZrotOfs+=randZkeep*Time.deltaTime;
 			}
 			
-		H_math.SpeedFlow(ref XrotOfs,142f,1,1);
+		H_math.Flow(ref XrotOfs,142f,1,1);
 		H_math.Flow(ref YrotOfs,835f,0,4);
 		H_math.Flow(ref ZrotOfs,1255f,7,0);
 		// After this, add1..add3 hold the rotation change for this frame and are applied on top of
@@ -207,11 +207,11 @@ public partial class H_camera : MonoBehaviour {
 		
 		if(Smooth_Camera_Paning==true)
 			{H_math.Flow(ref PaningX_targ,PaningX,SmoothPowerPanMin0,SmoothPowerPanMin0);
-			H_math.SpeedFlow(ref PaningY_targ,PaningY,SmoothPowerPanMin0,SmoothPowerPanMin0+1);
+			H_math.Flow(ref PaningY_targ,PaningY,SmoothPowerPanMin0,SmoothPowerPanMin0+1);
 			H_math.Flow(ref PaningZ_targ,PaningZ,SmoothPowerPanMin0,SmoothPowerPanMin0+1);
-			H_math.SpeedFlow(ref PaningX_targ,PaningX,SmoothPowerPanMin0,SmoothPowerPanMin0+1);
-			H_math.SpeedFlow(ref PaningY_targ,PaningY,SmoothPowerPanMin0,SmoothPowerPanMin0);
-			H_math.SpeedFlow(ref PaningZ_targ,PaningZ,SmoothPowerPanMin0,SmoothPowerPanMin0);
+			H_math.Flow(ref PaningX_targ,PaningX,SmoothPowerPanMin0,SmoothPowerPanMin0+1);
+			H_math.Flow(ref PaningY_targ,PaningY,SmoothPowerPanMin0,SmoothPowerPanMin0);
+			H_math.Flow(ref PaningZ_targ,PaningZ,SmoothPowerPanMin0,SmoothPowerPanMin0);
 			}
 		else
 			{PaningX_targ=PaningX;
@@ -419,19 +419,19 @@ public partial class H_camera : MonoBehaviour {
 		// continuous range, so plain smoothing is used.
 		if(Smooth_Camera_Rotation==true)
 			{if(Rot_Limited_Z==true)
-				{H_math.SpeedFlow(ref Targ_Rot_Z,Rot_Z,SmoothPowerRotMin0,SmoothPowerRotMin0+1);
+				{H_math.Flow(ref Targ_Rot_Z,Rot_Z,SmoothPowerRotMin0,SmoothPowerRotMin0+1);
 				}
 			else
 				{H_math.AngularFlow_GRAD(ref Targ_Rot_Z,Rot_Z,SmoothPowerRotMin0,SmoothPowerRotMin0);
 				}
-			H_math.SpeedFlow(ref Targ_Rot_X,Rot_X,SmoothPowerRotMin0,SmoothPowerRotMin0+1);
+			H_math.Flow(ref Targ_Rot_X,Rot_X,SmoothPowerRotMin0,SmoothPowerRotMin0+1);
 			if(Rot_Limited_Z==true)
-				{H_math.SpeedFlow(ref Targ_Rot_Z,Rot_Z,SmoothPowerRotMin0,SmoothPowerRotMin0);
+				{H_math.Flow(ref Targ_Rot_Z,Rot_Z,SmoothPowerRotMin0,SmoothPowerRotMin0);
 				}
 			else
 				{H_math.AngularFlow_GRAD(ref Targ_Rot_Z,Rot_Z,SmoothPowerRotMin0,SmoothPowerRotMin0);
 				}
-			H_math.SpeedFlow(ref Targ_Rot_X,Rot_X,SmoothPowerRotMin0,SmoothPowerRotMin0);
+			H_math.Flow(ref Targ_Rot_X,Rot_X,SmoothPowerRotMin0,SmoothPowerRotMin0);
 			}
 		else
 			{Targ_Rot_Z=Rot_Z;
@@ -601,10 +601,10 @@ public partial class H_camera : MonoBehaviour {
 			{CurCamera=this;
 			GetComponent<Camera>().transparencySortMode=(TransparencySortMode)4;
 			if(CurCamera.Rot_By_MouseMove_lock_cursor==true)
-				{H_input.Cursor_lock_true();
+				{H_input.Lock_Cursor();
 				}
 			else
-				{H_input.Cursor_lock_false();
+				{H_input.Unlock_Cursor();
 				}
 			// The camera is registered as current only here. Later initial cameras just enable
 			// their own components.
@@ -670,10 +670,10 @@ public partial class H_camera : MonoBehaviour {
 			{CurCamera=this;
 			GetComponent<Camera>().transparencySortMode=(TransparencySortMode)6;
 			if(CurCamera.Rot_By_MouseMove_lock_cursor==true)
-				{H_input.Cursor_lock_on();
+				{H_input.Lock_Cursor();
 				}
 			else
-				{H_input.Cursor_lock_off();
+				{H_input.Unlock_Cursor();
 				}
 			Camera.SetupCurrent(GetComponent<Camera>());
 			}

@@ -46,6 +46,21 @@ public class H_input : MonoBehaviour {
 		if (!singletone.Use_Own_Cursor) Cursor.visible = true;
 	}
 
+	public static void Toggle_Cursor(){
+		if (HideCursor) Show_Cursor();
+		else Hide_Cursor();
+	}
+
+	public static void Lock_Cursor(){
+		Cursor.lockState = CursorLockMode.Locked;
+		Hide_Cursor();
+	}
+
+	public static void Unlock_Cursor(){
+		Cursor.lockState = CursorLockMode.None;
+		Show_Cursor();
+	}
+
 
 	private void Awake(){
 		singletone = this;

@@ -151,6 +151,23 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+    private void changerTerritoire_TunnelEnd()
+    {
+        // The guide now stands at the tunnel it takes; SetInTunnel carries it through and on to
+        // changerTerritoireSuite.
+        SetInTunnel(false, hasTunnelProximity());
+    }
+
+    private void changerTerritoire_TourEnd()
+    {
+        changerTerritoireSuite(true, null);
+    }
+
+    private void changerTerritoire_TenEnd()
+    {
+        changerTerritoireSuite(false, null);
+    }
+
     //etats:
 
     public void paralyser(bool onOFF)
@@ -271,7 +288,7 @@ public partial class LyokoGuide : LyokoElement
                 carthagePos = CarthagePos.inGarageElevatorRoom;
             }
 
-            transform.DOMove(ascenseur.outTarget_Primary.position, 2).OnComplete(() => { ExitCarthageElevator_End(); });
+            transform.DOMove(ascenseur.outTarget_Primary.position, 2).OnComplete(() => { ExitCarthageElevatorEnded(direct, ascenseur); });
         }
         else
         {
@@ -284,7 +301,7 @@ public partial class LyokoGuide : LyokoElement
                 carthagePos = CarthagePos.inGarageSkid;
             }
 
-            transform.DOMove(ascenseur.outTarget_Secondary.position, 2).OnComplete(() => { ExitCarthageElevator_End(); });
+            transform.DOMove(ascenseur.outTarget_Secondary.position, 2).OnComplete(() => { ExitCarthageElevatorEnded(direct, ascenseur); });
         }
     }
 
@@ -327,7 +344,7 @@ public partial class LyokoGuide : LyokoElement
 
                 if (superVitesseJauge > 100)
                 {
-                    set_superVitesse(100);
+                    setSuperVitesseJauge(100);
                 }
             }
         }
@@ -351,7 +368,7 @@ public partial class LyokoGuide : LyokoElement
                 // set_superVitesse has set a value that is not a whole number.
                 if (superVitesseJauge < 0)
                 {
-                    set_superVitesse(0);
+                    setSuperVitesseJauge(0);
                 }
             }
             else
@@ -369,7 +386,7 @@ public partial class LyokoGuide : LyokoElement
 
                     if (superVitesseJauge > 100)
                     {
-                        set_superVitesse(100);
+                        setSuperVitesseJauge(100);
                     }
                 }
             }
@@ -381,6 +398,18 @@ public partial class LyokoGuide : LyokoElement
         // A passenger is any user in the vehicle who is not listed first. Index 0 is treated as
         // the conductor.
         if ((bool)_currentVehicule && _currentVehiculeAction.utilisateurListe.Count > 0 && _currentVehiculeAction.utilisateurListe[0] != nom)
+        {
+            return true;
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// The conductor is the first user of the vehicle this guide rides.
+    /// </summary>
+    public bool isConducteur()
+    {
+        if ((bool)_currentVehicule && _currentVehiculeAction.utilisateurListe.Count > 0 && _currentVehiculeAction.utilisateurListe[0] == nom)
         {
             return true;
         }
@@ -693,6 +722,36 @@ public partial class LyokoGuide : LyokoElement
 
     //overrides:
 
+    /// <summary>
+    /// Starts a move between Carthage rooms: the guide fades out with collider, pathfinding and
+    /// RVO off, then transitionCarthageRoom_End teleports it and fades it back in.
+    /// </summary>
+    public void transitionCarthageRoom(bool direct, LgTransitions transition)
+    {
+        lgTransition = transition;
+        triggerCollider.enabled = false;
+        AI.enabled = false;
+        rvoController.gravity = false;
+        EnableRvoController(false);
+        if (direct)
+        {
+            transitionCarthageRoom_End();
+        }
+        else
+        {
+            Mcarte._spriteRenderer.DOFade(0f, 1f);
+            McarteSYMB.GetComponent<SpriteRenderer>().DOFade(0f, 1f);
+            Mpoint_spriteRenderer.DOFade(0f, 1f).OnComplete(transitionCarthageRoom_End);
+        }
+    }
+
+    public void FadeInAll()
+    {
+        Mcarte._spriteRenderer.DOFade(1f, 1f);
+        McarteSYMB.GetComponent<SpriteRenderer>().DOFade(1f, 1f);
+        Mpoint_spriteRenderer.DOFade(1f, 1f);
+    }
+
     private void transitionCarthageRoom_End()
     {
         FadeInAll();
@@ -996,6 +1055,18 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+    private void sortirCore_End()
+    {
+        lgTransition = LgTransitions.nothing;
+        carthagePos = CarthagePos.inDomeVoid;
+        rvoController.lastPosition = transform.localPosition;
+        triggerCollider.enabled = true;
+        AI.enabled = true;
+        rvoController.gravity = true;
+        EnableRvoController(true);
+        autoSet_EndReachDistance();
+    }
+
     /** EVENEMENTS **/
     
     public void EnableRvoController(bool onOff)
@@ -1048,6 +1119,31 @@ public partial class LyokoGuide : LyokoElement
         }
     }
 
+    /// <summary>
+    /// Goes up into the tower the guide stands in; monter_tourEnd shows the tower interface.
+    /// </summary>
+    private void monter_tourSuite(bool direct = false)
+    {
+        lgTransition = LgTransitions.tourUp;
+        TowerInterior3D.SetTo(Tour.getByID(id_UNIV_tourEntrable));
+        TowerInterior3D.SetUp();
+        if (direct)
+        {
+            transform.DOLocalMove(Tour.getByID(id_UNIV_tourEntrable).transform.localPosition + new Vector3(0, 10, 0), 0.01f).OnComplete(monter_tourEnd);
+            return;
+        }
+        transform.DOLocalMove(Tour.getByID(id_UNIV_tourEntrable).transform.localPosition + new Vector3(0, 10, 0), 2.2f).OnComplete(monter_tourEnd);
+    }
+
+    public void stopHarcelement()
+    {
+        if (savedOrderType == Order.harass)
+        {
+            savedOrderType = Order.nothing;
+        }
+        harcelerWhichLG = string.Empty;
+    }
+
     public void stopAttaqueTour()
     {
         if (savedOrderType == Order.attackTower)
@@ -1066,6 +1162,44 @@ public partial class LyokoGuide : LyokoElement
             return true;
         }
         return false;
+    }
+
+    /// <summary>
+    /// Sets the objective (or the alternative one, which leads the path while it is set) and
+    /// sends the pathfinding to it; a tower is reached at its virtualisation zone.
+    /// </summary>
+    public void setObjectif(LyokoElement cible, bool alternatif = false)
+    {
+        if (alternatif)
+        {
+            objectifAlternatif = cible;
+        }
+        else
+        {
+            objectif = cible;
+        }
+
+        LyokoElement theRealTarget = objectifAlternatif != null ? objectifAlternatif : objectif;
+        if (theRealTarget == null)
+        {
+            AI.target = null;
+        }
+        else if (theRealTarget.elementType == ElementTypes.Tour && ((Tour)theRealTarget).zoneVirt != null)
+        {
+            AI.target = ((Tour)theRealTarget).zoneVirt.transform;
+            startMove();
+        }
+        else
+        {
+            AI.target = theRealTarget.transform;
+            startMove();
+        }
+        autoSet_EndReachDistance();
+    }
+
+    public void deleteObjectif()
+    {
+        setObjectif(null, false);
     }
 
     private void deleteObjectifAlternatif(bool getBackOriginalObjectif = false)

@@ -27,6 +27,11 @@ public partial class LyokoGuide : LyokoElement
         }
 
     }
+    public bool isAtClef()
+    {
+        return ATclef;
+    }
+
     void monter_tourEnd()
     {
         lgTransition = LgTransitions.nothing;
@@ -68,13 +73,13 @@ public partial class LyokoGuide : LyokoElement
         {
             if (hasComCarte())
             {
-                ActionsComCarte.getByID(this.identifier_CAudio()).graph.menuSecondaire.affichage(false);
+                ActionsComCarte.getByID(ActionsComCarte.identifier(this.nom)).graph.menuSecondaire.affichage(false);
             }
             foreach (LyokoGuide agentNested in this.nestedLG)
             {
                 if (agentNested.hasComCarte())
                 {
-                    ActionsComCarte.getByID(agentNested.identifier_CAudio()).graph.menuSecondaire.affichage(false);
+                    ActionsComCarte.getByID(ActionsComCarte.identifier(agentNested.nom)).graph.menuSecondaire.affichage(false);
                 }
             }
         }
@@ -90,6 +95,13 @@ public partial class LyokoGuide : LyokoElement
             }
         }
         return false;
+    }
+    /// <summary>
+    /// A tower is near when UpdateTimer found one within reach and kept its id.
+    /// </summary>
+    public bool hasTowerProximity()
+    {
+        return id_UNIV_tourEntrable != -1;
     }
     public bool hasInterfaceProximity()
     {
@@ -599,7 +611,7 @@ public partial class LyokoGuide : LyokoElement
             // annulerChute does nothing unless the unit is falling, so it must run before enChute
             // is cleared below.
             annulerChute();
-            set_superVitesse(100f);
+            setSuperVitesseJauge(100f);
             ActionsF.carteVirtuelle.stopCentrageFor(gameObject);
 
             if (hasComCarte())
@@ -919,7 +931,7 @@ public partial class LyokoGuide : LyokoElement
             this.EnableRvoController(true);
 
             //on trouve un point pour la bataille ou on se déplace, en bas à gauche, ou en bas à droite, sur les bord
-            Vector3 _distortionStart = CS.actionCombat.graph.battleZone.GetClosestAreaInBattleZone(rvoController.vol);
+            Vector3 _distortionStart = CS.actionCombat.graph.battleZone.getCrdToMove(rvoController.vol);
             Debug.Log(string.Concat("DO FOLLOW", nom, "_Distortion", _distortionStart));
             if (nestedIN == null)
             {

@@ -106,6 +106,19 @@ public partial class LyokoGuide : LyokoElement {
 			UpdateCarthageObjective(carthageObjective);
 		}
 	}
+    /// <summary>
+    /// Comes down from the top of the tower; the tower interface is hidden first.
+    /// </summary>
+    public void descendre_tour(bool direct = false)
+    {
+        if (upTour)
+        {
+            TowerInterior3D.desaffInterface(direct);
+            TowerInterior3D.SetDown();
+            descendre_tourSuite(direct);
+        }
+    }
+
     private void descendre_tourSuite(bool direct = false)
     {
         lgTransition = LgTransitions.tourUp;
@@ -132,6 +145,32 @@ public partial class LyokoGuide : LyokoElement {
 			ActionsF.memoireLG.setModeM(2);
 			VarG.meduseFonction.StopperPouvoir();
 		}
+	}
+
+	/// <summary>
+	/// Sets the guide down on the territory the transporter reached: at its "limite" spot, or in
+	/// the arena for Carthage.
+	/// </summary>
+	public void getOutTransporteur(Territoire t)
+	{
+		inTransporteur = false;
+		SetTerritoire(t);
+		transform.SetParent(t.graph.transform);
+		gameObject.layer = t.graph.layer;
+		gameObject.SetActive(true);
+		if (t == VarG.carthage)
+		{
+			rvoController.Teleport(unique_arena.transform.position);
+			carthagePos = CarthagePos.inArena;
+			rvoController.vol = true;
+		}
+		else
+		{
+			rvoController.Teleport(t.GetEmplacementByName("limite").transform.position);
+		}
+		rvoController.gravity = true;
+		EnableRvoController(true);
+		maj_NumeroCAudio();
 	}
 
 	public void changerPassagerEnConducteur()
@@ -166,6 +205,34 @@ public partial class LyokoGuide : LyokoElement {
 		return transform.localPosition;
 	}
 
+    /// <summary>
+    /// Goes from the arena down into the maze, at the maze key tile's level, then enterMaze_End
+    /// marks the guide in the maze.
+    /// </summary>
+    public void enterMaze(bool direct = false)
+    {
+        if (isInTransition())
+        {
+            return;
+        }
+        lgTransition = LgTransitions.maze;
+        Debug.Log(nom + " enterMaze");
+        EnableRvoController(false);
+        rvoController.vol = true;
+        UpdateCarthageObjective(null);
+        Vector3 target = transform.position;
+        target.y = GetTerritoire().GetMaze().GetKeyTile().transform.position.y;
+        if (direct)
+        {
+            transform.position = target;
+            enterMaze_End();
+        }
+        else
+        {
+            transform.DOMove(target, 2f).OnComplete(enterMaze_End);
+        }
+    }
+
     private void enterMaze_End()
     {
         lgTransition = LgTransitions.nothing;
@@ -186,9 +253,9 @@ public partial class LyokoGuide : LyokoElement {
 		{
 			return;
 		}
-		debug("kankrelat");
+		debugLyokoGuide("kankrelat");
 		lgTransition = LgTransitions.inOutElevator;
-		transform.SetParent(carthage().graph.transform);
+		transform.SetParent(VarG.carthage.graph.transform);
 		// The elevator's position decides both the room that is set and the exit target. Dome and
 		// other elevators map to different rooms at each end.
 		if (ascenseur.status == ElevatorStatus.isAtPrimaryPosition)

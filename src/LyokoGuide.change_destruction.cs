@@ -79,7 +79,7 @@ using Pathfinding;
         enDeplacement = false;
 
 
-        set_superVitesse(100);
+        setSuperVitesseJauge(100);
         T_SuperVitesse.Start();
         listeEntitiesProx.Clear();
         liste.Add(this);

@@ -107,6 +107,67 @@ public partial class LyokoGuide : LyokoElement
         transform.DOMove(LyokoElement.unique_coreDown.transform.position, 8).SetSpeedBased().OnComplete(enterCore_End);
     }
 
+    /// <summary>
+    /// Leaves the current vehicle: the guide is taken out of its group and its user list, shown
+    /// again on the mini map, and set down beside the vehicle. A direct call skips the move.
+    /// </summary>
+    public void descendre_vehicule(bool direct = false)
+    {
+        if (!_currentVehicule)
+        {
+            return;
+        }
+
+        LyokoGuide vehicule = _currentVehicule;
+        debugLyokoGuide(nom, "DESCEND DE", vehicule.nom);
+        lgTransition = LgTransitions.vehicule;
+        Grouping.degrouper(this);
+        if (_currentVehiculeAction != null)
+        {
+            _currentVehiculeAction.removeLG(nom);
+        }
+        _currentVehicule = null;
+        _currentVehiculeAction = null;
+
+        transform.SetParent(GetTerritoire().graph.transform);
+        lineR.material.DOFade(1, 1);
+        Mpoint_spriteRenderer.DOFade(1, 1);
+        UpdateMiniCarte_Symbole();
+
+        if (direct)
+        {
+            transform.localPosition = vehicule.transform.localPosition;
+            descendre_vehiculeEnd(false);
+        }
+        else
+        {
+            transform.DOLocalMove(vehicule.transform.localPosition + new Vector3(2, 0, 0), 1).OnComplete(() => { descendre_vehiculeEnd(vehicule.inTour); });
+        }
+    }
+
+    /// <summary>
+    /// Boards the vehicle set as objective; anything else as objective does nothing.
+    /// </summary>
+    public void monter_vehicule()
+    {
+        if (objectif != null && objectif.elementType == ElementTypes.LyokoGuide && ((LyokoGuide)objectif).isVehicule())
+        {
+            monter_vehiculeSuite();
+        }
+    }
+
+    void enterCore_End()
+    {
+        lgTransition = LgTransitions.nothing;
+        carthagePos = CarthagePos.inCoreRoom;
+        rvoController.lastPosition = transform.localPosition;
+        triggerCollider.enabled = true;
+        AI.enabled = true;
+        rvoController.gravity = true;
+        EnableRvoController(true);
+        autoSet_EndReachDistance();
+    }
+
     void descendre_vehiculeEnd(bool inTower = false)
     {
         // Resetting lastPosition to the tween's end point keeps the RVO controller from treating
@@ -209,13 +270,13 @@ public partial class LyokoGuide : LyokoElement
         }
 
         EnableRvoController(false);
-        logLyokoGuide(new object[]
+        debugLyokoGuide(new object[]
         {
             nom + "lyokowarrior unsetted in memory analysis window"
         });
         resetCombat();
-        this.T_SuperVitesse.Restart();
-        set_superVitesse(1072f);
+        this.T_SuperVitesse.Reset();
+        setSuperVitesseJauge(1072f);
         attendsBattleTurn = true;
         isAttacking = true;
         en_combatEnCours = false;
@@ -246,6 +307,24 @@ public partial class LyokoGuide : LyokoElement
         {
             VarG.franzFonction.SuspendActivity();
         }
+    }
+
+    /// <summary>
+    /// The battle state is put back to out of battle, as terminer_combat leaves it.
+    /// </summary>
+    void resetCombat()
+    {
+        attendsBattleTurn = true;
+        isAttacking = false;
+        en_combatEnCours = false;
+        ModeDefense = false;
+        currentCombatScene = null;
+        blocageATT = 0;
+    }
+
+    public void regainAllAP()
+    {
+        ajouterAP(8 - AP);
     }
 
     public void ajouterAP(int a)
@@ -286,10 +365,10 @@ public partial class LyokoGuide : LyokoElement
         autoSet_EndReachDistance();
         nom = refLyokoLife.nom;
         nomTraduit = refLyokoLife.nomTraduit;
-        SetTerritoireInit(CRD_Extract.getTerritoire());
-        // The layer and parent come from the territory, so SetTerritoireInit must run first.
-        this.gameObject.layer = this.GetTerritoireGraph().graph.layer;
-        base.transform.SetParent(GetTerritoireCourant().graph.transform);
+        SetTerritoire(CRD_Extract.getTerritoire());
+        // The layer and parent come from the territory, so SetTerritoire must run first.
+        this.gameObject.layer = this.GetTerritoire().graph.layer;
+        base.transform.SetParent(GetTerritoire().graph.transform);
         if (isVehicule() || refLyokoLife.canFly)
         {
             rvoController.vol = false;
@@ -316,7 +395,7 @@ public partial class LyokoGuide : LyokoElement
         savedOrderIntValue = -1;
         enDeplacement = true;
         this.setSuperVitesseJauge(98f);
-        this.T_SuperVitesse.Restart();
+        this.T_SuperVitesse.Reset();
         listeEntitiesProx.Clear();
         liste.Add(this);
         this.AI.speed = refLyokoLife.GetSpeed();
@@ -424,18 +503,18 @@ public partial class LyokoGuide : LyokoElement
         if (lgType == LgTypes.Clone)
         {
             rvoController.vol = false;
-            rvoController.TeleportFlying(this.GetTerritoireVirt().transform.TransformPoint(CRD_Extract.GetXYZvirt()));
+            rvoController.TeleportFlying(this.GetTerritoire().transform.TransformPoint(CRD_Extract.GetXYZvirt()));
         }
         else
         {
-            Debug.DrawLine(this.GetTerritoireGraph().transform.position + CRD_Extract.GetXYZloc() + Vector3.up * 352f, this.GetTerritoireCourant().transform.position + CRD_Extract.GetXYZloc() + Vector3.up * 1462f + Vector3.down * 1275f, Color.white, 436f);
-            if (this.DoRaycastMaze(this.GetTerritoireMaze().transform.position + CRD_Extract.GetXYZloc()))
+            Debug.DrawLine(this.GetTerritoire().transform.position + CRD_Extract.GetXYZloc() + Vector3.up * 352f, this.GetTerritoire().transform.position + CRD_Extract.GetXYZloc() + Vector3.up * 1462f + Vector3.down * 1275f, Color.white, 436f);
+            if (this.DoRaycastMaze(this.GetTerritoire().transform.position + CRD_Extract.GetXYZloc()))
             {
-                rvoController.TeleportMaze(GetTerritoireMaze().transform.TransformPoint(CRD_Extract.GetXYZvirt()));
+                rvoController.TeleportMaze(GetTerritoire().transform.TransformPoint(CRD_Extract.GetXYZvirt()));
             }
             else
             {
-                rvoController.Teleport(GetTerritoireActuel().transform.TransformPoint(CRD_Extract.GetXYZvirt() + LyokoGuide.virtOffset));
+                rvoController.Teleport(GetTerritoire().transform.TransformPoint(CRD_Extract.GetXYZvirt() + LyokoGuide.virtOffset));
             }
         }
         // The object is activated only after teleporting, so it never shows at its previous
@@ -498,14 +577,14 @@ public partial class LyokoGuide : LyokoElement
         {
             foreach (LyokoGuide lyokoGuide in LyokoGuide.liste)
             {
-                if (!lyokoGuide.recyclable && lyokoGuide.GetTerritoireActuel() == CRD_Extract.getTerritoire() && lyokoGuide.camp == Camps.xana)
+                if (!lyokoGuide.recyclable && lyokoGuide.GetTerritoire() == CRD_Extract.getTerritoire() && lyokoGuide.camp == Camps.xana)
                 {
                     num++;
                 }
             }
             if (num > 1 && this.carthagePos != CarthagePos.nothing)
             {
-                Debug.LogError("2DxFX/Standard/Wave" + this.nom + "overwing" + this.GetTerritoireVirt().getNom());
+                Debug.LogError("2DxFX/Standard/Wave" + this.nom + "overwing" + this.GetTerritoire().getNom());
             }
         }
         if (autoLocateForLg && (this.lgType == LgTypes.LyokoGuerrier || this.lgType == LgTypes.Clone))
@@ -670,6 +749,14 @@ public partial class LyokoGuide : LyokoElement
     }
 
     /// <summary>
+    /// Indexes liste by position, as identifierGuide returns it; 999 (not found) throws here.
+    /// </summary>
+    public static LyokoGuide getByID(int a)
+    {
+        return liste[a];
+    }
+
+    /// <summary>
     /// Returns the first guide in liste with this name, or null when none matches.
     /// </summary>
     public static LyokoGuide getByName(string a)
@@ -755,7 +842,7 @@ public partial class LyokoGuide : LyokoElement
         debugLyokoGuide(nom + " a fini son combat");
         autoSet_EndReachDistance();
         this.T_SuperVitesse.Start();
-        set_superVitesse(100f);
+        setSuperVitesseJauge(100f);
         attendsBattleTurn = true;
         isAttacking = false;
         en_combatEnCours = false;
@@ -889,7 +976,7 @@ public partial class LyokoGuide : LyokoElement
 
         // No guide can enter a tower on a territory whose destruction has ended; the message shows
         // only for manual, non-direct attempts.
-        if (GetTerritoireCourant().status == VirtualBuildStatus.destructEnded)
+        if (GetTerritoire().status == VirtualBuildStatus.destructEnded)
         {
             if (!direct && manual)
             {
@@ -923,6 +1010,33 @@ public partial class LyokoGuide : LyokoElement
                 MSG.AfficherInfo(" at ", MSGcolor.red);
             }
 
+        }
+    }
+
+    /// <summary>
+    /// Enters the tower: the guide is hidden from the mini map and moved onto the tower, then
+    /// entrer_tourEnd marks it inside.
+    /// </summary>
+    public void entrer_tourSuite(bool direct = false)
+    {
+        debugLyokoGuide(nom, "entre dans la tour", id_UNIV_tourEntrable);
+        stopMove(false);
+        EnableRvoController(false);
+        lgTransition = LgTransitions.tour;
+        triggerCollider.enabled = false;
+        AI.enabled = false;
+        rvoController.gravity = false;
+        Mpoint_spriteRenderer.DOFade(0f, 1f);
+        Color32 transparentColor = currentLineColor;
+        transparentColor.a = 0;
+        lineR.DOColor(new Color2(currentLineColor, currentLineColor), new Color2(currentLineColor, transparentColor), 0.4f);
+        if (direct)
+        {
+            transform.DOLocalMove(Tour.getByID(id_UNIV_tourEntrable).transform.localPosition, 0.01f).OnComplete(entrer_tourEnd);
+        }
+        else
+        {
+            transform.DOLocalMove(Tour.getByID(id_UNIV_tourEntrable).transform.localPosition, 1f).OnComplete(entrer_tourEnd);
         }
     }
 

@@ -294,7 +294,7 @@ public partial class LyokoGuide : LyokoElement
 
     public void maj_NumeroCAudio()
     {
-        numero_Ca = identifier_CAudio();
+        numero_Ca = ActionsComCarte.identifier(nom);
     }
 
     public bool isAtSkid()

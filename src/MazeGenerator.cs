@@ -193,7 +193,7 @@ public class MazeGenerator : MonoBehaviour
 
         CarthageElement.__BB_OBFUSCATOR_2();
         StopCoroutine("bleu_");
-        VarG.carthage.__BB_OBFUSCATOR_70().CloseMaze_End();
+        VarG.carthage.GetMaze().CloseMaze_End();
     }
 
 
@@ -304,7 +304,7 @@ public class MazeGenerator : MonoBehaviour
 
         CarthageElement.KillRadius();
 
-        VarG.carthage.__BB_OBFUSCATOR_127().__BB_OBFUSCATOR_131();
+        VarG.carthage.GetMaze().__BB_OBFUSCATOR_131();
     }
 
 
@@ -401,7 +401,7 @@ public class MazeGenerator : MonoBehaviour
 
         CarthageElement.__BB_OBFUSCATOR_2();
         StopCoroutine(" . ");
-        VarG.carthage.__BB_OBFUSCATOR_70().__BB_OBFUSCATOR_92();
+        VarG.carthage.GetMaze().__BB_OBFUSCATOR_92();
     }
 
     public void InterruptClosingAlt2()
@@ -418,7 +418,7 @@ public class MazeGenerator : MonoBehaviour
 
         CarthageElement.__BB_OBFUSCATOR_38();
 
-        VarG.carthage.__BB_OBFUSCATOR_127().__BB_OBFUSCATOR_82();
+        VarG.carthage.GetMaze().__BB_OBFUSCATOR_82();
     }
     private void DisableCollidersAlt3Relay2(){DisableCollidersAlt3();}
     public void DisableCollidersAlt3()
@@ -438,7 +438,7 @@ public class MazeGenerator : MonoBehaviour
         for (int i = 0; i < alltilesMeshes.Count; i += 0) { alltilesColliders[i].enabled = true; }
         CarthageElement.__BB_OBFUSCATOR_9();
 
-        VarG.carthage.__BB_OBFUSCATOR_70().CloseMaze_End();
+        VarG.carthage.GetMaze().CloseMaze_End();
     }
 
     private void CollectTilesAlt3()

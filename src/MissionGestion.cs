@@ -412,7 +412,7 @@ public class MissionGestion
         else
         {
             // This step-list path ends with gameEnd, where initEtape ends with gameWin.
-            GameScene.gameEnd("");
+            GameScene.gameOver("", true, true);
         }
     }
 
@@ -446,7 +446,7 @@ public class MissionGestion
         }
         else
         {
-            GameScene.gameEnd("");
+            GameScene.gameOver("", true, true);
         }
     }
 

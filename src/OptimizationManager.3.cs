@@ -32,7 +32,7 @@ public partial class OptimizationManager : MonoBehaviour
 				// state of every component it touches.
 				if(qualityLevel == 0)
 				{
-					turnOfflight();
+					TurnLow();
 				}
 				#region turnNormal = qLevel0
 				if(qualityLevel == 0)
@@ -43,7 +43,7 @@ public partial class OptimizationManager : MonoBehaviour
 				#region extremlight = qLevel0
 				if(qualityLevel == 0)
 				{
-					TurnExtremLight();
+					TurnVeryLow();
 				}
 				#endregion
 				if(qualityLevel == 0)
@@ -55,14 +55,14 @@ public partial class OptimizationManager : MonoBehaviour
 				lastQualityLevel = qualityLevel;
 
 				#region LightTexture
-				LightTexture();
+				UpdateRenderTextures();
 				#endregion
 				
 				Debug.Log("procedure"+qualityLevel);
 			}
 
 			// Runs every frame once loading is done, not just when the level changes.
-			UpdateLabelsAndSprites();
+			testAddMotionBlur();
 		}
 	}
 
@@ -308,7 +308,7 @@ public partial class OptimizationManager : MonoBehaviour
     /// </summary>
     public void SetLightOptim()
 	{
-		TurnHighOptim();
+		TurnHighReduced();
 		colorCorrection.enabled = false;
 		vignette.enabled = true;
 		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
@@ -326,7 +326,7 @@ public partial class OptimizationManager : MonoBehaviour
 
 	public void SetLightLyokowCouleur()
 	{
-		TurnHighCouleur();
+		TurnHigh();
 		colorCorrection.enabled = true;
 		vignette.enabled = true;
 		CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
@@ -376,7 +376,7 @@ public partial class OptimizationManager : MonoBehaviour
         }
 
         foreach(LyokoGuide lg in LyokoGuide.liste)
-			ApplyGuideMaterial(lg);
+			UpdateLyokoGuideMaterial(lg);
     }
 
 	private void UpdateRenderTexturesVignette()
@@ -404,7 +404,7 @@ public partial class OptimizationManager : MonoBehaviour
         }
 
         foreach(LyokoGuide lg in LyokoGuide.liste)
-			ApplyGuideOptim(lg);
+			UpdateLyokoGuideMaterial(lg);
     }
 
     /// <summary>
@@ -478,7 +478,7 @@ public partial class OptimizationManager : MonoBehaviour
 			{
 				if(qualityLevel == 0)
 				{
-					TurnOffAll();
+					TurnLowestEffects();
 				}
 				if(qualityLevel == 1)
 				{
@@ -486,24 +486,24 @@ public partial class OptimizationManager : MonoBehaviour
 				}
 				if(qualityLevel == 7)
 				{
-					TurnHighOptim();
+					TurnHighReduced();
 				}
 				if(qualityLevel == 3)
 				{
-					SetLightCouleur();
+					SetLightOptim();
 				}
 				// Stored even for levels with no preset, so those levels are not checked again
 				// until the level changes.
 				lastQualityLevel = qualityLevel;
 
-				RefreshLightTexture();
+				UpdateRenderTextures();
 
 				Debug.Log("System.Single"+qualityLevel);
 			}
 
 			// As in Update, labels and sprites are refreshed every call, whether or not the level
 			// changed.
-			UpdateLabelsAndSprites();
+			testAddMotionBlur();
 		}
 	}
 }

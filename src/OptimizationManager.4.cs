@@ -47,7 +47,7 @@ public partial class OptimizationManager : MonoBehaviour {
     public void ApplyPerformance() {
         // The Turn step runs first, and the lines after it override the few effects that differ
         // between presets. Swapping the order would let the Turn step overwrite those choices.
-        TurnPerformance();
+        TurnLow();
         colorCorrection.enabled = true;
         vignette.enabled = true;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
@@ -57,7 +57,7 @@ public partial class OptimizationManager : MonoBehaviour {
     public void ApplyUltra() {
         // Through ApplyUltra the CamPlayerFactory ambient occlusion always ends disabled, whatever
         // TurnUltra set.
-        TurnUltra();
+        TurnExtremHigh();
         colorCorrection.enabled = true;
         vignette.enabled = true;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
@@ -108,7 +108,7 @@ public partial class OptimizationManager : MonoBehaviour {
     public void ApplyMinimal() {
         // The colour correction and vignette fields are switched off after TurnMinimal, so
         // TurnMinimal's own settings for them do not last.
-        TurnMinimal();
+        TurnVeryLow();
         colorCorrection.enabled = false;
         vignette.enabled = false;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
@@ -184,7 +184,7 @@ public partial class OptimizationManager : MonoBehaviour {
 
         // OptimizeGuideVeryLow runs once for each guide in LyokoGuide.liste. An empty list does
         // nothing.
-        foreach (LyokoGuide guide in LyokoGuide.liste) OptimizeGuideVeryLow(guide);
+        foreach (LyokoGuide guide in LyokoGuide.liste) UpdateLyokoGuideMaterial(guide);
     }
 
     public void TurnExtremHigh() {
@@ -311,7 +311,7 @@ public partial class OptimizationManager : MonoBehaviour {
 
     public void ApplyStandard() {
         // The overrides below only hold if TurnStandard runs first.
-        TurnStandard();
+        TurnMid();
         colorCorrection.enabled = true;
         vignette.enabled = false;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;

@@ -82,30 +82,30 @@ public partial class OptimizationManager: MonoBehaviour
             {
                 if (qualityLevel == 0)
                 {
-                    applyLow();
+                    TurnLow();
                 }
 
                 if (qualityLevel == 1)
                 {
-                    applyNormal();
+                    TurnNormal();
                 }
 
                 if (qualityLevel == 8)
                 {
-                    applyHigh();
+                    TurnHigh();
                 }
 
                 if (qualityLevel == 1)
                 {
-                    applyVeryHigh();
+                    TurnVeryHigh();
                 }
 
                 lastQualityLevel = qualityLevel;
-                refreshTargets();
+                UpdateRenderTextures();
                 Debug.Log("VolumeFenetres" + qualityLevel);
             }
 
-            checkMotionBlur();
+            CheckMotionBlur();
         }
     }
 
@@ -114,7 +114,7 @@ public partial class OptimizationManager: MonoBehaviour
         // Each visual preset first applies its own settings, then sets color correction and
         // vignette explicitly, so the final state does not depend on what the applied preset left
         // behind.
-        applyPresetVignette();
+        TurnVeryHigh();
         colorCorrection.enabled = false;
         vignette.enabled = true;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = true;
@@ -124,7 +124,7 @@ public partial class OptimizationManager: MonoBehaviour
 
     public void turnPresetPlain()
     {
-        applyPresetPlain();
+        TurnNormal();
         colorCorrection.enabled = false;
         vignette.enabled = false;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
@@ -336,13 +336,13 @@ public partial class OptimizationManager: MonoBehaviour
         // level change also pick up the new material.
         foreach(LyokoGuide lg in LyokoGuide.liste)
         {
-            updateMapMaterialPVP(lg);
+            UpdateLyokoGuideMaterial(lg);
         }
     }
 
     public void turnPresetSoft()
     {
-        applyPresetSoft();
+        TurnMedium();
         colorCorrection.enabled = false;
         vignette.enabled = true;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;

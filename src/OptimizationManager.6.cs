@@ -20,11 +20,11 @@ public partial class OptimizationManager : MonoBehaviour
 				// touch the same camera or effect.
 				if (OptimizationManager.qualityLevel == 0)
 				{
-					this.TurnFactory();
+					this.TurnFactory2();
 				}
 				if (OptimizationManager.qualityLevel == 0)
 				{
-					this.TurnLow1();
+					this.TurnLow();
 				}
 				if (OptimizationManager.qualityLevel == 6)
 				{
@@ -41,7 +41,7 @@ public partial class OptimizationManager : MonoBehaviour
 				// The raw images must be refreshed after the Turn methods, because those methods
 				// swap each camera's targetTexture and the images would otherwise keep showing the
 				// old render texture.
-				this.UpdateGuides();
+				this.UpdateRenderTextures();
 				Debug.Log("_MainTex2" + OptimizationManager.qualityLevel.ToString());
 			}
 			// This runs every frame once loading is done, not only on a level change, so a change
@@ -120,7 +120,7 @@ public partial class OptimizationManager : MonoBehaviour
 		// assigned.
 		foreach (LyokoGuide current in LyokoGuide.liste)
 		{
-			this.ChangeTextures2(current);
+			UpdateLyokoGuideMaterial(current);
 		}
 	}
 
@@ -171,7 +171,7 @@ public partial class OptimizationManager : MonoBehaviour
 				// settings override any overlap.
 				if (OptimizationManager.qualityLevel == 0)
 				{
-					this.TurnFactory();
+					this.TurnFactory2();
 				}
 				if (OptimizationManager.qualityLevel == 0)
 				{
@@ -179,17 +179,17 @@ public partial class OptimizationManager : MonoBehaviour
 				}
 				if (OptimizationManager.qualityLevel == 4)
 				{
-					this.TurnLow2();
+					this.TurnLow();
 				}
 				if (OptimizationManager.qualityLevel == 3)
 				{
-					this.TurnMedium3CarteVirtuelle();
+					this.TurnMedium();
 				}
 				OptimizationManager.lastQualityLevel = OptimizationManager.qualityLevel;
-				this.UpdateGuides2();
+				this.UpdateRenderTextures();
 				Debug.Log(" " + OptimizationManager.qualityLevel.ToString());
 			}
-			this.TurnSpeedCarteVirtuelle();
+			this.TurnLowMid();
 		}
 	}
 
@@ -208,7 +208,7 @@ public partial class OptimizationManager : MonoBehaviour
 				}
 				if (OptimizationManager.qualityLevel == 1)
 				{
-					this.TurnLow3();
+					this.TurnLow();
 				}
 				if (OptimizationManager.qualityLevel == 1)
 				{
@@ -216,13 +216,13 @@ public partial class OptimizationManager : MonoBehaviour
 				}
 				if (OptimizationManager.qualityLevel == 7)
 				{
-					this.TurnMedium6bis();
+					this.TurnMedium();
 				}
 				OptimizationManager.lastQualityLevel = OptimizationManager.qualityLevel;
-				this.UpdateGuides3();
+				this.UpdateRenderTextures();
 				Debug.Log("_Speed" + OptimizationManager.qualityLevel.ToString());
 			}
-			this.TurnMedium76();
+			this.TurnMedium();
 		}
 	}
 
@@ -387,14 +387,14 @@ public partial class OptimizationManager : MonoBehaviour
 		}
 		foreach (LyokoGuide guide in LyokoGuide.liste)
 		{
-			this.LyokoGuideToOptim(guide);
+			LyokoGuideToOptim(guide);
 		}
 	}
 
 	public void TurnLowestEffects()
 	{
 		// The base lowest tier runs first so the lines below override its post-processing choices.
-		this.TurnLowest();
+		this.TurnLowestEffects();
 		this.colorCorrection.enabled = false;
 		this.vignette.enabled = false;
 		// The vignette component on CamVisual is enabled even as the separate colorCorrection and

@@ -10,7 +10,7 @@ public partial class OptimizationManager : MonoBehaviour
     /// </summary>
     public void DisableNonEssentialEffects()
     {
-        RefreshRenderTargets();
+        UpdateRenderTextures();
         colorCorrection.enabled = false;
         vignette.enabled = false;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
@@ -23,7 +23,7 @@ public partial class OptimizationManager : MonoBehaviour
     /// </summary>
     public void EnableNonEssentialEffects()
     {
-        RestoreRenderTargets();
+        UpdateRenderTextures();
         colorCorrection.enabled = true;
         vignette.enabled = false;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
@@ -106,7 +106,7 @@ public partial class OptimizationManager : MonoBehaviour
         // Gives every registered LyokoGuide its material for the current quality level.
         foreach (var lg in LyokoGuide.liste)
         {
-            ApplyGuideMaterial(lg);
+            UpdateLyokoGuideMaterial(lg);
         }
     }
 

@@ -251,7 +251,7 @@ public partial class OptimizationManager : MonoBehaviour {
 
 				if (qualityLevel == 4)
 				{
-					TurnUltra ();
+					TurnExtremHigh ();
 				}
 
 				if (qualityLevel == 0)
@@ -261,13 +261,13 @@ public partial class OptimizationManager : MonoBehaviour {
 				// lastQualityLevel is recorded before the UI refresh. If the refresh throws, the
 				// same level will not be reapplied on the next call.
 				lastQualityLevel = qualityLevel;
-				RefreshUITextures ();
+				UpdateRenderTextures ();
 				Debug.Log ("on réactive les RT cam des éléments toujours actifs de l'interface" + qualityLevel.ToString ());
 
 			}
 
 			// This runs on every call after loading completes, whether or not the level changed.
-			CheckOptimizedValues ();
+			testAddMotionBlur ();
 		}
 	}
 
@@ -340,7 +340,7 @@ public partial class OptimizationManager : MonoBehaviour {
 
 		foreach (LyokoGuide lg in LyokoGuide.liste)
 		{
-			RefreshLyokoGuideMaterial (lg);
+			UpdateLyokoGuideMaterial (lg);
 		}
 	}
 }

@@ -111,7 +111,7 @@ public class OverCheck : MonoBehaviour
 		}
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_2(true);
+			GetComponent<Fenetre>().HighlightBorder(true);
 		}
 
 
@@ -181,7 +181,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_2(true);
+			GetComponent<Fenetre>().HighlightBorder(true);
 		}
 
 
@@ -375,7 +375,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_39(false);
+			GetComponent<Fenetre>().HighlightBorder(false);
 		}
 
 
@@ -438,7 +438,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_39(false);
+			GetComponent<Fenetre>().HighlightBorder(false);
 		}
 
 
@@ -562,7 +562,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_80(true);
+			GetComponent<Fenetre>().HighlightBorder(true);
 		}
 
 
@@ -637,7 +637,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_80(false);
+			GetComponent<Fenetre>().HighlightBorder(false);
 		}
 
 
@@ -659,7 +659,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_80(true);
+			GetComponent<Fenetre>().HighlightBorder(true);
 		}
 
 
@@ -688,7 +688,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_39(false);
+			GetComponent<Fenetre>().HighlightBorder(false);
 		}
 
 
@@ -906,7 +906,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_2(true);
+			GetComponent<Fenetre>().HighlightBorder(true);
 		}
 
 
@@ -1044,7 +1044,7 @@ public class OverCheck : MonoBehaviour
 
 
 		if(GetComponent<Fenetre>()!=null){
-			GetComponent<Fenetre>().__BB_OBFUSCATOR_80(false);
+			GetComponent<Fenetre>().HighlightBorder(false);
 		}
 
 

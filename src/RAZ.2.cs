@@ -18,8 +18,8 @@ public partial class RAZ : MonoBehaviour
 
         //Restore items
         if (!razKeepInventory) {
-            ButtonItem.animECInventaire();
-            InventoryManager.restoreObjects();
+            ButtonItem.RAZ();
+            InventoryManager.RAZ();
         }
 
         ActionsF.superscan.resetSuperscanner(true, false);
@@ -39,9 +39,9 @@ public partial class RAZ : MonoBehaviour
         scanners_devirt();
         stopProcedures();
         Tour.razDesactiveAll();
-        MissionGestion.RAZonlyMissionActives();
+        MissionGestion.deleteAll();
         VarG.ModeMission = true;
-        ActionsComCarte.allAnimMeteo();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.razNoInput();
         ActionsF.satControl.razNoInput();
@@ -68,7 +68,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("redimensionneIndispo");
         #endif
 
-        BarreTransfert.improveVisibilityAll(true);
+        BarreTransfert.raz(true);
         LyokoElement.razALL();
 
         if (razNoFlashback) {
@@ -107,14 +107,14 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageCoreStatus.raz();
 
         if (razNoFlashback) {
-            Fenetre.clearAllButtons();
+            Fenetre.razAll();
         }
 
         #if DEBUG
         Debug.Log(" TO DO: GARAGE ATTACK");
         #endif
 
-        ActionsF.climSc.animAndResetBat();
+        ActionsF.climSc.razClim();
 
         #if DEBUG
         Debug.Log("xana");
@@ -124,12 +124,12 @@ public partial class RAZ : MonoBehaviour
         EnergieNeeder.razALL();
         ActionsF.terminal.razNoInput();
         GameScene.gVirtData.razTouch();
-        ActionsOvervehicule.placerThomasHorsVirtByRAZ();
+        ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
         if (razNoFlashback) {
             FCarteScannPrefab.razEnergie();
-            ActionsCarteScann.RAZ_lumieres();
+            ActionsCarteScann.razListe();
             ScannerObject.razALL();
         }
 
@@ -159,7 +159,7 @@ public partial class RAZ : MonoBehaviour
         ActionsCombat.RAZ();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.showFader();
-        RealWorldStage.instance.restart();
+        RealWorldStage.instance.Raz();
 
         #if DEBUG
         Debug.Log("BitmapContent/Spritesheet/sps_BlocMenuBase");
@@ -183,8 +183,8 @@ public partial class RAZ : MonoBehaviour
 
         //Restore items
         if (!razKeepInventory) {
-            ButtonItem.animFromDecInventaire();
-            InventoryManager.restoreObjects();
+            ButtonItem.RAZ();
+            InventoryManager.RAZ();
         }
 
         ActionsF.superscan.autoSuperscanner(true, false);
@@ -209,9 +209,9 @@ public partial class RAZ : MonoBehaviour
         scanners_devirt();
         stopProcedures();
         Tour.razActiveAll();
-        MissionGestion.desRAZonlyMissionActives();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
-        ActionsComCarte.RAZ_Alert();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.raz();
         ActionsF.satControl.raz();
@@ -247,7 +247,7 @@ public partial class RAZ : MonoBehaviour
             Scanner.restartAllStaticData();
         }
 
-        ActionsComCarte.RAZ_ALLARM();
+        ActionsComCarte.razLock();
 
         #if DEBUG
         Debug.Log ("F7command");
@@ -278,14 +278,14 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageCoreStatus.raz_out();
 
         if (razNoFlashback) {
-            Fenetre.restoreDefaultButtons();
+            Fenetre.razAll();
         }
 
         #if DEBUG
         Debug.Log("activ");
         #endif
 
-        ActionsF.climSc.animAndResetBat_out();
+        ActionsF.climSc.razClim();
 
         #if DEBUG
         Debug.Log("carteGraph_distributeDelayed");
@@ -295,12 +295,12 @@ public partial class RAZ : MonoBehaviour
         EnergieNeeder.razALL();
         ActionsF.terminal.raz_out();
         GameScene.gVirtData.razTouch_out();
-        ActionsOvervehicule.placerThomasHorsVirtByMODE();
+        ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
         if (razNoFlashback) {
             FCarteScannPrefab.razEnergieOut();
-            ActionsCarteScann.RAZ_lumieres();
+            ActionsCarteScann.razListe();
             ScannerObject.initializeAllObject();
         }
 
@@ -328,7 +328,7 @@ public partial class RAZ : MonoBehaviour
         ActionsCombat.RAZ_out();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.hideFader();
-        RealWorldStage.instance.disableUnnecessary();
+        RealWorldStage.instance.Raz();
 
         #if DEBUG
         Debug.Log("Invalid shader ({0})");
@@ -343,7 +343,7 @@ public partial class RAZ : MonoBehaviour
     public static void detachSuperscan()
     {
         for (int i = Fenetre.liste.Count, k = 0; k < i; k++)
-            Fenetre.liste[k].GetComponent<Fenetre>().shutdownSC(false);
+            Fenetre.liste[k].GetComponent<Fenetre>().fermer(false);
     }
 
     /// <summary>
@@ -381,7 +381,7 @@ public partial class RAZ : MonoBehaviour
 
         //Restore items
         if (!razKeepInventory) {
-            ButtonItem.animFromDivInventaire();
+            ButtonItem.RAZ();
             InventoryManager.RAZ();
         }
 
@@ -402,9 +402,9 @@ public partial class RAZ : MonoBehaviour
         detachPrefabBulles();
         stopProcedures();
         Tour.razDesactiveAll();
-        MissionGestion.reinitialiserMission();
+        MissionGestion.deleteAll();
         VarG.ModeMission = true;
-        ActionsComCarte.allAnimMeteo();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.raz();
         ActionsF.satControl.init();
@@ -430,14 +430,14 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("phoneJeremy");
         #endif
 
-        BarreTransfert.improveVisibilityAll(false);
+        BarreTransfert.raz(false);
         LyokoElement.razALL();
 
         if (razNoFlashback) {
             Scanner.initAllStaticData();
         }
 
-        ActionsComCarte.allDefault__spriteText();
+        ActionsComCarte.razLock();
 
         #if DEBUG
         Debug.Log("doorAreOpened");
@@ -468,14 +468,14 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageCoreStatus.raz();
 
         if (razNoFlashback) {
-            Fenetre.clearAllButtons();
+            Fenetre.razAll();
         }
 
         #if DEBUG
         Debug.Log("rd");
         #endif
 
-        ActionsF.climSc.animAndResetBat_out();
+        ActionsF.climSc.razClim();
 
         #if DEBUG
         Debug.Log("_TileVRT");
@@ -485,12 +485,12 @@ public partial class RAZ : MonoBehaviour
         EnergieNeeder.razALL();
         ActionsF.terminal.init();
         GameScene.gVirtData.razTouchInput();
-        ActionsOvervehicule.destroyAll();
+        ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
         if (razNoFlashback) {
             FCarteScannPrefab.initEnergie();
-            ActionsCarteScann.init_lumieres();
+            ActionsCarteScann.razListe();
             ScannerObject.RAZ();
         }
 
@@ -547,7 +547,7 @@ public partial class RAZ : MonoBehaviour
         VarG.scannliste.Clear();
         VarG.transfertliste.Clear();
         if (ActionsF.transition.etat != 0) {
-            ActionsF.transition.close();
+            ActionsF.transition.updateCasesNoms();
         }
         if (!withoutMessages) {
             MSG.addMessage(MSG.getWord(" entered in "), MSGcolor.red);
@@ -572,7 +572,7 @@ public partial class RAZ : MonoBehaviour
     public static void disableSuperscans()
     {
         for (int i = Fenetre.liste.Count, k = 1; k < i; k++)
-            Fenetre.liste[k].GetComponent<Fenetre>().disableSC(false);
+            Fenetre.liste[k].GetComponent<Fenetre>().fermer(false);
     }
 
     public static void frontiere()
@@ -587,7 +587,7 @@ public partial class RAZ : MonoBehaviour
     public static void enableSuperscans()
     {
         for (int i = Fenetre.liste.Count, k = 1; k < i; k++)
-            Fenetre.liste[k].GetComponent<Fenetre>().enableSC(true);
+            Fenetre.liste[k].GetComponent<Fenetre>().fermer(true);
     }
 
     /// <summary>
@@ -596,7 +596,7 @@ public partial class RAZ : MonoBehaviour
     public static void stopProcedures()
     {
         foreach (Procedure p in Procedure.liste) {
-            p.stop(false);
+            p.stopper(false);
         }
     }
 
@@ -654,12 +654,12 @@ public partial class RAZ : MonoBehaviour
     /// </summary>
     public static void restart_overvehicul()
     {
-        ActionsF.overwing.init(true);
-        ActionsF.overbike.init(false);
-        ActionsF.overboard.init(false);
+        ActionsF.overwing.dematerialiser(true);
+        ActionsF.overbike.dematerialiser(false);
+        ActionsF.overboard.dematerialiser(false);
         ActionsF.overwing.fermer();
         ActionsF.overbike.fermer();
-        ActionsF.overboard.reinitialiser();
+        ActionsF.overboard.fermer();
     }
 
     public static void attackOUT(bool razNoFlashback = true, bool razKeepInventory = false)
@@ -676,8 +676,8 @@ public partial class RAZ : MonoBehaviour
 
         //Restore items
         if (!razKeepInventory) {
-            ButtonItem.animFromAttackInventaire();
-            InventoryManager.clearObjects();
+            ButtonItem.RAZ();
+            InventoryManager.RAZ();
         }
 
         ActionsF.superscan.stopSuperscanner(false, false);
@@ -697,9 +697,9 @@ public partial class RAZ : MonoBehaviour
         detachPrefabBulles();
         stopProcedures();
         Tour.desactiverAll();
-        MissionGestion.RAZonlyMissionActives_in();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
-        ActionsComCarte.RAZ_Attack();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.raz_off();
         ActionsF.satControl.raz_in();
@@ -727,14 +727,14 @@ public partial class RAZ : MonoBehaviour
         #if DEBUG
         Debug.Log("jaune");
         #endif
-        BarreTransfert.reduceVisibilityAll(false);
+        BarreTransfert.raz(false);
         LyokoElement.razALL();
 
         if (razNoFlashback) {
             Scanner.razAll_distorsion();
         }
 
-        ActionsComCarte.allDefault__spriteText();
+        ActionsComCarte.razLock();
 
         #if DEBUG
         Debug.Log("xana");
@@ -765,14 +765,14 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageCoreStatus.raz_in();
 
         if (razNoFlashback) {
-            Fenetre.destroyAll();
+            Fenetre.razAll();
         }
 
         #if DEBUG
         Debug.Log("\n");
         #endif
 
-        ActionsF.climSc.animAndResetBat();
+        ActionsF.climSc.razClim();
 
         #if DEBUG
         Debug.Log("2DxFX/Standard/BlackHole");
@@ -782,12 +782,12 @@ public partial class RAZ : MonoBehaviour
         EnergieNeeder.razALL();
         ActionsF.terminal.raz();
         GameScene.gVirtData.raz();
-        ActionsOvervehicule.cacherAll();
+        ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
         if (razNoFlashback) {
             FCarteScannPrefab.razEnergieOut();
-            ActionsCarteScann.RAZ_lumieres();
+            ActionsCarteScann.razListe();
             ScannerObject.initializeAllObject();
         }
 
@@ -817,7 +817,7 @@ public partial class RAZ : MonoBehaviour
         ActionsCombat.animOutAllarm();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.hideFader();
-        RealWorldStage.instance.restart();
+        RealWorldStage.instance.Raz();
 
         #if DEBUG
         Debug.Log("_Alpha");

@@ -23,7 +23,7 @@ public partial class RAZ : MonoBehaviour {
         if (!razKeepInventory)
         {
             ButtonItem.RAZ();
-            InventoryManager.__BB_OBFUSCATOR_4();
+            InventoryManager.RAZ();
 
         }
 
@@ -50,9 +50,9 @@ public partial class RAZ : MonoBehaviour {
         __BB_OBFUSCATOR_117();
         procedures();
         Tour.__BB_OBFUSCATOR_67();
-        MissionGestion.__BB_OBFUSCATOR_135();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
-        ActionsComCarte.__BB_OBFUSCATOR_117();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.raz();
         ActionsF.satControl.__BB_OBFUSCATOR_41();
@@ -82,7 +82,7 @@ public partial class RAZ : MonoBehaviour {
         GaugeVirtualObject.razALL();
         print("territoire");
 
-        BarreTransfert.__BB_OBFUSCATOR_67(true);
+        BarreTransfert.raz(true);
         LyokoElement.razALL();
 
         if (razNoFlashback)
@@ -122,7 +122,7 @@ public partial class RAZ : MonoBehaviour {
 
         if (razNoFlashback)
         {
-            Fenetre.__BB_OBFUSCATOR_33();
+            Fenetre.razAll();
         }
 
         Debug.Log(" ");
@@ -132,13 +132,13 @@ public partial class RAZ : MonoBehaviour {
         EnergieNeeder.razALL();
         ActionsF.terminal.__BB_OBFUSCATOR_67();
         GameScene.gVirtData.__BB_OBFUSCATOR_4();
-        ActionsOvervehicule.__BB_OBFUSCATOR_105();
+        ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
         if (razNoFlashback)
         {
             FCarteScannPrefab.__BB_OBFUSCATOR_5();
-            ActionsCarteScann.__BB_OBFUSCATOR_33();
+            ActionsCarteScann.razListe();
             ScannerObject.__BB_OBFUSCATOR_20();
         }
 
@@ -158,7 +158,7 @@ public partial class RAZ : MonoBehaviour {
         if (razNoFlashback)
         {
             FactoryGuide.__BB_OBFUSCATOR_47();
-            RealObjectif.__BB_OBFUSCATOR_24();
+            RealObjectif.razAll();
         }
 
         CombatScene.razAll();
@@ -171,7 +171,7 @@ public partial class RAZ : MonoBehaviour {
         Fx_Vmap.razAll();
 
         CarthageAppearPointElement.razAll();
-        RealWorldStage.instance.__BB_OBFUSCATOR_19();
+        RealWorldStage.instance.Raz();
         print("{0:00}:{1:00}:<size=25>{2:00}</size>");
         OptimizationManager.raz();
         // This is cleared again at the end, so later code sees a finished reset.
@@ -313,7 +313,7 @@ public partial class RAZ : MonoBehaviour {
         {
            
             ButtonItem.RAZ();
-            InventoryManager.__BB_OBFUSCATOR_6();
+            InventoryManager.RAZ();
         }
 
         ActionsF.superscan.__BB_OBFUSCATOR_6(false, false);
@@ -337,9 +337,9 @@ public partial class RAZ : MonoBehaviour {
         scanners_devirt();
         procedures();
         Tour.__BB_OBFUSCATOR_28();
-        MissionGestion.__BB_OBFUSCATOR_39();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
-        ActionsComCarte.__BB_OBFUSCATOR_43();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.__BB_OBFUSCATOR_41();
         ActionsF.satControl.raz();
@@ -374,7 +374,7 @@ public partial class RAZ : MonoBehaviour {
             Scanner.__BB_OBFUSCATOR_0();
         }
 
-        ActionsComCarte.__BB_OBFUSCATOR_113();
+        ActionsComCarte.razLock();
         print("unnamedSeaVehicle");
         EnergieFournisseur.__BB_OBFUSCATOR_82();
         Supercalculateurs.razALL();
@@ -402,7 +402,7 @@ public partial class RAZ : MonoBehaviour {
 
         if (razNoFlashback)
         {
-            Fenetre.__BB_OBFUSCATOR_3();
+            Fenetre.razAll();
         }
 
         print("carteGraphVirt_appearReverse");
@@ -421,7 +421,7 @@ public partial class RAZ : MonoBehaviour {
         if (razNoFlashback)
         {
             FCarteScannPrefab.razListe();
-            ActionsCarteScann.__BB_OBFUSCATOR_97();
+            ActionsCarteScann.razListe();
             ScannerObject.__BB_OBFUSCATOR_20();
         }
 
@@ -440,7 +440,7 @@ public partial class RAZ : MonoBehaviour {
         if (razNoFlashback)
         {
             FactoryGuide.__BB_OBFUSCATOR_56();
-            RealObjectif.__BB_OBFUSCATOR_1();
+            RealObjectif.razAll();
         }
 
         CombatScene.razAll();
@@ -453,7 +453,7 @@ public partial class RAZ : MonoBehaviour {
         Fx_Vmap.razAll();
 
         CarthageAppearPointElement.razAll();
-        RealWorldStage.instance.__BB_OBFUSCATOR_15();
+        RealWorldStage.instance.Raz();
 
         print("_Exposure");
         OptimizationManager.raz();
@@ -506,7 +506,7 @@ public partial class RAZ : MonoBehaviour {
         // Scanner and transfer lists are cleared only after the warrior state settles, so the
         // scanner pass sees the final devirt flags.
         __BB_OBFUSCATOR_40();
-        BarreTransfert.__BB_OBFUSCATOR_35(false);
+        BarreTransfert.raz(false);
         scanners_devirt();
 
         ActionsVirtualHeart.razAll();
@@ -539,7 +539,7 @@ public partial class RAZ : MonoBehaviour {
         MondeVirtuel.razALL(false);
         MazeGenerator.Instance.__BB_OBFUSCATOR_25();
 
-        RealWorldStage.instance.__BB_OBFUSCATOR_19();
+        RealWorldStage.instance.Raz();
 
     }
 
@@ -596,8 +596,8 @@ public partial class RAZ : MonoBehaviour {
     public static void __BB_OBFUSCATOR_122()
     {
         ActionsF.overwing.dematerialiser(true);
-        ActionsF.overbike.__BB_OBFUSCATOR_142(true);
-        ActionsF.overboard.__BB_OBFUSCATOR_115(false);
+        ActionsF.overbike.dematerialiser(true);
+        ActionsF.overboard.dematerialiser(false);
 
 
         ActionsF.overwing.fermer();
@@ -734,7 +734,7 @@ public partial class RAZ : MonoBehaviour {
 
     public static void __BB_OBFUSCATOR_54()
     {
-        ActionsF.overwing.__BB_OBFUSCATOR_142(true);
+        ActionsF.overwing.dematerialiser(true);
         ActionsF.overbike.__BB_OBFUSCATOR_101(true);
         ActionsF.overboard.__BB_OBFUSCATOR_101(true);
 

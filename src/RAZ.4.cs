@@ -26,7 +26,7 @@ public partial class RAZ : MonoBehaviour
 
         if( !razKeepInventory )
         {
-            ButtonItem.razItems();
+            ButtonItem.RAZ();
             InventoryManager.RAZ();
         }
 
@@ -63,10 +63,10 @@ public partial class RAZ : MonoBehaviour
 
 
         Tour.desactiverToutes();
-        MissionGestion.deleteAllMissions();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
         
-        ActionsComCarte.deleteAllCartes();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.razSoft();
         ActionsF.satControl.razSoftNoPause();
@@ -90,7 +90,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("recyclable");
 
         // The transfer bar is reset before the elements and scanners that feed it.
-        BarreTransfert.razFast( true );
+        BarreTransfert.raz( true );
         LyokoElement.razALL();
 
         if( razNoFlashback ){ Scanner.vraieRAZ_all(); }
@@ -116,8 +116,8 @@ public partial class RAZ : MonoBehaviour
         }
         else
         {
-            LyokoGuide MV_LYOKO = VarG.MV_lyoko;
-            MV_LYOKO.recreerFast(false);
+            MondeVirtuel MV_LYOKO = VarG.MV_lyoko;
+            MV_LYOKO.recreer(false);
         }
         // The opposing camp and tower attack list are reset on both branches, after the world
         // reset or rebuild.
@@ -133,12 +133,12 @@ public partial class RAZ : MonoBehaviour
         ActionsVirtualHeart.razAllFast();
         ActionsF.carthageCoreStatus.razSoftNoPause();
 
-        if( razNoFlashback ){ Fenetre.razAllFast(); }
+        if( razNoFlashback ){ Fenetre.razAll(); }
 
         Debug.Log(" does not exist!");
 
 
-        ActionsF.climSc.razClimFast();
+        ActionsF.climSc.razClim();
 
 
         Debug.Log("tooMuchDamages");
@@ -152,7 +152,7 @@ public partial class RAZ : MonoBehaviour
 
         GameScene.gVirtData.razFast();
 
-        ActionsOvervehicule.razAllFast();
+        ActionsOvervehicule.razAll();
 
         // Guides are reset once the vehicle overlays and virtual data above have been cleared.
         LyokoGuide.razAll();
@@ -160,7 +160,7 @@ public partial class RAZ : MonoBehaviour
         if( razNoFlashback ) {
 
             FCarteScannPrefab.razListeFast();
-            ActionsCarteScann.razListeFast();
+            ActionsCarteScann.razListe();
             ScannerObject.razListeFast();
         }
 
@@ -202,7 +202,7 @@ public partial class RAZ : MonoBehaviour
         Fx_Vmap.razAll();
         CarthageAppearPointElement.razAllFast();
 
-        RealWorldStage.instance.RazFast();
+        RealWorldStage.instance.Raz();
 
         Debug.Log("tour");
         OptimizationManager.raz();
@@ -218,7 +218,7 @@ public partial class RAZ : MonoBehaviour
     {
         foreach( Procedure p in Procedure.liste )
         {
-            p.arreter( true );
+            p.stopper( true );
         }
     }
     
@@ -239,8 +239,8 @@ public partial class RAZ : MonoBehaviour
 
         if( !razKeepInventory )
         {
-            ButtonItem.clearCurrentItem();
-            InventoryManager.razSoft();
+            ButtonItem.RAZ();
+            InventoryManager.RAZ();
         }
 
         ActionsF.superscan.autoSuperscannerSoft( true, false );
@@ -268,7 +268,7 @@ public partial class RAZ : MonoBehaviour
         procedures();
 
         Tour.desactiverToutes();
-        MissionGestion.deleteAllStopped();
+        MissionGestion.deleteAll();
         // Mission mode is left on here, while every other variant turns it off.
         VarG.ModeMission = true;
         ActionsComCarte.deleteAll();
@@ -294,12 +294,12 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log("Escape");
 
-        BarreTransfert.razStopped( false );
+        BarreTransfert.raz( false );
         LyokoElement.razAllStopped();
 
         if( razNoFlashback ){ Scanner.razAllStopped(); }
 
-        ActionsComCarte.razLockStopped();
+        ActionsComCarte.razLock();
 
         Debug.Log(" ");
 
@@ -319,8 +319,8 @@ public partial class RAZ : MonoBehaviour
         }
         else
         {
-            LyokoGuide MV_LYOKO = VarG.MV_lyoko;
-            MV_LYOKO.recreerStopped(false);
+            MondeVirtuel MV_LYOKO = VarG.MV_lyoko;
+            MV_LYOKO.recreer(false);
         }
         Camps.xana.raz(true);
         AttaqueTour.razListe();
@@ -332,11 +332,11 @@ public partial class RAZ : MonoBehaviour
         ActionsVirtualHeart.razAllFast();
         ActionsF.carthageCoreStatus.razPartiel();
 
-        if( razNoFlashback ){ Fenetre.razAllFast(); }
+        if( razNoFlashback ){ Fenetre.razAll(); }
 
         Debug.Log("<color=cyan>");
         
-        ActionsF.climSc.razClimStopped();
+        ActionsF.climSc.razClim();
 
         Debug.Log("cercleAnimGros2");
         
@@ -346,14 +346,14 @@ public partial class RAZ : MonoBehaviour
         ActionsF.terminal.razLight();
 
         GameScene.gVirtData.razFast();
-        ActionsOvervehicule.razAllStopped();
+        ActionsOvervehicule.razAll();
 
         LyokoGuide.razAll();
 
         if( razNoFlashback )
         {
             FCarteScannPrefab.razListeStopped();
-            ActionsCarteScann.razListeStopped();
+            ActionsCarteScann.razListe();
 
             ScannerObject.razListeStopped();
         }
@@ -391,7 +391,7 @@ public partial class RAZ : MonoBehaviour
         Fx_Vmap.razAll();
         CarthageAppearPointElement.razAllStopped();
 
-        RealWorldStage.instance.RazStopped();
+        RealWorldStage.instance.Raz();
 
         Debug.Log(" (");
 
@@ -452,7 +452,7 @@ public partial class RAZ : MonoBehaviour
         }
 
         transferts();
-        BarreTransfert.razSoft( false );
+        BarreTransfert.raz( false );
         scanners_devirt();
 
         ActionsVirtualHeart.razAll();
@@ -479,7 +479,7 @@ public partial class RAZ : MonoBehaviour
         LyokoElement.razAllStopped();
         MondeVirtuel.razALL( false );
         MazeGenerator.Instance.ResetCollidersStopped();
-        RealWorldStage.instance.RazFast();
+        RealWorldStage.instance.Raz();
     }
 
     /// <summary>
@@ -668,7 +668,7 @@ public partial class RAZ : MonoBehaviour
         }
         else
         {
-            LyokoGuide MV_LYOKO = VarG.MV_lyoko;
+            MondeVirtuel MV_LYOKO = VarG.MV_lyoko;
             MV_LYOKO.recreer(true);
         }
 
@@ -783,14 +783,14 @@ public partial class RAZ : MonoBehaviour
     /// </summary>
     public static void close_all_scripts_directly()
     {
-        ActionsF.overwing.closeDirectly( true );
-        ActionsF.overbike.closeDirectly( false );
+        ActionsF.overwing.dematerialiser( true );
+        ActionsF.overbike.dematerialiser( false );
         
-        ActionsF.overboard.closeDirectly( true );
+        ActionsF.overboard.dematerialiser( true );
         
         ActionsF.overwing.fermer();
-        ActionsF.overbike.fermerForce();
-        ActionsF.overboard.fermerDevirt();
+        ActionsF.overbike.fermer();
+        ActionsF.overboard.fermer();
     }
 
 
@@ -810,8 +810,8 @@ public partial class RAZ : MonoBehaviour
 
         if( !razKeepInventory )
         {
-            ButtonItem.clearCurrentItemAndLinkedData();
-            InventoryManager.razSoft();
+            ButtonItem.RAZ();
+            InventoryManager.RAZ();
         }
 
         ActionsF.superscan.autoSuperscannerForce( true, true );
@@ -843,9 +843,9 @@ public partial class RAZ : MonoBehaviour
         procedures();
 
         Tour.desactiverAllSoft();
-        MissionGestion.deleteAllMissions();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
-        ActionsComCarte.deleteAllSoft();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.razSoft();
         ActionsF.satControl.razPause();
@@ -868,12 +868,12 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log("dnaAnalysisProblem");
 
-        BarreTransfert.razSoft( true );
+        BarreTransfert.raz( true );
         LyokoElement.razALL();
 
         if( razNoFlashback ){ Scanner.razAllSoft(); }
 
-        ActionsComCarte.razLockSoft();
+        ActionsComCarte.razLock();
 
         Debug.Log("_ColorR");
         
@@ -893,8 +893,8 @@ public partial class RAZ : MonoBehaviour
         }
         else
         {
-            LyokoGuide MV_LYOKO = VarG.MV_lyoko;
-            MV_LYOKO.recreerFast(false);
+            MondeVirtuel MV_LYOKO = VarG.MV_lyoko;
+            MV_LYOKO.recreer(false);
         }
 
         Camps.xana.razFast(true);
@@ -908,7 +908,7 @@ public partial class RAZ : MonoBehaviour
         ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razSoftNoPause();
 
-        if( razNoFlashback ){ Fenetre.razAllFast(); }
+        if( razNoFlashback ){ Fenetre.razAll(); }
 
 
         Debug.Log("aelita non détruite dans RVLP parce que dans bulle Hopper");
@@ -923,14 +923,14 @@ public partial class RAZ : MonoBehaviour
         ActionsF.terminal.razSoftNoPause();
 
         GameScene.gVirtData.razSoft();
-        ActionsOvervehicule.razAllSoft();
+        ActionsOvervehicule.razAll();
 
         LyokoGuide.razAll();
 
         if( razNoFlashback )
         {
             FCarteScannPrefab.razListe();
-            ActionsCarteScann.razListeFast();
+            ActionsCarteScann.razListe();
 
             ScannerObject.razListeSoft();
         }
@@ -968,7 +968,7 @@ public partial class RAZ : MonoBehaviour
         Fx_Vmap.razAll();
         CarthageAppearPointElement.razAllSoft();
         
-        RealWorldStage.instance.RazFast();
+        RealWorldStage.instance.Raz();
 
         Debug.Log("CRDManager_TargetOverV ");
         OptimizationManager.raz();

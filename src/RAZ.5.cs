@@ -103,7 +103,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 	    if (ActionsF.transition.etat != StatusTransition.inactif)
 		{
-			ActionsF.transition.StopTransition();
+			ActionsF.transition.updateCasesNoms();
 		}
 		if(!withoutMessages)
 		MSG.showMessage (MSG.stringIntitulle("_Alpha"), MSGcolor.blue);
@@ -140,9 +140,9 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 	public static void ClearVehiculesButOverwing()
 	{
-		ActionsF.overwing.HideVehicule (false);
-		ActionsF.overbike.HideVehiculeIcon (false);
-		ActionsF.overboard.HideVehicule (true);
+		ActionsF.overwing.dematerialiser(false);
+		ActionsF.overbike.dematerialiser(false);
+		ActionsF.overboard.dematerialiser(true);
 		((ActionsF)ActionsF.overwing).Open ();
 		ActionsF.overbike.fermer ();
 		((ActionsF)ActionsF.overboard).Close ();
@@ -162,10 +162,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 	public static void ClearVehiculesButOverwingAndBike()
 	{
 		ActionsF.overwing.dematerialiser (false);
-		ActionsF.overbike.dematerialiserANDkill (false);
-		ActionsF.overboard.HideVehicule (true);
+		ActionsF.overbike.dematerialiser(false);
+		ActionsF.overboard.dematerialiser(true);
 		((ActionsF)ActionsF.overwing).Open ();
-		ActionsF.overbike.NoAppearVehicule ();
+		ActionsF.overbike.fermer();
 		((ActionsF)ActionsF.overboard).Open ();
 	}
 
@@ -202,7 +202,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		// The subsystem resets run only after the roster is settled, so none of them sees a
 		// warrior that is still virtualised.
 		transferts ();
-		BarreTransfert.RAZVirt (false);
+		BarreTransfert.raz(false);
 		scanners_devirt ();
 		ActionsVirtualHeart.RAZ ();
 		ActionsF.carthageCoreStatus.reset ();
@@ -229,7 +229,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		MazeGenerator.Instance.ResetColliders ();
 
 		// The real-world stage is reset last, after every virtual subsystem.
-		RealWorldStage.instance.ResetStage ();
+		RealWorldStage.instance.Raz();
 	}
 
 	public static void ResetElementalBridgeReceptors()
@@ -254,8 +254,8 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		if (!razKeepInventory)
 		{
-			ButtonItem.RAZALL();
-			InventoryManager.closeInventory();
+			ButtonItem.RAZ();
+			InventoryManager.RAZ();
 		}
 
 		ActionsF.superscan.autoSuperscanner (false, false);
@@ -284,10 +284,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		procedures ();
 		
 		Tour.desactiverAll ();
-        MissionGestion.ForceMissionFinish();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
 
-		ActionsComCarte.RAZ ();
+		ActionsComCarte.deleteAll();
 		Meteore.razALL ();
 		ActionsF.liaison.reset ();
 		ActionsF.satControl.stop ();
@@ -308,7 +308,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		GaugeVirtualObject.razALL ();
 		Debug.Log("%");
 
-		BarreTransfert.RAZVirtClear(false);
+		BarreTransfert.raz(false);
 		LyokoElement.razALL ();
 		if (razNoFlashback)
 		{
@@ -347,10 +347,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			Fenetre.razAll ();
 		}
 		Debug.Log("hololighter_desactivation");
-		ActionsF.climSc.resetClim ();
+		ActionsF.climSc.razClim();
 		Debug.Log("bone head non selectionn� pour le player");
 		ActionsF.connexionLyoko.shutdown ();
-		EnergieNeeder.raz ();
+		EnergieNeeder.razALL ();
 		ActionsF.terminal.raz ();
 		GameScene.gVirtData.RAZ ();
 		ActionsOvervehicule.razAll ();
@@ -358,7 +358,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		if (razNoFlashback)
 		{
 			FCarteScannPrefab.RAZ ();
-			ActionsCarteScann.RAZ ();
+			ActionsCarteScann.razListe();
 			ScannerObject.raz ();
 		}
 
@@ -375,7 +375,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		if (razNoFlashback)
 		{
 			FactoryGuide.RAZ ();
-			RealObjectif.RAZ ();
+			RealObjectif.razAll ();
 		}
 
 		CombatScene.razAll ();
@@ -387,7 +387,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsCombat.razAll ();
 		Fx_Vmap.razAll ();
 		CarthageAppearPointElement.reset ();
-		RealWorldStage.instance.ClearStage ();
+		RealWorldStage.instance.Raz();
 		Debug.Log("\n");
 		OptimizationManager.raz ();
 		// Cleared only after every reset call has returned.
@@ -409,8 +409,8 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		closeAllDirectly ();
 		if (!razKeepInventory)
 		{
-			ButtonItem.RAZSoft();
-			InventoryManager.closeInventory();
+			ButtonItem.RAZ();
+			InventoryManager.RAZ();
 		}
 
 		ActionsF.superscan.restart (false, true);
@@ -433,10 +433,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ClearListsAboutLyokoKidnapping ();
 		procedures ();
 		Tour.RAZ ();
-        MissionGestion.RAZ();
+        MissionGestion.deleteAll();
         VarG.ModeMission = false;
 
-		ActionsComCarte.abort ();
+		ActionsComCarte.deleteAll();
 		Meteore.razALL ();
 		ActionsF.liaison.abort ();
 		ActionsF.satControl.clear ();
@@ -457,13 +457,13 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		GaugeVirtualObject.razALL ();
 		Debug.Log("Sprites/Default");
 		
-		BarreTransfert.RAZVirtClear(false);
+		BarreTransfert.raz(false);
 		LyokoElement.ResetAll ();
 		if (razNoFlashback)
 		{
 			Scanner.razTerrestreNoRAZ ();
 		}
-		ActionsComCarte.razLockSoft ();
+		ActionsComCarte.razLock();
 		Debug.Log("IFSCL");
 		EnergieFournisseur.razALL ();
 		Supercalculateurs.razALL ();
@@ -489,16 +489,16 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.carthageCoreStatus.reset ();
 		if (razNoFlashback)
 		{
-			Fenetre.RAZ ();
+			Fenetre.razAll();
 		}
 		Debug.Log("_Value3");
-		ActionsF.climSc.RAZNoUI ();
+		ActionsF.climSc.razClim();
 		Debug.Log(" : factoryGuide created AT");
 		ActionsF.connexionLyoko.abort ();
 		EnergieNeeder.razALL ();
 		ActionsF.terminal.raz ();
 		GameScene.gVirtData.RAZNoUI ();
-		ActionsOvervehicule.RAZ ();
+		ActionsOvervehicule.razAll();
 		LyokoGuide.razAll ();
 
 		if (razNoFlashback)
@@ -520,7 +520,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		if (razNoFlashback)
 		{
 			FactoryGuide.RAZSoft ();
-			RealObjectif.RAZ ();
+			RealObjectif.razAll ();
 		}
 		CombatScene.razAll ();
 		Debug.Log("ez");
@@ -530,7 +530,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsCombat.RAZ ();
 		Fx_Vmap.razAll ();
 		CarthageAppearPointElement.RAZ ();
-		RealWorldStage.instance.BadClear ();
+		RealWorldStage.instance.Raz();
 		Debug.Log("Do not link a path to itself! The Universe would crumble and it would be your fault!! If you want to loop a path, just toggle the loop option...");
 		OptimizationManager.raz ();
 		restarting = false;
@@ -538,10 +538,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 	public static void ClearOtherVehicule()
 	{
-		ActionsF.overwing.dematerialiserANDkill (false);
-		ActionsF.overbike.dematerialiserANDkill (true);
-		ActionsF.overboard.HideVehiculeIcon (false);
-		ActionsF.overwing.NoAppearVehicule ();
+		ActionsF.overwing.dematerialiser(false);
+		ActionsF.overbike.dematerialiser(true);
+		ActionsF.overboard.dematerialiser(false);
+		ActionsF.overwing.fermer();
 		((ActionsF)ActionsF.overbike).Open ();
 		((ActionsF)ActionsF.overboard).Open ();
 	}
@@ -559,7 +559,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		closeAllDirectly ();
 		if (!razKeepInventory)
 		{
-			ButtonItem.RAZViaLoading ();
+			ButtonItem.RAZ();
 			InventoryManager.RAZ ();
 		}
 		ActionsF.superscan.autoSuperscanner (false, false);
@@ -580,12 +580,12 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		scanners_devirt();
 		procedures ();
 		Tour.desactiverAll ();
-        MissionGestion.ForceMissionFinish();
+        MissionGestion.deleteAll();
         // Set to true after the forced mission finish, so mission mode stays on once the load is
         // done.
         VarG.ModeMission = true;
 
-		ActionsComCarte.RAZViaLoading ();
+		ActionsComCarte.deleteAll();
 		Meteore.razALL ();
 		ActionsF.liaison.restore ();
 		ActionsF.satControl.raz ();
@@ -606,13 +606,13 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		GaugeVirtualObject.razALL ();
 		Debug.Log("blue");
 
-		BarreTransfert.RAZAll(false);
+		BarreTransfert.raz(false);
 		LyokoElement.ResetAll ();
 		if (razNoFlashback)
 		{
 			Scanner.razTerrestre ();
 		}
-		ActionsComCarte.razLockViaLoading ();
+		ActionsComCarte.razLock();
 
 		Debug.Log(" ");
 		EnergieFournisseur.razALL ();
@@ -641,22 +641,22 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.carthageCoreStatus.stop ();
 		if (razNoFlashback)
 		{
-			Fenetre.RAZViaLoading ();
+			Fenetre.razAll();
 		}
 		Debug.Log("clonageWindow_idleStart");
-		ActionsF.climSc.RAZNoUI ();
+		ActionsF.climSc.razClim();
 		Debug.Log("_DistanceY");
 		((ActionsF)ActionsF.connexionLyoko).reset ();
 		EnergieNeeder.razALL ();
 		ActionsF.terminal.raz ();
 		GameScene.gVirtData.RAZ ();
-		ActionsOvervehicule.RAZ ();
+		ActionsOvervehicule.razAll();
 		LyokoGuide.razAll ();
 
 		if (razNoFlashback)
 		{
 			FCarteScannPrefab.RAZSoft ();
-			ActionsCarteScann.RAZ ();
+			ActionsCarteScann.razListe();
 			ScannerObject.RAZViaLoading ();
 		}
 		DiffVirtManager.raz ();
@@ -695,12 +695,12 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 	public static void ClearOtherVehicules()
 	{
-		ActionsF.overwing.HideVehicule (true);
-		ActionsF.overbike.AppearVehiculeOnlyIcon (true);
-		ActionsF.overboard.AppearVehiculeOnlyIcon (true);
+		ActionsF.overwing.dematerialiser(true);
+		ActionsF.overbike.dematerialiser(true);
+		ActionsF.overboard.dematerialiser(true);
 		((ActionsF)ActionsF.overwing).Close ();
 		ActionsF.overbike.fermer ();
-		ActionsF.overboard.NoAppearVehicule ();
+		ActionsF.overboard.fermer();
 	}
 
 	/// <summary>
@@ -744,7 +744,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		// Runs after the roster cleanup so the devirtualisation reset works on the final list.
 		ResetDevirtualMovingObjects ();
-		BarreTransfert.RAZVirtLost (false);
+		BarreTransfert.raz(false);
 		scanners_devirt ();
 		ActionsVirtualHeart.setHeartValue ();
 		((ActionsF)ActionsF.carthageCoreStatus).shutdown ();
@@ -769,7 +769,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		LyokoElement.ResetAll ();
 		MondeVirtuel.razALL (false);
 		MazeGenerator.Instance.NewGraph ();
-		RealWorldStage.instance.ResetStage ();
+		RealWorldStage.instance.Raz();
 	}
 
 }

@@ -218,7 +218,7 @@ public partial class RAZ : MonoBehaviour
         VarG.transfertliste.Clear();
         if (ActionsF.transition.etat != 0)
         {
-            ActionsF.transition.razTransition_MAJ();
+            ActionsF.transition.updateCasesNoms();
         }
 
         // Both messages are suppressed together when withoutMessages is set.
@@ -272,7 +272,7 @@ public partial class RAZ : MonoBehaviour
 
         if (!razKeepInventory)
         {
-            ButtonItem.RAZ_affichage_image_Touches();
+            ButtonItem.RAZ();
             InventoryManager.RAZ();
         }
 
@@ -308,7 +308,7 @@ public partial class RAZ : MonoBehaviour
         Tour.RAZ();
         MissionGestion.deleteAll();
         VarG.ModeMission = false;
-        ActionsComCarte.RAZ_obj();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.razAction();
         ActionsF.satControl.switchSatellite();
@@ -331,7 +331,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("lyoko");
         GaugeVirtualObject.razALL();
         Debug.Log("z");
-        BarreTransfert.razBarre(false);
+        BarreTransfert.raz(false);
         LyokoElement.razElements();
         if (razNoFlashback)
         {
@@ -369,23 +369,23 @@ public partial class RAZ : MonoBehaviour
         // Window anti-spam state is only cleared on a full reset.
         if (razNoFlashback)
         {
-            Fenetre.razAntiSpam();
+            Fenetre.razAll();
         }
         Debug.Log(" ");
         ActionsF.climSc.raz();
         Debug.Log("resolveMix");
         ActionsF.connexionLyoko.raz();
-        EnergieNeeder.raz();
+        EnergieNeeder.razALL();
         ActionsF.terminal.razTerminal();
         GameScene.gVirtData.razCacheData();
-        ActionsOvervehicule.razListe();
+        ActionsOvervehicule.razAll();
         // Guides are reset after the subsystems above that read them.
         LyokoGuide.razAll();
 
         if (razNoFlashback)
         {
             FCarteScannPrefab.razListe();
-            ActionsCarteScann.raz();
+            ActionsCarteScann.razListe();
             ScannerObject.razCache();
         }
 
@@ -427,12 +427,12 @@ public partial class RAZ : MonoBehaviour
     /// </summary>
     public static void devirt_overVehicule()
     {
-        ActionsF.overwing.overvehiculeRouletu(true);
+        ActionsF.overwing.dematerialiser(true);
         ActionsF.overbike.dematerialiser(true);
-        ActionsF.overboard.overvehiculeRouletu(true);
-        ActionsF.overwing.finMoveVehicule();
-        ActionsF.overbike.finMoveTerritoire();
-        ActionsF.overboard.finMoveTerritoire();
+        ActionsF.overboard.dematerialiser(true);
+        ActionsF.overwing.fermer();
+        ActionsF.overbike.fermer();
+        ActionsF.overboard.fermer();
     }
 
     //raz une fois virtualisé
@@ -449,7 +449,7 @@ public partial class RAZ : MonoBehaviour
         //items
         if (!razKeepInventory)
         {
-            ButtonItem.RAZ_affichage_image_toucheManual();
+            ButtonItem.RAZ();
             InventoryManager.RAZ();
         }
 
@@ -481,7 +481,7 @@ public partial class RAZ : MonoBehaviour
         Tour.RAZ_virt();
         MissionGestion.deleteAll();
         VarG.ModeMission = true;
-        ActionsComCarte.RAZ_obj();
+        ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.raz_virt();
         ActionsF.satControl.raz_virt();
@@ -501,13 +501,13 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("cbVertanim");
         GaugeVirtualObject.razALL();
         Debug.Log("_SampleScale");
-        BarreTransfert.razBarre_virt(false);
+        BarreTransfert.raz(false);
         LyokoElement.razElements();
         if (razNoFlashback)
         {
             Scanner.vraieRAZ_all();
         }
-        ActionsComCarte.RAZ_partielle();
+        ActionsComCarte.razLock();
         Debug.Log(": ");
         EnergieFournisseur.razALL();
         Supercalculateurs.razALL();
@@ -536,16 +536,16 @@ public partial class RAZ : MonoBehaviour
 
         if (razNoFlashback)
         {
-            Fenetre.razAntiSpam();
+            Fenetre.razAll();
         }
         Debug.Log(" ");
         ActionsF.climSc.raz_virt();
         Debug.Log("obj_ScannerSortie_");
         ActionsF.connexionLyoko.raz();
-        EnergieNeeder.raz();
+        EnergieNeeder.razALL();
         ActionsF.terminal.razTerminal();
         GameScene.gVirtData.razCacheData_virt();
-        ActionsOvervehicule.razListe_virt();
+        ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
         if (razNoFlashback)
@@ -722,11 +722,11 @@ public partial class RAZ : MonoBehaviour
     public static void devirt_overVehicule2()
     {
         ActionsF.overwing.dematerialiser(true);
-        ActionsF.overbike.overvehiculeRouletu(true);
-        ActionsF.overboard.overvehiculeRouletu(false);
-        ActionsF.overwing.stopMoveTerritoire();
-        ActionsF.overbike.finMoveVehicule();
-        ActionsF.overboard.finMoveTerritoire();
+        ActionsF.overbike.dematerialiser(true);
+        ActionsF.overboard.dematerialiser(false);
+        ActionsF.overwing.fermer();
+        ActionsF.overbike.fermer();
+        ActionsF.overboard.fermer();
     }
 
     /// <summary>
@@ -747,7 +747,7 @@ public partial class RAZ : MonoBehaviour
         VarG.devirtliste.Clear();
         if (ActionsF.transition.etat != 0)
         {
-            ActionsF.transition.razTransition();
+            ActionsF.transition.updateCasesNoms();
         }
     }
 

@@ -26,7 +26,7 @@ public partial class RAZ : MonoBehaviour {
 
         if (!razKeepInventory)
         {
-            ButtonItem.razBoutons();
+            ButtonItem.RAZ();
             InventoryManager.RAZ();
         }
 
@@ -57,13 +57,13 @@ public partial class RAZ : MonoBehaviour {
 
         Tour.desactiverAll();
 
-        MissionGestion.resetAll();
+        MissionGestion.deleteAll();
 
         // Set after MissionGestion.resetAll, so the reset runs while the previous mode is still
         // recorded.
         VarG.ModeMission = true;
 
-        ActionsComCarte.razCarte();
+        ActionsComCarte.deleteAll();
 
         Meteore.razALL();
         ActionsF.liaison.reinit();
@@ -86,12 +86,12 @@ public partial class RAZ : MonoBehaviour {
         GaugeVirtualObject.razALL();
         Debug.Log("Failed to load necessary files, SpriteColorShiftRadial disabled.");
 
-        BarreTransfert.razBarres(true);
+        BarreTransfert.raz(true);
         LyokoElement.razAll();
         if(razNoFlashback){
             Scanner.razAll();
         }
-        ActionsComCarte.razCommandes();
+        ActionsComCarte.razLock();
         Debug.Log("start >= end");
 
         EnergieFournisseur.razALL();
@@ -122,7 +122,7 @@ public partial class RAZ : MonoBehaviour {
 
 
         if(razNoFlashback){
-            Fenetre.fermerAll();
+            Fenetre.razAll();
         }
         Debug.Log("\n\tGraph: ");
         ActionsF.climSc.razClim();
@@ -135,7 +135,7 @@ public partial class RAZ : MonoBehaviour {
         LyokoGuide.razAll();
         if(razNoFlashback){
             FCarteScannPrefab.razListe();
-            ActionsCarteScann.razAll();
+            ActionsCarteScann.razListe();
             ScannerObject.viderListe();
         }
 
@@ -151,7 +151,7 @@ public partial class RAZ : MonoBehaviour {
         }
         if(razNoFlashback){
             FactoryGuide.razAll();
-            RealObjectif.reinitAll();
+            RealObjectif.razAll();
         }
         CombatScene.razAll();
         Debug.Log("cible");
@@ -216,7 +216,7 @@ public partial class RAZ : MonoBehaviour {
         // transition running.
         if (ActionsF.transition.etat != 0)
         {
-            ActionsF.transition.annulerTransition();
+            ActionsF.transition.updateCasesNoms();
         }
     }
 
@@ -267,7 +267,7 @@ public partial class RAZ : MonoBehaviour {
             }
         }
         transferts();
-        BarreTransfert.masquerBarres(false);
+        BarreTransfert.raz(false);
         scanners_devirt();
         ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razDonnees();
@@ -293,7 +293,7 @@ public partial class RAZ : MonoBehaviour {
         LyokoElement.razAll();
         MondeVirtuel.razALL(true);
         MazeGenerator.Instance.Close();
-        RealWorldStage.instance.close();
+        RealWorldStage.instance.Raz();
     }
 
     public static void scannersRetourRepos() { 
@@ -309,17 +309,17 @@ public partial class RAZ : MonoBehaviour {
         VarG.devirtliste.Clear();
         if (ActionsF.transition.etat != 0)
         {
-            ActionsF.transition.retourTransition();
+            ActionsF.transition.updateCasesNoms();
         }
     }
 
     public static void razOvervehicules() { 
-    ActionsF.overwing.hide(false);
-    ActionsF.overbike.hide(false);
+    ActionsF.overwing.dematerialiser(false);
+    ActionsF.overbike.dematerialiser(false);
     ActionsF.overboard.dematerialiser(false);
-    ActionsF.overwing.razPosition();
-    ActionsF.overbike.razPanneau();
-    ActionsF.overboard.razPanneau();
+    ActionsF.overwing.fermer();
+    ActionsF.overbike.fermer();
+    ActionsF.overboard.fermer();
     }
 
 
@@ -432,8 +432,8 @@ public partial class RAZ : MonoBehaviour {
 
         if (!razKeepInventory)
         {
-            ButtonItem.reinitBoutons();
-            InventoryManager.reinit();
+            ButtonItem.RAZ();
+            InventoryManager.RAZ();
         }
 
         ActionsF.superscan.autoSuperscanner(false, false);
@@ -461,12 +461,12 @@ public partial class RAZ : MonoBehaviour {
         scanners_devirt_2();
 
         Tour.activerAll();
-        MissionGestion.resetLibre();
+        MissionGestion.deleteAll();
 
         // Mode is switched after MissionGestion.resetLibre, as in the mission path.
         VarG.ModeMission = false;
 
-        ActionsComCarte.activerCarte();
+        ActionsComCarte.deleteAll();
 
         Meteore.razALL();
         ActionsF.liaison.reinit();
@@ -489,13 +489,13 @@ public partial class RAZ : MonoBehaviour {
         GaugeVirtualObject.razALL();
         Debug.Log("_WaveTimeY");
 
-        BarreTransfert.razBarres(true);
+        BarreTransfert.raz(true);
         LyokoElement.razAll();
         if(razNoFlashback){
             Scanner.reinitAll();
         }
         
-        ActionsComCarte.razCommandes();
+        ActionsComCarte.razLock();
         Debug.Log("onEndDevirt");
         
 
@@ -524,17 +524,17 @@ public partial class RAZ : MonoBehaviour {
             Fenetre.razAll();
         }
         Debug.Log("territoire");
-        ActionsF.climSc.razClimLibre();
+        ActionsF.climSc.razClim();
         Debug.Log("Default UI Material");
         ActionsF.connexionLyoko.razEtat();
         EnergieNeeder.razALL();
         ActionsF.terminal.razComplet();
         GameScene.gVirtData.raz();
-        ActionsOvervehicule.reinitAll();
+        ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
         if(razNoFlashback){
             FCarteScannPrefab.reinitListe();
-            ActionsCarteScann.reinitAll();
+            ActionsCarteScann.razListe();
             ScannerObject.razListe();
         }
 
@@ -548,7 +548,7 @@ public partial class RAZ : MonoBehaviour {
         }
         if(razNoFlashback){
             FactoryGuide.reinitAll();
-            RealObjectif.reinitAll();
+            RealObjectif.razAll();
         }
         CombatScene.razAll();
         Debug.Log("Coroutine container not configured... did you forget to call Init?");
@@ -673,7 +673,7 @@ public partial class RAZ : MonoBehaviour {
 
         if (!razKeepInventory)
         {
-            ButtonItem.viderBoutons();
+            ButtonItem.RAZ();
             InventoryManager.RAZ();
         }
 
@@ -702,11 +702,11 @@ public partial class RAZ : MonoBehaviour {
         procedures();
 
         Tour.razEtats();
-        MissionGestion.resetRetour();
+        MissionGestion.deleteAll();
 
         VarG.ModeMission = false;
 
-        ActionsComCarte.razCarteRetour();
+        ActionsComCarte.deleteAll();
 
         Meteore.razALL();
         ActionsF.liaison.raz();
@@ -729,13 +729,13 @@ public partial class RAZ : MonoBehaviour {
         GaugeVirtualObject.razALL();
         Debug.Log("garageSkid");
 
-        BarreTransfert.razBarresRetour(true);
+        BarreTransfert.raz(true);
         LyokoElement.razAll();
         if(razNoFlashback){
             Scanner.reinitAll();
         }
 
-        ActionsComCarte.razCommandesRetour();
+        ActionsComCarte.razLock();
         Debug.Log(": ");
 
         EnergieFournisseur.razALL();
@@ -760,20 +760,20 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.carthageCoreStatus.reinit();
 
         if(razNoFlashback){
-            Fenetre.razToutes();
+            Fenetre.razAll();
         }
         Debug.Log("rouge");
-        ActionsF.climSc.razClimRetour();
+        ActionsF.climSc.razClim();
         Debug.Log("decryptCase_Init");
         ActionsF.connexionLyoko.razDonnees();
         EnergieNeeder.razALL();
         ActionsF.terminal.reinit();
         GameScene.gVirtData.razDonnees();
-        ActionsOvervehicule.reinitAll();
+        ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
         if(razNoFlashback){
             FCarteScannPrefab.viderListe();
-            ActionsCarteScann.razRetour();
+            ActionsCarteScann.razListe();
             ScannerObject.razRetour();
         }
 
@@ -799,7 +799,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsCombat.razRetour();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.reinitAll();
-        RealWorldStage.instance.RazRetour();
+        RealWorldStage.instance.Raz();
         Debug.Log("vSyncToggle");
         OptimizationManager.raz();
         restarting = false;

@@ -55,41 +55,41 @@ public partial class RAZ : MonoBehaviour
     {
         foreach (Procedure p in Procedure.liste)
         {
-            p.fermerProc(false);
+            p.terminer(false);
         }
     }
 
     public static void lwresolve()
     {
-        ActionsF.overwing.setFermerListener(true);
-        ActionsF.overbike.setDematListener(true);
-        ActionsF.overboard.setDematListener(false);
+        ActionsF.overwing.dematerialiser(true);
+        ActionsF.overbike.dematerialiser(true);
+        ActionsF.overboard.dematerialiser(false);
 
-        ActionsF.overwing.refermer();
-        ActionsF.overbike.masquer();
-        ActionsF.overboard.masquer();
+        ActionsF.overwing.fermer();
+        ActionsF.overbike.fermer();
+        ActionsF.overboard.fermer();
     }
 
     public static void lw2resolve()
     {
-        ActionsF.overwing.setFermerListener(true);
-        ActionsF.overbike.setFermerListener(true);
-        ActionsF.overboard.setDematListener(true);
+        ActionsF.overwing.dematerialiser(true);
+        ActionsF.overbike.dematerialiser(true);
+        ActionsF.overboard.dematerialiser(true);
 
         ActionsF.overwing.reduire();
-        ActionsF.overbike.refermer();
-        ActionsF.overboard.refermer();
+        ActionsF.overbike.fermer();
+        ActionsF.overboard.fermer();
     }
 
     public static void lw_tooze()
     {
-        ActionsF.overwing.setVisible(true);
-        ActionsF.overbike.setFermerListener(false);
+        ActionsF.overwing.dematerialiser(true);
+        ActionsF.overbike.dematerialiser(false);
         ActionsF.overboard.dematerialiser(true);
 
-        ActionsF.overwing.refermer();
-        ActionsF.overbike.masquer();
-        ActionsF.overboard.refermer();
+        ActionsF.overwing.fermer();
+        ActionsF.overbike.fermer();
+        ActionsF.overboard.fermer();
     }
 
     public static void vois_tooze()
@@ -106,7 +106,7 @@ public partial class RAZ : MonoBehaviour
         // Starts at 0: every window is hidden, unlike vois_tooze.
         for (int count = Fenetre.liste.Count, i = 0; i < count; i++)
         {
-            Fenetre.liste[i].GetComponent<Fenetre>().cacher(true);
+            Fenetre.liste[i].GetComponent<Fenetre>().fermer(true);
         }
     }
 
@@ -128,7 +128,7 @@ public partial class RAZ : MonoBehaviour
         VarG.transfertliste.Clear();
         if (ActionsF.transition.etat != 0)
         {
-            ActionsF.transition.razRetour();
+            ActionsF.transition.updateCasesNoms();
         }
         if (!withoutMessages) { MSG.aff(MSG.getWord("2D_doorUnlock"), MSGcolor.red); }
         if (!withoutMessages) { MSG.affs(MSG.getWordBrut("</color>"), MSGcolor.red); }
@@ -184,7 +184,7 @@ public partial class RAZ : MonoBehaviour
     {
         foreach (Procedure p in Procedure.liste)
         {
-            p.stopProcedure(true);
+            p.stopper(true);
         }
     }
 
@@ -206,7 +206,7 @@ public partial class RAZ : MonoBehaviour
         VarG.transfertliste.Clear();
         if (ActionsF.transition.etat != 0)
         {
-            ActionsF.transition.razRetour2();
+            ActionsF.transition.updateCasesNoms();
         }
         if (!withoutMessages) { MSG.affBas(MSG.getWordSafe("Unhandled exception during pathfinding. Terminating."), MSGcolor.blue); }
         if (!withoutMessages) { MSG.affs(MSG.getWord("xana"), MSGcolor.blue); }
@@ -297,7 +297,7 @@ public partial class RAZ : MonoBehaviour
     {
         foreach (Procedure p in Procedure.liste)
         {
-            p.renFronti(false);
+            p.terminer(false);
         }
     }
 
@@ -341,7 +341,7 @@ public partial class RAZ : MonoBehaviour
             }
         }
         video();
-        BarreTransfert.HideAll(true);
+        BarreTransfert.raz(true);
         razDevirtScanners();
 
         ActionsVirtualHeart.razAll();
@@ -384,7 +384,7 @@ public partial class RAZ : MonoBehaviour
         MondeVirtuel.razALL(true);
         MazeGenerator.Instance.razResolve();
 
-        RealWorldStage.instance.ResolveRaz();
+        RealWorldStage.instance.Raz();
     }
 
     public static void resolveSpawn()
@@ -413,7 +413,7 @@ public partial class RAZ : MonoBehaviour
             }
         }
         video();
-        BarreTransfert.HideAllReset(true);
+        BarreTransfert.raz(true);
         razDevirtScanners();
 
         ActionsVirtualHeart.razAll();
@@ -455,7 +455,7 @@ public partial class RAZ : MonoBehaviour
         MondeVirtuel.razALL(false);
         MazeGenerator.Instance.razSpawn();
 
-        RealWorldStage.instance.ResolveRaz();
+        RealWorldStage.instance.Raz();
     }
 
     public static void ordinateurZero(bool excludeLyokoWarriors = false, bool fromRVLP = false)
@@ -502,11 +502,11 @@ public partial class RAZ : MonoBehaviour
 
     public static void lwcontcurr()
     {
-        ActionsF.overwing.setDematListener(false);
+        ActionsF.overwing.dematerialiser(false);
         ActionsF.overbike.dematerialiser(false);
-        ActionsF.overboard.setVisible(false);
+        ActionsF.overboard.dematerialiser(false);
 
-        ActionsF.overwing.refermer();
+        ActionsF.overwing.fermer();
         ActionsF.overbike.fermer();
         ActionsF.overboard.fermer();
     }
@@ -566,7 +566,7 @@ public partial class RAZ : MonoBehaviour
         VarG.transfertliste.Clear();
         if (ActionsF.transition.etat != 0)
         {
-            ActionsF.transition.razRetour2();
+            ActionsF.transition.updateCasesNoms();
         }
         if (!withoutMessages) { MSG.aff(MSG.getWord(" gb"), MSGcolor.blue); }
         if (!withoutMessages) { MSG.affBas(MSG.getWordMaj("crd"), MSGcolor.blue); }
@@ -576,7 +576,7 @@ public partial class RAZ : MonoBehaviour
     {
         foreach (Procedure p in Procedure.liste)
         {
-            p.activerProc(true);
+            p.initialiser();
         }
     }
 
@@ -593,7 +593,7 @@ public partial class RAZ : MonoBehaviour
 
         foreach (Procedure p in Procedure.liste)
         {
-            p.desactiverProc(false);
+            p.terminer(false);
         }
     }
 

@@ -406,7 +406,7 @@ public class Scanner
             else
             {
                 activable = true;
-                energieProfile.__BB_OBFUSCATOR_65();
+                energieProfile.rendreEnergie();
                 ActionsF.scanners.majApparencesScanners();
                 if (!sansMESSAGE)
                 {
@@ -428,7 +428,7 @@ public class Scanner
             else
             {
                 activable = true;
-                energieProfile.__BB_OBFUSCATOR_65();
+                energieProfile.rendreEnergie();
                 ActionsF.scanners.majApparencesScanners();
                 if (!sansMESSAGE)
                 {

@@ -220,7 +220,7 @@ public class SeaVehicle{
 			return;
 		}
 		
-		if(withFX) Fx_Vmap.createAt(FxType.blipTower, this.linkedLGuide.transform.localPosition, linkedLGuide.GetZone(), this.linkedLGuide.gameObject.layer);
+		if(withFX) Fx_Vmap.create(FxType.blipTower, this.linkedLGuide.transform.localPosition, linkedLGuide.GetTerritoire(), this.linkedLGuide.gameObject.layer);
 	}
 	
 	
@@ -259,7 +259,7 @@ public class SeaVehicle{
 			return;
 		}
 		
-		if(withFX) Fx_Vmap.spawn(FxType.cloneAnalysis, this.linkedLGuide.transform.localPosition, linkedLGuide.GetSecteur(), this.linkedLGuide.gameObject.layer);
+		if(withFX) Fx_Vmap.create(FxType.cloneAnalysis, this.linkedLGuide.transform.localPosition, linkedLGuide.GetTerritoire(), this.linkedLGuide.gameObject.layer);
 	}
 	
 	public void seFreezer(bool rvlp){}
@@ -324,7 +324,7 @@ public class SeaVehicle{
 			return;
 		}
 		
-		if(withFX) Fx_Vmap.createAt(FxType.cloneAnalysis, this.linkedLGuide.transform.localPosition, linkedLGuide.GetRegion(), this.linkedLGuide.gameObject.layer);
+		if(withFX) Fx_Vmap.create(FxType.cloneAnalysis, this.linkedLGuide.transform.localPosition, linkedLGuide.GetTerritoire(), this.linkedLGuide.gameObject.layer);
 	}	
 	
 	public void EndommagerTransport(float a = 0, bool withFX = false){//négatif = soin
@@ -337,7 +337,7 @@ public class SeaVehicle{
 			return;
 		}
 		
-		if(withFX) Fx_Vmap.createFx(FxType.transporter, this.linkedLGuide.transform.localPosition, linkedLGuide.GetTerritoireActuel(), this.linkedLGuide.gameObject.layer);
+		if(withFX) Fx_Vmap.create(FxType.transporter, this.linkedLGuide.transform.localPosition, linkedLGuide.GetTerritoire(), this.linkedLGuide.gameObject.layer);
 	}
 	
 	public void dematerialisation(bool rvlp){}

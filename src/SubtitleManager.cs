@@ -35,7 +35,7 @@ public class SubtitleManager : MonoBehaviour
             // Check if the banner's nomVoice is the same as _name
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_53();
+                banner.recycleAfterFade();
                 break;
             }
         }
@@ -67,7 +67,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt3(_split[0]);
             if (banner != null)
             {
-                banner.__BB_OBFUSCATOR_50(_subtitleName, _split[0]);
+                banner.setTextAndAppear(_subtitleName, _split[0]);
             }
             else
             {
@@ -86,7 +86,7 @@ public class SubtitleManager : MonoBehaviour
         {
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_25();
+                banner.recycleAfterFade();
                 break;
             }
         }
@@ -98,7 +98,7 @@ public class SubtitleManager : MonoBehaviour
         {
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_48();
+                banner.recycleAfterFade();
                 break;
             }
         }
@@ -193,7 +193,7 @@ public class SubtitleManager : MonoBehaviour
             List<string> _split = _subtitleName.Split('\uFF95').ToList();
             SubtitleBanner banner = SubtitleManager.getSubtitleBannerAlt1(_split[1]);
             if (banner != null) {
-            banner.__BB_OBFUSCATOR_43(_subtitleName, _split[0]);
+            banner.setTextAndAppear(_subtitleName, _split[0]);
             }
             else {
                 Debug.LogWarning("2DxFX/Standard/MetalFX");
@@ -215,7 +215,7 @@ public class SubtitleManager : MonoBehaviour
             // Check if the banner's nomVoice is the same as _name
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_17();
+                banner.recycleAfterFade();
                 break;
             }
         }
@@ -247,7 +247,7 @@ public class SubtitleManager : MonoBehaviour
         {
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_14();
+                banner.recycleAfterFade();
                 break;
             }
         }
@@ -262,7 +262,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt5(_split[1]);
             if (banner != null)
             {
-                banner.__BB_OBFUSCATOR_15(_subtitleName, _split[0]);
+                banner.setTextAndAppear(_subtitleName, _split[0]);
             }
             else
             {
@@ -294,7 +294,7 @@ public class SubtitleManager : MonoBehaviour
         {
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_49();
+                banner.recycleAfterFade();
                 break;
             }
         }
@@ -330,7 +330,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt1(_split[0]);
             if (banner != null)
             {
-                banner.__BB_OBFUSCATOR_28(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[1]);
             }
             else
             {
@@ -350,7 +350,7 @@ public class SubtitleManager : MonoBehaviour
         {
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_14();
+                banner.recycleAfterFade();
                 break;
             }
         }
@@ -405,7 +405,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt5(_split[0]);
             if (banner != null)
             {
-                banner.__BB_OBFUSCATOR_7(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[1]);
             }
             else
             {
@@ -450,7 +450,7 @@ public class SubtitleManager : MonoBehaviour
         {
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_46();
+                banner.recycleAfterFade();
                 break;
             }
         }
@@ -466,7 +466,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt4(_split[0]);
             if (banner != null)
             {
-                banner.__BB_OBFUSCATOR_19(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[1]);
             }
             else
             {
@@ -539,7 +539,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt7(_split[0]);
             if (banner != null)
             {
-                banner.__BB_OBFUSCATOR_34(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[1]);
             }
             else
             {
@@ -599,7 +599,7 @@ public class SubtitleManager : MonoBehaviour
         {
             if (banner.nomVoice == _nameVoice)
             {
-                banner.__BB_OBFUSCATOR_53();
+                banner.recycleAfterFade();
                 break;
             }
         }

@@ -230,10 +230,10 @@ public partial class UpperButton : MonoBehaviour
 				case 0:
 					// Case 0 goes to the pause entry on GameScene, and case 1 to the fullscreen
 					// entry, matching OnClickVariantB.
-					GameScene.__BB_OBFUSCATOR_32();
+					GameScene.enablePause();
 					break;
 				case 1:
-					GameScene.__BB_OBFUSCATOR_16();
+					GameScene.fullscreenChange();
 					break;
 				case 2:
 					// Two panels are changed together here, so the web panel and the kiwi panel
@@ -838,10 +838,10 @@ public partial class UpperButton : MonoBehaviour
 				switch (value)
 				{
 				case 0:
-					GameScene.__BB_OBFUSCATOR_32();
+					GameScene.enablePause();
 					break;
 				case 1:
-					GameScene.__BB_OBFUSCATOR_16();
+					GameScene.fullscreenChange();
 					break;
 				case 2:
 					// The web panel runs with passe: true here, while OnClickVariantB passes false
@@ -1008,7 +1008,7 @@ public partial class UpperButton : MonoBehaviour
 					GameScene.enablePause();
 					break;
 				case 1:
-					GameScene.__BB_OBFUSCATOR_16();
+					GameScene.fullscreenChange();
 					break;
 				case 2:
 					// Both panels are switched on together for case 2.

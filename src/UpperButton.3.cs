@@ -34,7 +34,7 @@ public partial class UpperButton : MonoBehaviour
 		case " ":
 		case "selection":
 		case "obj_cathedrale_arrivee":
-			GameScene.__BB_OBFUSCATOR_16 ();
+			GameScene.fullscreenChange ();
 			break;
 			
 		case "obj_bridge":
@@ -187,7 +187,7 @@ public partial class UpperButton : MonoBehaviour
 
 		case "S":
 		case "transferV":
-			GameScene.__BB_OBFUSCATOR_32 ();
+			GameScene.enablePause ();
 			break;
 			
 		case "Pan Breaks Follow":
@@ -317,11 +317,11 @@ public partial class UpperButton : MonoBehaviour
 
 		case "phoneJeremy":
 		case "_WaveTimeX":
-			GameScene.__BB_OBFUSCATOR_32 ();
+			GameScene.enablePause ();
 			break;
 			
 		case "transferList et scanList CLEARED":
-			GameScene.__BB_OBFUSCATOR_16 ();
+			GameScene.fullscreenChange ();
 			break;
 			
 		case "erreurCrdVirt":

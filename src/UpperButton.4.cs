@@ -104,7 +104,7 @@ public partial class UpperButton : MonoBehaviour
         // it.
         if ((buttonName != null) && (buttonName == ">>>>>>>>>TENTE SET inDEVIRT for "))
         {
-            GameScene.__BB_OBFUSCATOR_32();
+            GameScene.enablePause();
         }
 
         return;
@@ -127,13 +127,13 @@ public partial class UpperButton : MonoBehaviour
         var buttonName = this.name;
         if ((buttonName != null) && (buttonName == "_Alpha"))
         {
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
             return;
         }
 
         if ((buttonName != null) && (buttonName == "eliminerFromBattle : "))
         {
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
             return;
         }
 
@@ -214,7 +214,7 @@ public partial class UpperButton : MonoBehaviour
 
         if ((buttonName != null) && (buttonName == "bytes"))
         {
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
         }
 
         return;
@@ -329,19 +329,19 @@ public partial class UpperButton : MonoBehaviour
         var buttonName = this.name;
         if ((buttonName != null) && (buttonName == "obj_cathedrale_arrivee"))
         {
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
             return;
         }
 
         if ((buttonName != null) && (buttonName == "_WaveTimeX"))
         {
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
             return;
         }
 
         if ((buttonName != null) && (buttonName == "xana"))
         {
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
             return;
         }
 
@@ -363,13 +363,13 @@ public partial class UpperButton : MonoBehaviour
 
         if ((buttonName != null) && (buttonName == "lorrizo"))
         {
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
             return;
         }
 
         if ((buttonName != null) && (buttonName == "2DxFX/Standard/Jelly"))
         {
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
             return;
         }
 

@@ -298,7 +298,7 @@ public partial class UpperButton : MonoBehaviour
         {
             case "_Alpha":
             case "Dropped Object: ":
-                GameScene.__BB_OBFUSCATOR_32();
+                GameScene.enablePause();
                 break;
 
             case "cat":
@@ -345,7 +345,7 @@ public partial class UpperButton : MonoBehaviour
             case "CRDManager_TargetOverV ":
             case "help":
             case "_Sat":
-                GameScene.__BB_OBFUSCATOR_32();
+                GameScene.enablePause();
                 break;
             case "difficulty":
                 GameScene.fullscreenChange();
@@ -481,13 +481,13 @@ public partial class UpperButton : MonoBehaviour
         {
             case " : ":
             case "kadikeon_btn1":
-                GameScene.__BB_OBFUSCATOR_32();
+                GameScene.enablePause();
                 break;
 
             case "RvlpGoesWhite_02":
             case ": ":
             case "_MainTex2":
-                GameScene.__BB_OBFUSCATOR_16();
+                GameScene.fullscreenChange();
                 break;
 
             case "adnOff":

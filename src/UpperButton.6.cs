@@ -27,13 +27,13 @@ public partial class UpperButton : MonoBehaviour
         switch (name)
 		{
         case "\n\n":
-            GameScene.__BB_OBFUSCATOR_32();
+            GameScene.enablePause();
             break;
 		// Both labels share one body, so either object name gives the same action.
 		case "Day_":
 		case " ":
 		
-            GameScene.__BB_OBFUSCATOR_16();
+            GameScene.fullscreenChange();
             break;
         case "towerTargetSave ":
             ActionsF.web.__BB_OBFUSCATOR_31(false);
@@ -546,7 +546,7 @@ public partial class UpperButton : MonoBehaviour
         switch (name)
 		{
 		case "analysis_bugEarthCode_repair":
-			GameScene.__BB_OBFUSCATOR_32();
+			GameScene.enablePause();
 			break;
 		case "_editor.json":
 			// Toggles fullscreen through GameScene and runs no other step.
@@ -641,7 +641,7 @@ public partial class UpperButton : MonoBehaviour
 			GameScene.enablePause();
 			break;
 		case "rvlp":
-			GameScene.__BB_OBFUSCATOR_16();
+			GameScene.fullscreenChange();
 			break;
         case "blocChute":
             // The web action runs first, then the kiwi action. The cast tells the compiler which

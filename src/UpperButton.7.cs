@@ -102,7 +102,7 @@ public partial class UpperButton : MonoBehaviour
             case "ex":
             case "odd":
             case "Mouse X":
-                GameScene.__BB_OBFUSCATOR_32();
+                GameScene.enablePause();
                 break;
 
             case "/":
@@ -191,13 +191,13 @@ public partial class UpperButton : MonoBehaviour
             case "120":
             case "Shaders/Shift/SpriteColorShiftLinear":
             case "_Threshold":
-                GameScene.__BB_OBFUSCATOR_32();
+                GameScene.enablePause();
                 break;
 
             case "jim":
             case "vmap":
             case " erode iterations and starting with tag ":
-                GameScene.__BB_OBFUSCATOR_16();
+                GameScene.fullscreenChange();
                 break;
 
             case "scanIndispo":
@@ -380,7 +380,7 @@ public partial class UpperButton : MonoBehaviour
             case " ":
             case "CLIP_TWO":
             case "aucuneTourForDecrypt":
-                GameScene.__BB_OBFUSCATOR_32();
+                GameScene.enablePause();
                 break;
 
             case "objectif ":
@@ -522,13 +522,13 @@ public partial class UpperButton : MonoBehaviour
         switch (name)
         {
             case "2":
-                GameScene.__BB_OBFUSCATOR_32();
+                GameScene.enablePause();
                 break;
 
             case "screenFolder":
             case "ouvert":
             case "_Alpha":
-                GameScene.__BB_OBFUSCATOR_16();
+                GameScene.fullscreenChange();
                 break;
 
             case "brouillagePhone":

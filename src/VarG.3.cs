@@ -17,20 +17,20 @@ public partial class VarG : MonoBehaviour {
 
 
         //Affichage des territoires
-        montagne = GameObject.Find("obj_scanners").GetComponent<Territoire>().premierInitialisation("kongre", 1, MV_lyoko, TerritoireType.surface, false, false);
+        montagne = GameObject.Find("obj_scanners").GetComponent<Territoire>().initialisation("kongre", 1, MV_lyoko, TerritoireType.surface, false, false);
         // The worlds must be built before this point, since every territory receives the MV_lyoko
         // instance created just above.
         desert = GameObject.Find("marab.").GetComponent<Territoire>().initialisation("_To", 0, MV_lyoko, TerritoireType.surface, false, false);
         foret = GameObject.Find("doubleActivationImpo").GetComponent<Territoire>().initialisation("Flee Path. Tries to flee from a specified point. Remember to set Flee Strength!", 5, MV_lyoko, TerritoireType.carthage, true, false);
-        banquise = GameObject.Find("_DissolveAmount").GetComponent<Territoire>().premierInitialisation("_DistanceX", 6, MV_lyoko, TerritoireType.surface, true, false);
-        carthage = GameObject.Find("adnOff").GetComponent<Territoire>().initialisationSecteur("campaignmode", 2, MV_lyoko, TerritoireType.carthage, true, false);
+        banquise = GameObject.Find("_DissolveAmount").GetComponent<Territoire>().initialisation("_DistanceX", 6, MV_lyoko, TerritoireType.surface, true, false);
+        carthage = GameObject.Find("adnOff").GetComponent<Territoire>().initialisation("campaignmode", 2, MV_lyoko, TerritoireType.carthage, true, false);
 
         // The territory fields are assigned from each initialisation call, so these calls act on
         // whatever object those calls returned.
-        montagne.Action(false);
+        montagne.Creer(false);
         banquise.Creer(true);
-        desert.Activer(true);
-        foret.Action(true);
+        desert.Creer(true);
+        foret.Creer(true);
         carthage.Creer(true);
     }
 
@@ -83,18 +83,18 @@ public partial class VarG : MonoBehaviour {
 
 		// New worlds were created just above, so the territories are linked to the fresh MV_lyoko
 		// rather than the one from creer_reseau.
-		montagne = GameObject.Find ("elevator2D_unlocking").GetComponent<Territoire> ().reinitialisation ("_2dxFX_WaterfallTXT", 1, MV_lyoko, TerritoireType.carthage, true, true);
-		desert = GameObject.Find ("jaune").GetComponent<Territoire> ().reinitialisation ("Ground", 1, MV_lyoko, TerritoireType.carthage, true, true);
-		foret = GameObject.Find ("System.Single").GetComponent<Territoire> ().premierInitialisation ("obj_Yumishouse", 7, MV_lyoko, TerritoireType.carthage, false, true);
-		banquise = GameObject.Find ("NOTFOUND : ").GetComponent<Territoire> ().configurer ("_Value1", 8, MV_lyoko, TerritoireType.surface, false, true);
-		carthage = GameObject.Find ("\n").GetComponent<Territoire> ().reinitialisation ("UI Extensions/UILinearDodge", 0, MV_lyoko, TerritoireType.surface, false, true);
+		montagne = GameObject.Find ("elevator2D_unlocking").GetComponent<Territoire> ().initialisation ("_2dxFX_WaterfallTXT", 1, MV_lyoko, TerritoireType.carthage, true, true);
+		desert = GameObject.Find ("jaune").GetComponent<Territoire> ().initialisation ("Ground", 1, MV_lyoko, TerritoireType.carthage, true, true);
+		foret = GameObject.Find ("System.Single").GetComponent<Territoire> ().initialisation ("obj_Yumishouse", 7, MV_lyoko, TerritoireType.carthage, false, true);
+		banquise = GameObject.Find ("NOTFOUND : ").GetComponent<Territoire> ().initialisation ("_Value1", 8, MV_lyoko, TerritoireType.surface, false, true);
+		carthage = GameObject.Find ("\n").GetComponent<Territoire> ().initialisation ("UI Extensions/UILinearDodge", 0, MV_lyoko, TerritoireType.surface, false, true);
 
         // These calls run only after all five territories are assigned, so none of them can act on
         // a territory from before this reset.
-        montagne.Afficher_Masquer(true);
-		banquise.Reinitialiser(false);
-		desert.Afficher_Masquer(false);
-		foret.Action(false);
-		carthage.Action(false);
+        montagne.Creer(true);
+		banquise.Creer(false);
+		desert.Creer(false);
+		foret.Creer(false);
+		carthage.Creer(false);
 	}
 }

@@ -15,17 +15,17 @@ public partial class VarG : MonoBehaviour
         VarG.MV_replika_foret = new MondeVirtuel("initConsoleCode********************************************CONSOLE CODE INITIALIZATION. Activating main protocols Alpha 9 - Beta 6 - Gamma 7 // access.************.main system online and ready*********all system enabled********.******************************", Camps.xana, false, "interruptionInterface");
         VarG.MV_replika_banquise = new MondeVirtuel("tourArrivee.transform.localPosition", Camps.xana, true, "cloneDoCreate");
         VarG.MV_replika_carthage = new MondeVirtuel("Studio Exemple", Camps.xana, true, "SetCloneLW ");
-        VarG.montagne = GameObject.Find("commencer").GetComponent<Territoire>().initialisationA("overvCompleteAnmPixel", 0, VarG.MV_lyoko, TerritoireType.surface, false, false);
-        VarG.desert = GameObject.Find("_SF_NoiseTex").GetComponent<Territoire>().initialisationB("No collider is attached to the GameObject. Canceling check", 1, VarG.MV_lyoko, TerritoireType.surface, false, true);
-        VarG.foret = GameObject.Find("è").GetComponent<Territoire>().initialisationC("tarentule", 3, VarG.MV_lyoko, TerritoireType.carthage, false, false);
-        VarG.banquise = GameObject.Find("FOV").GetComponent<Territoire>().initialisationC("Some path is not cleaning up the flag1 field. This is a bug.", 4, VarG.MV_lyoko, TerritoireType.surface, true, false);
+        VarG.montagne = GameObject.Find("commencer").GetComponent<Territoire>().initialisation("overvCompleteAnmPixel", 0, VarG.MV_lyoko, TerritoireType.surface, false, false);
+        VarG.desert = GameObject.Find("_SF_NoiseTex").GetComponent<Territoire>().initialisation("No collider is attached to the GameObject. Canceling check", 1, VarG.MV_lyoko, TerritoireType.surface, false, true);
+        VarG.foret = GameObject.Find("è").GetComponent<Territoire>().initialisation("tarentule", 3, VarG.MV_lyoko, TerritoireType.carthage, false, false);
+        VarG.banquise = GameObject.Find("FOV").GetComponent<Territoire>().initialisation("Some path is not cleaning up the flag1 field. This is a bug.", 4, VarG.MV_lyoko, TerritoireType.surface, true, false);
         VarG.carthage = GameObject.Find("ItemTemplate").GetComponent<Territoire>().initialisation("debug", 6, VarG.MV_lyoko, TerritoireType.surface, true, false);
         // All five territories must be initialised above before any of them is activated.
-        VarG.montagne.ActiverA(true);
-        VarG.banquise.ActiverB(false);
-        VarG.desert.ActiverC(true);
-        VarG.foret.ActiverD(false);
-        VarG.carthage.ActiverC(true);
+        VarG.montagne.Creer(true);
+        VarG.banquise.Creer(false);
+        VarG.desert.Creer(true);
+        VarG.foret.Creer(false);
+        VarG.carthage.Creer(true);
     }
 
     /// <summary>

@@ -23,17 +23,17 @@ public partial class VarG : MonoBehaviour                                       
         MV_replika_banquise = new MondeVirtuel("Light", Camps.xana, true, ": ");
         MV_replika_carthage = new MondeVirtuel("MenuScene", Camps.xana, true, "cryptosmasher");
         //--TERRAIN
-        montagne = GameObject.Find("\n").GetComponent<Territoire>().InitialiserTerritoire("Playing", 1, VarG.MV_lyoko, TerritoireType.surface, true, true); //Método que gestiona a creación e a asignación 
-        desert = GameObject.Find("visuelAelitaImpo").GetComponent<Territoire>().InitialiserTerritoire("obj_scanners", 0, VarG.MV_lyoko, TerritoireType.surface, false, false);
-        foret = GameObject.Find("_repair").GetComponent<Territoire>().ConfigurerTerritoire("codesADNvolSuite", 6, VarG.MV_lyoko, TerritoireType.surface, true, false);
-        banquise = GameObject.Find("00").GetComponent<Territoire>().InitialiserTerritoire("carthageTunnel", 7, VarG.MV_lyoko, TerritoireType.surface, true, true);
-        carthage = GameObject.Find("Invalid Guid format : ").GetComponent<Territoire>().ConfigurerTerritoire("green_1", 4, VarG.MV_lyoko, TerritoireType.surface, false, false);
+        montagne = GameObject.Find("\n").GetComponent<Territoire>().initialisation("Playing", 1, VarG.MV_lyoko, TerritoireType.surface, true, true); //Método que gestiona a creación e a asignación 
+        desert = GameObject.Find("visuelAelitaImpo").GetComponent<Territoire>().initialisation("obj_scanners", 0, VarG.MV_lyoko, TerritoireType.surface, false, false);
+        foret = GameObject.Find("_repair").GetComponent<Territoire>().initialisation("codesADNvolSuite", 6, VarG.MV_lyoko, TerritoireType.surface, true, false);
+        banquise = GameObject.Find("00").GetComponent<Territoire>().initialisation("carthageTunnel", 7, VarG.MV_lyoko, TerritoireType.surface, true, true);
+        carthage = GameObject.Find("Invalid Guid format : ").GetComponent<Territoire>().initialisation("green_1", 4, VarG.MV_lyoko, TerritoireType.surface, false, false);
         //--Génération
         montagne.Creer(true);
         banquise.Creer(true);
-        desert.Generer(false);
-        foret.Construire(true);
-        carthage.Activer(true);
+        desert.Creer(false);
+        foret.Creer(true);
+        carthage.Creer(true);
 
         /*----------------------------------*/        
     }
@@ -72,14 +72,14 @@ public partial class VarG : MonoBehaviour                                       
         MV_replika_banquise = new MondeVirtuel("_TimeX", Camps.xana, false, "inversClim");
         MV_replika_carthage = new MondeVirtuel("marabounta", Camps.xana, true, "Sprites/Default");
         montagne = GameObject.Find("Exception while updating graphs:\n").GetComponent<Territoire>().initialisation("_S", 0, VarG.MV_lyoko, TerritoireType.carthage, false, true);
-        desert = GameObject.Find("_FOG_BLEND").GetComponent<Territoire>().PreparerTerritoire("_Distortion", 0, VarG.MV_lyoko, TerritoireType.surface, false, false);
+        desert = GameObject.Find("_FOG_BLEND").GetComponent<Territoire>().initialisation("_Distortion", 0, VarG.MV_lyoko, TerritoireType.surface, false, false);
         foret = GameObject.Find("satinfo").GetComponent<Territoire>().initialisation("_Saturation", 0, VarG.MV_lyoko, TerritoireType.carthage, false, true);
         banquise = GameObject.Find("_Vignette_Settings").GetComponent<Territoire>().initialisation("materCode", 0, VarG.MV_lyoko, TerritoireType.carthage, false, false);
-        carthage = GameObject.Find("fr").GetComponent<Territoire>().ChargerTerritoire("blocageInfoBase", 5, VarG.MV_lyoko, TerritoireType.surface, false, true);
-        montagne.Activer(false);
-        banquise.Afficher(false);
+        carthage = GameObject.Find("fr").GetComponent<Territoire>().initialisation("blocageInfoBase", 5, VarG.MV_lyoko, TerritoireType.surface, false, true);
+        montagne.Creer(false);
+        banquise.Creer(false);
         desert.Creer(true);
-        foret.Activer(false);
+        foret.Creer(false);
         carthage.Creer(false);
     }
 

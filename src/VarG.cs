@@ -41,6 +41,8 @@ public partial class VarG : MonoBehaviour
     /// </summary>
     public static VarG instance = null;
 
+    public List<FlagSprite> flagSpriteList = new List<FlagSprite>();
+
     /// <summary>
     /// These paths stay null until assigned, so code that builds file names from them must run
     /// after assignment.

@@ -26,10 +26,10 @@ public class VersusTXT : MonoBehaviour {
     /// Many methods below share one body under different letter suffixes; each clip event binds to
     /// one exact name, so keep every variant even when it looks like a duplicate.
     /// </summary>
-    public void continueAssautA(){linkedCS.continueAssaut();}
+    public void continueAssautA(){linkedCS.tourEtape1();}
 
     public void continueAssautB(){
-        linkedCS.continueAssaut();
+        linkedCS.tourEtape1();
     }
 
     /// <summary>
@@ -46,16 +46,16 @@ public class VersusTXT : MonoBehaviour {
     /// first in both.
     /// </summary>
     public void prendreTourShowA(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
     public void continueAssautC(){
-        linkedCS.continueAssaut();
+        linkedCS.tourEtape1();
     }
 
     public void tuerMonstresShowA(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(true);
     }
 
@@ -63,11 +63,11 @@ public class VersusTXT : MonoBehaviour {
     /// Only forwards to CombatScene and does not change this object's active state.
     /// </summary>
     public void mettreMonstresAttaqueA(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void mettreMonstresAttaqueB(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void callSuiteTourB(){
@@ -75,7 +75,7 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void mettreMonstresAttaqueC(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void endTourShowB(){
@@ -84,26 +84,26 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void prendreTourHideA(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(false);
     }
 
     public void prendreTourShowB(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
     public void prendreTourShowC(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
     public void continueAssautD(){
-        linkedCS.continueAssaut();
+        linkedCS.tourEtape1();
     }
 
     public void prendreTourHideB(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(false);
     }
 
@@ -112,7 +112,7 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void prendreTourHideC(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(false);
     }
 
@@ -120,7 +120,7 @@ public class VersusTXT : MonoBehaviour {
         linkedCS.tourEtape1();
     }
 
-    public void continueAssautE(){linkedCS.continueAssaut();}
+    public void continueAssautE(){linkedCS.tourEtape1();}
 
     public void endTourShowC(){
         linkedCS.tourEtape3();
@@ -132,7 +132,7 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void mettreMonstresAttaqueD(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void endTourShowD(){
@@ -149,7 +149,7 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void prendreTourShowD(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
@@ -158,40 +158,40 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void continueAssautF(){
-        linkedCS.continueAssaut();
+        linkedCS.tourEtape1();
     }
 
     public void prendreTourShowE(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
     public void prendreTourHideD(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(false);
     }
 
     public void prendreTourShowF(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
     public void continueAssautG(){
-        linkedCS.continueAssaut();
+        linkedCS.tourEtape1();
     }
 
     public void tuerMonstresShowB(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(true);
     }
 
     public void tuerMonstresHideA(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(false);
     }
 
     public void prendreTourShowG(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
@@ -210,7 +210,7 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void prendreTourShowH(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
@@ -230,12 +230,12 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void tuerMonstresHideB(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(false);
     }
 
     public void mettreMonstresAttaqueE(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void callSuiteTourH(){
@@ -243,26 +243,26 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void mettreMonstresAttaqueF(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void prendreTourHideE(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(false);
     }
 
     public void tuerMonstresShowC(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(true);
     }
 
     public void tuerMonstresShowD(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(true);
     }
 
     public void mettreMonstresAttaqueG(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void callSuiteTourI(){
@@ -270,21 +270,21 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void prendreTourHideF(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(false);
     }
 
     public void mettreMonstresAttaqueH(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void tuerMonstresHideC(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(false);
     }
 
     public void tuerMonstresShowE(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(true);
     }
 
@@ -293,7 +293,7 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void continueAssautH(){
-        linkedCS.continueAssaut();
+        linkedCS.tourEtape1();
     }
 
     public void endTourHideD(){
@@ -302,11 +302,11 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void continueAssautI(){
-        linkedCS.continueAssaut();
+        linkedCS.tourEtape1();
     }
 
     public void prendreTourShowI(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
@@ -319,7 +319,7 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void prendreTourShowJ(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
@@ -329,11 +329,11 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void tuerMonstresHideD(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(false);
     }
 
-    public void continueAssautJ(){linkedCS.continueAssaut();}
+    public void continueAssautJ(){linkedCS.tourEtape1();}
     
     public void callSuiteTourK(){
         linkedCS.tourEtape1();
@@ -344,20 +344,20 @@ public class VersusTXT : MonoBehaviour {
         gameObject.SetActive(false);
     }
 
-    public void continueAssautK(){linkedCS.continueAssaut();}
+    public void continueAssautK(){linkedCS.tourEtape1();}
     
     public void prendreTourShowK(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
     public void prendreTourHideG(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(false);
     }
 
     public void mettreMonstresAttaqueI(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
 
     public void endTourShowI(){
@@ -366,12 +366,12 @@ public class VersusTXT : MonoBehaviour {
     }
     
     public void tuerMonstresShowF(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(true);
     }
 
     public void prendreTourShowL(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
@@ -381,17 +381,17 @@ public class VersusTXT : MonoBehaviour {
     }
 
     public void prendreTourShowM(){
-        linkedCS.prendreTour();
+        linkedCS.launchNewTurn();
         gameObject.SetActive(true);
     }
 
     public void tuerMonstresShowG(){
-        linkedCS.tuerMonstres();
+        linkedCS.tourEtape2();
         gameObject.SetActive(true);
     }
 
     public void mettreMonstresAttaqueJ(){
-        linkedCS.mettreMonstresAttaque();
+        linkedCS.tourEtape0();
     }
     
 }
