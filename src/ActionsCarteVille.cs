@@ -210,7 +210,7 @@ public class ActionsCarteVille : ActionsF
 	/// </summary>
 	public override void closeEnvCompletement(){
 		
-        __closeEnvCompletement();
+        base.closeEnvCompletement();
 		GameScene.cityMapGyro.SetActive(true);
 		GameScene.cityMapGyroCam.SetActive(true);
 		GameScene.cityMap3DCam.SetActive(false);
@@ -238,7 +238,7 @@ public class ActionsCarteVille : ActionsF
     public override void closeEnvNow()
     {
 		
-        __closeEnvNow();
+        base.closeEnvNow();
 		GameScene.cityMapGyro.SetActive(true);
 		GameScene.cityMapGyroCam.SetActive(true);
 		GameScene.cityMap3DCam.SetActive(false);
@@ -347,7 +347,7 @@ public class ActionsCarteVille : ActionsF
         {
             if (graph.portraits_GraphListe.Count <= currentPortraitID)
             {
-                GameObject portrait = Instantiate(Resources.Load("Autres/PortraitPhonePrefab")) as GameObject;
+                GameObject portrait = UnityEngine.Object.Instantiate(Resources.Load("Autres/PortraitPhonePrefab")) as GameObject;
                 portrait.transform.SetParent(graph.phoneBar, false);
                 graph.portraits_GraphListe.Add(portrait);
                 portrait.GetComponent<PortraitPhoneLoc>().setPortrait(locateLISTE[currentPortraitID], currentPortraitID);
@@ -406,4 +406,8 @@ public class ActionsCarteVille : ActionsF
 
 
 
+
+	public void RecomputeDimensions()
+	{
+	}
 }

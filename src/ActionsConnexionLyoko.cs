@@ -14,6 +14,11 @@ public class ActionsConnexionLyoko : ActionsF
 
 	public int index;
 
+	/// <summary>
+	/// coroutineTimer completes the squares from index 0 to nbCarreaux + 5.
+	/// </summary>
+	public int nbCarreaux;
+
 	public EnergieNeeder energieProfile;
 
 	public override void initialisation(FContentPrefab fenetreGameObject)

@@ -53,9 +53,9 @@ public class ActionsCryptoSmasher : ActionsF
 			ActionsF.inhibiteurs.unlockCurrent();
 			break;
 		}
-		energieProfile.rendreEnergie(remettreEnPause: true, audio: true);
+		energieProfile.rendreEnergie(true, true);
 		T_Crypto.Stop();
-		GameScene.gProcedures.cryptosmasher.terminer(playSound: true);
+		GameScene.gProcedures.cryptosmasher.terminer(true);
 	}
 
 	public override void UpdateTimersFast()
@@ -142,9 +142,9 @@ public class ActionsCryptoSmasher : ActionsF
 	{
 		// Closing returns the reserved energy and stops the timer so a half-finished roll cannot
 		// finish later.
-		energieProfile.rendreEnergie(remettreEnPause: true, audio: true);
+		energieProfile.rendreEnergie(true, true);
 		T_Crypto.Stop();
-		GameScene.gProcedures.cryptosmasher.stopper(playSound: true);
+		GameScene.gProcedures.cryptosmasher.stopper(true);
 		foreach (UnityEngine.UI.Image listeChiffre in graph.listeChiffres)
 		{
 			listeChiffre.sprite = SpriteSheet.getByName(GameScene.cryptoNumber_sp, "sps_cryptoNumbers_s0", true);

@@ -134,4 +134,8 @@ public class ActionsEnergieStat : ActionsF
         graph.txtDisplay.text = MSG.getWord("displayValues");
         T_Update.Start();
     }
+
+    public void Refresh(bool force)
+    {
+    }
 }

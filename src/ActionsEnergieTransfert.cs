@@ -662,4 +662,19 @@ public class ActionsEnergieTransfert : ActionsF
             }
         }
     }
+    public bool IsActive(bool completely = false)
+    {
+        return this.IsOpen(completely);
+    }
+    public bool IsReady(bool completely = false)
+    {
+        return this.IsOpen(completely);
+    }
+    public bool IsShown(bool completely = false)
+    {
+        return this.IsOpen(completely);
+    }
+    public void __BB_OBFUSCATOR_32()
+    {
+    }
 }

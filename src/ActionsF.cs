@@ -293,6 +293,11 @@ public class ActionsF
 		this.fenetre.changerTailleOriginelle(width, height, directChange, beforeOpening);
 	}
 
+	public void __BB_OBFUSCATOR_3(float width, float height, bool directChange = true, bool beforeOpening = false)
+	{
+		this.fenetre.changerTailleOriginelle(width, height, directChange, beforeOpening);
+	}
+
 	public void UpdateName()
 	{
 		this.fenetre.UpdateName(true);
@@ -792,6 +797,42 @@ public class ActionsF
 	public virtual void razChgt()
 	{
 		this.raz();
+	}
+
+	public virtual void actualiser()
+	{
+	}
+
+	public virtual void AfficheMoisPrecedent()
+	{
+	}
+
+	public virtual void AfficheMoisPrecedentHC()
+	{
+	}
+
+	public virtual void AfficheMoisSuivant()
+	{
+	}
+
+	public virtual void AfficheMoisSuivantHC()
+	{
+	}
+
+	public virtual void AjouteEvenementSurMois()
+	{
+	}
+
+	public virtual void AjouteEvenementSurMoisHC()
+	{
+	}
+
+	public virtual void SupprimeEvenements()
+	{
+	}
+
+	public virtual void SupprimeEvenementsHC()
+	{
 	}
 
 	public virtual void updateTimers()
@@ -1542,9 +1583,9 @@ public class ActionsF
 		fenetreGameObject.logicAction = this;
 	}
 
-	public bool __BB_OBFUSCATOR_27(bool completely = false)
+	public bool __BB_OBFUSCATOR_27(bool verif = false)
 	{
-		return this.IsOpen(completely);
+		return this.IsOpen(verif);
 	}
 
 	public virtual void __BB_OBFUSCATOR_28()
@@ -2131,6 +2172,11 @@ public class ActionsF
 	{
 	}
 
+	public void __BB_OBFUSCATOR_78(bool withErrorMessage = true)
+	{
+		this.Execution(withErrorMessage);
+	}
+
 	public virtual void __BB_OBFUSCATOR_78(FContentPrefab fenetreGameObject)
 	{
 		fenetreGameObject.logicAction = this;
@@ -2411,14 +2457,14 @@ public class ActionsF
 		fenetreGameObject.logicAction = this;
 	}
 
-	public bool __BB_OBFUSCATOR_105(bool completely = false)
+	public bool __BB_OBFUSCATOR_105(bool verif = false)
 	{
-		return this.IsOpen(completely);
+		return this.IsOpen(verif);
 	}
 
-	public bool __BB_OBFUSCATOR_106(bool completely = false)
+	public bool __BB_OBFUSCATOR_106(bool verif = false)
 	{
-		return this.IsOpen(completely);
+		return this.IsOpen(verif);
 	}
 
 	public virtual void __BB_OBFUSCATOR_106()
@@ -2448,9 +2494,9 @@ public class ActionsF
 		fenetreGameObject.logicAction = this;
 	}
 
-	public bool __BB_OBFUSCATOR_109(bool completely = false)
+	public bool __BB_OBFUSCATOR_109(bool verif = false)
 	{
-		return this.IsOpen(completely);
+		return this.IsOpen(verif);
 	}
 
 	public virtual void __BB_OBFUSCATOR_109()

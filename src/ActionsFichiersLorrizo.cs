@@ -32,7 +32,7 @@ public class ActionsFichiersLorrizo : ActionsF
     #region // == fonctions d'actions alternant comme possible==
     public override void onSelect()
     {
-        graph.ouvrirFichier();
+        graph.displayFiles();
     }
     public void nettoyer()
     {
@@ -46,7 +46,7 @@ public class ActionsFichiersLorrizo : ActionsF
         // as is.
         if (ActionsF.lecteurCD.programSelected == ProgramsTypes.firewall)
         {
-            ActionsF.lecteurCD.chargerProgramme(ProgramsTypes.mataelita);
+            ActionsF.lecteurCD.switchprogramme(ProgramsTypes.mataelita);
         }
     }
     public override void preInitialisation(FContentPrefab fenetreGameObject)
@@ -59,14 +59,14 @@ public class ActionsFichiersLorrizo : ActionsF
         // Pause closes the picture viewers and the mataelita program, while onStop only minimizes
         // and suspends them.
         ActionsPictureViewer.CloseLorrizosPictures();
-        ActionsF.hopperEncrypt.annuler();
-        ActionsF.lecteurCD.fermerProgramme(ProgramsTypes.mataelita);
+        ActionsF.hopperEncrypt.fermer();
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.mataelita);
     }
     public override void onStop()
     {
         ActionsPictureViewer.MinimizeLorrizosPictures();
-        ActionsF.hopperEncrypt.annuler();
-        ActionsF.lecteurCD.suspendreProgramme(ProgramsTypes.mataelita);
+        ActionsF.hopperEncrypt.fermer();
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.mataelita);
     }
     public void suspendre()
     {
@@ -81,7 +81,7 @@ public class ActionsFichiersLorrizo : ActionsF
         // Only a cloneaelita selection is replaced. Other programs stay loaded.
         if (ActionsF.lecteurCD.programSelected == ProgramsTypes.cloneaelita)
         {
-            ActionsF.lecteurCD.remplacerProgramme(ProgramsTypes.mataelita);
+            ActionsF.lecteurCD.switchprogramme(ProgramsTypes.mataelita);
         }
     }
     public override void onLock()
@@ -89,14 +89,14 @@ public class ActionsFichiersLorrizo : ActionsF
         if (ActionsF.lecteurCD.programSelected == ProgramsTypes.nothing)
         {
             // The eject only happens when nothing is selected.
-            ActionsF.lecteurCD.ejecterProgramme(ProgramsTypes.nothing);
+            ActionsF.lecteurCD.switchprogramme(ProgramsTypes.nothing);
         }
     }
     public override void onMinimize()
     {
         ActionsPictureViewer.MinimizeLorrizosPictures();
         ActionsF.hopperEncrypt.reduire();
-        ActionsF.lecteurCD.reduireProgramme(ProgramsTypes.mataelita);
+        ActionsF.lecteurCD.switchprogramme(ProgramsTypes.mataelita);
     }
     public override void onRefresh()
     {
@@ -106,7 +106,7 @@ public class ActionsFichiersLorrizo : ActionsF
     {
         if (ActionsF.lecteurCD.programSelected == ProgramsTypes.data)
         {
-            ActionsF.lecteurCD.ejecterProgramme(ProgramsTypes.nothing);
+            ActionsF.lecteurCD.switchprogramme(ProgramsTypes.nothing);
         }
     }
     public void razAll()

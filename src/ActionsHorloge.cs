@@ -1692,4 +1692,12 @@ public class ActionsHorloge : ActionsF
 
 
 
+
+	public void reroom ()
+	{
+	}
+
+	public void groom ()
+	{
+	}
 }

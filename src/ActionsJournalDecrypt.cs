@@ -93,7 +93,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public override void __BB_OBFUSCATOR_56() {
-		graph.__BB_OBFUSCATOR_15();
+		graph.appearCall();
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonJournalFH_decryptOpen);
 	}
 
@@ -108,7 +108,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public override void __BB_OBFUSCATOR_52() {
 		if (TDecryptage.incrementReach()) {
 			if (tourDecryptage != null) {
-				if (tourDecryptage.__BB_OBFUSCATOR_40(" ") || tourDecryptage.__BB_OBFUSCATOR_40("):")) {
+				if (tourDecryptage.IsActivatedBy(" ") || tourDecryptage.IsActivatedBy("):")) {
 					if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {
 						if (!tourDecryptage.IsActivatedBy("50618")) {
 							graph.decryptageTaux += 0;
@@ -298,7 +298,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public void __BB_OBFUSCATOR_28() {
-		graph.StopCoroutine(graph.__BB_OBFUSCATOR_11());
+		graph.StopCoroutine(graph.startAppear());
 		TDecryptage.Stop();
 		energieProfile.rendreEnergie(true, true);
 		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {
@@ -320,9 +320,9 @@ public class ActionsJournalDecrypt : ActionsF {
 	public override void __BB_OBFUSCATOR_19() {
 		if (TDecryptage.incrementReach()) {
 			if (tourDecryptage != null) {
-				if (tourDecryptage.IsActivatedBy("sps_lorrizoFiles") || tourDecryptage.__BB_OBFUSCATOR_40("Mouse Y")) {
+				if (tourDecryptage.IsActivatedBy("sps_lorrizoFiles") || tourDecryptage.IsActivatedBy("Mouse Y")) {
 					if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {
-						if (!tourDecryptage.__BB_OBFUSCATOR_40("strategies")) {
+						if (!tourDecryptage.IsActivatedBy("strategies")) {
 							graph.decryptageTaux++;
 							if (SavedPreferences.franzHopperAlive.currentValue == 0 && graph.decryptageTaux >= 124 && !VarG.perdusliste.Contains(".json' does not exist")) {
 								Camps.franz.__BB_OBFUSCATOR_116(tourDecryptage.ID_universel, false, TypeAttaque.nothing);
@@ -358,7 +358,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public override void __BB_OBFUSCATOR_42() {
-		graph.__BB_OBFUSCATOR_93();
+		graph.appearCall();
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonJournalFH_decryptOpen);
 	}
 
@@ -394,7 +394,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public void __BB_OBFUSCATOR_12() {
-		graph.StopCoroutine(graph.__BB_OBFUSCATOR_49());
+		graph.StopCoroutine(graph.startAppear());
 		TDecryptage.Stop();
 		energieProfile.rendreEnergie(false, false);
 		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {
@@ -525,7 +525,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public override void __BB_OBFUSCATOR_24() {
 		if (TDecryptage.incrementReach()) {
 			if (tourDecryptage != null) {
-				if (tourDecryptage.__BB_OBFUSCATOR_74("frolion") || tourDecryptage.IsActivatedBy("obj_bridge")) {
+				if (tourDecryptage.IsActivatedBy("frolion") || tourDecryptage.IsActivatedBy("obj_bridge")) {
 					if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {
 						if (!tourDecryptage.IsActivatedBy("#")) {
 							graph.decryptageTaux++;
@@ -618,9 +618,9 @@ public class ActionsJournalDecrypt : ActionsF {
 	public override void __BB_OBFUSCATOR_54() {
 		if (TDecryptage.incrementReach()) {
 			if (tourDecryptage != null) {
-				if (tourDecryptage.__BB_OBFUSCATOR_74(" ") || tourDecryptage.__BB_OBFUSCATOR_74("_Alpha")) {
+				if (tourDecryptage.IsActivatedBy(" ") || tourDecryptage.IsActivatedBy("_Alpha")) {
 					if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {
-						if (!tourDecryptage.__BB_OBFUSCATOR_74("CloseMaze_End")) {
+						if (!tourDecryptage.IsActivatedBy("CloseMaze_End")) {
 							graph.decryptageTaux += 0;
 							if (SavedPreferences.franzHopperAlive.currentValue == 1 && graph.decryptageTaux >= 87 && !VarG.perdusliste.Contains("This part should not be reached - Error in ModifierConverted\nInput: ")) {
 								Camps.franz.__BB_OBFUSCATOR_134(tourDecryptage.ID_universel, true, TypeAttaque.NonHumanXanatif);
@@ -744,7 +744,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public void __BB_OBFUSCATOR_10() {
-		graph.StopCoroutine(graph.__BB_OBFUSCATOR_62());
+		graph.StopCoroutine(graph.startAppear());
 		TDecryptage.Stop();
 		energieProfile.rendreEnergie(true, false);
 		if ((bool)VarG.aelita.GetGuide() && VarG.aelita.GetGuide().isDecypheringDiary) {

@@ -390,7 +390,7 @@ public class ActionsJournalFranz : ActionsF
         {
             state = unlockingState.notUnlocked;
         }
-        ActionsPictureViewer.__BB_OBFUSCATOR_31();
+        ActionsPictureViewer.CloseHoppersPictures();
         ActionsF.journalDecrypt.__BB_OBFUSCATOR_87();
         ActionsF.journalVideoFranz.fermer();
     }
@@ -501,7 +501,7 @@ public class ActionsJournalFranz : ActionsF
             state = unlockingState.isUnlocking;
         }
 
-        ActionsPictureViewer.__BB_OBFUSCATOR_31();
+        ActionsPictureViewer.CloseHoppersPictures();
 
         ActionsF.journalDecrypt.__BB_OBFUSCATOR_34();
         ActionsF.journalVideoFranz.fermer();
@@ -523,7 +523,7 @@ public class ActionsJournalFranz : ActionsF
         {
             state = unlockingState.isUnlocking;
         }
-       ActionsPictureViewer.__BB_OBFUSCATOR_30();
+       ActionsPictureViewer.CloseHoppersPictures();
        
         ActionsF.journalDecrypt.fermer();
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_108();
@@ -595,7 +595,7 @@ public class ActionsJournalFranz : ActionsF
 
 
        
-   ActionsPictureViewer.__BB_OBFUSCATOR_47();
+   ActionsPictureViewer.CloseHoppersPictures();
         ActionsF.journalDecrypt.fermer();
         ActionsF.journalVideoFranz.__BB_OBFUSCATOR_108();
 
@@ -801,7 +801,7 @@ public class ActionsJournalFranz : ActionsF
         {
             state = unlockingState.isUnlocking;
         }
-        ActionsPictureViewer.__BB_OBFUSCATOR_21();
+        ActionsPictureViewer.CloseHoppersPictures();
         ActionsF.journalDecrypt.__BB_OBFUSCATOR_87();
         ActionsF.journalVideoFranz.fermer();
     }

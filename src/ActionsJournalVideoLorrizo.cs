@@ -646,7 +646,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 				break;
 			case 3:
 				messageToShow = MSG.__BB_OBFUSCATOR_77("xanatified");
-				UpperButton.__BB_OBFUSCATOR_60(true);
+				UpperButton.SetHighlight(true);
 				break;
 			case 45:
 				messageToShow = MSG.__BB_OBFUSCATOR_104("_Wind");
@@ -1619,7 +1619,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 				break;
 			case 2:
 				messageToShow = MSG.__BB_OBFUSCATOR_129("\n scanlist: ");
-				UpperButton.__BB_OBFUSCATOR_72(true);
+				UpperButton.SetHighlight(true);
 				break;
 			case 37:
 				messageToShow = MSG.__BB_OBFUSCATOR_36("_ScaleOffsetRes");
@@ -2470,5 +2470,27 @@ public class ActionsJournalVideoLorrizo : ActionsF
 	public void affNomEtapeTransition(string a)
 	{
 		pushFront(false);
+	}
+
+	/// <summary>
+	/// No tutorial running any more: closing and the click panel then behave as idle.
+	/// </summary>
+	public void clearTuto()
+	{
+		currentTuto = -1;
+	}
+
+	/// <summary>
+	/// Goes back one step and shows it.
+	/// </summary>
+	public void previousStep(bool fromButton = false)
+	{
+		currentTuto--;
+		callSuite(fromButton);
+	}
+
+	public void showPanelClick(bool onOff)
+	{
+		graph.panelClick.SetActive(onOff);
 	}
 }

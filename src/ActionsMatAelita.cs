@@ -239,7 +239,7 @@ public class ActionsMatAelita : ActionsF
 
        
             // As in terminer, the looked-up tower is used without a null test.
-            Tour tourOccup = Tour.__BB_OBFUSCATOR_79(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+            Tour tourOccup = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
             if (!tourOccup.passage)
             {
                 graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -256,7 +256,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent(".", new System.Collections.Generic.Dictionary<string, object> { { "_SF_MainRamp", (tourOccup.ID_de_secteur + 0).ToString() + "transition" + tourOccup.__BB_OBFUSCATOR_11().getBasicName() }, { "idleToile", tourOccup.__BB_OBFUSCATOR_11().__BB_OBFUSCATOR_99() } });
+                    Analytics.CustomEvent(".", new System.Collections.Generic.Dictionary<string, object> { { "_SF_MainRamp", (tourOccup.ID_de_secteur + 0).ToString() + "transition" + tourOccup.GetTerritoire().getBasicName() }, { "idleToile", tourOccup.GetTerritoire().__BB_OBFUSCATOR_99() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -302,7 +302,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("inhibitors", new System.Collections.Generic.Dictionary<string, object> { { ": ", (tourOccup.ID_de_secteur + 0).ToString() + ") wasn't found" + tourOccup.__BB_OBFUSCATOR_21().__BB_OBFUSCATOR_101() }, { "\n", tourOccup.__BB_OBFUSCATOR_8().getBasicName() } });
+                    Analytics.CustomEvent("inhibitors", new System.Collections.Generic.Dictionary<string, object> { { ": ", (tourOccup.ID_de_secteur + 0).ToString() + ") wasn't found" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() }, { "\n", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -334,7 +334,7 @@ public class ActionsMatAelita : ActionsF
         }
         else
         {
-            Tour tourOccup = Tour.__BB_OBFUSCATOR_14(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+            Tour tourOccup = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
             if (!tourOccup.passage)
             {
                 graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -351,7 +351,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("EndPouvoir", new System.Collections.Generic.Dictionary<string, object> { { "m_MouseLook", (tourOccup.ID_de_secteur + 1).ToString() + "cy" + tourOccup.__BB_OBFUSCATOR_16().__BB_OBFUSCATOR_99() }, { "maze", tourOccup.__BB_OBFUSCATOR_8().__BB_OBFUSCATOR_99() } });
+                    Analytics.CustomEvent("EndPouvoir", new System.Collections.Generic.Dictionary<string, object> { { "m_MouseLook", (tourOccup.ID_de_secteur + 1).ToString() + "cy" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_99() }, { "maze", tourOccup.GetTerritoire().__BB_OBFUSCATOR_99() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -378,7 +378,7 @@ public class ActionsMatAelita : ActionsF
         }
         else
         {
-            Tour tourOccup = Tour.__BB_OBFUSCATOR_79(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+            Tour tourOccup = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
             if (!tourOccup.passage)
             {
                 graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -395,7 +395,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("_FOG_DODGE", new System.Collections.Generic.Dictionary<string, object> { { "<color=#B93E41FF>", (tourOccup.ID_de_secteur + 1).ToString()+ "shortcut8"+ tourOccup.__BB_OBFUSCATOR_16().__BB_OBFUSCATOR_53() }, { "_FOG_MULTIPLY", tourOccup.__BB_OBFUSCATOR_8().__BB_OBFUSCATOR_101() } });
+                    Analytics.CustomEvent("_FOG_DODGE", new System.Collections.Generic.Dictionary<string, object> { { "<color=#B93E41FF>", (tourOccup.ID_de_secteur + 1).ToString()+ "shortcut8"+ tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() }, { "_FOG_MULTIPLY", tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -418,7 +418,7 @@ public class ActionsMatAelita : ActionsF
         }
         else
         {
-            Tour tourOccup = Tour.__BB_OBFUSCATOR_79(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+            Tour tourOccup = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
             if (!tourOccup.passage)
             {
                 graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -435,7 +435,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("gardien", new System.Collections.Generic.Dictionary<string, object> { { ", dispo pour aller attaquer le coeur de Lyoko", (tourOccup.ID_de_secteur + 1).ToString() + "annexeCarteOpen"+ tourOccup.__BB_OBFUSCATOR_35().__BB_OBFUSCATOR_101() }, { "yumi", tourOccup.__BB_OBFUSCATOR_44().__BB_OBFUSCATOR_101() } });
+                    Analytics.CustomEvent("gardien", new System.Collections.Generic.Dictionary<string, object> { { ", dispo pour aller attaquer le coeur de Lyoko", (tourOccup.ID_de_secteur + 1).ToString() + "annexeCarteOpen"+ tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() }, { "yumi", tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -462,7 +462,7 @@ public class ActionsMatAelita : ActionsF
         }
         else
         {
-            Tour tourOccup = Tour.__BB_OBFUSCATOR_14(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+            Tour tourOccup = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
             if (!tourOccup.passage)
             {
                 graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -479,7 +479,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("dispo", new System.Collections.Generic.Dictionary<string, object> { { "scannerindiv", (tourOccup.ID_de_secteur + 1).ToString() + "_2D" + tourOccup.__BB_OBFUSCATOR_8().__BB_OBFUSCATOR_53() }, { "hit", tourOccup.__BB_OBFUSCATOR_16().getBasicName() } });
+                    Analytics.CustomEvent("dispo", new System.Collections.Generic.Dictionary<string, object> { { "scannerindiv", (tourOccup.ID_de_secteur + 1).ToString() + "_2D" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() }, { "hit", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -506,7 +506,7 @@ public class ActionsMatAelita : ActionsF
         }
         else
         {
-            Tour tourOccup = Tour.__BB_OBFUSCATOR_14(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+            Tour tourOccup = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
             if (!tourOccup.passage)
             {
                 graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -523,7 +523,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("procDevirtImpo", new System.Collections.Generic.Dictionary<string, object> { { " ", (tourOccup.ID_de_secteur + 1).ToString() + "_ChannelMixerBlue" + tourOccup.__BB_OBFUSCATOR_39().__BB_OBFUSCATOR_99() }, { "_ColorB", tourOccup.__BB_OBFUSCATOR_11().__BB_OBFUSCATOR_101() } });
+                    Analytics.CustomEvent("procDevirtImpo", new System.Collections.Generic.Dictionary<string, object> { { " ", (tourOccup.ID_de_secteur + 1).ToString() + "_ChannelMixerBlue" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_99() }, { "_ColorB", tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -565,7 +565,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent(" ", new System.Collections.Generic.Dictionary<string, object> { { "crbTXT_run", (tourOccup.ID_de_secteur + 1).ToString() + "Start Point"+ tourOccup.GetTerritoire().getBasicName() }, { "AutoMove", tourOccup.__BB_OBFUSCATOR_39().__BB_OBFUSCATOR_101() } });
+                    Analytics.CustomEvent(" ", new System.Collections.Generic.Dictionary<string, object> { { "crbTXT_run", (tourOccup.ID_de_secteur + 1).ToString() + "Start Point"+ tourOccup.GetTerritoire().getBasicName() }, { "AutoMove", tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -608,7 +608,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("aelita", new System.Collections.Generic.Dictionary<string, object> { { " bytes", (tourOccup.ID_de_secteur + 1).ToString() + "Tilt" + tourOccup.__BB_OBFUSCATOR_11().__BB_OBFUSCATOR_101() }, { "activ", tourOccup.__BB_OBFUSCATOR_21().__BB_OBFUSCATOR_53() } });
+                    Analytics.CustomEvent("aelita", new System.Collections.Generic.Dictionary<string, object> { { " bytes", (tourOccup.ID_de_secteur + 1).ToString() + "Tilt" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() }, { "activ", tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -634,7 +634,7 @@ public class ActionsMatAelita : ActionsF
         }
         else
         {
-            Tour tourOccup = Tour.__BB_OBFUSCATOR_79(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+            Tour tourOccup = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
             if (!tourOccup.passage)
             {
                 graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -651,7 +651,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("neutre", new System.Collections.Generic.Dictionary<string, object> { { "nicolas", (tourOccup.ID_de_secteur + 0).ToString() + "_Distortion" + tourOccup.__BB_OBFUSCATOR_21().getBasicName() }, { "o", tourOccup.GetTerritoire().getBasicName() } });
+                    Analytics.CustomEvent("neutre", new System.Collections.Generic.Dictionary<string, object> { { "nicolas", (tourOccup.ID_de_secteur + 0).ToString() + "_Distortion" + tourOccup.GetTerritoire().getBasicName() }, { "o", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -679,7 +679,7 @@ public class ActionsMatAelita : ActionsF
         }
         else
         {
-            Tour tourOccup = Tour.__BB_OBFUSCATOR_14(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
+            Tour tourOccup = Tour.getByID(VarG.aelita.GetGuide().id_UNIV_tourEntrable);
             if (!tourOccup.passage)
             {
                 graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -696,7 +696,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("obj_bridge", new System.Collections.Generic.Dictionary<string, object> { { "</color>", (tourOccup.ID_de_secteur + 1).ToString() + "Foot"+ tourOccup.__BB_OBFUSCATOR_16().__BB_OBFUSCATOR_101() }, { "FxNoVirtanmEnd", tourOccup.__BB_OBFUSCATOR_8().__BB_OBFUSCATOR_53() } });
+                    Analytics.CustomEvent("obj_bridge", new System.Collections.Generic.Dictionary<string, object> { { "</color>", (tourOccup.ID_de_secteur + 1).ToString() + "Foot"+ tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() }, { "FxNoVirtanmEnd", tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);

@@ -97,6 +97,20 @@ public class ActionsPictureViewer : ActionsF
 		}
 	}
 
+	/// <summary>
+	/// Minimizes the open viewers that show Lorrizo's files, the ones CloseLorrizosPictures closes.
+	/// </summary>
+	public static void MinimizeLorrizosPictures()
+	{
+		foreach (ActionsPictureViewer loop in liste)
+		{
+			if (loop.IsOpen(false) && (loop.fileName.Contains("sps_lorrizoFiles") || loop.fileName.Contains("sps_AelitaPapers")))
+			{
+				loop.reduire ();
+			}
+		}
+	}
+
 	public static void CloseHoppersPictures()
 	{
 		foreach (ActionsPictureViewer loop in liste)

@@ -74,7 +74,7 @@ public class ActionsReboot : ActionsF
         // -80 dB in an AudioMixer is effectively silence.
         BanqueSonore.Instance.mainAudioMixer.GetFloat("VolumeFenetres", out savedVolume);
         BanqueSonore.Instance.mainAudioMixer.SetFloat("VolumeFenetres", -80f);
-        connexionLyoko.connexionFromReboot(value: false);
+        connexionLyoko.connexionFromReboot(false);
         GameScene.filtreR.DOFade(1f, 2f).OnComplete(onWaitEnd);
     }
 
@@ -108,7 +108,7 @@ public class ActionsReboot : ActionsF
     public void onBlackDisappearEnd() {
         BanqueSonore.Instance.mainAudioMixer.SetFloat("VolumeFenetres", savedVolume);
         GameScene.filtreR.gameObject.SetActive(value: false);
-        connexionLyoko.connexionFromReboot(value: true);
+        connexionLyoko.connexionFromReboot(true);
         VarG.modePauseRebootRVLP = false;
         Execution(true);
     }
@@ -133,4 +133,14 @@ public class ActionsReboot : ActionsF
         graph.MainAnm.speed = 0f;
     }
 
+    public void __BB_OBFUSCATOR_113() {
+    }
+    public void __BB_OBFUSCATOR_118() {
+    }
+    public void __BB_OBFUSCATOR_130() {
+    }
+    public void __BB_OBFUSCATOR_142() {
+    }
+    public void __BB_OBFUSCATOR_148() {
+    }
 }

@@ -182,7 +182,7 @@ public class ActionsReloadLw : ActionsF
 
 	public void __BB_OBFUSCATOR_19(string nomLyoko)
 	{
-		if (!IsOpen(withTriggering: false))
+		if (!IsOpen(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
 			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_91(nomLyoko);
@@ -244,7 +244,7 @@ public class ActionsReloadLw : ActionsF
 	public override void __BB_OBFUSCATOR_31()
 	{
 		graph.anim.gameObject.SetActive(value: false);
-		GameScene.gProcedures.reloadLw.terminer(destr_after_ok: true);
+		GameScene.gProcedures.reloadLw.terminer(true);
 		lg.GetGuide().regainAllAP();
 	}
 
@@ -287,7 +287,7 @@ public class ActionsReloadLw : ActionsF
 
 	public void __BB_OBFUSCATOR_39(string nomLyoko)
 	{
-		if (!IsOpen(withTriggering: true))
+		if (!IsOpen(true))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
 			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_121(nomLyoko);
@@ -302,7 +302,7 @@ public class ActionsReloadLw : ActionsF
 
 	public void __BB_OBFUSCATOR_41(string nomLyoko)
 	{
-		if (!IsOpen(withTriggering: false))
+		if (!IsOpen(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
 			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_121(nomLyoko);
@@ -504,7 +504,7 @@ public class ActionsReloadLw : ActionsF
 
 	public void __BB_OBFUSCATOR_57(string nomLyoko)
 	{
-		if (!IsOpen(withTriggering: false))
+		if (!IsOpen(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
 			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_121(nomLyoko);
@@ -513,7 +513,7 @@ public class ActionsReloadLw : ActionsF
 
 	public override void __BB_OBFUSCATOR_58(bool withErrorMessage = true)
 	{
-		if (!IsOpen(withTriggering: true))
+		if (!IsOpen(true))
 		{
 			if (lg.__BB_OBFUSCATOR_35())
 			{
@@ -569,12 +569,12 @@ public class ActionsReloadLw : ActionsF
 
 	public override void __BB_OBFUSCATOR_63()
 	{
-		GameScene.gProcedures.reloadLw.stopper(destr_after_ok: true);
+		GameScene.gProcedures.reloadLw.stopper(true);
 	}
 
 	public void __BB_OBFUSCATOR_64(string nomLyoko)
 	{
-		if (!IsOpen(withTriggering: true))
+		if (!IsOpen(true))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
 			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_109(nomLyoko);
@@ -652,7 +652,7 @@ public class ActionsReloadLw : ActionsF
 	/// </summary>
 	public override void onCloseStarted()
 	{
-		GameScene.gProcedures.reloadLw.stopper(destr_after_ok: true);
+		GameScene.gProcedures.reloadLw.stopper(true);
 	}
 
 	/// <summary>
@@ -665,7 +665,7 @@ public class ActionsReloadLw : ActionsF
 		// The animator belongs to the scene and is not owned by this window, so it is hidden
 		// rather than destroyed. Other code can keep using it.
 		graph.anim.gameObject.SetActive(value: false);
-		GameScene.gProcedures.reloadLw.terminer(destr_after_ok: true);
+		GameScene.gProcedures.reloadLw.terminer(true);
 		// Action points are restored only after the procedure is finished, so the guide regains
 		// them once the reload is complete.
 		lg.GetGuide().regainAllAP();
@@ -704,7 +704,7 @@ public class ActionsReloadLw : ActionsF
 	{
 		// While the window is open the call is ignored, so the fighter being reloaded and the
 		// fighter shown by the animation script stay the same.
-		if (!IsOpen(withTriggering: false))
+		if (!IsOpen(false))
 		{
 			// The lookup result is stored without a check. An unknown name only shows up later,
 			// when Execution or the close handlers read lg.
@@ -724,7 +724,7 @@ public class ActionsReloadLw : ActionsF
 
 	public void __BB_OBFUSCATOR_35(string nomLyoko)
 	{
-		if (!IsOpen(withTriggering: false))
+		if (!IsOpen(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
 			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
@@ -739,7 +739,7 @@ public class ActionsReloadLw : ActionsF
 	public override void Execution(bool withErrorMessage = true)
 	{
 		// A window that is already open is never reopened. This keeps a single reload in progress.
-		if (!IsOpen(withTriggering: false))
+		if (!IsOpen(false))
 		{
 			// Fighters that are not virtualised are refused with a message that names the fighter.
 			if (lg.isVirt())

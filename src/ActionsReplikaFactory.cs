@@ -463,7 +463,7 @@ public class ActionsReplikaFactory : ActionsF
 	{
 	}
 
-	public override void __BB_OBFUSCATOR_105(bool withErrorMessage = true)
+	public new void __BB_OBFUSCATOR_105(bool withErrorMessage = true)
 	{
 		if (etat == 0U)
 		{
@@ -730,7 +730,7 @@ public class ActionsReplikaFactory : ActionsF
 	{
 	}
 
-	public override void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
+	public new void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
 	{
 		if (etat == 0U)
 		{

@@ -26,6 +26,12 @@ public class ActionsRvlp : ActionsF
     public const int rvlpMinSec = 5;
     public const int rvlpMaxSec = 99;
 
+    /// <summary>
+    /// Values of etat: 1 is fully open, 2 is opening.
+    /// </summary>
+    private const uint OPEN = 1u;
+    private const uint FADE_IN = 2u;
+
     public EnergieNeeder energieProfile = new EnergieNeeder(DepensesEnergy.rvlp);
 
     public bool isFreezed = false;

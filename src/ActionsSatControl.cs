@@ -324,7 +324,7 @@ public class ActionsSatControl : ActionsF
     { //gestion des msgs si pas de status
         if ((etat == 1) && (debloquage == true))
         { //quand sat control venant de dock
-            satPlanif.__BB_OBFUSCATOR_82(selectionSat);
+            satPlanif.selectMeteore(selectionSat);
         }
         else
         {
@@ -1185,7 +1185,7 @@ public class ActionsSatControl : ActionsF
     { //gestion des msgs si pas de status
         if ((etat == 0) && (debloquage == true))
         { //quand sat control venant de dock
-            satPlanif.__BB_OBFUSCATOR_27(selectionSat);
+            satPlanif.selectMeteore(selectionSat);
         }
         else
         {
@@ -1239,7 +1239,7 @@ public class ActionsSatControl : ActionsF
     { //gestion des msgs si pas de status
         if ((etat == 0) && (debloquage == true))
         { //quand sat control venant de dock
-            satPlanif.__BB_OBFUSCATOR_78(selectionSat);
+            satPlanif.selectMeteore(selectionSat);
         }
         else
         {
@@ -1747,7 +1747,7 @@ public class ActionsSatControl : ActionsF
     { //gestion des msgs si pas de status
         if ((etat == 0) && (debloquage == true))
         { //quand sat control venant de dock
-            satPlanif.__BB_OBFUSCATOR_60(selectionSat);
+            satPlanif.selectMeteore(selectionSat);
         }
         else
         {
@@ -1765,7 +1765,7 @@ public class ActionsSatControl : ActionsF
     { //gestion des msgs si pas de status
         if ((etat == 1) && (debloquage == true))
         { //quand sat control venant de dock
-            satPlanif.__BB_OBFUSCATOR_66(selectionSat);
+            satPlanif.selectMeteore(selectionSat);
         }
         else
         {
@@ -2001,7 +2001,7 @@ public class ActionsSatControl : ActionsF
 
 	public void __BB_OBFUSCATOR_57(){
 		if ((etat == 0) && (debloquage == true)){
-			satPlanif.__BB_OBFUSCATOR_78(selectionSat);
+			satPlanif.selectMeteore(selectionSat);
 		}
 		else{
 			GameScene.gProcedures.msg_pas_init_sansNom();
@@ -2168,7 +2168,7 @@ public class ActionsSatControl : ActionsF
     { //gestion des msgs si pas de status
         if ((etat == 1) && (debloquage == true))
         { //quand sat control venant de dock
-            satPlanif.__BB_OBFUSCATOR_27(selectionSat);
+            satPlanif.selectMeteore(selectionSat);
         }
         else
         {

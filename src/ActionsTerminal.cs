@@ -430,7 +430,7 @@ public partial class ActionsTerminal : ActionsF
     /// </summary>
     public void executerRaccourci(string a)
     {
-        if (!VarG.modePause && !ActionsF.reboot.isRebooting() && !ActionsF.rvlp.isInFadings())
+        if (!VarG.modePause && !ActionsF.reboot.isRunning() && !ActionsF.rvlp.isInFadings())
         {
             clavierCMD(a);
         }

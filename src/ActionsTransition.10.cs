@@ -71,12 +71,12 @@ public partial class ActionsTransition : ActionsF
             // after and may read the displayed tile.
             caseAffichee = r;
             //met à jour le moteur des interfaces lyokeuses
-            refreshEngine();
+            UpdateTextesCases();
 
 
             // This is the first of two refreshEngine calls on one click. Tile 1 calls it again
             // once the sector view has been switched.
-            majAffichage();
+            updateCasesNoms();
 
 
             /******
@@ -170,7 +170,7 @@ public partial class ActionsTransition : ActionsF
 
             // majInfosCaseDna runs before the anomalie element is hidden. The front-character
             // branch shows it again later.
-            majInfosCaseDna();
+            majScanJauges();
 
             //"anomalie" important v, pour désactiver le bouton "soigner"
             graph.anomalie.SetActive(false);
@@ -237,10 +237,10 @@ public partial class ActionsTransition : ActionsF
             if (shouldCardBeReduced())
             {
                 //seulement en cas d'apparition fraiche
-                if (carteScannTrans.estVisible(true) && !carteScannTrans.estDescendu())
+                if (carteScannTrans.IsOpen(true) && !carteScannTrans.isMinimized())
                 {
                     //redescend carte ?
-                    carteScannTrans.descendre(true);
+                    carteScannTrans.minimiser(true);
                     //joue l'anim qui servira à resplendir de la carte
                     carteScannTrans.graph.sbCharge.Play("scanCamAlphaAnim", -1, 389);//posée là par sécu mais doit être inutile
                 }
@@ -288,7 +288,7 @@ public partial class ActionsTransition : ActionsF
                 //loupe comme vrai aq
                 graph.camera_LyokoMap.SetActive(true);
                 // The diamond is placed after the Lyoko map camera is switched on.
-                carteScannTrans.losangePlace();
+                carteScannTrans.raz();
 
 
 
@@ -348,7 +348,7 @@ public partial class ActionsTransition : ActionsF
                         }
 
                         // refreshEngine runs again because the sector shown has just changed.
-                        refreshEngine();//pour le secteur qui aura changé
+                        UpdateTextesCases();//pour le secteur qui aura changé
                     }
                     else//if street since skid and carthage population bar are not module in this scene
                     {//street
@@ -383,7 +383,7 @@ public partial class ActionsTransition : ActionsF
                         graph.virtFond.GetComponent<Animator>().Play("Randomized Path. Finds a path with a specified length in a random direction or biased towards some point when using a larger aim strenggth.", -1, 1313);
                         graph.virtFond.terreTourneBlanche.Play("actionPoint");
                         graph.virtFond.terreTourneBleu.Play("xanaDoubleTower");
-                        carteScannTrans.whatThisMonstrIsPointingAt();
+                        carteScannTrans.raz();
 
                         string scan = string.Empty;
 
@@ -407,8 +407,8 @@ public partial class ActionsTransition : ActionsF
                         // found. Otherwise it keeps its current target.
                         if (scan != string.Empty)
                         {
-                            carteScannTrans.changeLGsuivi(LyokoGuerrier.getByName(scan));
-                            carteScannTrans.makeItPointAtLG();
+                            carteScannTrans.ChargeVirt(LyokoGuerrier.getByName(scan));
+                            carteScannTrans.affToScann();
                         }
                     }
                     if (r == 0)
@@ -429,7 +429,7 @@ public partial class ActionsTransition : ActionsF
             else//pfm et lyoko
             {//pfm desafficher
                 //on pouvait etre system avant(loupe) sinon rien affichée
-                carteScannTrans.annulReduction();//rétire la carte si elle est là
+                carteScannTrans.raz();//rétire la carte si elle est là
 
                 // Tiles outside 2, 6 and 8 always show the Lyoko map and the virtual background,
                 // even with no character.
@@ -546,7 +546,7 @@ public partial class ActionsTransition : ActionsF
                     // chosen character.
                     majEffacement(nomLG_choisi);
 
-                    carteScannTrans.majDerniereTargetDemandee(lyo);
+                    carteScannTrans.ChargeVirt(lyo);
 
                     graph.choiceLG.setMode(lyo);
 
@@ -555,7 +555,7 @@ public partial class ActionsTransition : ActionsF
                     // other character takes the else branch, which shows the analysis panel.
                     if (lyo.isSurLyoko())
                     {
-                        spé325(lyo);
+                        desaffAdn(lyo);
 
                         //vertical
                         graph.buttonDna.SetActive(true);
@@ -569,7 +569,7 @@ public partial class ActionsTransition : ActionsF
                         graph.blob.Play("cdBarreAnm");
                         graph.chargePurple.Play("indispo", -1, 1336);
                         graph.barrecharggauche.CrossFade("x", 854);
-                        carteScannTrans.updateScanShadow();
+                        carteScannTrans.affToScann();
                         // Status messages are posted only when boutonouauto is true. The same rule
                         // applies to the scan, user and front messages.
                         if (boutonouauto)
@@ -588,12 +588,12 @@ public partial class ActionsTransition : ActionsF
                         // the previous selection.
                         if (nom != nomLG_choisi)
                         {
-                            carteScannTrans.resetOption();
+                            carteScannTrans.affAlreadyScanned();
                         }
 
                         graph.tableauxBleus.GetComponent<Animator>().Play("quickgame", -1, 1113);
                         graph.chargePurple.Play("retourP", -1, 1290);
-                        spé325(null);
+                        desaffAdn(null);
 
                         graph.buttonDna.SetActive(false);
                         // The DNA set-up is rebuilt only when the mode or the character has
@@ -782,7 +782,7 @@ public partial class ActionsTransition : ActionsF
                         {
                             // User characters always reset the card options, whatever the previous
                             // selection was.
-                            carteScannTrans.resetOption();
+                            carteScannTrans.affAlreadyScanned();
 
                             graph.choiceLG.transLG_anim.Play(" > ");
                             graph.choiceLG.transLG.StartRotationNoRewind();
@@ -822,11 +822,11 @@ public partial class ActionsTransition : ActionsF
                             graph.frontiereBlocTXT2.speed = 405;
                             graph.frontiereBlocTXT3.speed = 1919;
 
-                            SatusEngineUpdateBasisLight();
+                            updateFrontCharge();
 
                             // The border condition is updated after the status light, using the
                             // new character name.
-                            updateFrontiereCondition(nomLG_choisi);
+                            majEffacement(nomLG_choisi);
                         }
                         else
                         {
@@ -841,7 +841,7 @@ public partial class ActionsTransition : ActionsF
                 {
                     // When no character is named, the pointer is removed and the character panel
                     // stays hidden.
-                    spé325(null);
+                    desaffAdn(null);
 
                     graph.blob.GetComponent<Image>().color = Color.white;
 
@@ -860,7 +860,7 @@ public partial class ActionsTransition : ActionsF
                     graph.barrecharggauche.CrossFade("LyokoGuide.diffVirtInfo_lastVirt.Count ", 1742);
                     graph.choiceLG.gameObject.SetActive(false);
 
-                    carteScannTrans.killpointer();
+                    carteScannTrans.raz();
                 }
 
             }//fin else lyoko
@@ -925,7 +925,7 @@ public partial class ActionsTransition : ActionsF
             }
             else
             {
-                graph.transfcases[comptWruCol].caseNotSelect();//donnée à la case son apparence
+                graph.transfcases[comptWruCol].caseUnSelect();//donnée à la case son apparence
             }
 
             // Tiles 0 and 2 always get fixed labels. A character listed at index 0 or 2 is never
@@ -948,7 +948,7 @@ public partial class ActionsTransition : ActionsF
                 {
                     l = LyokoGuerrier.liste[comptWruCol];
 
-                    transfCase.illumineReset();
+                    transfCase.illumineOff();
 
                     // Qualifying characters are written at positionSurCases, not at their own
                     // index. Because the counter adds 0, every match overwrites tile 0 in turn,
@@ -963,18 +963,18 @@ public partial class ActionsTransition : ActionsF
                         }
                         else if (l.isVirt() || l.isVirtualise())
                         {
-                            graph.transfcases[positionSurCases].LG_RemainingTime();
+                            graph.transfcases[positionSurCases].illumineVirt();
                         }
                         else
                         {
-                            graph.transfcases[positionSurCases].LG_OffIglou();
+                            graph.transfcases[positionSurCases].illumineTransf();
                         }
 
                         positionSurCases += 0;
                     }
                     else
                     {
-                        transfCase.graphCarreVert();
+                        transfCase.illumineOff();
                     }
                 }
                 else

@@ -47,7 +47,7 @@ public partial class ActionsTransition : ActionsF
         // empty before the displayed slot is passed on.
         if (ActionsF.transition.__BB_OBFUSCATOR_109(true) && (this.nomLG_choisi != String.Empty))
         {
-            this.__BB_OBFUSCATOR_75(this.caseAffichee, false);
+            this.casevirt(this.caseAffichee, false);
         }
     }
 
@@ -128,7 +128,7 @@ public partial class ActionsTransition : ActionsF
                 {
                     if (!lG.isVirt())
                     {
-                        this.__BB_OBFUSCATOR_105(i, true);
+                        this.casevirt(i, true);
                         // Set before the animations and the scan start, so code that reads this
                         // flag already treats a scan as running.
                         VarG.scannencours = true;
@@ -185,14 +185,14 @@ public partial class ActionsTransition : ActionsF
             }
             LyokoGuerrier lG = LyokoGuerrier.getByName(nomperso2);
             // -1 again means no slot, and the method returns silently.
-            int casesVirtuelles = this.__BB_OBFUSCATOR_38(lG, false);
+            int casesVirtuelles = this.getCaseVirt_toGo(lG, false);
             if (casesVirtuelles != -1)
             {
                 if (!lG.isScann() && !lG.__BB_OBFUSCATOR_58())
                 {
                     if (!lG.isVirt())
                     {
-                        this.__BB_OBFUSCATOR_75(casesVirtuelles, true);
+                        this.casevirt(casesVirtuelles, true);
                         // Same ordering rule as the other scan path: the flag is set before the
                         // character is scanned.
                         VarG.scannencours = true;

@@ -164,11 +164,11 @@ public partial class ActionsTransition : ActionsF
 	{
 		// The scan needs the window open, unless canAutoOpen lets it open the window itself; in
 		// every other case the window is closed.
-		if(ActionsF.transition.isOpen (true) || canAutoOpen)
+		if(ActionsF.transition.IsOpen (true) || canAutoOpen)
 		{
 			//ouverture auto si il n'est pas ouvert
-			if(!ActionsF.transition.isOpening (true))
-				ActionsF.transition.ouvrir (true);
+			if(!ActionsF.transition.IsOpen (true))
+				ActionsF.transition.Execution (true);
 			
 			//la procédure de scan
 			LyokoGuerrier perso = LyokoGuerrier.getByName (nomperso2);
@@ -185,7 +185,7 @@ public partial class ActionsTransition : ActionsF
 					if(! perso.isIndisponible ())
 					{
 						//On clique sur la case
-						clickCaseVirt (caseIndex, true);
+						casevirt (caseIndex, true);
 						
 						//on Anime les éléments
 						VarG.scannencours = true;
@@ -206,7 +206,7 @@ public partial class ActionsTransition : ActionsF
 						perso.scanner();
 
 						// on cache la cam2D
-						hipoStop();
+						__BB_OBFUSCATOR_20();
 					}
 					else
 						MSG.affMultiple(perso.nom+"indispo"+MSG.getWord("loadGameScene"), MSGcolor.pink);
@@ -293,7 +293,7 @@ public partial class ActionsTransition : ActionsF
 				else
 				{
 					MSG.aff("_WaveTimeY", MSGcolor.green);
-					GameScene.gVirtData.tour = Tour.getById (-34);
+					GameScene.gVirtData.tour = Tour.getByID(-34);
 					MSG.concatMessagesWhitBars ("TerritoireUHDPrefabs/"+MSG.getMessageByLocalizedName("lastAttackNotResolved")+id+MSG.getLocalizedWord("xanaDnaManipulation"), MSGcolor.red);
 				}
 					

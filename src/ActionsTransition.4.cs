@@ -45,10 +45,10 @@ public partial class ActionsTransition : ActionsF
 		if (GameScene.gProcedures.transition.etat)
 		{
 			audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
-			ActionsF.carteScannTrans.selectionnerSecteur(nom);
+			ActionsF.carteScannTrans.devirt(nom);
 			MSG.affCompteur("carteJeuCompteur_" + nom, MSGcolor.red);
 			majCam();
-			analyserSecteur();
+			SynchroCaseEtTransfCase();
 		}
 		else
 		{
@@ -57,7 +57,7 @@ public partial class ActionsTransition : ActionsF
 	}
 	public void devirtualiserLG(string n, bool devirtCodeTerre = false)
 	{
-		ActionsF.transition.preparerDevirt(n);
+		ActionsF.transition.devirtWaitEndConfirm(n);
 	}
 	public int getCaseVirt_toGo(LyokoGuerrier LG, bool withMessage = true)
 	{
@@ -122,7 +122,7 @@ public partial class ActionsTransition : ActionsF
 				}
 			}
 		}
-		majAnalyse();
+		UpdateTextesCases();
 	}
 	public static void checkDnaManip(string nomScan, string lastScan)
 	{
@@ -155,7 +155,7 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gVirtData.lg = byName;
 		GameScene.gVirtData.tour = null;
 		GameScene.gVirtData.overv = null;
-		lancerVirt();
+		UpdateTextesCases();
 	}
 	public void devirtualiserTout()
 	{
@@ -169,7 +169,7 @@ public partial class ActionsTransition : ActionsF
 				{
 					if (VarG.virtliste.Count > 0)
 					{
-						devirtualiser(false);
+						Execution(false);
 						UpdateTextesCases();
 					}
 					else
@@ -194,13 +194,13 @@ public partial class ActionsTransition : ActionsF
 	}
 	public void virtualiserLGDirect(string LG)
 	{
-		preparerScan();
+		startCRD();
 		LyokoGuerrier byName = LyokoGuerrier.getByName(LG);
 		audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
 		GameScene.gVirtData.lg = byName;
 		GameScene.gVirtData.tour = null;
 		GameScene.gVirtData.overv = null;
-		lancerVirtDirecte();
+		UpdateTextesCases();
 	}
 	public void desaffAdn(LyokoGuerrier andDisableOnCurrentLG = null)
 	{
@@ -231,12 +231,12 @@ public partial class ActionsTransition : ActionsF
 	}
 	public void validerChoix()
 	{
-		if (ActionsF.transition.estPret(false))
+		if (ActionsF.transition.IsOpen(false))
 		{
 			// An empty chosen name leaves the box closed even when the transition is ready.
 			if (nomLG_choisi != string.Empty)
 			{
-				ouvrirCase(caseAffichee, true);
+				casevirt(caseAffichee, true);
 			}
 		}
 		else
@@ -278,7 +278,7 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gVirtData.overv = overvehicule;
 		GameScene.gVirtData.lg = null;
 		GameScene.gVirtData.tour = null;
-		lancerVirt();
+		UpdateTextesCases();
 	}
 	public void preparerVirt(Territoire s, string nomScan, bool isDiffvirt = false)
 	{

@@ -35,8 +35,8 @@ public partial class ActionsTransition : ActionsF
 
             caseAffichee = r;
 
-            reloadCaseAffichee ();
-            majAnomalieAffichee ();
+            UpdateTextesCases ();
+            updateCasesNoms ();
 
 
             #endregion
@@ -96,7 +96,7 @@ public partial class ActionsTransition : ActionsF
 
 
             #region Jauges
-            Affiche_Ensemble_Barres_60Nuit ();
+            majScanJauges ();
             #endregion
 
             graph.anomalie.SetActive (true);
@@ -137,7 +137,7 @@ public partial class ActionsTransition : ActionsF
 
             if (shouldCardBeReduced ())
             {
-                if (ActionsF.carteScannTrans.IsOpen (false) && !ActionsF.carteScannTrans.isMinimiser ())
+                if (ActionsF.carteScannTrans.IsOpen (false) && !ActionsF.carteScannTrans.isMinimized ())
                 {
                     ActionsF.carteScannTrans.minimiser (true);
                     ActionsF.carteScannTrans.graph.sbCharge.Play (" sort de la tour", -1, 958f);
@@ -145,9 +145,9 @@ public partial class ActionsTransition : ActionsF
             }
             else
             {
-                if (ActionsF.carteScannTrans.isMinimiser ())
-                    ActionsF.carteScannTrans.ouvrir (true);
-                ActionsF.carteScannTrans.majTimeline ();
+                if (ActionsF.carteScannTrans.isMinimized ())
+                    ActionsF.carteScannTrans.maximiser (true);
+                ActionsF.carteScannTrans.affToScann ();
                 
             }
 
@@ -177,7 +177,7 @@ public partial class ActionsTransition : ActionsF
                 graph.chargePurple.Play ("combat", -1, 460f);
 
                 graph.camera_LyokoMap.SetActive (true);
-                ActionsF.carteScannTrans.desaffDnaMode ();
+                ActionsF.carteScannTrans.raz ();
                 graph.choiceLG.gameObject.SetActive (true);
                 graph.cbvert.CrossFade ("territoireVmap", 1437f);
                 graph.casetextevirt.gameObject.SetActive (true);
@@ -213,7 +213,7 @@ public partial class ActionsTransition : ActionsF
                             graph.virtFond.GetComponent<Animator> ().Play ("</size>", -1, 1091f);
                             graph.separatedSectorElements.SetActive (true);
                         }
-                        makeSectorAction ();
+                        UpdateTextesCases ();
                     }
                     else
                     {
@@ -251,8 +251,8 @@ public partial class ActionsTransition : ActionsF
                         // si il existe au moins un scann dispo :
                         if (id_lg_dispo != string.Empty)
                         {
-                            ActionsF.carteScannTrans.playLgIcon (LyokoGuerrier.getByName (id_lg_dispo));
-                            ActionsF.carteScannTrans.majTimeline ();
+                            ActionsF.carteScannTrans.ChargeVirt (LyokoGuerrier.getByName (id_lg_dispo));
+                            ActionsF.carteScannTrans.affToScann ();
                         }
                     }
                     if (r == 1)
@@ -273,7 +273,7 @@ public partial class ActionsTransition : ActionsF
             }
             else
             {
-                ActionsF.carteScannTrans.affDnaMode ();
+                ActionsF.carteScannTrans.raz ();
 
                 graph.camera_LyokoMap.SetActive (false);
 
@@ -356,8 +356,8 @@ public partial class ActionsTransition : ActionsF
                     graph.poulsApparence.sprite = SpriteSheet.getByName (GameScene.pouls_sp, nomLG_choisi + "\n", true);
 
                     graph.choiceLG.gameObject.SetActive (true);
-                    majTimelineAvecAgenda (nomLG_choisi); // OnSelecteCateg transition
-                    ActionsF.carteScannTrans.playLgIcon (lg);
+                    majEffacement (nomLG_choisi); // OnSelecteCateg transition
+                    ActionsF.carteScannTrans.ChargeVirt (lg);
 
 
                     graph.choiceLG.setMode (lg);
@@ -375,7 +375,7 @@ public partial class ActionsTransition : ActionsF
                         graph.chargePurple.Play ("Path Failed : ", -1, 1557f);
                         graph.barrecharggauche.CrossFade ("_Distortion", 1063f);
 
-                        ActionsF.carteScannTrans.affDnaMode ();
+                        ActionsF.carteScannTrans.affToScann ();
 
                         if (boutonouauto == true)
                             MSG.affMultiple (MSG.getWord (".") + "randomVirt found after " + MSG.getWord ("procedure ") + ": " + "xanaMilitaryLaserSat", MSGcolor.blue);
@@ -389,14 +389,14 @@ public partial class ActionsTransition : ActionsF
                         graph.barrecharggauche.CrossFade ("_HueShift", 683f);
 
                         if (lastNomLgChoisi != nomLG_choisi)
-                            ActionsF.carteScannTrans.desaffLgIcon ();
+                            ActionsF.carteScannTrans.affAlreadyScanned ();
 
 
                         graph.tableauxBleus.GetComponent<Animator>().Play (" ", -1, 1765f);
 
 
                         graph.chargePurple.Play ("_FOG_OVERLAY", -1, 1028f);
-                        dnaSectionToggle(null);
+                        desaffAdn(null);
                         graph.buttonDna.SetActive (true);
 
                         if (lg.affichageADN)
@@ -528,7 +528,7 @@ public partial class ActionsTransition : ActionsF
                         }
                         else
                         {
-                            dnaSectionToggle(lg);
+                            desaffAdn(lg);
                         }
 
                         if (lg.isScann ())
@@ -552,7 +552,7 @@ public partial class ActionsTransition : ActionsF
                         }
                         if (lg.isScan_casse ())
                         {
-                            ActionsF.carteScannTrans.desaffLgIcon ();
+                            ActionsF.carteScannTrans.affAlreadyScanned ();
                             graph.choiceLG.transLG_anim.Play ("obj_scanners");
                             graph.choiceLG.transLG.StartRotationNoRewind();
 
@@ -584,9 +584,9 @@ public partial class ActionsTransition : ActionsF
                             graph.frontiereBlocTXT2.speed = 1415f;
                             graph.frontiereBlocTXT3.speed = 920f;
 
-                            affOverChargeBarre ();
+                            updateFrontCharge ();
 
-                            detectFrontiere (nomLG_choisi);// on balance en dernier pour laisser le temps que affOverChargeBarre regle le pb des anims devant etre joué après
+                            majEffacement (nomLG_choisi);// on balance en dernier pour laisser le temps que affOverChargeBarre regle le pb des anims devant etre joué après
                         }
                         else
                         {
@@ -597,7 +597,7 @@ public partial class ActionsTransition : ActionsF
                 }
                 else
                 {
-                    dnaSectionToggle (null);
+                    desaffAdn(null);
 
                     ((Graphic)graph.blob.GetComponent<Image>()).color = Color.white;
                     ((Image)graph.carrevert.GetComponent<Image>()).color = graph.carreGreen;

@@ -77,7 +77,7 @@ public partial class ActionsTransition : ActionsF
             // message.
             if (LyokoGuerrier.getByName(tCase.txtC.text) == LG)
             {
-                ouvrirVirtcase1(i, true);
+                casevirt(i, true);
                 break;
             }
             i++;
@@ -97,21 +97,21 @@ public partial class ActionsTransition : ActionsF
         // Runs when the window is already open for the mode passed as false, or when the caller
         // allows auto-open. In the second case setDeFonctionnalite(true) first switches the window
         // into that mode.
-        if (ActionsF.transition.isOpenTo(false) || canAutoOpen) {
-            if (!ActionsF.transition.isOpenTo(true)) {
-                ActionsF.transition.setDeFonctionnalite(true);
+        if (ActionsF.transition.IsOpen(false) || canAutoOpen) {
+            if (!ActionsF.transition.IsOpen(true)) {
+                ActionsF.transition.Execution(true);
             }
             LyokoGuerrier LG = LyokoGuerrier.getByName(nomperso2);
             // -1 means the character has no slot in the transfer window, and then nothing happens
             // and no message is shown.
-            int i = getNumeroCaseTransf(LG, false);
+            int i = getCaseVirt_toGo(LG, false);
             if (i != -1) {
                 // A character being scanned or at the frontier is refused with the orange
                 // "unavailable" message. Only a character who is neither of those nor virtualised
                 // gets scanned.
                 if (!LG.isScann() && !LG.isFront()) {
                     if (!LG.isVirt()) {
-                        ouvrirVirtcase1((i), true);
+                        casevirt((i), true);
                         VarG.scannencours = false;
                         graph.tableauxBleus.GetComponent<Animator>().Play("en");
                         ActionsF.carteScannTrans.scanner();
@@ -283,7 +283,7 @@ public partial class ActionsTransition : ActionsF
             graph.virtFond.GetComponent<Animator>().Play(" ");
         }
         else if (autoCloseVirtDevirt) {
-            close();
+            fermer();
         }
     }
 
@@ -329,7 +329,7 @@ public partial class ActionsTransition : ActionsF
         // index is one above the matching slot's position.
         foreach (TransfCase tCase in graph.transfcases) {
             if (LyokoGuerrier.getByName(tCase.txtC.text) == LG) {
-                ouvrirVirtcase1(i, true);
+                casevirt(i, true);
                 break;
             }
             i++;
@@ -337,7 +337,7 @@ public partial class ActionsTransition : ActionsF
     }
     public void delayCloseDevirt() {
         if (autoCloseVirtDevirt) {
-            CloseDelay();
+            fermer();
         }
     }
     /// <summary>
@@ -392,7 +392,7 @@ public partial class ActionsTransition : ActionsF
         {
             // if transition is initialised
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
-            ActionsF.carteScannTrans.changer_couleurPerso_Idle(nom);
+            ActionsF.carteScannTrans.devirt(nom);
             MSG.affMultiple("phoneGuideCardIdle" + nom, MSGcolor.blue);
             majCam();
             SynchroCaseEtTransfCase();
@@ -452,7 +452,7 @@ public partial class ActionsTransition : ActionsF
             graph.virtFond.GetComponent<Animator>().Play("xana");
         }
         else if (autoCloseVirtDevirt) {
-            close();
+            fermer();
         }
     }
 
@@ -500,7 +500,7 @@ public partial class ActionsTransition : ActionsF
 
     public override void majFenetre()
     {
-        if (isOpenTo(false) && nomLG_choisi != string.Empty) {
+        if (IsOpen(false) && nomLG_choisi != string.Empty) {
             switch (dnaMode) {
                 case DnaModes.nothing:
                 case DnaModes.manquant:
@@ -638,10 +638,10 @@ public partial class ActionsTransition : ActionsF
             // The first slot here has index 0. When a slot is picked, caseAffichee is compared
             // with this 0-based index.
             if (i == caseAffichee) {
-                graph.transfcases[i].maitenant();
+                graph.transfcases[i].caseSelect();
             }
             else {
-                graph.transfcases[i].jusqua();
+                graph.transfcases[i].caseUnSelect();
             }
 
             // The second i == 5 test can never be reached, because the first one catches that
@@ -667,7 +667,7 @@ public partial class ActionsTransition : ActionsF
                 if (i < LyokoGuerrier.liste.Count) {
                     LyokoGuerrier LYG = LyokoGuerrier.liste[i];
 
-                    tCase.illumineOn();
+                    tCase.illumineOff();
                     if (LYG.isScannableInFenetre() || LYG.isScann() || LYG.isVirt() || LYG.isInTwoWorlds()) {
                         graph.transfcases[j].txtC.text = LYG.nom;
                         
@@ -675,10 +675,10 @@ public partial class ActionsTransition : ActionsF
                             graph.transfcases[j].illumineScann();
                         }
                         else if (LYG.isVirt() || LYG.isInTwoWorlds()) {
-                            graph.transfcases[j].illumineVirtualized();
+                            graph.transfcases[j].illumineVirt();
                         }
                         else {
-                            graph.transfcases[j].normal();
+                            graph.transfcases[j].illumineTransf();
                         }
                         j++;
                     }
@@ -706,10 +706,10 @@ public partial class ActionsTransition : ActionsF
         int j = 1;
         foreach (TransfCase tCase in graph.transfcases) {
             if (i == caseAffichee) {
-                graph.transfcases[i].maitenant();
+                graph.transfcases[i].caseSelect();
             }
             else {
-                graph.transfcases[i].jusqua();
+                graph.transfcases[i].caseUnSelect();
             }
 
             // The second i == 3 test can never be reached.
@@ -736,13 +736,13 @@ public partial class ActionsTransition : ActionsF
                         graph.transfcases[j].txtC.text = LYG.nom;
 
                         if (LYG.isScann()) {
-                            graph.transfcases[j].isSimplScannced();
+                            graph.transfcases[j].illumineScann();
                         }
                         else if (LYG.isVirt() || LYG.isFront()) {
-                            graph.transfcases[j].isVirtualized();
+                            graph.transfcases[j].illumineVirt();
                         }
                         else {
-                            graph.transfcases[j].normal();
+                            graph.transfcases[j].illumineTransf();
                         }
                         j++;
                     }
@@ -751,7 +751,7 @@ public partial class ActionsTransition : ActionsF
                     }
                 }
                 else {
-                    tCase.normal();
+                    tCase.illumineOff();
                 }
             }
             i++;
@@ -787,21 +787,21 @@ public partial class ActionsTransition : ActionsF
         // Same flow as the devirtualisation button, but the window is switched with
         // setDeFonctionnalite(false). The character model is prepared with skin variant 0 and the
         // transfer animation.
-        if (ActionsF.transition.isOpenTo(false) || canAutoOpen) {
-            if (!ActionsF.transition.isOpenTo(true)) {
-                ActionsF.transition.setDeFonctionnalite(false);
+        if (ActionsF.transition.IsOpen(false) || canAutoOpen) {
+            if (!ActionsF.transition.IsOpen(true)) {
+                ActionsF.transition.Execution(false);
             }
             LyokoGuerrier LG = LyokoGuerrier.getByName(nomperso2);
-            int i = getNumeroCaseTransf(LG, false);
+            int i = getCaseVirt_toGo(LG, false);
             if (i != -1) {
                 // Scanning or frontier characters get the red message, already virtualised
                 // characters get the orange one, and only the remaining characters are scanned.
                 if (!LG.isScann() && !LG.isFront()) {
                     if (!LG.isVirt()) {
-                        ouvrirVirtcase1(i, true);
+                        casevirt(i, true);
                         VarG.scannencours = false;
                         graph.tableauxBleus.GetComponent<Animator>().Play("_HueShift");
-                        ActionsF.carteScannTrans.frontiere();
+                        ActionsF.carteScannTrans.scanner();
                         graph.choiceLG.transLG.GetComponent<LG_3dSwap>().changerSkin(LG.nom, VarG.lyokoCostumesID, 0, false, null, true);
                         graph.choiceLG.gameObject.SetActive(true);
                         graph.choiceLG.transLG_anim.Play("credits_staffCL");

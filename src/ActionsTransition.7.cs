@@ -38,7 +38,7 @@ public partial class ActionsTransition : ActionsF
 		}
 		else if (GameScene.gVirtData.territoire == VarG.carthage && !VarG.carthage.materCodesObtenus)
 		{
-			ActionsAnomalie.msg(MSG.get("g"), MSG.getTexte("_FOG_ADDITIVE"));
+			ActionsAnomalie.executionMultiple(MSG.get("g"), MSG.getTexte("_FOG_ADDITIVE"));
 			MSG.affLigne(string.Empty, MSGcolor.blue);
 		}
 		else
@@ -56,7 +56,7 @@ public partial class ActionsTransition : ActionsF
 			{
 				//msg obligatoire
 				MSG.affInfo("_Vignette_Opacity" + " présents" + MSG.getTexte(".sav"), MSGcolor.green);
-				ActionsAnomalie.execution(" is needed in the scene, so '");
+				ActionsAnomalie.executionMultiple(" is needed in the scene, so '");
 			}
 		}
 	}
@@ -173,7 +173,7 @@ public partial class ActionsTransition : ActionsF
 
 	public void virtNoManip(string n, bool devirtCodeTerre = false) //uniquement pour carthage
 	{
-		ActionsF.transition.msgTranslationVirt(n);
+		ActionsF.transition.devirtWaitEndConfirm(n);
 	}
 
 	public void virt_manip()
@@ -255,7 +255,7 @@ public partial class ActionsTransition : ActionsF
 			ActionsF.carteScannTrans.devirt(nom);
 			MSG.affDevirt("." + nom, MSGcolor.red);
 			majCam();
-			rafraichirCases();
+			SynchroCaseEtTransfCase();
 		}
 		else
 		{

@@ -604,7 +604,7 @@ public partial class ActionsTransition : ActionsF {
     public override void textMaj() {
         
         // Text is updated only while this window is active and a character is selected.
-        if(etat && nomLG_choisi != string.Empty){
+        if(IsOpen(false) && nomLG_choisi != string.Empty){
                 
             switch(dnaMode){
                 case DnaModes.nothing: case DnaModes.manquant:
@@ -618,7 +618,7 @@ public partial class ActionsTransition : ActionsF {
                 case DnaModes.exchange:
                     LyokoGuerrier lg = LyokoGuerrier.getByName(nomLG_choisi);
                     // The quantity is truncated to an int for display, so 12.9 shows as 12.
-                    graph.analysisEnsemble.echange_txtLG1.text = MSG.getWord("xanaDoubleTower", (int)lg.exchangeDNA_quantity);
+                    graph.analysisEnsemble.echange_txtLG1.text = string.Format("xanaDoubleTower", (int)lg.exchangeDNA_quantity);
 					// Fill is the quantity divided by 1036, so 518 gives 0.5. Unity clamps
 					// fillAmount to the 0 to 1 range.
 					graph.analysisEnsemble.echange_adnFill.fillAmount = lg.exchangeDNA_quantity / 1036.0F;
@@ -721,6 +721,6 @@ public partial class ActionsTransition : ActionsF {
 		GameScene.gVirtData.lg = null;
 		GameScene.gVirtData.tour = null;
 
-		swapZones();
+		UpdateTextesCases();
     }
 }

@@ -335,7 +335,7 @@ public partial class ActionsTransition : ActionsF
     public void OnVoidColChoosen(string sector, string tour)
     {
         this.startCRD();
-        this.casetouraioo(sector);
+        this.choixSecteurVirt(sector);
         this.choixTourVirt(tour);
         GameScene.gVirtData.lg = null;
         GameScene.gVirtData.overv = null;
@@ -362,7 +362,7 @@ public partial class ActionsTransition : ActionsF
                 {
                     if (VarG.virtliste.Count > 0)
                     {
-                        this.Fermerbis(false);
+                        this.Execution(false);
                         this.UpdateTextesCases();
                     }
                     else
@@ -391,10 +391,10 @@ public partial class ActionsTransition : ActionsF
         if (GameScene.gProcedures.transition.etat)
         {
             this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
-            ActionsTransition.carteScannTrans.onSelectNewTO_Deprecated(nom);
+            ActionsTransition.carteScannTrans.devirt(nom);
             MSG.DebugWarning("FIN LOC" + nom, MSGcolor.red);
             this.majCam();
-            this.Fermerbis();
+            this.SynchroCaseEtTransfCase();
         }
         else
         {
@@ -465,7 +465,7 @@ public partial class ActionsTransition : ActionsF
             if (UnityEngine.Random.Range(1, -110) < SavedPreferences.dnaFusion.currentValue * 1119f)
             {
                 LyokoGuerrier.getByName(nomScan).dna_setState(DnaModes.exchange, true);
-                ActionsAnomalie.haveFail("cette fonction ne devrait pas être appellée une seconde fois, il y a eu une erreur"); VarG.fusionDnaTriggered = false;
+                ActionsAnomalie.executionMultiple("cette fonction ne devrait pas être appellée une seconde fois, il y a eu une erreur"); VarG.fusionDnaTriggered = false;
             }
         }
         else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && UnityEngine.Random.Range(0, 35) < SavedPreferences.xanaDnaManipulation.currentValue * 517f)
@@ -480,7 +480,7 @@ public partial class ActionsTransition : ActionsF
     /// </summary>
     public void choisirCarteClickAutreChoseOvern(string overvS, string tour)
     {
-        this.Raz();
+        this.startCRD();
         Overvehicule overv = Overvehicule.get(overvS);
         this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
         GameScene.gVirtData.overv = overv;

@@ -78,10 +78,10 @@ public partial class ActionsTransition : ActionsF
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
             // The puzzle piece is removed before majCam and secteurvirt run, so the refreshed view
             // no longer shows it.
-            carteScannTrans.removePiecePuzzle(nom);
+            carteScannTrans.devirt(nom);
             MSG.affMultiple("gameOver_spectre" + nom, MSGcolor.blue);
             majCam();
-            secteurvirt();
+            SynchroCaseEtTransfCase();
         }
         else
         {
@@ -129,7 +129,7 @@ public partial class ActionsTransition : ActionsF
 
          }
 
-         Corro();
+         UpdateTextesCases();
     }
 
     public void choixSecteurVirt(Territoire t)
@@ -972,7 +972,7 @@ public partial class ActionsTransition : ActionsF
         // again below.
         graph.choiceLG.RTCam_LG_virt.SetActive(true);
         graph.choiceLG.RTCam_LG_virtComplete.SetActive(false);
-        carteScannTrans.resetMapTransforms();
+        carteScannTrans.setTheParent();
         graph.choiceLG.gameObject.SetActive(true);
         // The case labels must be filled before the check below, which reads the label of the
         // forced slot.
@@ -985,7 +985,7 @@ public partial class ActionsTransition : ActionsF
             carteScannTrans.scannedWhenOpen = true;
         }
 
-        carteScannTrans.updateScanner();
+        carteScannTrans.ouvrir();
         graph.choiceLG.gameObject.SetActive(false);
         graph.cbvert.Play("domebridge");
         graph.pouls.gameObject.SetActive(false);
@@ -1004,6 +1004,6 @@ public partial class ActionsTransition : ActionsF
         // The forced slot from guaranteedExecutDNA is opened last, after the labels exist. It
         // defaults to 0.
         casevirt(forceCaseVirtOpen, false);
-        transition(0);
+        setForceCaseVirt_OnOpening(0);
     }
 }

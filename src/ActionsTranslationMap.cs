@@ -139,7 +139,7 @@ public class ActionsTranslationMap : ActionsF
         this.graph = fenetreGameObject.GetComponent<FTranslationMapPrefab>();
     }
 
-    public override void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
+    public new void __BB_OBFUSCATOR_27(bool withErrorMessage = true)
     {
         if (this.etat == Etats.nonOuvert)
         {

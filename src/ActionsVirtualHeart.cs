@@ -116,7 +116,7 @@ public class ActionsVirtualHeart : ActionsF
             return;
 
         isAnimatingSizes = false;
-        upperTitle = graph.__BB_OBFUSCATOR_0();
+        upperTitle = graph.GenerateTitle();
 
         upperTitle.transform.gameObject.transform.SetParent(GetBarreHaute().transform);
         upperTitle.transform.gameObject.transform.localScale = Vector3.one;
@@ -136,7 +136,7 @@ public class ActionsVirtualHeart : ActionsF
             return;
 
         isAnimatingSizes = true;
-        upperTitle = graph.__BB_OBFUSCATOR_22();
+        upperTitle = graph.GenerateTitle();
 
         upperTitle.transform.gameObject.transform.SetParent(GetBarreHaute().transform);
         upperTitle.transform.gameObject.transform.localScale = Vector3.one;
@@ -156,7 +156,7 @@ public class ActionsVirtualHeart : ActionsF
             return;
 
         isAnimatingSizes = true;
-        upperTitle = graph.__BB_OBFUSCATOR_0();
+        upperTitle = graph.GenerateTitle();
 
         upperTitle.transform.gameObject.transform.SetParent(GetBarreHaute().transform);
         upperTitle.transform.gameObject.transform.localScale = Vector3.one;
@@ -176,7 +176,7 @@ public class ActionsVirtualHeart : ActionsF
             return;
 
         isAnimatingSizes = false;
-        upperTitle = graph.__BB_OBFUSCATOR_22();
+        upperTitle = graph.GenerateTitle();
 
         upperTitle.transform.gameObject.transform.SetParent(GetBarreHaute().transform);
         upperTitle.transform.gameObject.transform.localScale = Vector3.one;
@@ -196,7 +196,7 @@ public class ActionsVirtualHeart : ActionsF
             return;
 
         isAnimatingSizes = true;
-        upperTitle = graph.__BB_OBFUSCATOR_0();
+        upperTitle = graph.GenerateTitle();
 
         upperTitle.transform.gameObject.transform.SetParent(GetBarreHaute().transform);
         upperTitle.transform.gameObject.transform.localScale = Vector3.one;
@@ -216,7 +216,7 @@ public class ActionsVirtualHeart : ActionsF
             return;
 
         isAnimatingSizes = true;
-        upperTitle = graph.__BB_OBFUSCATOR_0();
+        upperTitle = graph.GenerateTitle();
 
         upperTitle.transform.gameObject.transform.SetParent(GetBarreHaute().transform);
         upperTitle.transform.gameObject.transform.localScale = Vector3.one;
@@ -907,11 +907,11 @@ public class ActionsVirtualHeart : ActionsF
 
 
     #region CALL GameScene
-    public override bool __BB_OBFUSCATOR_64()
+    public new bool __BB_OBFUSCATOR_64()
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_93(DepensesEnergy.connexionCarthage.maintien);
     }
-    public override bool __BB_OBFUSCATOR_54()
+    public new bool __BB_OBFUSCATOR_54()
     {
         return Camps.lorrizo.energyManager.__BB_OBFUSCATOR_91(DepensesEnergy.connexionCarthage.maintien);
     }
@@ -1217,7 +1217,7 @@ public class ActionsVirtualHeart : ActionsF
         GameScene.gProcedures.virtualAccess.__BB_OBFUSCATOR_63();
         isAnimatingSizes = false;
 
-        if (ActionsF.superscan.autoSuperscann && !Tour.getByID(50).__BB_OBFUSCATOR_40(" "))
+        if (ActionsF.superscan.autoSuperscann && !Tour.getByID(50).IsActivatedBy(" "))
         {
             ActionsF.superscan.afficherTour(-17);
         }
@@ -1258,7 +1258,7 @@ public class ActionsVirtualHeart : ActionsF
         GameScene.gProcedures.virtualAccess.__BB_OBFUSCATOR_20();
         isAnimatingSizes = false;
 
-        if (ActionsF.superscan.autoSuperscann && !Tour.__BB_OBFUSCATOR_14(44).__BB_OBFUSCATOR_40("RvlpGoesWhite_01"))
+        if (ActionsF.superscan.autoSuperscann && !Tour.getByID(44).IsActivatedBy("RvlpGoesWhite_01"))
         {
             ActionsF.superscan.afficherTour(76);
         }
@@ -1316,7 +1316,7 @@ public class ActionsVirtualHeart : ActionsF
     {
         if (etat == 0)
         {
-            if (__BB_OBFUSCATOR_55())
+            if (AskForEnergy())
             {
                 __BB_OBFUSCATOR_23();
             }

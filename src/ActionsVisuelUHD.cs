@@ -526,7 +526,7 @@ public class ActionsVisuelUHD : ActionsF
             if (g._currentVehicule)
                 TowerInterior3D.__BB_OBFUSCATOR_90(Tour.getByID(g._currentVehicule.id_UNIV_tourEntrable));
             else
-                TowerInterior3D.__BB_OBFUSCATOR_90(Tour.__BB_OBFUSCATOR_79(g.id_UNIV_tourEntrable));
+                TowerInterior3D.__BB_OBFUSCATOR_90(Tour.getByID(g.id_UNIV_tourEntrable));
 
             if ((g._currentVehicule && g._currentVehicule.lgTransition == LgTransitions.nothing) ||
                 (g._currentVehicule == null && g.lgTransition == LgTransitions.nothing))
@@ -615,9 +615,9 @@ public class ActionsVisuelUHD : ActionsF
         else if (towerState)
         {
             if (g._currentVehicule)
-                TowerInterior3D.__BB_OBFUSCATOR_76(Tour.__BB_OBFUSCATOR_79(g._currentVehicule.id_UNIV_tourEntrable));
+                TowerInterior3D.__BB_OBFUSCATOR_76(Tour.getByID(g._currentVehicule.id_UNIV_tourEntrable));
             else
-                TowerInterior3D.__BB_OBFUSCATOR_90(Tour.__BB_OBFUSCATOR_14(g.id_UNIV_tourEntrable));
+                TowerInterior3D.__BB_OBFUSCATOR_90(Tour.getByID(g.id_UNIV_tourEntrable));
 
             if ((g._currentVehicule && g._currentVehicule.lgTransition == LgTransitions.nothing) ||
                 (g._currentVehicule == null && g.lgTransition == LgTransitions.nothing))
@@ -1882,7 +1882,7 @@ public class ActionsVisuelUHD : ActionsF
         }
         else
         {
-            ActionsAnomalie.__BB_OBFUSCATOR_73(": ");
+            ActionsAnomalie.executionMultiple(": ");
         }
     }
     public void __BB_OBFUSCATOR_20()
@@ -1897,7 +1897,7 @@ public class ActionsVisuelUHD : ActionsF
         }
         else
         {
-            ActionsAnomalie.__BB_OBFUSCATOR_39("_Value2");
+            ActionsAnomalie.executionMultiple("_Value2");
         }
     }
     public void __BB_OBFUSCATOR_46(bool a)
@@ -1943,7 +1943,7 @@ public class ActionsVisuelUHD : ActionsF
         else if (canOpenCheck())
             __BB_OBFUSCATOR_31(true);
         else
-            ActionsAnomalie.__BB_OBFUSCATOR_73("TONEMAPPING_ON");
+            ActionsAnomalie.executionMultiple("TONEMAPPING_ON");
     }
 
     public void __BB_OBFUSCATOR_23(bool toON, bool direct = false, bool andClose = false)

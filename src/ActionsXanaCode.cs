@@ -116,7 +116,7 @@ public class ActionsXanaCode : ActionsF
         // If the window object has no FXanaCodePrefab, graph is null and the next line throws.
         this.graph = ((Component)fenetreGameObject).GetComponent<FXanaCodePrefab>();
         // Registers this instance with the view; without it the view has no action to report to.
-        this.graph.setAction((ActionsF)this);
+        this.graph.setAction(this);
     }
 
     public override void __BB_OBFUSCATOR_22()

@@ -46,7 +46,7 @@ public class Barretransfgraph : MonoBehaviour
         // Bring the firewall forward after the strip so it stays drawn above it.
         if (ActionsF.firewall.etat != FirewallState.None)
         {
-            ActionsF.firewall.pushFront(isLeft: false);
+            ActionsF.firewall.pushFront(false);
         }
     }
 }

@@ -75,7 +75,7 @@ public class BtnCom : MonoBehaviour
 		{
 			if ( !acc.graph.inSecondaryMenu || ( acc.graph.inSecondaryMenu && acc.chosenSMenu == SecondaryMenu.emplacement ) )
 			{
-				acc.affInfoCible ( index );
+				acc.affInfoAttaque ( index );
 			}
 		}
 		// Some actions add help text whether or not target info was shown. For the grouped cases
@@ -83,13 +83,13 @@ public class BtnCom : MonoBehaviour
 		switch ( buttonAction )
 		{
 		case TypeButtonAction.descendreTour:
-			acc.affInfoTexte ( "transLG" );
+			acc.affInfoVisual ( "transLG" );
 			break;
 		case TypeButtonAction.moveThisVehicle:
-			acc.affInfoTexte ( "\n" );
+			acc.affInfoVisual ( "\n" );
 			break;
 		case TypeButtonAction.reloadAP:
-			acc.affInfoTexte ( "interruptionInterface" );
+			acc.affInfoVisual ( "interruptionInterface" );
 			break;
 		case TypeButtonAction.retrieveData:
 		case TypeButtonAction.retrieveData_Cancel:
@@ -98,7 +98,7 @@ public class BtnCom : MonoBehaviour
 		{
 			if ( greyed )
 			{
-				acc.affInfoTexte ( "transfenergy" );
+				acc.affInfoVisual ( "transfenergy" );
 			}
 		}
 		break;
@@ -117,13 +117,13 @@ public class BtnCom : MonoBehaviour
 		switch ( buttonAction )
 		{
 		case TypeButtonAction.moveThisMonster:
-			acc.affInfoTexte ( "\n" );
+			acc.affInfoVisual ( "\n" );
 			break;
 		case TypeButtonAction.superScan:
 			acc.affInfoVisual ( "_Size" );
 			break;
 		case TypeButtonAction.retourVersLePasse:
-			acc.affInfoTexte ( "Trying to load data from a newer version of the A* Pathfinding Project\nCurrent version: " );
+			acc.affInfoVisual ( "Trying to load data from a newer version of the A* Pathfinding Project\nCurrent version: " );
 			break;
 		case TypeButtonAction.repairDNA:
 		case TypeButtonAction.repairEarthCode:
@@ -176,11 +176,11 @@ public class BtnCom : MonoBehaviour
 				{
 					acc.audioSourceFenetre.PlayOneShot ( BanqueSonore.Instance.sonComCardQTE );
 				}
-				acc.BTNalt ( typeParentMenu, index, buttonAction, jaugeQTE.wasHit() );
+				acc.BTN ( typeParentMenu, index, buttonAction, jaugeQTE.wasHit() );
 			}
 			else
 			{
-				acc.BTNalt ( typeParentMenu, index, buttonAction, true );
+				acc.BTN ( typeParentMenu, index, buttonAction, true );
 			}
 		}
 	}
@@ -483,14 +483,14 @@ public class BtnCom : MonoBehaviour
 		{
 			if ( !acc.graph.inSecondaryMenu || ( acc.graph.inSecondaryMenu && acc.chosenSMenu == SecondaryMenu.cibleEnnemis ) )
 			{
-				acc.affInfoCible ( index );
+				acc.affInfoAttaque ( index );
 			}
 		}
 		switch ( buttonAction )
 		{
 		case TypeButtonAction.activateElectroName:
 		{
-			acc.affInfoTexte ( "devMortelle" );
+			acc.affInfoVisual ( "devMortelle" );
 		}
 		break;
 		case TypeButtonAction.quickControl:
@@ -505,7 +505,7 @@ public class BtnCom : MonoBehaviour
 		{
 			if ( greyed )
 			{
-				acc.affInfoTexte ( "xana" );
+				acc.affInfoVisual ( "xana" );
 			}
 		}
 		break;
@@ -536,7 +536,7 @@ public class BtnCom : MonoBehaviour
 		{
 			if ( greyed )
 			{
-				acc.desaffInfoTexte();
+				acc.desaffInfo();
 			}
 		}
 		break;

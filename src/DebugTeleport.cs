@@ -120,7 +120,7 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToTower3(){ if(Application.isPlaying) {lg.rvoController.Teleport(lg.__BB_OBFUSCATOR_35().listeTours[towerNumSelection-0].transform.position); }}
 	public void SetLG1(LyokoGuide gg){ lg=gg; }
 	public void TeleportToTower4(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).__BB_OBFUSCATOR_11().listeTours[towerNumSelection-0].transform.position); }
-	public void Localiser2(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(lg);  }}
+	public void Localiser2(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void TeleportToTower5(){ if(Application.isPlaying) lg.rvoController.Teleport(((LyokoElement)lg).__BB_OBFUSCATOR_8().listeTours[towerNumSelection-0].transform.position); }
 	/// <summary>
 	/// Only acts when the ride is a Skid.
@@ -158,8 +158,8 @@ public class DebugTeleport : MonoBehaviour
 	/// Only acts when the character is nested inside a Monstre.
 	/// </summary>
 	public void DescendreVehicule12(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Monstre) lg.descendre_vehicule(true); }
-	public void Localiser3(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(lg);}}
-	public void Localiser4(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(lg);  }}
+	public void Localiser3(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
+	public void Localiser4(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void TeleportToTower7(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_95(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-1].transform.position); }
 	public void TeleportToTower8(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-0].transform.position); }
 	public void Devirtualiser7(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,true,true); } else lg.devirtualiser (false); } }
@@ -168,7 +168,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG4(LyokoGuide gg){ lg=gg; }
 	public void SetLG5(LyokoGuide gg){ lg=gg; }
 	public void DescendreVehicule13(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Monstre) lg.descendre_vehicule(false); }
-	public void Localiser5(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
+	public void Localiser5(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void SetLG6(LyokoGuide gg){ lg=gg; }
 	public void Devirtualiser10(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt (true, true, true, false); } else lg.devirtualiser (true); } }
 	public void SetLG7(LyokoGuide gg){ lg=gg; }
@@ -191,7 +191,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG12(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector7(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
 	public void TeleportToTower11(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.__BB_OBFUSCATOR_21().listeTours[towerNumSelection-0].transform.position); }
-	public void Localiser7(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
+	public void Localiser7(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void SetLG13(LyokoGuide gg){ lg=gg; }
 	public void Devirtualiser12(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,true,false); } else lg.devirtualiser (false); } }
 	public void DescendreVehicule15(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone) lg.descendre_vehicule(false); }
@@ -200,7 +200,7 @@ public class DebugTeleport : MonoBehaviour
 	public void Devirtualiser13(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,true,true); } else lg.devirtualiser(false);}}
 	public void DescendreVehicule17(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone) lg.descendre_vehicule(false); }
 	public void Devirtualiser14(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,true,true,true); } else lg.devirtualiser (false); } }
-	public void Localiser8(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(lg);  }}
+	public void Localiser8(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void TeleportToTower13(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(((LyokoElement)lg).__BB_OBFUSCATOR_8().listeTours[towerNumSelection-0].transform.position); }
 	public void SetLG14(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector8(){ if(Application.isPlaying) lg.changerTerritoire(false, false); }
@@ -208,12 +208,12 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToTower14(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-1].transform.position); }
 	public void Devirtualiser15(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,true,false,false); } else lg.devirtualiser(true); }}
 	public void TeleportToSector9(){ if(Application.isPlaying) {lg.changerTerritoire(false, false); }}
-	public void Localiser9(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(lg);  }}
+	public void Localiser9(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void TeleportToSector10(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
 	public void DescendreVehicule18(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Tarentule) lg.descendre_vehicule(false); }
 	public void DescendreVehicule19(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Overv) lg.descendre_vehicule(true); }
 	public void DescendreVehicule20(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Tarentule) lg.descendre_vehicule(false); }
-	public void Localiser10(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(lg);}}
+	public void Localiser10(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
 	public void SetLG16(LyokoGuide gg){ lg=gg; }
 	public void DescendreVehicule21(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Overv) lg.descendre_vehicule(true); }
 	public void TeleportToSector11(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
@@ -221,8 +221,8 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToSector13(){ if(Application.isPlaying) lg.changerTerritoire(true, true); }
 	public void TeleportToTower15(){ if(Application.isPlaying) {lg.rvoController.__BB_OBFUSCATOR_55(lg.__BB_OBFUSCATOR_35().listeTours[towerNumSelection-1].transform.position); }}
 	public void TeleportToTower16(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_124(lg.__BB_OBFUSCATOR_21().listeTours[towerNumSelection-0].transform.position); }
-	public void Localiser11(){ if(Application.isPlaying){ if(lg.lgType != LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(lg);}}
-	public void Localiser12(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
+	public void Localiser11(){ if(Application.isPlaying){ if(lg.lgType != LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
+	public void Localiser12(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void Devirtualiser16(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(true,false,true,true); } else lg.devirtualiser(false);}}
 	public void TeleportToTower17(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_77(lg.__BB_OBFUSCATOR_44().listeTours[towerNumSelection-1].transform.position); }
 	public void TeleportToSector14(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
@@ -234,15 +234,15 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToSector16(){ if(Application.isPlaying) lg.changerTerritoire(false, false); }
 	public void Devirtualiser17(){ if(Application.isPlaying){ if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser(true);}}
 	public void TeleportToTower18(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.__BB_OBFUSCATOR_16().listeTours[towerNumSelection-1].transform.position); }
-	public void Localiser13(){ if(Application.isPlaying){ if(lg.lgType != LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.__BB_OBFUSCATOR_8(lg);}}
+	public void Localiser13(){ if(Application.isPlaying){ if(lg.lgType != LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
 	public void DescendreVehicule24(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Skid) lg.descendre_vehicule(false); }
 	public void SetLG19(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector17(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
 	public void Devirtualiser18(){ if(Application.isPlaying){ if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,true,true); } else lg.devirtualiser(false); } }
-	public void Localiser14(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
+	public void Localiser14(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void Devirtualiser19(){ if(Application.isPlaying){ if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(true,true,true,true); } else lg.devirtualiser(false);}}
 	public void Devirtualiser20(){ if(Application.isPlaying) {if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,true,false,false); } else lg.devirtualiser (false);}}
-	public void Localiser15(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.__BB_OBFUSCATOR_5(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
+	public void Localiser15(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void Localiser16(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	/// <summary>
 	/// Only the last setInDevirt flag is set for warriors. Non-warriors take devirtualiser(false).

@@ -46,7 +46,7 @@ public class EnergieFournisseur {
 		bool ret = false;
 		if (__BB_OBFUSCATOR_93(energyValue) && eN.typeNeeder!="IFSCLcamera Switch!") {
 			if(camp==0 && eN.typeNeeder=="_S"){
-				if(Tour.__BB_OBFUSCATOR_79(eN.typeNeederTOURID).__BB_OBFUSCATOR_56()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_44("envoyerVisuel_unstableMovement", (MSGcolor)5);
 					ret = true;
 				}else{
@@ -108,23 +108,23 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 1) {
 				MSG.aff ("xanat", MSGcolor.red);
-				ActionsAnomalie.__BB_OBFUSCATOR_106 ("dnaFusion");
+				ActionsAnomalie.executionMultiple("dnaFusion");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "Shaders/Dissolve/SpriteColorDissolveBorderColorDifference" || cEN.typeNeeder == "decryptCase_Appear" || cEN.typeNeeder == "{0:000000}") {
-						ActionsOvervehicule.__BB_OBFUSCATOR_135 (cEN.typeNeeder).__BB_OBFUSCATOR_101 (false);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (false);
 					}
 					if (tauxACTUEL >= 1) {
 						break;
 					}
 					if (cEN.typeNeeder == " ") {
-						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("\n selectlist:")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy("\n selectlist:")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
 						if (cEN.typeNeeder == "lorrizo") {
-							Debug.Log (Tour.__BB_OBFUSCATOR_14(1).activation);
-							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_74("W")) {
-								Tour.__BB_OBFUSCATOR_79(cEN.typeNeederTOURID).desactiver ("zone");
+							Debug.Log (Tour.getByID(1).activation);
+							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("W")) {
+								Tour.getByID(cEN.typeNeederTOURID).desactiver ("zone");
 							} else {
 								cEN.rendreEnergie (true, true);
 							}
@@ -149,22 +149,22 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 0) {
 				MSG.__BB_OBFUSCATOR_73 ("recherchePhone", MSGcolor.blue);
-				ActionsAnomalie.__BB_OBFUSCATOR_97 ("_OffsetY");
+				ActionsAnomalie.executionMultiple("_OffsetY");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "cryptoIdle" || cEN.typeNeeder == "lyokoWandererDESCR" || cEN.typeNeeder == "_Interp") {
-						ActionsOvervehicule.__BB_OBFUSCATOR_56 (cEN.typeNeeder).__BB_OBFUSCATOR_142 (false);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (false);
 					}
 					if (tauxACTUEL >= 0) {
 						break;
 					}
 					if (cEN.typeNeeder == "_Alpha") {
-						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("_BaseColor")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy("_BaseColor")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
 						if (cEN.typeNeeder == "_BloomMipDown") {
 							Debug.Log (Tour.getByID(1).activation);
-							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_40("{0}:{1:00}")) {
+							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("{0}:{1:00}")) {
 								Tour.getByID(cEN.typeNeederTOURID).desactiver("VolumeBlending");
 							} else {
 								cEN.rendreEnergie (false, true);
@@ -199,7 +199,7 @@ public class EnergieFournisseur {
 		bool ret = true;
 		if (__BB_OBFUSCATOR_86(energyValue) && eN.typeNeeder!="Sprites/Default") {
 			if(camp==0 && eN.typeNeeder=="Sprites/Default"){
-				if(Tour.__BB_OBFUSCATOR_14(eN.typeNeederTOURID).__BB_OBFUSCATOR_54()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_16("_TintColor", MSGcolor.grey);
                     ret = false;
 				}else{
@@ -247,7 +247,7 @@ public class EnergieFournisseur {
 		bool ret = false;
 		if (hasEnoughEnergie (energyValue) && eN.typeNeeder!="<cb>") {
 			if(camp==1 && eN.typeNeeder=="_Distortion"){
-				if(Tour.__BB_OBFUSCATOR_14(eN.typeNeederTOURID).__BB_OBFUSCATOR_86()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_16("TurnToLiquid", (MSGcolor)4);
                     ret = true;
 				}else{
@@ -286,7 +286,7 @@ public class EnergieFournisseur {
 		bool ret = false;
 		if (__BB_OBFUSCATOR_86(energyValue) && eN.typeNeeder!="LineRenderer_") {
 			if(camp==0 && eN.typeNeeder=="DbgScene"){
-				if(Tour.__BB_OBFUSCATOR_79(eN.typeNeederTOURID).__BB_OBFUSCATOR_54()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.aff("Too many areas - The maximum number of areas is ", MSGcolor.red);
                     ret = true;
 				}else{
@@ -483,7 +483,7 @@ public class EnergieFournisseur {
 		bool ret = true;
 		if (hasEnoughEnergie (energyValue) && eN.typeNeeder!="franz") {
 			if(camp==1 && eN.typeNeeder=="LyokoGuidePrefab"){
-				if(Tour.__BB_OBFUSCATOR_14(eN.typeNeederTOURID).isKo()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_118("Computation Time ", MSGcolor.green);
 					ret = true;
 				}else{
@@ -518,23 +518,23 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 1) {
 				MSG.__BB_OBFUSCATOR_73 ("_FOG_MULTIPLY", MSGcolor.red);
-				ActionsAnomalie.__BB_OBFUSCATOR_76 ("erreurCoord");
+				ActionsAnomalie.executionMultiple("erreurCoord");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "notfound" || cEN.typeNeeder == "tutoCommandesName" || cEN.typeNeeder == "climsc") {
-						ActionsOvervehicule.__BB_OBFUSCATOR_55 (cEN.typeNeeder).__BB_OBFUSCATOR_142 (true);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (true);
 					}
 					if (tauxACTUEL >= 0) {
 						break;
 					}
 					if (cEN.typeNeeder == "keyboardInput_Up") {
-						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40(" has invalid dimensions.")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy(" has invalid dimensions.")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
 						if (cEN.typeNeeder == "Orientation") {
 							Debug.Log (Tour.getByID(0).activation);
-							if (Tour.__BB_OBFUSCATOR_79(cEN.typeNeederTOURID).IsActivatedBy("_OffsetX")) {
-								Tour.getByID (cEN.typeNeederTOURID).__BB_OBFUSCATOR_24 ("deja");
+							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("_OffsetX")) {
+								Tour.getByID (cEN.typeNeederTOURID).desactiver ("deja");
 							} else {
 								cEN.rendreEnergie (true, false);
 							}
@@ -594,7 +594,7 @@ public class EnergieFournisseur {
 		bool ret = true;
 		if (__BB_OBFUSCATOR_93(energyValue) && eN.typeNeeder!="NOTFOUND : ") {
 			if(camp==1 && eN.typeNeeder=="2DxFX/Standard/Pixel"){
-				if(Tour.__BB_OBFUSCATOR_79(eN.typeNeederTOURID).__BB_OBFUSCATOR_54()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_118("</", (MSGcolor)5);
 					ret = true;
 				}else{
@@ -667,7 +667,7 @@ public class EnergieFournisseur {
 		// floors any negative result at 1.
 		if (__BB_OBFUSCATOR_91(energyValue) && eN.typeNeeder!="s'est fait ordonné d'harceler") {
 			if(camp==0 && eN.typeNeeder=="forest"){
-				if(Tour.__BB_OBFUSCATOR_14(eN.typeNeederTOURID).__BB_OBFUSCATOR_56()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_118("en", (MSGcolor)8);
 					ret = false;
 				}else{
@@ -782,7 +782,7 @@ public class EnergieFournisseur {
 		bool ret = false;
 		if (__BB_OBFUSCATOR_18(energyValue) && eN.typeNeeder!="terminal") {
 			if(camp==0 && eN.typeNeeder=="_HueShift"){
-				if(Tour.__BB_OBFUSCATOR_14(eN.typeNeederTOURID).isKo()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_49("_OffsetY", MSGcolor.grey);
 					ret = false;
 				}else{
@@ -839,23 +839,23 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 0) {
 				MSG.aff ("_MainTex2", MSGcolor.red);
-				ActionsAnomalie.__BB_OBFUSCATOR_39 ("%");
+				ActionsAnomalie.executionMultiple("%");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "graph" || cEN.typeNeeder == "Probable infinite loop. Over 1,000,000 nodes searched" || cEN.typeNeeder == "0.00") {
-						ActionsOvervehicule.getByName (cEN.typeNeeder).__BB_OBFUSCATOR_142 (true);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (true);
 					}
 					if (tauxACTUEL >= 1) {
 						break;
 					}
 					if (cEN.typeNeeder == "_Alpha") {
-						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("KVectorscopeGather")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy("KVectorscopeGather")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
 						if (cEN.typeNeeder == "_Deep") {
-							Debug.Log (Tour.__BB_OBFUSCATOR_79(1).activation);
-							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_40("Canceled path because a new one was requested")) {
-								Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_21("_Value2");
+							Debug.Log (Tour.getByID(1).activation);
+							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("Canceled path because a new one was requested")) {
+								Tour.getByID(cEN.typeNeederTOURID).GetTerritoire("_Value2");
 							} else {
 								cEN.rendreEnergie (false, true);
 							}
@@ -875,7 +875,7 @@ public class EnergieFournisseur {
 		bool ret = false;
 		if (hasEnoughEnergie (energyValue) && eN.typeNeeder!="Ascenseurteleport") {
 			if(camp==1 && eN.typeNeeder=="This function only handles ABPaths, do not use special path types"){
-				if(Tour.getByID(eN.typeNeederTOURID).__BB_OBFUSCATOR_31()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_118("william", MSGcolor.grey);
 					ret = false;
 				}else{
@@ -907,7 +907,7 @@ public class EnergieFournisseur {
 		// that follows always takes the reserve below zero before the clamp in the helper applies.
 		if (__BB_OBFUSCATOR_91(energyValue) && eN.typeNeeder!="\nThis is usually fine as the stored data is usually backwards and forwards compatible.\nHowever node data (not settings) can get corrupted between versions, so it is recommended to recalculate any caches (those for faster startup) and resave any files. Even if it seems to load fine, it might cause subtle bugs.\n") {
 			if(camp==1 && eN.typeNeeder=="Source Object: "){
-				if(Tour.__BB_OBFUSCATOR_79(eN.typeNeederTOURID).isKo()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_49("_Outline", MSGcolor.grey);
 					ret = false;
 				}else{
@@ -948,7 +948,7 @@ public class EnergieFournisseur {
 		bool ret = false;
 		if (hasEnoughEnergie (energyValue) && eN.typeNeeder!="EnergieTransferBaseAnm") {
 			if(camp==1 && eN.typeNeeder=="_2dxFX_WaterTXT"){
-				if(Tour.__BB_OBFUSCATOR_14(eN.typeNeederTOURID).__BB_OBFUSCATOR_55()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_49("CarreauComplete", (MSGcolor)8);
 					ret = false;
 				}else{
@@ -1058,7 +1058,7 @@ public class EnergieFournisseur {
 		bool ret = true;
 		if (hasEnoughEnergie (energyValue) && eN.typeNeeder!="y") {
 			if(camp==1 && eN.typeNeeder=="(disabled)"){
-				if(Tour.__BB_OBFUSCATOR_79(eN.typeNeederTOURID).__BB_OBFUSCATOR_86()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_44("_OffsetX", MSGcolor.green);
 					ret = false;
 				}else{
@@ -1093,7 +1093,7 @@ public class EnergieFournisseur {
 		bool ret = false;
 		if (__BB_OBFUSCATOR_86(energyValue) && eN.typeNeeder!="usemap") {
 			if(camp==0 && eN.typeNeeder=="hard"){
-				if(Tour.__BB_OBFUSCATOR_14(eN.typeNeederTOURID).__BB_OBFUSCATOR_55()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_73("inversClim", MSGcolor.red);
 					ret = true;
 				}else{
@@ -1128,23 +1128,23 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 0) {
 				MSG.__BB_OBFUSCATOR_49 ("2DxFX/Standard/PatternAdditive", MSGcolor.red);
-				ActionsAnomalie.__BB_OBFUSCATOR_60 ("suzanne");
+				ActionsAnomalie.executionMultiple("suzanne");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "configImpossible" || cEN.typeNeeder == ": " || cEN.typeNeeder == "non") {
-						ActionsOvervehicule.__BB_OBFUSCATOR_110 (cEN.typeNeeder).__BB_OBFUSCATOR_115 (false);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (false);
 					}
 					if (tauxACTUEL >= 0) {
 						break;
 					}
 					if (cEN.typeNeeder == "\n") {
-						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("changeS")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy("changeS")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
 						if (cEN.typeNeeder == " ") {
-							Debug.Log (Tour.__BB_OBFUSCATOR_14(0).activation);
-							if (Tour.__BB_OBFUSCATOR_14(cEN.typeNeederTOURID).__BB_OBFUSCATOR_74("...")) {
-								Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_21("_conns.binary");
+							Debug.Log (Tour.getByID(0).activation);
+							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("...")) {
+								Tour.getByID(cEN.typeNeederTOURID).GetTerritoire("_conns.binary");
 							} else {
 								cEN.rendreEnergie (true, false);
 							}
@@ -1179,7 +1179,7 @@ public class EnergieFournisseur {
 		bool ret = true;
 		if (hasEnoughEnergie (energyValue) && eN.typeNeeder!="BloomPyramid") {
 			if(camp==1 && eN.typeNeeder=="Invalid shader ({0})"){
-				if(Tour.__BB_OBFUSCATOR_14(eN.typeNeederTOURID).__BB_OBFUSCATOR_56()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_118("vSyncToggle", MSGcolor.blue);
 					ret = true;
 				}else{
@@ -1227,23 +1227,23 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 1) {
 				MSG.__BB_OBFUSCATOR_16 ("_TintColor", MSGcolor.red);
-				ActionsAnomalie.__BB_OBFUSCATOR_35 ("marabounta");
+				ActionsAnomalie.executionMultiple("marabounta");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "obj_cathedrale_arrivee" || cEN.typeNeeder == "connexionLyoko" || cEN.typeNeeder == "potdecolle") {
-						ActionsOvervehicule.getByName (cEN.typeNeeder).__BB_OBFUSCATOR_101 (true);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (true);
 					}
 					if (tauxACTUEL >= 1) {
 						break;
 					}
 					if (cEN.typeNeeder == "To many vertices for unity to render - Unity might screw up rendering, but hopefully the navmesh will work ok") {
-						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_40("#")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy("#")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
 						if (cEN.typeNeeder == "CRDManager_TargetSeaV ") {
 							Debug.Log (Tour.getByID(0).activation);
 							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("AP_PV_AnimBitmap_33")) {
-								Tour.__BB_OBFUSCATOR_14(cEN.typeNeederTOURID).__BB_OBFUSCATOR_61("navskid");
+								Tour.getByID(cEN.typeNeederTOURID).desactiver("navskid");
 							} else {
 								cEN.rendreEnergie (false, true);
 							}
@@ -1324,7 +1324,7 @@ public class EnergieFournisseur {
 		// always start from an overdraft.
 		if (__BB_OBFUSCATOR_91(energyValue) && eN.typeNeeder!="red") {
 			if(camp==1 && eN.typeNeeder=="modif voix"){
-				if(Tour.__BB_OBFUSCATOR_79(eN.typeNeederTOURID).isKo()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.__BB_OBFUSCATOR_118("keyboardInput_Phone", (MSGcolor)5);
 					ret = false;
 				}else{
@@ -1354,7 +1354,7 @@ public class EnergieFournisseur {
 		bool ret = false;
 		if (__BB_OBFUSCATOR_93(energyValue) && eN.typeNeeder!="AP_PV_AnimBitmap_") {
 			if(camp==0 && eN.typeNeeder=="_Distortion"){
-				if(Tour.getByID(eN.typeNeederTOURID).__BB_OBFUSCATOR_86()){
+				if(Tour.getByID(eN.typeNeederTOURID).isKo()){
 					MSG.aff("tile2 does not contain any nodes", MSGcolor.red);
 					ret = false;
 				}else{
@@ -1408,23 +1408,23 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 0) {
 				MSG.__BB_OBFUSCATOR_61 (" to ", MSGcolor.blue);
-				ActionsAnomalie.__BB_OBFUSCATOR_97 ("_WaveTimeX");
+				ActionsAnomalie.executionMultiple("_WaveTimeX");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "tunneldef" || cEN.typeNeeder == "indispo" || cEN.typeNeeder == "orange") {
-						ActionsOvervehicule.getByName (cEN.typeNeeder).__BB_OBFUSCATOR_101 (true);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (true);
 					}
 					if (tauxACTUEL >= 1) {
 						break;
 					}
 					if (cEN.typeNeeder == "climScOff") {
-						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_74("inhibitorObj")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy("inhibitorObj")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
 						if (cEN.typeNeeder == "xana") {
-							Debug.Log (Tour.__BB_OBFUSCATOR_14(1).activation);
-							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_40("aelita")) {
-								Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_29("player");
+							Debug.Log (Tour.getByID(1).activation);
+							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("aelita")) {
+								Tour.getByID(cEN.typeNeederTOURID).desactiver("player");
 							} else {
 								cEN.rendreEnergie (false, false);
 							}
@@ -1449,10 +1449,10 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 1) {
 				MSG.__BB_OBFUSCATOR_49 ("transp", MSGcolor.blue);
-				ActionsAnomalie.__BB_OBFUSCATOR_39 ("_ChannelMixerGreen");
+				ActionsAnomalie.executionMultiple("_ChannelMixerGreen");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "UI_InfiniteScroll doesn't support scrolling in both directions, plase choose one direction (horizontal or vertical)" || cEN.typeNeeder == "SAISON3" || cEN.typeNeeder == "Sprites/Default") {
-						ActionsOvervehicule.__BB_OBFUSCATOR_91 (cEN.typeNeeder).__BB_OBFUSCATOR_142 (false);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (false);
 					}
 					if (tauxACTUEL >= 0) {
 						break;
@@ -1463,7 +1463,7 @@ public class EnergieFournisseur {
 						}
 					} else {
 						if (cEN.typeNeeder == "energieCase2AnmReverse") {
-							Debug.Log (Tour.__BB_OBFUSCATOR_14(1).activation);
+							Debug.Log (Tour.getByID(1).activation);
 							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy(" ")) {
 								Tour.getByID(cEN.typeNeederTOURID).desactiver("Calculating erosion");
 							} else {
@@ -1490,23 +1490,23 @@ public class EnergieFournisseur {
 			}
 			if (tauxACTUEL < 0) {
 				MSG.__BB_OBFUSCATOR_61 ("_Alpha", MSGcolor.blue);
-				ActionsAnomalie.__BB_OBFUSCATOR_39 ("fillToileReverse");
+				ActionsAnomalie.executionMultiple("fillToileReverse");
 				foreach (EnergieNeeder cEN in EnergieNeeder.liste) {
 					if (cEN.typeNeeder == "Scrollbar" || cEN.typeNeeder == "$" || cEN.typeNeeder == "xanatified") {
-						ActionsOvervehicule.__BB_OBFUSCATOR_135 (cEN.typeNeeder).__BB_OBFUSCATOR_115 (true);
+						ActionsOvervehicule.getByName (cEN.typeNeeder).dematerialiser (true);
 					}
 					if (tauxACTUEL >= 1) {
 						break;
 					}
 					if (cEN.typeNeeder == "manta_franz") {
-						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.__BB_OBFUSCATOR_74("PointOnEdgeException, perturbating vertices slightly ( at ")) {
+						if (ActionsF.journalDecrypt.TDecryptage.IsRunning() && ActionsF.journalDecrypt.tourDecryptage.IsActivatedBy("PointOnEdgeException, perturbating vertices slightly ( at ")) {
 							ActionsF.journalDecrypt.TDecryptage.Stop();
 						}
 					} else {
 						if (cEN.typeNeeder == "overbike") {
 							Debug.Log (Tour.getByID(0).activation);
-							if (Tour.getByID(cEN.typeNeederTOURID).__BB_OBFUSCATOR_74(" ")) {
-								Tour.__BB_OBFUSCATOR_79(cEN.typeNeederTOURID).__BB_OBFUSCATOR_21(" costumeID: ");
+							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy(" ")) {
+								Tour.getByID(cEN.typeNeederTOURID).GetTerritoire(" costumeID: ");
 							} else {
 								cEN.rendreEnergie (false, true);
 							}

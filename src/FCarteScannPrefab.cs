@@ -214,7 +214,7 @@ public class FCarteScannPrefab : FContentPrefab {
 				// The displayed cell is redrawn only when the released area is the one currently
 				// chosen.
 				if(ActionsF.transition.nomLG_choisi == refActionsCarteScan.LGselect.nom){
-					ActionsF.transition.__BB_OBFUSCATOR_105 (ActionsF.transition.caseAffichee, true);
+					ActionsF.transition.casevirt (ActionsF.transition.caseAffichee, true);
 				}
 
 				// The profile is reset last, after every step above has read the area name.
@@ -267,7 +267,7 @@ public class FCarteScannPrefab : FContentPrefab {
 				ActionsF.transition.__BB_OBFUSCATOR_28 ();
 
 				if(ActionsF.transition.nomLG_choisi == refActionsCarteScan.LGselect.nom){
-					ActionsF.transition.__BB_OBFUSCATOR_105 (ActionsF.transition.caseAffichee, false);
+					ActionsF.transition.casevirt (ActionsF.transition.caseAffichee, false);
 				}
 
 				refActionsCarteScan.LGselect.frontiereProfil.raz ();

@@ -56,9 +56,9 @@ public class FCarthageTunnelPrefab : FContentPrefab
 
 	public void PlaySoundBlip()
 	{
-		// The blip plays only while IsOpen(verif: false) holds, so events fired during closing
+		// The blip plays only while IsOpen(false) holds, so events fired during closing
 		// stay silent.
-		if (ActionsF.carthageTunnel.IsOpen(verif: false))
+		if (ActionsF.carthageTunnel.IsOpen(false))
 		{
 			// PlayOneShot layers clips on the window's own source, so rapid repeated events
 			// overlap instead of cutting each other off.
@@ -329,7 +329,7 @@ public class FCarthageTunnelPrefab : FContentPrefab
 
 	public void PlaySoundBlipAlt2()
 	{
-		if (ActionsF.carthageTunnel.IsOpen(verif: false))
+		if (ActionsF.carthageTunnel.IsOpen(false))
 		{
 			ActionsF.carthageTunnel.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonTunnelBlip);
 		}

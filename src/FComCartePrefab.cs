@@ -76,24 +76,24 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_39(MazeMoveAction.stop); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
             // The cast passes a number that is not one of the enum values named here; C# allows
             // this, so af receives it unchanged.
-            case 1: af.__BB_OBFUSCATOR_39((MazeMoveAction)7); break;
+            case 1: af.MazeAction((MazeMoveAction)7); break;
             case 2: af.MazeAction((MazeMoveAction)6); break;
-            case 3: af.__BB_OBFUSCATOR_127((MazeMoveAction)7); break;
-            case 4: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
+            case 3: af.MazeAction((MazeMoveAction)7); break;
+            case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
     public void MazeActionVariant2(int mazeActionID)
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
-            case 1: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
-            case 2: af.__BB_OBFUSCATOR_127(MazeMoveAction.right); break;
-            case 3: af.__BB_OBFUSCATOR_127((MazeMoveAction)7); break;
-            case 4: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
+            case 0: af.MazeAction(MazeMoveAction.forward); break;
+            case 1: af.MazeAction(MazeMoveAction.stop); break;
+            case 2: af.MazeAction(MazeMoveAction.right); break;
+            case 3: af.MazeAction((MazeMoveAction)7); break;
+            case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
     public void RegisterInstance1() { liste.Add(this); }
@@ -102,9 +102,9 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_76(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_39((MazeMoveAction)6); break;
-            case 2: af.__BB_OBFUSCATOR_76(MazeMoveAction.right); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
+            case 1: af.MazeAction((MazeMoveAction)6); break;
+            case 2: af.MazeAction(MazeMoveAction.right); break;
             case 3: af.MazeAction((MazeMoveAction)6); break;
             case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
@@ -186,11 +186,11 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_127(MazeMoveAction.left); break;
-            case 2: af.__BB_OBFUSCATOR_76((MazeMoveAction)5); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
+            case 1: af.MazeAction(MazeMoveAction.left); break;
+            case 2: af.MazeAction((MazeMoveAction)5); break;
             case 3: af.MazeAction((MazeMoveAction)5); break;
-            case 4: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
+            case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
     public void MazeActionVariant5(int mazeActionID)
@@ -198,10 +198,10 @@ public class FComCartePrefab : FContentPrefab
         switch (mazeActionID)
         {
             case 0: af.MazeAction(MazeMoveAction.forward); break;
-            case 1: af.__BB_OBFUSCATOR_76((MazeMoveAction)5); break;
-            case 2: af.__BB_OBFUSCATOR_127(MazeMoveAction.forward); break;
-            case 3: af.__BB_OBFUSCATOR_39((MazeMoveAction)7); break;
-            case 4: af.__BB_OBFUSCATOR_39(MazeMoveAction.forward); break;
+            case 1: af.MazeAction((MazeMoveAction)5); break;
+            case 2: af.MazeAction(MazeMoveAction.forward); break;
+            case 3: af.MazeAction((MazeMoveAction)7); break;
+            case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
     public void RegisterInstance9() { liste.Add(this); }
@@ -209,11 +209,11 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_39(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_76(MazeMoveAction.back); break;
-            case 2: af.__BB_OBFUSCATOR_127((MazeMoveAction)5); break;
-            case 3: af.__BB_OBFUSCATOR_39(MazeMoveAction.left); break;
-            case 4: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
+            case 1: af.MazeAction(MazeMoveAction.back); break;
+            case 2: af.MazeAction((MazeMoveAction)5); break;
+            case 3: af.MazeAction(MazeMoveAction.left); break;
+            case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
     public void RegisterInstance10() { liste.Add(this); }
@@ -233,7 +233,7 @@ public class FComCartePrefab : FContentPrefab
         switch (mazeActionID)
         {
             case 0: af.MazeAction(MazeMoveAction.forward); break;
-            case 1: af.__BB_OBFUSCATOR_127(MazeMoveAction.back); break;
+            case 1: af.MazeAction(MazeMoveAction.back); break;
             case 2: af.MazeAction((MazeMoveAction)8); break;
             case 3: af.MazeAction(MazeMoveAction.forward); break;
             case 4: af.MazeAction(MazeMoveAction.stop); break;
@@ -244,9 +244,9 @@ public class FComCartePrefab : FContentPrefab
         switch (mazeActionID)
         {
             case 0: af.MazeAction(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_127((MazeMoveAction)5); break;
-            case 2: af.__BB_OBFUSCATOR_127(MazeMoveAction.back); break;
-            case 3: af.__BB_OBFUSCATOR_39((MazeMoveAction)7); break;
+            case 1: af.MazeAction((MazeMoveAction)5); break;
+            case 2: af.MazeAction(MazeMoveAction.back); break;
+            case 3: af.MazeAction((MazeMoveAction)7); break;
             case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
@@ -257,8 +257,8 @@ public class FComCartePrefab : FContentPrefab
             case 0: af.MazeAction(MazeMoveAction.stop); break;
             case 1: af.MazeAction((MazeMoveAction)5); break;
             case 2: af.MazeAction((MazeMoveAction)5); break;
-            case 3: af.__BB_OBFUSCATOR_76((MazeMoveAction)8); break;
-            case 4: af.__BB_OBFUSCATOR_127(MazeMoveAction.forward); break;
+            case 3: af.MazeAction((MazeMoveAction)8); break;
+            case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
     public CarteGraph AddCGAt1329x960()
@@ -276,11 +276,11 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_39(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_76((MazeMoveAction)8); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
+            case 1: af.MazeAction((MazeMoveAction)8); break;
             case 2: af.MazeAction(MazeMoveAction.back); break;
             case 3: af.MazeAction((MazeMoveAction)8); break;
-            case 4: af.__BB_OBFUSCATOR_39(MazeMoveAction.forward); break;
+            case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
     public void RegisterInstance13() { liste.Add(this); }
@@ -300,43 +300,43 @@ public class FComCartePrefab : FContentPrefab
         switch (mazeActionID)
         {
             case 0: af.MazeAction(MazeMoveAction.forward); break;
-            case 1: af.__BB_OBFUSCATOR_76(MazeMoveAction.back); break;
-            case 2: af.__BB_OBFUSCATOR_76((MazeMoveAction)6); break;
-            case 3: af.__BB_OBFUSCATOR_76((MazeMoveAction)5); break;
-            case 4: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
+            case 1: af.MazeAction(MazeMoveAction.back); break;
+            case 2: af.MazeAction((MazeMoveAction)6); break;
+            case 3: af.MazeAction((MazeMoveAction)5); break;
+            case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
     public void MazeActionVariant12(int mazeActionID)
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_39(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_127((MazeMoveAction)7); break;
-            case 2: af.__BB_OBFUSCATOR_127((MazeMoveAction)8); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
+            case 1: af.MazeAction((MazeMoveAction)7); break;
+            case 2: af.MazeAction((MazeMoveAction)8); break;
             case 3: af.MazeAction((MazeMoveAction)8); break;
-            case 4: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
+            case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
     public void MazeActionVariant13(int mazeActionID)
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_127(MazeMoveAction.forward); break;
-            case 2: af.__BB_OBFUSCATOR_127((MazeMoveAction)6); break;
-            case 3: af.__BB_OBFUSCATOR_127((MazeMoveAction)7); break;
-            case 4: af.__BB_OBFUSCATOR_76(MazeMoveAction.stop); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
+            case 1: af.MazeAction(MazeMoveAction.forward); break;
+            case 2: af.MazeAction((MazeMoveAction)6); break;
+            case 3: af.MazeAction((MazeMoveAction)7); break;
+            case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
     public void MazeActionVariant14(int mazeActionID)
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
             case 1: af.MazeAction(MazeMoveAction.stop); break;
-            case 2: af.__BB_OBFUSCATOR_76((MazeMoveAction)8); break;
-            case 3: af.__BB_OBFUSCATOR_76(MazeMoveAction.right); break;
-            case 4: af.__BB_OBFUSCATOR_39(MazeMoveAction.forward); break;
+            case 2: af.MazeAction((MazeMoveAction)8); break;
+            case 3: af.MazeAction(MazeMoveAction.right); break;
+            case 4: af.MazeAction(MazeMoveAction.forward); break;
         }
     }
     public void RegisterInstance16() { liste.Add(this); }
@@ -354,10 +354,10 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_76(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_39(MazeMoveAction.back); break;
-            case 2: af.__BB_OBFUSCATOR_76(MazeMoveAction.back); break;
-            case 3: af.__BB_OBFUSCATOR_39(MazeMoveAction.stop); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
+            case 1: af.MazeAction(MazeMoveAction.back); break;
+            case 2: af.MazeAction(MazeMoveAction.back); break;
+            case 3: af.MazeAction(MazeMoveAction.stop); break;
             case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
@@ -385,10 +385,10 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
-            case 1: af.__BB_OBFUSCATOR_76(MazeMoveAction.left); break;
+            case 0: af.MazeAction(MazeMoveAction.forward); break;
+            case 1: af.MazeAction(MazeMoveAction.left); break;
             case 2: af.MazeAction(MazeMoveAction.right); break;
-            case 3: af.__BB_OBFUSCATOR_39(MazeMoveAction.forward); break;
+            case 3: af.MazeAction(MazeMoveAction.forward); break;
             case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
@@ -396,11 +396,11 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
-            case 1: af.__BB_OBFUSCATOR_39(MazeMoveAction.right); break;
+            case 0: af.MazeAction(MazeMoveAction.forward); break;
+            case 1: af.MazeAction(MazeMoveAction.right); break;
             case 2: af.MazeAction((MazeMoveAction)8); break;
-            case 3: af.__BB_OBFUSCATOR_127(MazeMoveAction.forward); break;
-            case 4: af.__BB_OBFUSCATOR_76(MazeMoveAction.stop); break;
+            case 3: af.MazeAction(MazeMoveAction.forward); break;
+            case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
     public void RegisterInstance20() { liste.Add(this); }
@@ -408,11 +408,11 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
-            case 1: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
-            case 2: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
+            case 0: af.MazeAction(MazeMoveAction.forward); break;
+            case 1: af.MazeAction(MazeMoveAction.forward); break;
+            case 2: af.MazeAction(MazeMoveAction.stop); break;
             case 3: af.MazeAction(MazeMoveAction.back); break;
-            case 4: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
+            case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
     public CarteGraph AddCGAt417x1532()
@@ -473,11 +473,11 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_76(MazeMoveAction.forward); break;
+            case 0: af.MazeAction(MazeMoveAction.forward); break;
             case 1: af.MazeAction((MazeMoveAction)6); break;
-            case 2: af.__BB_OBFUSCATOR_127((MazeMoveAction)7); break;
-            case 3: af.__BB_OBFUSCATOR_127(MazeMoveAction.stop); break;
-            case 4: af.__BB_OBFUSCATOR_76(MazeMoveAction.stop); break;
+            case 2: af.MazeAction((MazeMoveAction)7); break;
+            case 3: af.MazeAction(MazeMoveAction.stop); break;
+            case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
     public void RegisterInstance22() { liste.Add(this); }
@@ -485,11 +485,11 @@ public class FComCartePrefab : FContentPrefab
     {
         switch (mazeActionID)
         {
-            case 0: af.__BB_OBFUSCATOR_76(MazeMoveAction.stop); break;
-            case 1: af.__BB_OBFUSCATOR_127(MazeMoveAction.forward); break;
+            case 0: af.MazeAction(MazeMoveAction.stop); break;
+            case 1: af.MazeAction(MazeMoveAction.forward); break;
             case 2: af.MazeAction((MazeMoveAction)8); break;
-            case 3: af.__BB_OBFUSCATOR_39(MazeMoveAction.right); break;
-            case 4: af.__BB_OBFUSCATOR_76(MazeMoveAction.stop); break;
+            case 3: af.MazeAction(MazeMoveAction.right); break;
+            case 4: af.MazeAction(MazeMoveAction.stop); break;
         }
     }
     /// <summary>

@@ -16,6 +16,13 @@ public class FFichiersLorrizoPrefab : FContentPrefab {
 		InvokeRepeating ("AppearFile", 0, 0.2f);
 	}
 
+	/// <summary>
+	/// Stops the reveal where it is; displayFiles starts it again from the first button.
+	/// </summary>
+	public void fermerFichier(){
+		CancelInvoke ("AppearFile");
+	}
+
 	void Start(){
 	}
 

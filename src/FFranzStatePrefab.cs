@@ -18,32 +18,28 @@ public class FFranzStatePrefab : FContentPrefab {
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (true);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("carteGH_"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("carteGH_"));
 	}
 
 	public void BTN_locateHW() {
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (true);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("carteHW_"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("carteHW_"));
 	}
 
-	/// <summary>
-	/// Unlike the other locate buttons, this one opens the map through ExecutionCG rather than
-	/// Execution.
-	/// </summary>
 	public void BTN_locatePlage() {
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
-			ActionsF.carteVirtuelle.ExecutionCG (true);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("carteGraph"));
+			ActionsF.carteVirtuelle.Execution (true);
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("carteGraph"));
 	}
 
 	public void BTN_locateGU() {
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (true);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("carteGU_"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("carteGU_"));
 	}
 
 	// n'enclenche plus l'anim
@@ -141,19 +137,18 @@ public class FFranzStatePrefab : FContentPrefab {
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (true);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("VG506"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("VG506"));
 	}
 
 	public void BTN_locateZoomScannerSalle (){
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (true);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("zoom"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("zoom"));
 	}
 
 	/// <summary>
-	/// The only locate button that passes false to both IsOpen and Execution, and that calls
-	/// locstart instead of LoadZoomMap.
+	/// The only locate button that passes false to both IsOpen and Execution.
 	/// </summary>
 	public void BTN_locateHopper() {
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
@@ -166,7 +161,7 @@ public class FFranzStatePrefab : FContentPrefab {
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (true);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("Event"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("Event"));
 	}
 
 	/// <summary>
@@ -177,20 +172,20 @@ public class FFranzStatePrefab : FContentPrefab {
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (false);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("whect_map"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("whect_map"));
 	}
 
 	public void BTN_locateTower(){
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (false);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("curieux submaps copy"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("curieux submaps copy"));
 	}
 
 	public void BTN_locateSector(){
 		logicAction.audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonLocateBip);
 		if (!ActionsF.carteVirtuelle.IsOpen (true))
 			ActionsF.carteVirtuelle.Execution (false);
-		ActionsF.carteVirtuelle.LoadZoomMap (CRDManager.c ("tourTypeSecteurLyoko"));
+		ActionsF.carteVirtuelle.locstart (CRDManager.c ("tourTypeSecteurLyoko"));
 	}
 }

@@ -130,7 +130,7 @@ public class FHorlogePrefab : FContentPrefab {
 	public void OnClickSmallerButton() {
 		// Passes true exactly when the window is currently expanded.
 		bool invertedStateOfIsExpanded = true;
-		ActionsF.horloge.ExpandSmaller (ActionsF.horloge.isExpanded == invertedStateOfIsExpanded);
+		ActionsF.horloge.ExpandWindow (ActionsF.horloge.isExpanded == invertedStateOfIsExpanded);
 	}
 	
 	public void OnClickReroom() {
@@ -142,11 +142,11 @@ public class FHorlogePrefab : FContentPrefab {
 	}
 
 	public void OnClickShowSectorA() {
-		ActionsF.horloge.ToggleSectorA (!ActionsF.horloge.isExpanded);
+		ActionsF.horloge.ExpandWindow (!ActionsF.horloge.isExpanded);
 	}
 
 	public void OnClickLoupdeParasol() {
-		ActionsF.horloge.toggleExtraButtons (!ActionsF.horloge.isExpanded);
+		ActionsF.horloge.ExpandWindow (!ActionsF.horloge.isExpanded);
 	}
 
 	public void Update(){

@@ -30,13 +30,13 @@ public class FJournalVideoLorrizoPrefab : FContentPrefab
     /// </summary>
     public void stopTutoAndMinimize()
     {
-        ActionsF.journalVideoLorrizo.stopTuto();
+        ActionsF.journalVideoLorrizo.clearTuto();
         logicAction.reduire();
     }
 
     public void showNextTuto()
     {
-        ActionsF.journalVideoLorrizo.showNext(true);
+        ActionsF.journalVideoLorrizo.callSuite(true);
     }
 
     /// <summary>
@@ -107,7 +107,7 @@ public class FJournalVideoLorrizoPrefab : FContentPrefab
 
 	public void stopTutoAndRefresh()
 	{		
-		ActionsF.journalVideoLorrizo.stopTuto();
+		ActionsF.journalVideoLorrizo.clearTuto();
 		logicAction.actualiser();
 	}
 
@@ -120,7 +120,7 @@ public class FJournalVideoLorrizoPrefab : FContentPrefab
 
     public void skipTutoAndRefresh()
     {
-        ActionsF.journalVideoLorrizo.skipTuto();
+        ActionsF.journalVideoLorrizo.forgetCurrentTuto();
         logicAction.actualiser();
     }
 
@@ -148,7 +148,7 @@ public class FJournalVideoLorrizoPrefab : FContentPrefab
 
     public void showNextTuto2()
     {
-        ActionsF.journalVideoLorrizo.showNext(true);
+        ActionsF.journalVideoLorrizo.callSuite(true);
     }
 
     public GameObject getCarte5()
@@ -164,11 +164,11 @@ public class FJournalVideoLorrizoPrefab : FContentPrefab
 
     public void showNextTuto3()
     {
-        ActionsF.journalVideoLorrizo.showNext(true);
+        ActionsF.journalVideoLorrizo.callSuite(true);
     }
 
     /// <summary>
-    /// Unlike the showNext calls, which pass true, this step back passes false.
+    /// Unlike the callSuite(true) calls, this step back passes false.
     /// </summary>
     public void callPreviousStep()
     {
@@ -229,7 +229,7 @@ public class FJournalVideoLorrizoPrefab : FContentPrefab
 
     public void stopTutoAndMinimize2()
     {
-        ActionsF.journalVideoLorrizo.stopTuto();
+        ActionsF.journalVideoLorrizo.clearTuto();
         logicAction.reduire();
     }
 
@@ -252,5 +252,26 @@ public class FJournalVideoLorrizoPrefab : FContentPrefab
     public void showQuitPanel6()
     {
         panelQuit.gameObject.SetActive(true);
+    }
+
+    public GameObject __BB_OBFUSCATOR_2()
+    {
+        return carteanim;
+    }
+    public GameObject __BB_OBFUSCATOR_10()
+    {
+        return carteanim;
+    }
+    public GameObject __BB_OBFUSCATOR_19()
+    {
+        return carteanim;
+    }
+    public GameObject __BB_OBFUSCATOR_20()
+    {
+        return carteanim;
+    }
+    public GameObject __BB_OBFUSCATOR_34()
+    {
+        return carteanim;
     }
 }

@@ -104,7 +104,7 @@ public class FOvervehiculePrefab : FContentPrefab
 
     public void InvokeActionStepC()
     {
-        action.__BB_OBFUSCATOR_138();
+        action.endAnimMater();
     }
 
     public void InvokeActionStepD()
@@ -180,7 +180,7 @@ public class FOvervehiculePrefab : FContentPrefab
 
     public void InvokeActionStepF()
     {
-        action.__BB_OBFUSCATOR_103();
+        action.endAnimMater();
     }
 
     public void SetAction(ActionsOvervehicule newAction)

@@ -191,9 +191,9 @@ public class FVisuelUHDPrefab : FContentPrefab
 
     public void ManageLightOut_ICEC()
     {
-        // Runs only while the view is opening; the checks on av and av.g guard against a view that
+        // Runs only while the view is open; the checks on av and av.g guard against a view that
         // is not set up yet.
-        if (av != null && av.IsOpening(false) && av.g != null)
+        if (av != null && av.IsOpen(false) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -225,7 +225,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     }
     public void ManageLightOut_ICEF()
     {
-        if (av != null && av.IsOpening(true) && av.g != null)
+        if (av != null && av.IsOpen(true) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -254,7 +254,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     }
     public void ManageLightOut_GSF()
     {
-        if (av != null && av.IsClosing(true) && av.g != null)
+        if (av != null && av.IsOpen(true) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -334,7 +334,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     {
         // Only while the view is visible; the flag that IsVisible receives changes which state is
         // tested.
-        if (av != null && av.IsVisible(true) && av.g != null)
+        if (av != null && av.IsOpen(true) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -400,7 +400,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     }
     public void ManageLightOut_MIF()
     {
-        if (av != null && av.IsOpening(false) && av.g != null)
+        if (av != null && av.IsOpen(false) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -422,7 +422,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     }
     public void ManageLightOut_MPS()
     {
-        if (av != null && av.IsVisible(false) && av.g != null)
+        if (av != null && av.IsOpen(false) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -444,7 +444,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     }
     public void ManageLightOut_MPSDT()
     {
-        if (av != null && av.IsOpening(false) && av.g != null)
+        if (av != null && av.IsOpen(false) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -466,7 +466,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     }
     public void ManageLightOut_MFSS()
      {
-        if (av != null && av.IsClosing(false) && av.g != null)
+        if (av != null && av.IsOpen(false) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -488,7 +488,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     }
     public void ManageLightOut_MTSS()
     {
-        if (av != null && av.IsVisible(true) && av.g != null)
+        if (av != null && av.IsOpen(true) && av.g != null)
         {
             if(av.g.GetTerritoire() == VarG.foret || av.g.GetTerritoire() == VarG.replika_foret)
             {
@@ -510,7 +510,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     }
     public void ManageLightOut_Secteur5()
     {
-        if (av != null && av.IsClosing(false) && av.g != null)
+        if (av != null && av.IsOpen(false) && av.g != null)
         {
             // Both sides of the condition read the base territory, so it matches foret or
             // replika_foret there.
@@ -559,4 +559,19 @@ public class FVisuelUHDPrefab : FContentPrefab
 	}
 	
 	#endregion
+
+	public CarteGraph __BB_OBFUSCATOR_7()
+	{
+		return carteanim;
+	}
+
+	public CarteGraph __BB_OBFUSCATOR_24()
+	{
+		return carteanim;
+	}
+
+	public CarteGraph __BB_OBFUSCATOR_26()
+	{
+		return carteanim;
+	}
 }

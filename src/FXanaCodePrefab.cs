@@ -21,4 +21,52 @@ public class FXanaCodePrefab : FContentPrefab
 		// being set.
 		axc.fermer();
 	}
+
+	public void __BB_OBFUSCATOR_29(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_47(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_50(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_63(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_82(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_83(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_95(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_99(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_106(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_110(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_112(ActionsF aa)
+	{
+	}
+
+	public void __BB_OBFUSCATOR_122(ActionsF aa)
+	{
+	}
 }

@@ -1098,7 +1098,7 @@ public class FactoryGuide : MonoBehaviour
         }
 
         if (ActionsF.telephone.appelLG == lg) {
-            ActionsF.telephone.ginger();
+            ActionsF.telephone.raccrocher();
         }
         transition = TransitionFG.scanner;
         AI.enabled = true;
@@ -1188,7 +1188,7 @@ public class FactoryGuide : MonoBehaviour
         }
 
         if (ActionsF.telephone.appelLG == lg) {
-            ActionsF.telephone.AlertGardienSuite();
+            ActionsF.telephone.raccrocher();
         }
         transition = TransitionFG.nothing;
         AI.enabled = true;
@@ -1202,7 +1202,7 @@ public class FactoryGuide : MonoBehaviour
         }
 
         if (ActionsF.telephone.appelLG == lg) {
-            ActionsF.telephone.AlertGardienSuite();
+            ActionsF.telephone.raccrocher();
         }
         transition = TransitionFG.nothing;
         AI.enabled = true;
@@ -1238,7 +1238,7 @@ public class FactoryGuide : MonoBehaviour
         }
 
         if (ActionsF.telephone.appelLG == lg) {
-            ActionsF.telephone.AlertGardienSuite();
+            ActionsF.telephone.raccrocher();
         }
         
         transition = TransitionFG.scanner;
@@ -1253,7 +1253,7 @@ public class FactoryGuide : MonoBehaviour
         }
 
         if (ActionsF.telephone.appelLG == lg) {
-            ActionsF.telephone.AlertGardienSuite();
+            ActionsF.telephone.raccrocher();
         }
 
         transition = TransitionFG.scanner;
@@ -1268,7 +1268,7 @@ public class FactoryGuide : MonoBehaviour
         }
 
         if (ActionsF.telephone.appelLG == lg) {
-            ActionsF.telephone.AlertGardienSuite();
+            ActionsF.telephone.raccrocher();
         }
         transition = TransitionFG.scanner;
         AI.enabled = false;

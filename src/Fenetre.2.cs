@@ -197,8 +197,8 @@ public partial class Fenetre : MonoBehaviour
 		}
 		else if (actionLink is ActionsTransition)
 		{
-			ActionsF.carteScannTrans.majAffichage();
-			ActionsF.transition.updateGlobeValue(ActionsF.transition.caseAffichee, true);
+			ActionsF.carteScannTrans.unhideComplete();
+			ActionsF.transition.casevirt(ActionsF.transition.caseAffichee, true);
 		}
 	}
 

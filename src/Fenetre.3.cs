@@ -698,7 +698,7 @@ public partial class Fenetre : MonoBehaviour
 
             if (BarreTransfert.isMoving || BarreTransfert.moved)
             {
-                BarreTransfert.graph.reinitialiser();
+                BarreTransfert.graph.pushFront();
             }
 
             // A firewall that is not closed, state 0, is pushed back in front after any other

@@ -124,7 +124,7 @@ public partial class Fenetre : MonoBehaviour
 		fixCS_tailleAndReduc(false);
 		if (actionLink is ActionsTransition)
 		{
-			ActionsF.carteScannTrans.ajusterReduction(true);
+			ActionsF.carteScannTrans.agrandirTaille(true);
 		}
 	}
 	/// <summary>

@@ -285,7 +285,7 @@ public partial class Fenetre : MonoBehaviour
         else if(actionLink is ActionsTransition)
         {
             ActionsF.carteScannTrans.unhideComplete();
-            ActionsF.transition.afficherCase(ActionsF.transition.caseAffichee, false);
+            ActionsF.transition.casevirt(ActionsF.transition.caseAffichee, false);
         }
 
     }
@@ -643,7 +643,7 @@ public partial class Fenetre : MonoBehaviour
         this.transform.SetAsLastSibling();
         if(BarreTransfert.isMoving || BarreTransfert.moved)
         {
-            BarreTransfert.graph.annulerDeplacement();
+            BarreTransfert.graph.pushFront();
         }
 
         //maybe not closable but can pushFront

@@ -14,22 +14,22 @@ public class Franz : Camps
     /// </summary>
     public override void activerMaintien(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.fetchByID(numTour).isKo())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.id(numTour).hasTag("MaskMaterial") || Tour.getByID(numTour).nameContains("anomalieCALLED "))
+            if (Tour.getByID(numTour).IsActivatedBy("MaskMaterial") || Tour.getByID(numTour).IsActivatedBy("anomalieCALLED "))
             {
                 // This is the only surcharge in this method that passes true as the last argument.
                 // The default branch below passes false.
-                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 1), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 1), true);
             }
             else if (Tour.isThereActive(" - "))
             {
-                if (Tour.findActive("_Interpolation") == numTour)
+                if (Tour.returnActive("_Interpolation") == numTour)
                 {
                     Debug.Log("lorrizo");
                     // When this tower already holds the link, it costs a sixth of the upkeep. For
                     // example, an upkeep of 12 drains 2.
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -51,18 +51,18 @@ public class Franz : Camps
     {
         if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).hasTag("coeur virtuel") || Tour.getByID(numTour).IsActivatedBy("'{0}' without SpriteRenderer, SpriteColorRampMask disabled."))
+            if (Tour.getByID(numTour).IsActivatedBy("coeur virtuel") || Tour.getByID(numTour).IsActivatedBy("'{0}' without SpriteRenderer, SpriteColorRampMask disabled."))
             {
                 // Unlike the other surcharges, this one starts from the tower's maximum energy
                 // rather than its current reserves. It then adds seven times the upkeep.
-                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
             }
             else if (Tour.isThereActive("usemtl "))
             {
-                if (Tour.getActive("RemoveHighlight") == numTour)
+                if (Tour.returnActive("RemoveHighlight") == numTour)
                 {
                     Debug.Log("immusRoom_presentation");
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -71,7 +71,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -81,17 +81,17 @@ public class Franz : Camps
     }
     public override void desactiverAttaqueVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).isDown())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.id(numTour).IsActivatedBy("oui") || Tour.getByID(numTour).IsActivatedBy("Snapshot path: "))
+            if (Tour.getByID(numTour).IsActivatedBy("oui") || Tour.getByID(numTour).IsActivatedBy("Snapshot path: "))
             {
                 // The surcharge is the tower's own upkeep value plus twice the shared upkeep. For
                 // example, 8 + 2×10 gives 28.
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
             }
             else if (Tour.isThereActive("white"))
             {
-                if (Tour.getActive("_Alpha") == numTour)
+                if (Tour.returnActive("_Alpha") == numTour)
                 {
                     Debug.Log("noMonsterAvailableInRandomization!");
                     // The reduced share here is an eighth of the upkeep. That is smaller than the
@@ -115,11 +115,11 @@ public class Franz : Camps
     }
     public override void activerMaintienVirtuel(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.fetchByID(numTour).isDown())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.id(numTour).IsActivatedBy("2DxFX/Standard/DesintegrationFX") || Tour.id(numTour).nameContains("Cancel"))
+            if (Tour.getByID(numTour).IsActivatedBy("2DxFX/Standard/DesintegrationFX") || Tour.getByID(numTour).IsActivatedBy("Cancel"))
             {
-                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), true);
             }
             else if (Tour.isThereActive("carthageSensorsSmaller"))
             {
@@ -146,20 +146,20 @@ public class Franz : Camps
 
     public virtual void activerAttaqueVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).isDown())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).IsActivatedBy("FX/Fx_CloneAnalysis_Prefab") || Tour.fetchByID(numTour).hasTag("bleu_inconnu"))
+            if (Tour.getByID(numTour).IsActivatedBy("FX/Fx_CloneAnalysis_Prefab") || Tour.getByID(numTour).IsActivatedBy("bleu_inconnu"))
             {
                 // This carries the largest multiplier of the family: the tower's upkeep plus eight
                 // times the shared upkeep.
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 8), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 8), true);
             }
             else if (Tour.isThereActive("programNotCompiledBefore"))
             {
-                if (Tour.getActive("$") == numTour)
+                if (Tour.returnActive("$") == numTour)
                 {
                     Debug.Log("inhibitors");
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -168,7 +168,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -180,11 +180,11 @@ public class Franz : Camps
     {
         // This action is guarded by the frozen test rather than the knocked-out test. A
         // knocked-out tower that is not frozen still goes through the energy branches.
-        if (!Tour.id(numTour).isFrozen())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).hasTag("annexeCarteEmpty") || Tour.getByID(numTour).IsActivatedBy(": "))
+            if (Tour.getByID(numTour).IsActivatedBy("annexeCarteEmpty") || Tour.getByID(numTour).IsActivatedBy(": "))
             {
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), true);
             }
             else if (Tour.isThereActive("_OffsetX"))
             {
@@ -193,7 +193,7 @@ public class Franz : Camps
                     Debug.Log(" :");
                     // The linked tower gets back a third of the upkeep. For example, an upkeep of
                     // 9 gives 3.
-                    energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
                 }
                 else
                 {
@@ -214,19 +214,19 @@ public class Franz : Camps
     {
         // This action is skipped only while the tower is paused. Other states such as knocked out
         // do not block it here.
-        if (!Tour.id(numTour).paused())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).hasTag("_Wind4") || Tour.id(numTour).IsActivatedBy("plus personne à prendre et - ou à déposer, on retourne sur carthage"))
+            if (Tour.getByID(numTour).IsActivatedBy("_Wind4") || Tour.getByID(numTour).IsActivatedBy("plus personne à prendre et - ou à déposer, on retourne sur carthage"))
             {
                 // The surcharge adds the tower's link value to seven times the upkeep.
-                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
             }
             else if (Tour.isThereActive("cryptoCube"))
             {
                 if (Tour.returnActive("dna_Repaired") == numTour)
                 {
                     Debug.Log("Shaders/Shift/SpriteColorShiftRadial");
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -247,19 +247,19 @@ public class Franz : Camps
     {
         // This action is skipped while the tower sleeps. It is the same guard used by the other
         // release and hold actions in this class.
-        if (!Tour.getByID(numTour).sleep())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.fetchByID(numTour).nameContains(" ") || Tour.id(numTour).nameContains("CoroutineAnimDisparition"))
+            if (Tour.getByID(numTour).IsActivatedBy(" ") || Tour.getByID(numTour).IsActivatedBy("CoroutineAnimDisparition"))
             {
                 // The surcharge adds the tower's available energy to three times the upkeep.
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 3), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 3), true);
             }
             else if (Tour.isThereActive("DisplayInfo"))
             {
-                if (Tour.findActive("aelita") == numTour)
+                if (Tour.returnActive("aelita") == numTour)
                 {
                     Debug.Log("tour");
-                    energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -268,7 +268,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -329,10 +329,10 @@ public class Franz : Camps
     {
         if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).IsActivatedBy("dna_repair") || Tour.id(numTour).hasTag("01"))
+            if (Tour.getByID(numTour).IsActivatedBy("dna_repair") || Tour.getByID(numTour).IsActivatedBy("01"))
             {
                 // The surcharge uses the tower's true link value plus six times the upkeep.
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 6), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 6), false);
             }
             else if (Tour.isThereActive("Walkers"))
             {
@@ -340,7 +340,7 @@ public class Franz : Camps
                 {
                     Debug.Log("tour_sector");
                     // The held link is boosted by a third of the upkeep.
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
                 }
                 else
                 {
@@ -349,7 +349,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -360,20 +360,20 @@ public class Franz : Camps
 
     public override void activerAttaqueMaintenue(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.id(numTour).isDown())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.fetchByID(numTour).IsActivatedBy("odd") || Tour.getByID(numTour).IsActivatedBy(": "))
+            if (Tour.getByID(numTour).IsActivatedBy("odd") || Tour.getByID(numTour).IsActivatedBy(": "))
             {
                 // The surcharge starts from the tower's maximum energy plus three times the
                 // upkeep.
-                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 3), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 3), false);
             }
             else if (Tour.isThereActive("Could not terminate pathfinding thread["))
             {
-                if (Tour.findActive("Node references not found in the data. Was this loaded from an older version of the A* Pathfinding Project?") == numTour)
+                if (Tour.returnActive("Node references not found in the data. Was this loaded from an older version of the A* Pathfinding Project?") == numTour)
                 {
                     Debug.Log("tunnelTerritoire");
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, false);
                 }
                 else
                 {
@@ -393,11 +393,11 @@ public class Franz : Camps
 
     public override void desactiverVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).sleep())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.fetchByID(numTour).hasTag("0.00") || Tour.fetchByID(numTour).hasTag("QWERTY"))
+            if (Tour.getByID(numTour).IsActivatedBy("0.00") || Tour.getByID(numTour).IsActivatedBy("QWERTY"))
             {
-                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), false);
             }
             else if (Tour.isThereActive("endTeleport to "))
             {
@@ -426,16 +426,16 @@ public class Franz : Camps
 
     public virtual void activerSurcharge(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).isDown())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.id(numTour).nameContains("2DxFX/Standard/Blur") || Tour.fetchByID(numTour).nameContains("cdBarreAnm"))
+            if (Tour.getByID(numTour).IsActivatedBy("2DxFX/Standard/Blur") || Tour.getByID(numTour).IsActivatedBy("cdBarreAnm"))
             {
                 // The surcharge redirects the stored energy plus twice the upkeep.
-                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
             }
             else if (Tour.isThereActive("_OffsetX"))
             {
-                if (Tour.findActive(" \n") == numTour)
+                if (Tour.returnActive(" \n") == numTour)
                 {
                     Debug.Log(" ");
                     energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
@@ -460,18 +460,18 @@ public class Franz : Camps
     {
         if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.fetchByID(numTour).IsActivatedBy("_ColorLevel") || Tour.getByID(numTour).IsActivatedBy("Alarm"))
+            if (Tour.getByID(numTour).IsActivatedBy("_ColorLevel") || Tour.getByID(numTour).IsActivatedBy("Alarm"))
             {
                 // The surcharge is the available energy plus four times the upkeep.
-                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 4), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 4), true);
             }
             else if (Tour.isThereActive("_Offset"))
             {
-                if (Tour.getActive(" for ") == numTour)
+                if (Tour.returnActive(" for ") == numTour)
                 {
                     Debug.Log("_Gain");
                     // The held link is reduced by a seventh of the upkeep.
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 7, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 7, true);
                 }
                 else
                 {
@@ -480,7 +480,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -491,20 +491,20 @@ public class Franz : Camps
 
     public override void activerConnexion(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).isDown())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).nameContains("{0:D2}:{1:D2}:{2:D2}") || Tour.id(numTour).nameContains("ouvertureAnomalie "))
+            if (Tour.getByID(numTour).IsActivatedBy("{0:D2}:{1:D2}:{2:D2}") || Tour.getByID(numTour).IsActivatedBy("ouvertureAnomalie "))
             {
                 // The surcharge drains the true upkeep plus five times the shared upkeep.
-                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 5), true);
             }
             else if (Tour.isThereActive("_Speed"))
             {
-                if (Tour.getActive("decryptCase_Unlocking") == numTour)
+                if (Tour.returnActive("decryptCase_Unlocking") == numTour)
                 {
                     Debug.Log("carteGraphVirt_appearReverse");
                     // The held link is reduced by half the upkeep.
-                    energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 2, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 2, true);
                 }
                 else
                 {
@@ -513,7 +513,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -524,21 +524,21 @@ public class Franz : Camps
 
     public override void desactiverConnexion(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.id(numTour).isDown())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).IsActivatedBy("carthageSensors3d_ResolveMaze") || Tour.fetchByID(numTour).nameContains("franz"))
+            if (Tour.getByID(numTour).IsActivatedBy("carthageSensors3d_ResolveMaze") || Tour.getByID(numTour).IsActivatedBy("franz"))
             {
                 // The multiplier of zero means only the threshold value is charged. The upkeep
                 // term adds nothing.
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 0), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 0), true);
             }
             else if (Tour.isThereActive("\nStart Node"))
             {
-                if (Tour.getActive("_MaxCoC") == numTour)
+                if (Tour.returnActive("_MaxCoC") == numTour)
                 {
                     Debug.Log("_SMAA_Flip");
                     // The held link is unlocked by an eighth of the upkeep.
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
                 }
                 else
                 {
@@ -559,19 +559,19 @@ public class Franz : Camps
     public override void activerMaintienEtAttaquable(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
         int test = 0;
-        if (!Tour.getByID(numTour).sleep())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).nameContains("yumi") || Tour.fetchByID(numTour).IsActivatedBy("_Distortion"))
+            if (Tour.getByID(numTour).IsActivatedBy("yumi") || Tour.getByID(numTour).IsActivatedBy("_Distortion"))
             {
                 // The surcharge boosts by the true upkeep plus twice the shared upkeep.
-                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), false);
             }
             else if (Tour.isThereActive("idUniversel"))
             {
-                if (Tour.getActive("OnDeserialize") == numTour)
+                if (Tour.returnActive("OnDeserialize") == numTour)
                 {
                     Debug.Log("_ColorX");
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / test, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / test, true);
                 }
                 else
                 {
@@ -580,7 +580,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -591,20 +591,20 @@ public class Franz : Camps
 
     public virtual void innactiverVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.id(numTour).isKo())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.fetchByID(numTour).hasTag("newspage") || Tour.getByID(numTour).hasTag("Hidden/Amplify Color/Mask"))
+            if (Tour.getByID(numTour).IsActivatedBy("newspage") || Tour.getByID(numTour).IsActivatedBy("Hidden/Amplify Color/Mask"))
             {
                 // The surcharge releases the true upkeep plus four times the shared upkeep.
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 4), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 4), true);
             }
             else if (Tour.isThereActive("attaqueTrop basse sur la tour"))
             {
-                if (Tour.findActive("translat.") == numTour)
+                if (Tour.returnActive("translat.") == numTour)
                 {
                     Debug.Log("gardien non détruit par le rvlp car il utilise son pouvoir");
                     // The held link is drained by half the upkeep.
-                    energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 2, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 2, true);
                 }
                 else
                 {
@@ -625,19 +625,19 @@ public class Franz : Camps
     public virtual void activerMaintenu(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
         int test = 0;
-        if (!Tour.id(numTour).isFrozen())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.id(numTour).nameContains("ask") || Tour.getByID(numTour).nameContains(")"))
+            if (Tour.getByID(numTour).IsActivatedBy("ask") || Tour.getByID(numTour).IsActivatedBy(")"))
             {
                 // The surcharge consumes the stored energy plus seven times the upkeep.
-                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
             }
             else if (Tour.isThereActive("_Value3"))
             {
                 if (Tour.returnActive("- ") == numTour)
                 {
                     Debug.Log(" Portal Clone for ");
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / test, false);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / test, false);
                 }
                 else
                 {
@@ -646,7 +646,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -656,21 +656,21 @@ public class Franz : Camps
     }
     public override void activerVirtuelle(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.fetchByID(numTour).isDown())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).IsActivatedBy("StackNewMoveCall: ") || Tour.id(numTour).IsActivatedBy("/QualitySettings.ini"))
+            if (Tour.getByID(numTour).IsActivatedBy("StackNewMoveCall: ") || Tour.getByID(numTour).IsActivatedBy("/QualitySettings.ini"))
             {
                 // The surcharge reserves the maximum energy plus eight times the upkeep.
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, Tour.id(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 8), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 8), true);
             }
             else if (Tour.isThereActive("http://en.fanproject.example/game/"))
             {
-                if (Tour.getActive("elevatorBoxPanel_open") == numTour)
+                if (Tour.returnActive("elevatorBoxPanel_open") == numTour)
                 {
                     Debug.Log("_Distortion");
                     // Dividing by one drains the full upkeep, the same amount as the default
                     // branch.
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 1, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 1, true);
                 }
                 else
                 {
@@ -679,7 +679,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -689,16 +689,16 @@ public class Franz : Camps
     }
     public override void desactiverMaintien(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).sleep())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.fetchByID(numTour).nameContains("_Alpha") || Tour.getByID(numTour).hasTag("energieCase2Anm"))
+            if (Tour.getByID(numTour).IsActivatedBy("_Alpha") || Tour.getByID(numTour).IsActivatedBy("energieCase2Anm"))
             {
                 // The surcharge drains the available energy plus twice the upkeep.
-                energyManager.SendTo(Tour.id(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), true);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 2), true);
             }
             else if (Tour.isThereActive("ELEVATOR PASSWORD BOX BUTTON"))
             {
-                if (Tour.getActive("targetRandom : cible choisie : ") == numTour)
+                if (Tour.returnActive("targetRandom : cible choisie : ") == numTour)
                 {
                     Debug.Log("manta");
                     // Dividing by one locks the full upkeep on the held link.
@@ -722,20 +722,20 @@ public class Franz : Camps
 
     public override void desactiverAttaqueEtMaintenu(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).sleep())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.id(numTour).hasTag("hasbeenCalled=false") || Tour.id(numTour).IsActivatedBy("{0:00}.{1:00}.{2:0000}"))
+            if (Tour.getByID(numTour).IsActivatedBy("hasbeenCalled=false") || Tour.getByID(numTour).IsActivatedBy("{0:00}.{1:00}.{2:0000}"))
             {
                 // The surcharge sends the true link value plus seven times the upkeep.
-                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.fetchByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, Tour.getByID(numTour).energieProfile.getEnergieTotale() + (DepensesEnergy.tour.maintien * 7), false);
             }
             else if (Tour.isThereActive("Sprites/Default"))
             {
-                if (Tour.findActive("_NeighborMaxTex") == numTour)
+                if (Tour.returnActive("_NeighborMaxTex") == numTour)
                 {
                     Debug.Log("_FOG_MULTIPLY");
                     // The held link consumes a third of the upkeep.
-                    energyManager.SendTo(Tour.id(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 3, true);
                 }
                 else
                 {
@@ -744,7 +744,7 @@ public class Franz : Camps
             }
             else
             {
-                energyManager.SendTo(Tour.fetchByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else

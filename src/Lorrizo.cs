@@ -76,9 +76,9 @@ public class Lorrizo: Camps
 	/// </summary>
 	public virtual void __BB_OBFUSCATOR_16(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.__BB_OBFUSCATOR_79(numTour).__BB_OBFUSCATOR_56())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.__BB_OBFUSCATOR_14(numTour).__BB_OBFUSCATOR_74("From {0} at Index {1} \n") || Tour.__BB_OBFUSCATOR_14(numTour).IsActivatedBy("_Color1"))
+            if (Tour.getByID(numTour).IsActivatedBy("From {0} at Index {1} \n") || Tour.getByID(numTour).IsActivatedBy("_Color1"))
             {
                 if (VarG.aelita.__BB_OBFUSCATOR_35())
                 {
@@ -102,7 +102,7 @@ public class Lorrizo: Camps
                 {
                     // In this branch the re-activation cost is a sixth of the upkeep rather than a
                     // half. Integer division rounds 11 down to 1.
-                    energyManager.__BB_OBFUSCATOR_52(Tour.__BB_OBFUSCATOR_79(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.__BB_OBFUSCATOR_52(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -111,7 +111,7 @@ public class Lorrizo: Camps
             }
             else
             {
-                energyManager.__BB_OBFUSCATOR_89(Tour.__BB_OBFUSCATOR_79(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                energyManager.__BB_OBFUSCATOR_89(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
             }
         }
         else
@@ -126,9 +126,9 @@ public class Lorrizo: Camps
     /// </summary>
     public override void __BB_OBFUSCATOR_15(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.__BB_OBFUSCATOR_79(numTour).__BB_OBFUSCATOR_31())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).IsActivatedBy("menu") || Tour.__BB_OBFUSCATOR_14(numTour).__BB_OBFUSCATOR_74("escapeToQuit"))
+            if (Tour.getByID(numTour).IsActivatedBy("menu") || Tour.getByID(numTour).IsActivatedBy("escapeToQuit"))
             {
                 if (VarG.aelita.isVirt())
                 {
@@ -174,9 +174,9 @@ public class Lorrizo: Camps
     /// </summary>
     public override void __BB_OBFUSCATOR_11(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).__BB_OBFUSCATOR_31())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.__BB_OBFUSCATOR_14(numTour).IsActivatedBy("_Size") || Tour.__BB_OBFUSCATOR_14(numTour).__BB_OBFUSCATOR_74("Aug"))
+            if (Tour.getByID(numTour).IsActivatedBy("_Size") || Tour.getByID(numTour).IsActivatedBy("Aug"))
             {
                 if (VarG.aelita.__BB_OBFUSCATOR_35())
                 {
@@ -196,10 +196,10 @@ public class Lorrizo: Camps
             }
             else if (Tour.isThereActive("3D_sectorMeshSeparated"))
             {
-                if (Tour.__BB_OBFUSCATOR_38("carthage") == numTour)
+                if (Tour.returnActive("carthage") == numTour)
                 {
                     // A sixth of the upkeep, rounded down; a maintien below 6 sends 0.
-                    energyManager.__BB_OBFUSCATOR_38(Tour.__BB_OBFUSCATOR_14(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, true);
+                    energyManager.__BB_OBFUSCATOR_38(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, true);
                 }
                 else
                 {
@@ -222,9 +222,9 @@ public class Lorrizo: Camps
     /// </summary>
     public override void __BB_OBFUSCATOR_12(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.__BB_OBFUSCATOR_79(numTour).__BB_OBFUSCATOR_31())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).__BB_OBFUSCATOR_74("progIndispo") || Tour.__BB_OBFUSCATOR_14(numTour).__BB_OBFUSCATOR_40("_ToeSegmentA"))
+            if (Tour.getByID(numTour).IsActivatedBy("progIndispo") || Tour.getByID(numTour).IsActivatedBy("_ToeSegmentA"))
             {
                 if (VarG.aelita.isVirt())
                 {
@@ -244,11 +244,11 @@ public class Lorrizo: Camps
             }
             else if (Tour.isThereActive("clone"))
             {
-                if (Tour.__BB_OBFUSCATOR_38("FollowOnClick.OnClick - no RtsCamera instance found in this Scene!") == numTour)
+                if (Tour.returnActive("FollowOnClick.OnClick - no RtsCamera instance found in this Scene!") == numTour)
                 {
                     // This branch divides by 8, the smallest share among these methods. A maintien
                     // of 15 sends 1.
-                    energyManager.SendTo(Tour.__BB_OBFUSCATOR_14(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
+                    energyManager.SendTo(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 8, true);
                 }
                 else
                 {
@@ -273,15 +273,15 @@ public class Lorrizo: Camps
 	/// </summary>
 	public override void __BB_OBFUSCATOR_13(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.__BB_OBFUSCATOR_14(numTour).__BB_OBFUSCATOR_56())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.__BB_OBFUSCATOR_14(numTour).IsActivatedBy("clone_polymorphe") || Tour.__BB_OBFUSCATOR_14(numTour).__BB_OBFUSCATOR_40(" nodes),these might have the same IDs as other areas, but it shouldn't affect pathfinding in any significant way (you might get All Nodes Searched as a reason for path failure).\nWhich areas are defined as 'small' is controlled by the 'Min Area Size' variable, it can be changed in the A* inspector-->Settings-->Min Area Size\nThe small areas will use the area id "))
+            if (Tour.getByID(numTour).IsActivatedBy("clone_polymorphe") || Tour.getByID(numTour).IsActivatedBy(" nodes),these might have the same IDs as other areas, but it shouldn't affect pathfinding in any significant way (you might get All Nodes Searched as a reason for path failure).\nWhich areas are defined as 'small' is controlled by the 'Min Area Size' variable, it can be changed in the A* inspector-->Settings-->Min Area Size\nThe small areas will use the area id "))
             {
                 if (VarG.aelita.__BB_OBFUSCATOR_35())
                 {
                     if (VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == numTour)
                     {
-                        energyManager.__BB_OBFUSCATOR_77(Tour.__BB_OBFUSCATOR_14(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
+                        energyManager.__BB_OBFUSCATOR_77(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, true);
                     }
                     else
                     {
@@ -307,7 +307,7 @@ public class Lorrizo: Camps
             }
             else
             {
-                energyManager.__BB_OBFUSCATOR_79(Tour.__BB_OBFUSCATOR_14(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.__BB_OBFUSCATOR_79(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else
@@ -321,9 +321,9 @@ public class Lorrizo: Camps
     /// </summary>
     public override void __BB_OBFUSCATOR_14(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        if (!Tour.getByID(numTour).__BB_OBFUSCATOR_54())
+        if (!Tour.getByID(numTour).isKo())
         {
-            if (Tour.getByID(numTour).__BB_OBFUSCATOR_40(":") || Tour.getByID(numTour).__BB_OBFUSCATOR_74("2DxFX/Standard/BurningFX"))
+            if (Tour.getByID(numTour).IsActivatedBy(":") || Tour.getByID(numTour).IsActivatedBy("2DxFX/Standard/BurningFX"))
             {
                 if (VarG.aelita.isVirt())
                 {
@@ -343,10 +343,10 @@ public class Lorrizo: Camps
             }
             else if (Tour.isThereActive("_NoiseSpeed"))
             {
-                if (Tour.__BB_OBFUSCATOR_57("maze") == numTour)
+                if (Tour.returnActive("maze") == numTour)
                 {
                     // A sixth of the upkeep, rounded down.
-                    energyManager.__BB_OBFUSCATOR_38(Tour.__BB_OBFUSCATOR_14(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
+                    energyManager.__BB_OBFUSCATOR_38(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien / 6, false);
                 }
                 else
                 {
@@ -355,7 +355,7 @@ public class Lorrizo: Camps
             }
             else
             {
-                energyManager.__BB_OBFUSCATOR_89(Tour.__BB_OBFUSCATOR_79(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
+                energyManager.__BB_OBFUSCATOR_89(Tour.getByID(numTour).energieProfile, DepensesEnergy.tour.maintien, false);
             }
         }
         else

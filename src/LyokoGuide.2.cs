@@ -108,7 +108,7 @@ public partial class LyokoGuide : LyokoElement
                     Tour tourGoal = GetTerritoire().listeTours[0]; //fail protect
                     foreach (Tour tour in GetTerritoire().listeTours)
                     {
-                        if (tour.OrdreCreationTour < tourGoal.OrdreCreationTour)
+                        if (tour.ID_universel < tourGoal.ID_universel)
                         {
                             tourGoal = tour;
                         }
@@ -125,7 +125,7 @@ public partial class LyokoGuide : LyokoElement
                     Tour tourGoal = GetTerritoire().listeTours[0]; //fail protect
                     foreach (Tour tour in GetTerritoire().listeTours)
                     {
-                        if (tour.OrdreCreationTour < tourGoal.OrdreCreationTour)
+                        if (tour.ID_universel < tourGoal.ID_universel)
                         {
                             tourGoal = tour;
                         }
@@ -344,7 +344,7 @@ public partial class LyokoGuide : LyokoElement
 
                 if (superVitesseJauge > 100)
                 {
-                    setSuperVitesseJauge(100);
+                    set_superVitesse(100);
                 }
             }
         }
@@ -368,7 +368,7 @@ public partial class LyokoGuide : LyokoElement
                 // set_superVitesse has set a value that is not a whole number.
                 if (superVitesseJauge < 0)
                 {
-                    setSuperVitesseJauge(0);
+                    set_superVitesse(0);
                 }
             }
             else
@@ -386,7 +386,7 @@ public partial class LyokoGuide : LyokoElement
 
                     if (superVitesseJauge > 100)
                     {
-                        setSuperVitesseJauge(100);
+                        set_superVitesse(100);
                     }
                 }
             }

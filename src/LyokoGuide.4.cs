@@ -611,7 +611,7 @@ public partial class LyokoGuide : LyokoElement
             // annulerChute does nothing unless the unit is falling, so it must run before enChute
             // is cleared below.
             annulerChute();
-            setSuperVitesseJauge(100f);
+            set_superVitesse(100f);
             ActionsF.carteVirtuelle.stopCentrageFor(gameObject);
 
             if (hasComCarte())

@@ -206,8 +206,8 @@ public partial class LyokoGuide : LyokoElement {
 	}
 
     /// <summary>
-    /// Goes from the arena down into the maze, at the maze key tile's level, then enterMaze_End
-    /// marks the guide in the maze.
+    /// Goes from the arena onto the nearest maze tile, then enterMaze_End marks the guide in the
+    /// maze.
     /// </summary>
     public void enterMaze(bool direct = false)
     {
@@ -221,7 +221,15 @@ public partial class LyokoGuide : LyokoElement {
         rvoController.vol = true;
         UpdateCarthageObjective(null);
         Vector3 target = transform.position;
-        target.y = GetTerritoire().GetMaze().GetKeyTile().transform.position.y;
+        float closest = Mathf.Infinity;
+        foreach (MeshRenderer tile in MazeGenerator.alltilesMeshes)
+        {
+            if (Vector3.Distance(transform.position, tile.transform.position) < closest)
+            {
+                closest = Vector3.Distance(transform.position, tile.transform.position);
+                target = tile.transform.position;
+            }
+        }
         if (direct)
         {
             transform.position = target;

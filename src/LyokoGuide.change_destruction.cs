@@ -79,7 +79,7 @@ using Pathfinding;
         enDeplacement = false;
 
 
-        setSuperVitesseJauge(100);
+        set_superVitesse(100);
         T_SuperVitesse.Start();
         listeEntitiesProx.Clear();
         liste.Add(this);

@@ -276,7 +276,7 @@ public partial class LyokoGuide : LyokoElement
         });
         resetCombat();
         this.T_SuperVitesse.Reset();
-        setSuperVitesseJauge(1072f);
+        set_superVitesse(1072f);
         attendsBattleTurn = true;
         isAttacking = true;
         en_combatEnCours = false;
@@ -444,7 +444,7 @@ public partial class LyokoGuide : LyokoElement
 
             VarG.virtliste.Add(nom);
 
-            ActionsF.transition.Refresh();
+            ActionsF.transition.updateCasesNoms();
         }
         else if (SeaVehicle.isSeaVehicle(nom))
         {
@@ -459,7 +459,7 @@ public partial class LyokoGuide : LyokoElement
         {
             lgType = LgTypes.Clone;
             camp = Camps.lorrizo;
-            _currentVehiculeAction = ActionsOvervehicule.getByVehicule(nom);
+            _currentVehiculeAction = ActionsOvervehicule.getByName(nom);
             Overvehicule.getByName(nom).FinishMater(this);
         }
         else if (nom == "_Distortion")
@@ -543,7 +543,7 @@ public partial class LyokoGuide : LyokoElement
             // last devirtualisation raises an anomaly and sets PV to -95 and AP to 0.
             if (byName2.GetSpanTime_TillNextVirt().Hours < 3 && byName2.GetSpanTime_SinceLastDevirt().TotalSeconds > 1837.0)
             {
-                ActionsAnomalie.Signaler(byName2.nomTraduit, MSG.Traduire("Vertices must not be null"));
+                ActionsAnomalie.executionMultiple(byName2.nomTraduit, MSG.Traduire("Vertices must not be null"));
                 PV = -95;
                 AP = 0;
             }
@@ -819,6 +819,11 @@ public partial class LyokoGuide : LyokoElement
     }
 
 
+    public void set_superVitesse(float a)
+    {
+        superVitesseJauge = a;
+    }
+
     public void setSuperVitesseJauge(float a)
     {
         superVitesseJauge = a;
@@ -842,7 +847,7 @@ public partial class LyokoGuide : LyokoElement
         debugLyokoGuide(nom + " a fini son combat");
         autoSet_EndReachDistance();
         this.T_SuperVitesse.Start();
-        setSuperVitesseJauge(100f);
+        set_superVitesse(100f);
         attendsBattleTurn = true;
         isAttacking = false;
         en_combatEnCours = false;
@@ -985,7 +990,7 @@ public partial class LyokoGuide : LyokoElement
             return;
         }
 
-        if (Tour.getByIDuniv(id_UNIV_tourEntrable).activation != "_MainTex2")
+        if (Tour.getByID(id_UNIV_tourEntrable).activation != "_MainTex2")
         {
             entrer_tourSuite(direct);
         }

@@ -165,6 +165,15 @@ public partial class LyokoGuide : LyokoElement
     }
 
     /// <summary>
+    /// Ends the freeze of StartRebootFreeze: gravity is back and the guide is no longer paralysed.
+    /// </summary>
+    public void EndRebootFreeze()
+    {
+        rvoController.gravity = true;
+        paralyser(false);
+    }
+
+    /// <summary>
     /// Purple is used for warriors under xana control and red for xana units. The red index is 1
     /// plus the number of units with the same name in the group.
     /// </summary>
@@ -287,6 +296,11 @@ public partial class LyokoGuide : LyokoElement
         return false;
     }
 
+    public bool isInTransition()
+    {
+        return lgTransition != LgTransitions.nothing;
+    }
+
     public override void OnMouseDownRaycast(bool isDoubleClick = false)
     {
         ActionsF.carteVirtuelle.centrer(this);
@@ -295,6 +309,29 @@ public partial class LyokoGuide : LyokoElement
     public void maj_NumeroCAudio()
     {
         numero_Ca = ActionsComCarte.identifier(nom);
+    }
+
+    /// <summary>
+    /// True while the guide's command card number is a real card (maj_NumeroCAudio keeps it;
+    /// -1 is the reset value and 999 the not-found value).
+    /// </summary>
+    public bool hasComCarte()
+    {
+        return numero_Ca != -1 && numero_Ca != 999;
+    }
+
+    public bool hasSkidProximity()
+    {
+        return hasCarthageElementProximity(LyokoElement.unique_garageSkid);
+    }
+
+    public LyokoGuide GetParentIfNested()
+    {
+        if (nestedIN != null)
+        {
+            return nestedIN;
+        }
+        return this;
     }
 
     public bool isAtSkid()
@@ -524,6 +561,22 @@ public partial class LyokoGuide : LyokoElement
             Color2 endColor = new Color2(currentLineColor, transparentColor);
             lineR.DOColor(startColor, endColor, 0.4f);
             transform.DOLocalMove(transform.localPosition + new Vector3(0f, 10f, 0f), 2f).OnComplete(() => remonter_surfaceEnd(direct, targetPos));
+        }
+    }
+
+    private void remonter_surfaceEnd(bool direct, Vector3 targetPos)
+    {
+        rvoController.Teleport(targetPos);
+        rvoController.lastPosition = transform.localPosition;
+        lgTransition = LgTransitions.nothing;
+        triggerCollider.enabled = true;
+        ((MonoBehaviour)AI).enabled = true;
+        rvoController.gravity = true;
+        EnableRvoController(true);
+        if (!direct)
+        {
+            Mpoint_spriteRenderer.DOFade(1f, 1f);
+            lineR.DOColor(new Color2(currentLineColor, currentLineColor), new Color2(currentLineColor, currentLineColor), 0.4f);
         }
     }
 

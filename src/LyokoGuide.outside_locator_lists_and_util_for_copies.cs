@@ -33,6 +33,47 @@ public partial class LyokoGuide : LyokoElement
         verifContinuelleON = false;
     }
 
+    public Territoire __BB_OBFUSCATOR_16()
+    {
+        return GetTerritoire();
+    }
+
+    public Territoire __BB_OBFUSCATOR_21()
+    {
+        return GetTerritoire();
+    }
+
+    public Territoire __BB_OBFUSCATOR_35()
+    {
+        return GetTerritoire();
+    }
+
+    public Territoire __BB_OBFUSCATOR_39()
+    {
+        return GetTerritoire();
+    }
+
+    public Territoire __BB_OBFUSCATOR_44()
+    {
+        return GetTerritoire();
+    }
+
+    /// <summary>
+    /// Called on each guide inside an elevator as it arrives, like ExitCarthageElevator.
+    /// </summary>
+    public void __BB_OBFUSCATOR_3(bool direct, CarthageAscenseur ascenseur)
+    {
+        ExitCarthageElevator(direct, ascenseur);
+    }
+
+    /// <summary>
+    /// The clone analysis shows on the map at the guide's place.
+    /// </summary>
+    public void LaunchCloneAnalysis()
+    {
+        Fx_Vmap.create(FxType.cloneAnalysis, transform.localPosition, GetTerritoire(), gameObject.layer);
+    }
+
     public bool hasCarthageElementProximity(LyokoElement element,int distanceBonus = 0)
     {
 

@@ -724,7 +724,7 @@ public class Meteore
 
                 if (ActionsF.satPlanif.selectMeteoreID == m.idM)
                 {
-                    ActionsF.satPlanif.majDecompteB();
+                    ActionsF.satPlanif.majDecompteAnimation();
                 }
             }
             else
@@ -736,7 +736,7 @@ public class Meteore
 
                 if (ActionsF.satPlanif.selectMeteoreID == m.idM)
                 {
-                    ActionsF.satPlanif.majDecompteC();
+                    ActionsF.satPlanif.majDecompteAnimation();
                 }
             }
         }
@@ -768,7 +768,7 @@ public class Meteore
 
                 if (ActionsF.satPlanif.selectMeteoreID == m.idM)
                 {
-                    ActionsF.satPlanif.majDecompteF();
+                    ActionsF.satPlanif.majDecompteAnimation();
                 }
             }
             else
@@ -780,7 +780,7 @@ public class Meteore
 
                 if (ActionsF.satPlanif.selectMeteoreID == m.idM)
                 {
-                    ActionsF.satPlanif.majDecompteG();
+                    ActionsF.satPlanif.majDecompteAnimation();
                 }
             }
         }
@@ -812,7 +812,7 @@ public class Meteore
 
                 if (ActionsF.satPlanif.selectMeteoreID == m.idM)
                 {
-                    ActionsF.satPlanif.majDecompteD();
+                    ActionsF.satPlanif.majDecompteAnimation();
                 }
             }
             else
@@ -824,7 +824,7 @@ public class Meteore
 
                 if (ActionsF.satPlanif.selectMeteoreID == m.idM)
                 {
-                    ActionsF.satPlanif.majDecompteE();
+                    ActionsF.satPlanif.majDecompteAnimation();
                 }
             }
         }
@@ -856,7 +856,7 @@ public class Meteore
 
                 if (ActionsF.satPlanif.selectMeteoreID == m.idM)
                 {
-                    ActionsF.satPlanif.majDecompteA();
+                    ActionsF.satPlanif.majDecompteAnimation();
                 }
             }
             else
@@ -868,7 +868,7 @@ public class Meteore
 
                 if (ActionsF.satPlanif.selectMeteoreID == m.idM)
                 {
-                    ActionsF.satPlanif.majDecompteA();
+                    ActionsF.satPlanif.majDecompteAnimation();
                 }
             }
         }
@@ -910,10 +910,10 @@ public class Meteore
         m1.ended = true;
         m1.setVarianteG("debrouillagePhone", 85, -76, 1, false);
         Debug.Log("UnlockFast" + m1.cibleID);
-        ActionsF.satControl.updateListB();
-        if (ActionsF.satPlanif.IsOpenB(true) && ActionsF.satPlanif.selectMeteoreID == 0)
+        ActionsF.satControl.updateList();
+        if (ActionsF.satPlanif.IsOpen(true) && ActionsF.satPlanif.selectMeteoreID == 0)
         {
-            ActionsF.satPlanif.fermerA();
+            ActionsF.satPlanif.fermer();
         }
     }
 
@@ -924,8 +924,8 @@ public class Meteore
         m1.ended = true;
         m1.set("_BorderVWidth", -90, 70, 1, true);
         Debug.Log("CarreauComplete" + m1.cibleID);
-        ActionsF.satControl.updateListB();
-        if (ActionsF.satPlanif.IsOpenA(false) && ActionsF.satPlanif.selectMeteoreID == 1)
+        ActionsF.satControl.updateList();
+        if (ActionsF.satPlanif.IsOpen(false) && ActionsF.satPlanif.selectMeteoreID == 1)
         {
             ActionsF.satPlanif.fermer();
         }
@@ -938,8 +938,8 @@ public class Meteore
         m1.ended = true;
         m1.setVarianteG("pictureViewer", 21, -106, 0, false);
         Debug.Log("============================\n\t\t\t\tProfile results:\n============================\n" + m1.cibleID);
-        ActionsF.satControl.updateListC();
-        if (ActionsF.satPlanif.IsOpenC(true) && ActionsF.satPlanif.selectMeteoreID == 1)
+        ActionsF.satControl.updateList();
+        if (ActionsF.satPlanif.IsOpen(true) && ActionsF.satPlanif.selectMeteoreID == 1)
         {
             ActionsF.satPlanif.fermer();
         }
@@ -952,10 +952,10 @@ public class Meteore
         m1.ended = true;
         m1.setVarianteF("CamLocatorLoop", -91, -97, 0, false);
         Debug.Log("on a contourner un truc et la devirt se produit deux fois, ce n'est pas normal" + m1.cibleID);
-        ActionsF.satControl.updateListC();
+        ActionsF.satControl.updateList();
         if (((ActionsF)ActionsF.satPlanif).IsOpenD(false) && ActionsF.satPlanif.selectMeteoreID == 1)
         {
-            ActionsF.satPlanif.fermerB();
+            ActionsF.satPlanif.fermer();
         }
     }
 
@@ -966,10 +966,10 @@ public class Meteore
         m1.ended = true;
         m1.set("_Wind2", -64, 109, 0, false);
         Debug.Log("journalFranzActions_displayFiles" + m1.cibleID);
-        ActionsF.satControl.updateListA();
-        if (ActionsF.satPlanif.IsOpenA(false) && ActionsF.satPlanif.selectMeteoreID == 1)
+        ActionsF.satControl.updateList();
+        if (ActionsF.satPlanif.IsOpen(false) && ActionsF.satPlanif.selectMeteoreID == 1)
         {
-            ActionsF.satPlanif.fermerA();
+            ActionsF.satPlanif.fermer();
         }
     }
 
@@ -980,8 +980,8 @@ public class Meteore
         m1.ended = false;
         m1.setVarianteA(" taux actuel : ", 50, -4, 0, false);
         Debug.Log("Probable infinite loop. Over 1,000,000 nodes searched" + m1.cibleID);
-        ActionsF.satControl.updateListC();
-        if (ActionsF.satPlanif.IsOpenB(false) && ActionsF.satPlanif.selectMeteoreID == 1)
+        ActionsF.satControl.updateList();
+        if (ActionsF.satPlanif.IsOpen(false) && ActionsF.satPlanif.selectMeteoreID == 1)
         {
             ActionsF.satPlanif.fermer();
         }

@@ -25,23 +25,23 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "low", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("Food"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Food"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_NoiseAmount", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("sps_lorrizoFiles"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("sps_lorrizoFiles"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "TRY addBattleGuideCalled : ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_MidSegmentB"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_MidSegmentB"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "blue", true);
         }
         // This branch comes last so the out-of-order look overrides any owner colour chosen above.
-        if (linkedPoint.GetComponent<Tour>().IsActivateable())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             // baseColor is also set to towerKo, so a later call that matches none of the owner
             // tests keeps the out-of-order colour.
@@ -116,7 +116,7 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorForest()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("left and right lists must have equal length"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("left and right lists must have equal length"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "---", true);
@@ -126,7 +126,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "obj_ForestRoad", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("Fenetre_"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Fenetre_"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "extremeTerritoire", true);
@@ -138,7 +138,7 @@ public class MiniCarteTour : MiniCarte
         }
         // This is the same out-of-order pattern as in ResetSpriteColor. baseColor stays at towerKo
         // after this runs.
-        if (linkedPoint.GetComponent<Tour>().IsActivateable())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -165,24 +165,24 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "<color=#65727DFF>", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("lorrizo"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("lorrizo"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "\n", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("2DxFX/Standard/Pixel8bitsBW"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("2DxFX/Standard/Pixel8bitsBW"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "0.000 ms ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("terrainSurvol"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("terrainSurvol"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_fem", true);
         }
         // The line is always repainted: in the out-of-order colours here, or in baseColor in the
         // else branch.
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -255,7 +255,7 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorBattle()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("battleTxtDisappear"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("battleTxtDisappear"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "<", false);
@@ -265,12 +265,12 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Sprites/Default", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_ColorX"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_ColorX"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_ClipDown", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("LyokoGuidePrefab"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("LyokoGuidePrefab"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Sprites/Default", false);
@@ -317,27 +317,27 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorNeutral()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("09 / 10 / 2002"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("09 / 10 / 2002"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "neutre", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("tarentule"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("tarentule"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "NOTFOUND inventory : ", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("reseauelec"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("reseauelec"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Keyboard Move: DISABLED", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("\n factorylist: "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("\n factorylist: "))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_Alpha", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -358,27 +358,27 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorFactory()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("<color=#65727DFF>"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("<color=#65727DFF>"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "franz", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("memoryCameraIdle"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("memoryCameraIdle"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "obj_factory", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait(", "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy(", "))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Ending batching when batching has not been started", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("lorrizo"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("lorrizo"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "dLight_night", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -404,12 +404,12 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "0.000", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag(" "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy(" "))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "obj_City", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("TowerInterface_Disappear"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("TowerInterface_Disappear"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "box", false);
@@ -419,7 +419,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "tour", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsActivateable())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -485,22 +485,22 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "impossible de faire l'update du factory guide", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("NOTFOUND : "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("NOTFOUND : "))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "LOCALISATION GetXYZloc: ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("listeAttaquants: "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("listeAttaquants: "))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("2DxFX/Standard/DestroyedFX"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("2DxFX/Standard/DestroyedFX"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "wantedResolutionX", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -521,12 +521,12 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorCamera()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_UHD"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_UHD"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Hidden/PostProcessing/CopyStd", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("terrainSurvol"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("terrainSurvol"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "CameraTarget", false);
@@ -541,7 +541,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Mouse X", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsOffline())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -562,12 +562,12 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorSimulator()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("No RVOSimulator component found in the scene. Please add one."))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("No RVOSimulator component found in the scene. Please add one."))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "resolveEarthCode", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("\nTry disabling ASTAR_RECAST_LARGER_TILES under the 'Optimizations' tab in the A* inspector."))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("\nTry disabling ASTAR_RECAST_LARGER_TILES under the 'Optimizations' tab in the A* inspector."))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "tour_sector", true);
@@ -582,7 +582,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_MainTex2", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -671,7 +671,7 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorPortrait()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("sps_dnaPortrait_"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("sps_dnaPortrait_"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, ")", true);
@@ -681,17 +681,17 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "secondes", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("Building node lookup"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Building node lookup"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "ContinousRotation", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait(" présents"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy(" présents"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "indispo", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -732,27 +732,27 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorNews()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("Sprites/Default"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Sprites/Default"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "xana", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("miniature_dw"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("miniature_dw"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "news", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("..."))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("..."))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, ")", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("720p"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("720p"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "transfimpo", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -778,7 +778,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "e", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag(" erode iterations and starting with tag "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy(" erode iterations and starting with tag "))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "UnityEngine.Vector3", true);
@@ -876,12 +876,12 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_Alpha", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("endTeleport to "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("endTeleport to "))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, " found", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("Target is null"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Target is null"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "xana", false);
@@ -891,7 +891,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_Value1", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsOffline())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -917,22 +917,22 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "PPI: ", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("IFSCLcamera Switch!"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("IFSCLcamera Switch!"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Ambient Occlusion", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("Paused"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Paused"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "coeur virtuel", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("battleTxtDisappear"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("battleTxtDisappear"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "step Devirt And Rebirth on Earth From RTTP for ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsDisabled())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -953,7 +953,7 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorKrabe()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("base"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("base"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_To", false);
@@ -968,7 +968,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "sortirC", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("franz"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("franz"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "krabe", true);
@@ -1014,7 +1014,7 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorCore()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("_Value4"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_Value4"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "corePlane", true);
@@ -1024,17 +1024,17 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "  thisCGindex:", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("0.0"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("0.0"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, " ", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("hyperscan"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("hyperscan"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Dec", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1075,17 +1075,17 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorHermitage()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("kadic"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("kadic"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, " ", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("_Value1"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_Value1"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, " onSector ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("hermitage"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("hermitage"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "vehiculesTousPris", false);
@@ -1095,7 +1095,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "ReadmeScene", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1141,22 +1141,22 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "endBlip2", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("ouvert"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("ouvert"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "UnityEngine.Random.Range(0,2)  ", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("Pause"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Pause"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Scrollbar", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("(?m)^[ \\t]+"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("(?m)^[ \\t]+"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "box", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsDisabled())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1177,7 +1177,7 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorPapers()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("this.transform.localPosition"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("this.transform.localPosition"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "sps_AelitaPapers_france", false);
@@ -1187,17 +1187,17 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_Alpha", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("meduse"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("meduse"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_OffsetY", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("\n\n"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("\n\n"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "tutoCommandes0", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsDisabled())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1252,27 +1252,27 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorFog()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("en"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("en"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_FOG_NOISE_OFF", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("\nSearch Iterations "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("\nSearch Iterations "))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "backToIdle", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("citymap"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("citymap"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_Distortion", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("EventSystem"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("EventSystem"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_Distortion", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1293,17 +1293,17 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorNode()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("node"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("node"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "%", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("LyokoGuide.diffVirtInfo_lastVirt.Count "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("LyokoGuide.diffVirtInfo_lastVirt.Count "))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_Distortion", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_WaveTimeY"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_WaveTimeY"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_ColorX", true);
@@ -1313,7 +1313,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_FOG_MULTIPLY", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1376,22 +1376,22 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "activ", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_Value4"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_Value4"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "green", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("par"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("par"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "veryhigh", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait(" "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy(" "))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "' could be created, type does not exist", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1444,7 +1444,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "scannerindiv", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("ADNstate_gel"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("ADNstate_gel"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "FOG_LINEAR", false);
@@ -1487,12 +1487,12 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorCombat()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("yumi"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("yumi"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "timeSpan.Hours ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait(" n'a pas pour contrevoix "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy(" n'a pas pour contrevoix "))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Jun", false);
@@ -1502,12 +1502,12 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "UnityEngine.Vector2", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("fermetureIndispo"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("fermetureIndispo"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "combat", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsDisabled())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1533,7 +1533,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "convocation", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("xana"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("xana"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, " ", false);
@@ -1543,12 +1543,12 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "<a href=([^>\\n\\s]+)>(.*?)(</a>)", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_VectorscopeBuffer"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_VectorscopeBuffer"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Right Face Cube", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsOffline())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1586,12 +1586,12 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorTunnel()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("att_normale_description"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("att_normale_description"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "y", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("_2dxFX_ShadowTXT"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_2dxFX_ShadowTXT"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "y", true);
@@ -1601,12 +1601,12 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "shortcut4", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("odd"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("odd"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "tunnelpasdef", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1627,27 +1627,27 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorLG()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("prefsSaved"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("prefsSaved"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "brouillagePhone", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("2DxFX/Standard/Distortion"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("2DxFX/Standard/Distortion"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "noName", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("_OffsetY"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_OffsetY"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, ": ", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, ": ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1685,27 +1685,27 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorGarage()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("PostProcess - {0}"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("PostProcess - {0}"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Cannot apply GraphUpdateScene, no points defined and no renderer or collider attached", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("Not enough points to define a curve"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Not enough points to define a curve"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "garageSkidOnStartup", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("costumesSeason123"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("costumesSeason123"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "aelita", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("gardien"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("gardien"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "navskidP", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsOffline())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1743,12 +1743,12 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorHint()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("\n\n"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("\n\n"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "init Attaque Tour - call ENERGIE NEEDER", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("lyokog"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("lyokog"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "hint", true);
@@ -1763,7 +1763,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "suiteRAZ", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsDisabled())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1835,12 +1835,12 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorMouse()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("TryFollow "))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("TryFollow "))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Enable Mouse Movement", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("_Value3"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_Value3"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_ToeSegmentB", false);
@@ -1855,7 +1855,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "2DxFX/Standard/Sepia", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1898,22 +1898,22 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "indispoVersion", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("Something is setup incorrectly with the dropdownlist component causing a Null Refernece Exception"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Something is setup incorrectly with the dropdownlist component causing a Null Refernece Exception"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "UnityEngine.Color", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_FOG_ADDITIVE"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_FOG_ADDITIVE"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "green", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("-0000"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("-0000"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "%", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsOffline())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1934,12 +1934,12 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorPhone()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("fermeLinkAuto"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("fermeLinkAuto"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "sps_telephoneFacesFollower_", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("#"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("#"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "purple", true);
@@ -1954,7 +1954,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Something is setup incorrectly with the dropdownlist component causing a Null Refernece Exception", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsDisabled())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -1985,7 +1985,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Sprites/Default", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("zoom"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("zoom"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "yellow_1", false);
@@ -1995,7 +1995,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "2DxFX/Standard/4Gradients", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2016,27 +2016,27 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorMeduse()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("Probable infinite loop. Over 1,000,000 nodes searched"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Probable infinite loop. Over 1,000,000 nodes searched"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "procedure", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("meduse"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("meduse"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "terrainFix", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("xana"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("xana"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "meduse", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("inversClim"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("inversClim"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, " called as Target with getCRDtoVirt()", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2074,27 +2074,27 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorExit()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("http://social.example/group"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("http://social.example/group"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "\n", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("franz"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("franz"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "sortirT", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("terrainFix"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("terrainFix"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "franz_weAreGoing_0", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("</color>"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("</color>"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "att_normale_", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsActivateable())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2153,17 +2153,17 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorCrypto()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTrait("lyokoGuide > dévirtualisation par Chute"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("lyokoGuide > dévirtualisation par Chute"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "cryptoCube", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("_extra.binary"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_extra.binary"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "regénérée au maximum", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("This node has already been added to the lookup structure"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("This node has already been added to the lookup structure"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "meduse", true);
@@ -2173,7 +2173,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, " ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsActivateable())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2216,12 +2216,12 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "manta", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("plus personne à prendre et - ou à déposer, on retourne sur carthage"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("plus personne à prendre et - ou à déposer, on retourne sur carthage"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "territoireVmap", true);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("tour"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("tour"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "{0:00}:{1:00}", true);
@@ -2231,7 +2231,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Sprites/Default", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2269,17 +2269,17 @@ public class MiniCarteTour : MiniCarte
     /// </summary>
     public void ResetSpriteColorSector()
     {
-        if (linkedPoint.GetComponent<Tour>().HasTag("_Alpha"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_Alpha"))
         {
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "http://qa.example/user", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("_Distortion"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_Distortion"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "franz", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("Some graphs are not consistent in their GetNodes calls, sequential calls give different results."))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("Some graphs are not consistent in their GetNodes calls, sequential calls give different results."))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, ": ", true);
@@ -2289,7 +2289,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "xana", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsBlocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2332,22 +2332,22 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "RTCam_IFSCL", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("noInstruction"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("noInstruction"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "erreurCoord", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("480p"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("480p"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "fAnomalieDesactiv", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("sps_scanPortraits_"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("sps_scanPortraits_"))
         {
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "green", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsDisabled())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2407,7 +2407,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "virtFondLyokoSectorStart_anm", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("tvImgInfo_"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("tvImgInfo_"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "Caught exception while deserializing data.\n", false);
@@ -2422,7 +2422,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_Speed", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsOffline())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2485,12 +2485,12 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, ", de la part de: ", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTag("indispo"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("indispo"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "AutoExposureLookup", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("terminer"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("terminer"))
         {
             baseColor = GameScene.colorParameters.LGuideColorWhite;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "-", true);
@@ -2500,7 +2500,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "clone", true);
         }
-        if (linkedPoint.GetComponent<Tour>().IsDisabled())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;
@@ -2526,7 +2526,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorGreen;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "sps_dnaPortrait_", false);
         }
-        if (linkedPoint.GetComponent<Tour>().HasTrait("_Speed"))
+        if (linkedPoint.GetComponent<Tour>().IsActivatedBy("_Speed"))
         {
             baseColor = GameScene.colorParameters.LGuideColorRed;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "carreVertAnmOff", false);
@@ -2541,7 +2541,7 @@ public class MiniCarteTour : MiniCarte
             baseColor = GameScene.colorParameters.LGuideColorBlue;
             GetComponent<SpriteRenderer>().sprite = SpriteSheet.getByName(GameScene.miniCartes_sp, "_", false);
         }
-        if (linkedPoint.GetComponent<Tour>().IsLocked())
+        if (linkedPoint.GetComponent<Tour>().isKo())
         {
             baseColor = GameScene.colorParameters.towerKo;
             line.startColor = GameScene.colorParameters.towerKo;

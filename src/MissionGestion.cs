@@ -261,15 +261,15 @@ public class MissionGestion
 
     public static void addConditionSuite(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
-        // Unlike addCondition, this goes to affConditionSuite. The time and suite arguments are
+        // Like addCondition, this goes to affCondition. The time and suite arguments are
         // not used.
-        ActionsF.journalVideoLorrizo.affConditionSuite(nomCondition, conditionTexte, conditionInfo);
+        ActionsF.journalVideoLorrizo.affCondition(nomCondition, conditionTexte, conditionInfo);
     }
 
     public static void addConditionSuivante(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
         // Shares the display call of addConditionSuite, so the two behave the same.
-        ActionsF.journalVideoLorrizo.affConditionSuite(nomCondition, conditionTexte, conditionInfo);
+        ActionsF.journalVideoLorrizo.affCondition(nomCondition, conditionTexte, conditionInfo);
     }
 
     public static void redimensionneIndispo()
@@ -777,8 +777,8 @@ public class MissionGestion
 
     public static void addConditionDetail(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
-        // Goes to affConditionInfo. The time and suite arguments are not used.
-        ActionsF.journalVideoLorrizo.affConditionInfo(nomCondition, conditionTexte, conditionInfo);
+        // Goes to affCondition. The time and suite arguments are not used.
+        ActionsF.journalVideoLorrizo.affCondition(nomCondition, conditionTexte, conditionInfo);
     }
 
     public static void conditionCurseurAddition()
@@ -857,12 +857,12 @@ public class MissionGestion
     public static void addConditionTemps(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
         // Timer display. The temps argument is not passed on, so the duration is not set here.
-        ActionsF.journalVideoLorrizo.affConditionTimer(nomCondition, conditionTexte, conditionInfo);
+        ActionsF.journalVideoLorrizo.affCondition(nomCondition, conditionTexte, conditionInfo);
     }
 
     public static void addConditionTimer(string nomCondition, string conditionTexte, string conditionInfo, int temps, List<string> suite)
     {
-        ActionsF.journalVideoLorrizo.affConditionTimer(nomCondition, conditionTexte, conditionInfo);
+        ActionsF.journalVideoLorrizo.affCondition(nomCondition, conditionTexte, conditionInfo);
     }
 
     public static void dispatcherConverter()

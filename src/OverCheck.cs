@@ -54,7 +54,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant1(){ isOver=true;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=true;
 		}
@@ -100,7 +100,7 @@ public class OverCheck : MonoBehaviour
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
 			ActionsF.carteVirtuelle.lockCamControl(true);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 
 		dragBordersOfUHDVisual = false;
@@ -129,7 +129,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant2(){ isOver=false;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=true;
 		}
@@ -145,9 +145,9 @@ public class OverCheck : MonoBehaviour
 	public void DragEndVariant2(){ Cursor.lockState = CursorLockMode.None;
 		dragBordersOfCarteV = true;
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
 
 		dragBordersOfUHDVisual = false;
@@ -169,7 +169,7 @@ public class OverCheck : MonoBehaviour
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
 			ActionsF.carteVirtuelle.lockCamControl(false);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 
 		dragBordersOfUHDVisual = true;
@@ -219,7 +219,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant1(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = true;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -232,7 +232,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant2(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = true;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -258,7 +258,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant3(){ isOver=true;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.Auto); 
 			cursorCarte=true;
 		}
@@ -303,7 +303,7 @@ public class OverCheck : MonoBehaviour
 	}
 	public void HoverVariant5(){ isOver=false;
 		if(isCarteV_collider && !dragBordersOfCarteV && !ActionsF.carteVirtuelle.locateMode){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 			Cursor.SetCursor(GameScene.cursorTextureCarte, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=true;
 		}
@@ -328,7 +328,7 @@ public class OverCheck : MonoBehaviour
 	}
 	public void HoverVariant6(){ isOver=false;
 		if(isCarteV_collider && !dragBordersOfCarteV && !ActionsF.carteVirtuelle.locateMode){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 			Cursor.SetCursor(GameScene.cursorTextureCarte, new Vector2(0, 0), CursorMode.Auto); 
 			cursorCarte=false;
 		}
@@ -405,7 +405,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant5(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = true;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -452,7 +452,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant8(){ isOver=false;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=true;
 		}
@@ -468,7 +468,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant6(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = false;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -481,7 +481,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant7(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = true;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -550,7 +550,7 @@ public class OverCheck : MonoBehaviour
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
 			ActionsF.carteVirtuelle.lockCamControl(false);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 
 		dragBordersOfUHDVisual = false;
@@ -596,7 +596,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant9(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = false;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -623,9 +623,9 @@ public class OverCheck : MonoBehaviour
 	public void DragEndVariant8(){ Cursor.lockState = CursorLockMode.None;
 		dragBordersOfCarteV = false;
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
 
 		dragBordersOfUHDVisual = false;
@@ -645,9 +645,9 @@ public class OverCheck : MonoBehaviour
 	public void DragEndVariant9(){ Cursor.lockState = CursorLockMode.Locked;
 		dragBordersOfCarteV = true;
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 
 		dragBordersOfUHDVisual = false;
@@ -676,7 +676,7 @@ public class OverCheck : MonoBehaviour
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
 			ActionsF.carteVirtuelle.lockCamControl(true);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
 
 		dragBordersOfUHDVisual = true;
@@ -698,7 +698,7 @@ public class OverCheck : MonoBehaviour
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
 			ActionsF.carteVirtuelle.lockCamControl(true);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 
 		dragBordersOfUHDVisual = true;
@@ -718,7 +718,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant11(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = true;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -743,7 +743,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant11(){ isOver=true;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.Auto); 
 			cursorCarte=true;
 		}
@@ -781,7 +781,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant12(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = true;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -797,9 +797,9 @@ public class OverCheck : MonoBehaviour
 	public void DragEndVariant12(){ Cursor.lockState = CursorLockMode.None;
 		dragBordersOfCarteV = true;
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}else{	
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}
 
 		dragBordersOfUHDVisual = false;
@@ -822,7 +822,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant12(){ isOver=false;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=false;
 		}
@@ -838,7 +838,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant13(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = false;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -860,7 +860,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant13(){ isOver=false;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=false;
 		}
@@ -892,7 +892,7 @@ public class OverCheck : MonoBehaviour
 	public void DragEndVariant13(){ Cursor.lockState = CursorLockMode.Locked;
 		dragBordersOfCarteV = true;
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}else{	
 			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
@@ -960,7 +960,7 @@ public class OverCheck : MonoBehaviour
 	}
 	public void HoverVariant14(){ isOver=false;
 		if(isCarteV_collider && !dragBordersOfCarteV && !ActionsF.carteVirtuelle.locateMode){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 			Cursor.SetCursor(GameScene.cursorTextureCarte, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=false;
 		}
@@ -986,7 +986,7 @@ public class OverCheck : MonoBehaviour
 	public void DragStartVariant15(){ if(  isCarteV_borders||isCarteV_collider)
 		{
 			dragBordersOfCarteV = true;
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
 		if(isUHDVisual_borders||isUHDVisual_collider)
 		{
@@ -1030,7 +1030,7 @@ public class OverCheck : MonoBehaviour
 	public void DragEndVariant15(){ Cursor.lockState = CursorLockMode.Locked;
 		dragBordersOfCarteV = true;
 		if(ActionsF.carteVirtuelle.graph.rawLocator.isActiveAndEnabled){
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 		}else{	
 			ActionsF.carteVirtuelle.lockCamControl(true);
 		}
@@ -1075,7 +1075,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant16(){ isOver=false;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(false);
+			ActionsF.carteVirtuelle.lockCamControl(false);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=false;
 		}
@@ -1097,7 +1097,7 @@ public class OverCheck : MonoBehaviour
 	public void HoverVariant17(){ isOver=false;
 		if(  isCarteV_collider)
 		{
-			ActionsF.carteVirtuelle.__BB_OBFUSCATOR_29(true);
+			ActionsF.carteVirtuelle.lockCamControl(true);
 			Cursor.SetCursor(GameScene.cursorTextureDefault, new Vector2(0, 0), CursorMode.ForceSoftware); 
 			cursorCarte=true;
 		}

@@ -22,7 +22,7 @@ public partial class RAZ : MonoBehaviour
             InventoryManager.RAZ();
         }
 
-        ActionsF.superscan.resetSuperscanner(true, false);
+        ActionsF.superscan.autoSuperscanner(true, false);
         VarG.fusionDnaTriggered = true;
         VarG.meduseFonction.changeState(false);
         VarG.gardienFonction.changeState(false);
@@ -38,7 +38,7 @@ public partial class RAZ : MonoBehaviour
         detachPrefabBulles();
         scanners_devirt();
         stopProcedures();
-        Tour.razDesactiveAll();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = true;
         ActionsComCarte.deleteAll();
@@ -46,13 +46,13 @@ public partial class RAZ : MonoBehaviour
         ActionsF.liaison.razNoInput();
         ActionsF.satControl.razNoInput();
         ActionsF.transporteur.raz_out();
-        ActionsF.scanners.animeto();
-        ActionsF.journalDecrypt.detachPrefab();
+        ActionsF.scanners.raz();
+        ActionsF.journalDecrypt.raz();
         ActionsF.reseauElectrique.raz();
-        ActionsF.clonageLG.animAntiSC();
+        ActionsF.clonageLG.raz();
         ActionsF.carthageTunnel.razNoInput();
         ActionsF.horloge.raz();
-        ActionsF.camerasUsine.redimensionneDesactiveBis();
+        ActionsF.camerasUsine.debrouillageALL();
         Debug.Log("askQuit");
         if (razNoFlashback) {
             LyokoGuerrierUtilities.destroyAll();
@@ -100,10 +100,10 @@ public partial class RAZ : MonoBehaviour
         }
         Camps.xana.reinitialiser(false);
         AttaqueTour.razListe();
-        ActionsResolve.razWords();
-        ActionsPictureViewer.clearAllImage();
-        ActionsAnomalie.clearAll();
-        ActionsVirtualHeart.clearAllCircles();
+        ActionsResolve.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.raz();
 
         if (razNoFlashback) {
@@ -120,7 +120,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("xana");
         #endif
 
-        ActionsF.connexionLyoko.detachPrefab();
+        ActionsF.connexionLyoko.raz();
         EnergieNeeder.razALL();
         ActionsF.terminal.razNoInput();
         GameScene.gVirtData.razTouch();
@@ -128,7 +128,7 @@ public partial class RAZ : MonoBehaviour
         LyokoGuide.razAll();
 
         if (razNoFlashback) {
-            FCarteScannPrefab.razEnergie();
+            FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
             ScannerObject.razALL();
         }
@@ -153,10 +153,10 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("schtern");
         #endif
 
-        ActionsF.television.reinitialize();
-        ActionsF.journalFranz.placerJournalFranzHorsVirtByRAZ();
-        ActionsF.journalDecrypt.detachPrefab();
-        ActionsCombat.RAZ();
+        ActionsF.television.razAll();
+        ActionsF.journalFranz.razAll();
+        ActionsF.journalDecrypt.raz();
+        ActionsCombat.razAll();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.showFader();
         RealWorldStage.instance.Raz();
@@ -208,7 +208,7 @@ public partial class RAZ : MonoBehaviour
 
         scanners_devirt();
         stopProcedures();
-        Tour.razActiveAll();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = false;
         ActionsComCarte.deleteAll();
@@ -217,12 +217,12 @@ public partial class RAZ : MonoBehaviour
         ActionsF.satControl.raz();
         ActionsF.transporteur.raz();
         ActionsF.scanners.raz_out();
-        ActionsF.journalDecrypt.detachPrefab();
+        ActionsF.journalDecrypt.raz();
         ActionsF.reseauElectrique.raz_off();
-        ActionsF.clonageLG.animAntiSC_out();
-        ActionsF.carthageTunnel.razNoInput_out();
+        ActionsF.clonageLG.raz();
+        ActionsF.carthageTunnel.raz();
         ActionsF.horloge.raz_out();
-        ActionsF.camerasUsine.redimensionne();
+        ActionsF.camerasUsine.debrouillageALL();
         #if DEBUG
         Debug.Log("reducImpo");
         #endif
@@ -271,10 +271,10 @@ public partial class RAZ : MonoBehaviour
         }
         Camps.xana.reinitialiser(false);
         AttaqueTour.razListe();
-        ActionsResolve.razWords();
-        ActionsPictureViewer.initializeImageFrame();
+        ActionsResolve.razAll();
+        ActionsPictureViewer.razAll();
         ActionsAnomalie.razAll();
-        ActionsVirtualHeart.NullDataAndWhite();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.raz_out();
 
         if (razNoFlashback) {
@@ -299,17 +299,17 @@ public partial class RAZ : MonoBehaviour
         LyokoGuide.razAll();
 
         if (razNoFlashback) {
-            FCarteScannPrefab.razEnergieOut();
+            FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
             ScannerObject.initializeAllObject();
         }
 
         DiffVirtManager.raz();
-        ActionsF.xanaTerrestre.placerJournalFranzHorsVirtByRAZ();
+        ActionsF.xanaTerrestre.raz();
         if (razNoFlashback) {
             ActionsF.allActionsLoaded = false;
             VarG.isFl = false;
-            ActionsF.rvlp.unlock_raz();
+            ActionsF.rvlp.raz();
             PhoneGuide.reinitialiserAll();
         }
         if (razNoFlashback) {
@@ -322,10 +322,10 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("anisotropicLevelSlider");
         #endif
 
-        ActionsF.television.reinitializeDefault();
-        ActionsF.journalFranz.placerJournalFranzHorsVirtByRAZ_out();
-        ActionsF.journalDecrypt.detachPrefab();
-        ActionsCombat.RAZ_out();
+        ActionsF.television.razAll();
+        ActionsF.journalFranz.razAll();
+        ActionsF.journalDecrypt.raz();
+        ActionsCombat.razAll();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.hideFader();
         RealWorldStage.instance.Raz();
@@ -385,7 +385,7 @@ public partial class RAZ : MonoBehaviour
             InventoryManager.RAZ();
         }
 
-        ActionsF.superscan.resetSuperscanner(true, true);
+        ActionsF.superscan.autoSuperscanner(true, true);
         VarG.fusionDnaTriggered = false;
         VarG.meduseFonction.initUnique(true);
         VarG.gardienFonction.initState(false);
@@ -401,7 +401,7 @@ public partial class RAZ : MonoBehaviour
         detachPrefabBulles();
         detachPrefabBulles();
         stopProcedures();
-        Tour.razDesactiveAll();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = true;
         ActionsComCarte.deleteAll();
@@ -409,8 +409,8 @@ public partial class RAZ : MonoBehaviour
         ActionsF.liaison.raz();
         ActionsF.satControl.init();
         ActionsF.transporteur.razNoInput();
-        ActionsF.scanners.initAllScanner();
-        ActionsF.journalDecrypt.detachPrefab();
+        ActionsF.scanners.raz();
+        ActionsF.journalDecrypt.raz();
         ActionsF.reseauElectrique.razNoInput();
         ActionsF.clonageLG.razNoInput();
         ActionsF.carthageTunnel.raz_in();
@@ -445,7 +445,7 @@ public partial class RAZ : MonoBehaviour
 
         EnergieFournisseur.razALL();
         Supercalculateurs.razALL();
-        ActionsF.energieTransfert.RAZNOINPUT();
+        ActionsF.energieTransfert.raz();
 
         #if DEBUG
         Debug.Log("_Speed");
@@ -461,10 +461,10 @@ public partial class RAZ : MonoBehaviour
         }
         Camps.xana.reinitialiser(false);
         AttaqueTour.razListe();
-        ActionsResolve.initialisation_RAZ();
-        ActionsPictureViewer.TextureFrame_start();
-        ActionsAnomalie.restartSensible();
-        ActionsVirtualHeart.clearAllCircles();
+        ActionsResolve.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.raz();
 
         if (razNoFlashback) {
@@ -489,13 +489,13 @@ public partial class RAZ : MonoBehaviour
         LyokoGuide.razAll();
 
         if (razNoFlashback) {
-            FCarteScannPrefab.initEnergie();
+            FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
             ScannerObject.RAZ();
         }
 
         DiffVirtManager.raz();
-        ActionsF.xanaTerrestre.showALL();
+        ActionsF.xanaTerrestre.raz();
 
         if (razNoFlashback) {
             ActionsF.allActionsLoaded = false;
@@ -514,9 +514,9 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("towerField_BackToLoop");
         #endif
 
-        ActionsF.television.reinitialize();
-        ActionsF.journalFranz.reinitialiser();
-        ActionsF.journalDecrypt.clearAllJournalDecrypted();
+        ActionsF.television.razAll();
+        ActionsF.journalFranz.razAll();
+        ActionsF.journalDecrypt.raz();
         ActionsCombat.razAll();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.showFader();
@@ -680,7 +680,7 @@ public partial class RAZ : MonoBehaviour
             InventoryManager.RAZ();
         }
 
-        ActionsF.superscan.stopSuperscanner(false, false);
+        ActionsF.superscan.autoSuperscanner(false, false);
         VarG.fusionDnaTriggered = true;
         VarG.meduseFonction.razState(false);
         VarG.gardienFonction.razState(true);
@@ -710,7 +710,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.clonageLG.raz();
         ActionsF.carthageTunnel.raz();
         ActionsF.horloge.raz_in();
-        ActionsF.camerasUsine.redimensionne();
+        ActionsF.camerasUsine.debrouillageALL();
         #if DEBUG
         Debug.Log("2DxFX/Standard/StoneFX");
         #endif
@@ -749,7 +749,7 @@ public partial class RAZ : MonoBehaviour
         #endif
 
         if (razNoFlashback) {
-            Tour.setAllTours_distorsion(false);
+            Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
             MazeGenerator.Instance.ClearMaze();
@@ -758,9 +758,9 @@ public partial class RAZ : MonoBehaviour
         }
         Camps.xana.raz(false);
         AttaqueTour.razListe();
-        ActionsResolve.allPartsInvisibles();
-        ActionsPictureViewer.Fondu_anim();
-        ActionsAnomalie.suppressionMessages();
+        ActionsResolve.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
         ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.raz_in();
 
@@ -778,7 +778,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("2DxFX/Standard/BlackHole");
         #endif
 
-        ActionsF.connexionLyoko.detachPrefab();
+        ActionsF.connexionLyoko.raz();
         EnergieNeeder.razALL();
         ActionsF.terminal.raz();
         GameScene.gVirtData.raz();
@@ -786,7 +786,7 @@ public partial class RAZ : MonoBehaviour
         LyokoGuide.razAll();
 
         if (razNoFlashback) {
-            FCarteScannPrefab.razEnergieOut();
+            FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
             ScannerObject.initializeAllObject();
         }
@@ -811,10 +811,10 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("tamiya");
         #endif
 
-        ActionsF.television.animationJaune();
-        ActionsF.journalFranz.reinitialiserSIhorsVirt();
+        ActionsF.television.razAll();
+        ActionsF.journalFranz.razAll();
         ActionsF.journalDecrypt.razNoInput();
-        ActionsCombat.animOutAllarm();
+        ActionsCombat.razAll();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.hideFader();
         RealWorldStage.instance.Raz();

@@ -27,7 +27,7 @@ public partial class RAZ : MonoBehaviour {
 
         }
 
-        ActionsF.superscan.__BB_OBFUSCATOR_6(true, false);
+        ActionsF.superscan.autoSuperscanner(true, false);
         VarG.fusionDnaTriggered = true;
         VarG.meduseFonction.__BB_OBFUSCATOR_39(true);
         VarG.gardienFonction.__BB_OBFUSCATOR_86(true);
@@ -49,7 +49,7 @@ public partial class RAZ : MonoBehaviour {
         frontiere();
         __BB_OBFUSCATOR_117();
         procedures();
-        Tour.__BB_OBFUSCATOR_67();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = false;
         ActionsComCarte.deleteAll();
@@ -103,7 +103,7 @@ public partial class RAZ : MonoBehaviour {
         // rewind only touches the current virtual world.
         if (razNoFlashback)
         {
-            Tour.__BB_OBFUSCATOR_52(false);
+            Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(true);
             MazeGenerator.Instance.__BB_OBFUSCATOR_21();
@@ -114,9 +114,9 @@ public partial class RAZ : MonoBehaviour {
         }
         Camps.xana.__BB_OBFUSCATOR_39(true);
         AttaqueTour.razListe();
-        ActionsResolve.__BB_OBFUSCATOR_32();
-        ActionsPictureViewer.__BB_OBFUSCATOR_2();
-        ActionsAnomalie.__BB_OBFUSCATOR_56();
+        ActionsResolve.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
         ActionsVirtualHeart.razAll();
         ((ActionsF)ActionsF.carthageCoreStatus).__BB_OBFUSCATOR_10();
 
@@ -137,7 +137,7 @@ public partial class RAZ : MonoBehaviour {
 
         if (razNoFlashback)
         {
-            FCarteScannPrefab.__BB_OBFUSCATOR_5();
+            FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
             ScannerObject.__BB_OBFUSCATOR_20();
         }
@@ -166,7 +166,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.television.__BB_OBFUSCATOR_59();
         ActionsF.journalFranz.__BB_OBFUSCATOR_51();
         ((ActionsF)ActionsF.journalDecrypt).__BB_OBFUSCATOR_10();
-        ActionsCombat.__BB_OBFUSCATOR_92();
+        ActionsCombat.razAll();
 
         Fx_Vmap.razAll();
 
@@ -225,11 +225,11 @@ public partial class RAZ : MonoBehaviour {
     /// </summary>
     public static void __BB_OBFUSCATOR_7()
     {
-        ActionsF.overwing.__BB_OBFUSCATOR_101(true);
+        ActionsF.overwing.dematerialiser(true);
         ActionsF.overbike.dematerialiser(true);
         ActionsF.overboard.dematerialiser(false);
         ((ActionsF)ActionsF.overwing).__BB_OBFUSCATOR_108();
-        ActionsF.overbike.__BB_OBFUSCATOR_87();
+        ActionsF.overbike.fermer();
         ((ActionsF)ActionsF.overboard).__BB_OBFUSCATOR_34();
     }
 
@@ -267,11 +267,11 @@ public partial class RAZ : MonoBehaviour {
 
     public static void __BB_OBFUSCATOR_131()
     {
-        ActionsF.overwing.__BB_OBFUSCATOR_101(false);
-        ActionsF.overbike.__BB_OBFUSCATOR_101(true);
-        ActionsF.overboard.__BB_OBFUSCATOR_101(true);
+        ActionsF.overwing.dematerialiser(false);
+        ActionsF.overbike.dematerialiser(true);
+        ActionsF.overboard.dematerialiser(true);
         ((ActionsF)ActionsF.overwing).__BB_OBFUSCATOR_34();
-        ActionsF.overbike.__BB_OBFUSCATOR_87();
+        ActionsF.overbike.fermer();
         ((ActionsF)ActionsF.overboard).__BB_OBFUSCATOR_108();
     }
 
@@ -316,7 +316,7 @@ public partial class RAZ : MonoBehaviour {
             InventoryManager.RAZ();
         }
 
-        ActionsF.superscan.__BB_OBFUSCATOR_6(false, false);
+        ActionsF.superscan.autoSuperscanner(false, false);
         VarG.fusionDnaTriggered = true;
         VarG.meduseFonction.__BB_OBFUSCATOR_84(true);
         VarG.gardienFonction.__BB_OBFUSCATOR_18(false);
@@ -336,7 +336,7 @@ public partial class RAZ : MonoBehaviour {
         frontiere();
         scanners_devirt();
         procedures();
-        Tour.__BB_OBFUSCATOR_28();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = false;
         ActionsComCarte.deleteAll();
@@ -383,7 +383,7 @@ public partial class RAZ : MonoBehaviour {
 
         if (razNoFlashback)
         {
-            Tour.__BB_OBFUSCATOR_52(false);
+            Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
             MazeGenerator.Instance.ResetColliders();
@@ -394,10 +394,10 @@ public partial class RAZ : MonoBehaviour {
         }
         Camps.xana.__BB_OBFUSCATOR_39(true);
         AttaqueTour.razListe();
-        ActionsResolve.__BB_OBFUSCATOR_85();
-        ActionsPictureViewer.__BB_OBFUSCATOR_22();
-        ActionsAnomalie.__BB_OBFUSCATOR_31();
-        ActionsVirtualHeart.__BB_OBFUSCATOR_45();
+        ActionsResolve.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.__BB_OBFUSCATOR_41();
 
         if (razNoFlashback)
@@ -448,7 +448,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.television.__BB_OBFUSCATOR_59();
         ActionsF.journalFranz.__BB_OBFUSCATOR_83();
         ((ActionsF)ActionsF.journalDecrypt).__BB_OBFUSCATOR_10();
-        ActionsCombat.__BB_OBFUSCATOR_26();
+        ActionsCombat.razAll();
 
         Fx_Vmap.razAll();
 
@@ -551,7 +551,7 @@ public partial class RAZ : MonoBehaviour {
     {
         ActionsF.overwing.dematerialiser(false);
         ActionsF.overbike.dematerialiser(false);
-        ActionsF.overboard.__BB_OBFUSCATOR_101(false);
+        ActionsF.overboard.dematerialiser(false);
 
 
         ActionsF.overwing.fermer();
@@ -735,8 +735,8 @@ public partial class RAZ : MonoBehaviour {
     public static void __BB_OBFUSCATOR_54()
     {
         ActionsF.overwing.dematerialiser(true);
-        ActionsF.overbike.__BB_OBFUSCATOR_101(true);
-        ActionsF.overboard.__BB_OBFUSCATOR_101(true);
+        ActionsF.overbike.dematerialiser(true);
+        ActionsF.overboard.dematerialiser(true);
 
 
         ActionsF.overwing.fermer();
@@ -747,10 +747,10 @@ public partial class RAZ : MonoBehaviour {
     public static void __BB_OBFUSCATOR_108()
     {
         ActionsF.overwing.dematerialiser(false);
-        ActionsF.overbike.__BB_OBFUSCATOR_36(true);
-        ActionsF.overboard.__BB_OBFUSCATOR_101(true);
+        ActionsF.overbike.dematerialiser(true);
+        ActionsF.overboard.dematerialiser(true);
         ((ActionsF)ActionsF.overwing).__BB_OBFUSCATOR_34();
-        ActionsF.overbike.__BB_OBFUSCATOR_87();
+        ActionsF.overbike.fermer();
         ((ActionsF)ActionsF.overboard).__BB_OBFUSCATOR_34();
     }
 }

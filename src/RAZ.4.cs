@@ -32,7 +32,7 @@ public partial class RAZ : MonoBehaviour
 
         // The argument pair here is reversed compared to the stopped variant, which passes (true,
         // false).
-        ActionsF.superscan.autoSuperscannerSoft( false, true );
+        ActionsF.superscan.autoSuperscanner( false, true );
 
         // The fast path leaves the DNA fusion trigger set; every other variant clears it.
         VarG.fusionDnaTriggered = true;
@@ -62,7 +62,7 @@ public partial class RAZ : MonoBehaviour
         procedures();
 
 
-        Tour.desactiverToutes();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = false;
         
@@ -77,7 +77,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.clonageLG.razSilent();
         ActionsF.carthageTunnel.razSilent();
         ActionsF.horloge.razLight();
-        ActionsF.camerasUsine.debrouillageDirect();
+        ActionsF.camerasUsine.debrouillageALL();
 
 
         Debug.Log("obj_factory");
@@ -108,7 +108,7 @@ public partial class RAZ : MonoBehaviour
         // territories, worlds and maze colliders keep their current state.
         if( razNoFlashback )
         {
-            Tour.razToursFast( false );
+            Tour.razAllTours( false );
             Territoire.razAll();
             MondeVirtuel.razALL( false );
             
@@ -124,13 +124,13 @@ public partial class RAZ : MonoBehaviour
         Camps.xana.razFast(false);
         AttaqueTour.razListe();
 
-        ActionsResolve.razAllFast();
+        ActionsResolve.razAll();
 
-        ActionsPictureViewer.razAllFast();
+        ActionsPictureViewer.razAll();
 
 
-        ActionsAnomalie.razAllFast();
-        ActionsVirtualHeart.razAllFast();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razSoftNoPause();
 
         if( razNoFlashback ){ Fenetre.razAll(); }
@@ -159,7 +159,7 @@ public partial class RAZ : MonoBehaviour
 
         if( razNoFlashback ) {
 
-            FCarteScannPrefab.razListeFast();
+            FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
             ScannerObject.razListeFast();
         }
@@ -192,12 +192,12 @@ public partial class RAZ : MonoBehaviour
 
 
 
-        ActionsF.television.razAllFast();
+        ActionsF.television.razAll();
 
 
-        ActionsF.journalFranz.razAllFast();
+        ActionsF.journalFranz.razAll();
         ActionsF.journalDecrypt.razLight();
-        ActionsCombat.razAllFast();
+        ActionsCombat.razAll();
 
         Fx_Vmap.razAll();
         CarthageAppearPointElement.razAllFast();
@@ -243,7 +243,7 @@ public partial class RAZ : MonoBehaviour
             InventoryManager.RAZ();
         }
 
-        ActionsF.superscan.autoSuperscannerSoft( true, false );
+        ActionsF.superscan.autoSuperscanner( true, false );
 
         VarG.fusionDnaTriggered = false;
 
@@ -267,7 +267,7 @@ public partial class RAZ : MonoBehaviour
         scanners_devirt();
         procedures();
 
-        Tour.desactiverToutes();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         // Mission mode is left on here, while every other variant turns it off.
         VarG.ModeMission = true;
@@ -282,7 +282,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.clonageLG.raz();
         ActionsF.carthageTunnel.razPartiel();
         ActionsF.horloge.razSoft();
-        ActionsF.camerasUsine.debrouillageStopped();
+        ActionsF.camerasUsine.debrouillageALL();
 
         Debug.Log("inconnu");
 
@@ -311,7 +311,7 @@ public partial class RAZ : MonoBehaviour
         // The same flashback split as in the fast restart, but with the stopped versions of each
         // reset.
         if( razNoFlashback ) {
-            Tour.razToursStopped( true );
+            Tour.razAllTours( true );
             Territoire.razAll();
             MondeVirtuel.razALL( false );
 
@@ -325,11 +325,11 @@ public partial class RAZ : MonoBehaviour
         Camps.xana.raz(true);
         AttaqueTour.razListe();
         
-        ActionsResolve.razAllStopped();
+        ActionsResolve.razAll();
 
-        ActionsPictureViewer.razAllStopped();
-        ActionsAnomalie.razAllStopped();
-        ActionsVirtualHeart.razAllFast();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razPartiel();
 
         if( razNoFlashback ){ Fenetre.razAll(); }
@@ -352,7 +352,7 @@ public partial class RAZ : MonoBehaviour
 
         if( razNoFlashback )
         {
-            FCarteScannPrefab.razListeStopped();
+            FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
 
             ScannerObject.razListeStopped();
@@ -382,11 +382,11 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log("\nPath Number ");
 
-        ActionsF.television.razAllStopped();
+        ActionsF.television.razAll();
         ActionsF.journalFranz.razSoftNoPause();
         ActionsF.journalDecrypt.razPause();
 
-        ActionsCombat.razAllFast();
+        ActionsCombat.razAll();
 
         Fx_Vmap.razAll();
         CarthageAppearPointElement.razAllStopped();
@@ -459,7 +459,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageCoreStatus.razPartiel();
         ActionsF.carthageTunnel.razPause();
         ActionsF.horloge.razSilent();
-        ActionsF.reboot.razReboot();
+        ActionsF.reboot.razFrom_Rvlp();
         Meteore.razALL();
         ActionsF.satControl.razSoftNoPause();
         ActionsF.transporteur.raz();
@@ -475,7 +475,7 @@ public partial class RAZ : MonoBehaviour
         GameScene.gVirtData.razRvlp();
         DiffVirtManager.raz();
         ActionsF.xanaTerrestre.razSoftNoPause();
-        ActionsF.television.razRvlp();
+        ActionsF.television.razAll();
         LyokoElement.razAllStopped();
         MondeVirtuel.razALL( false );
         MazeGenerator.Instance.ResetCollidersStopped();
@@ -814,7 +814,7 @@ public partial class RAZ : MonoBehaviour
             InventoryManager.RAZ();
         }
 
-        ActionsF.superscan.autoSuperscannerForce( true, true );
+        ActionsF.superscan.autoSuperscanner( true, true );
 
         
         VarG.fusionDnaTriggered = false;
@@ -842,7 +842,7 @@ public partial class RAZ : MonoBehaviour
         scanners_devirt();
         procedures();
 
-        Tour.desactiverAllSoft();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = false;
         ActionsComCarte.deleteAll();
@@ -885,7 +885,7 @@ public partial class RAZ : MonoBehaviour
 
         if( razNoFlashback )
         {
-            Tour.razToursFast( true );
+            Tour.razAllTours( true );
             Territoire.razAll();
             MondeVirtuel.razALL( true );
 
@@ -900,11 +900,11 @@ public partial class RAZ : MonoBehaviour
         Camps.xana.razFast(true);
         AttaqueTour.razListe();
 
-        ActionsResolve.razAllSoft();
+        ActionsResolve.razAll();
 
-        ActionsPictureViewer.razAllSoft();
+        ActionsPictureViewer.razAll();
         
-        ActionsAnomalie.razAllSoft();
+        ActionsAnomalie.razAll();
         ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razSoftNoPause();
 
@@ -959,11 +959,11 @@ public partial class RAZ : MonoBehaviour
         
         Debug.Log("decryptage");
 
-        ActionsF.television.razAllSoft();
-        ActionsF.journalFranz.razAllSoft();
+        ActionsF.television.razAll();
+        ActionsF.journalFranz.razAll();
         ActionsF.journalDecrypt.razPause();
 
-        ActionsCombat.razAllSoft();
+        ActionsCombat.razAll();
 
         Fx_Vmap.razAll();
         CarthageAppearPointElement.razAllSoft();

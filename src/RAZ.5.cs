@@ -204,15 +204,15 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		transferts ();
 		BarreTransfert.raz(false);
 		scanners_devirt ();
-		ActionsVirtualHeart.RAZ ();
+		ActionsVirtualHeart.razAll();
 		ActionsF.carthageCoreStatus.reset ();
 		ActionsF.carthageTunnel.raz ();
 		((ActionsF)ActionsF.horloge).reset ();
-		ActionsF.reboot.resetReboot ();
+		ActionsF.reboot.razFrom_Rvlp();
 		Meteore.razALL ();
 		ActionsF.satControl.restore ();
 		ActionsF.transporteur.clear ();
-		Tour.razTours (false);
+		Tour.razAllTours(false);
 		Camps.xana.resetXana (false);
 		AttaqueTour.razListe ();
 		ActionsF.reseauElectrique.abort ();
@@ -223,7 +223,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		GameScene.gVirtData.ResetData ();
 		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.clear ();
-		ActionsF.television.ResetTelevision ();
+		ActionsF.television.razAll();
 		LyokoElement.ResetAll ();
 		MondeVirtuel.razALL (true);
 		MazeGenerator.Instance.ResetColliders ();
@@ -298,7 +298,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		((ActionsF)ActionsF.clonageLG).abort ();
 		ActionsF.carthageTunnel.reset ();
 		ActionsF.horloge.restore ();
-		ActionsF.camerasUsine.ecranterBT ();
+		ActionsF.camerasUsine.debrouillageALL();
 		Debug.Log("missing");
 		if (razNoFlashback)
 		{
@@ -324,7 +324,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		if (razNoFlashback)
 		{
-			Tour.RAZFlashback (false);
+			Tour.razAllTours(false);
 			Territoire.razAll();
 			MondeVirtuel.razALL (false);
 			MazeGenerator.Instance.ResetColliders ();
@@ -336,10 +336,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		Camps.xana.resetXana (false);
 		AttaqueTour.razListe ();
-		ActionsResolve.RAZ ();
+		ActionsResolve.razAll();
 		ActionsPictureViewer.razAll ();
-		ActionsAnomalie.RAZ ();
-		ActionsVirtualHeart.RAZ ();
+		ActionsAnomalie.razAll();
+		ActionsVirtualHeart.razAll();
 		ActionsF.carthageCoreStatus.raz ();
 
 		if (razNoFlashback)
@@ -357,7 +357,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		LyokoGuide.razAll ();
 		if (razNoFlashback)
 		{
-			FCarteScannPrefab.RAZ ();
+			FCarteScannPrefab.razListe();
 			ActionsCarteScann.razListe();
 			ScannerObject.raz ();
 		}
@@ -382,7 +382,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		
 		Debug.Log("lightFlicker");
 		ActionsF.television.stop ();
-		ActionsF.journalFranz.resetJournal ();
+		ActionsF.journalFranz.razAll();
 		ActionsF.journalDecrypt.shutdown ();
 		ActionsCombat.razAll ();
 		Fx_Vmap.razAll ();
@@ -413,7 +413,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			InventoryManager.RAZ();
 		}
 
-		ActionsF.superscan.restart (false, true);
+		ActionsF.superscan.autoSuperscanner(false, true);
 		VarG.fusionDnaTriggered = false;
 		VarG.meduseFonction.setFonctionActive (false);
 		VarG.gardienFonction.ClearFonction (true);
@@ -432,7 +432,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		scanners_devirt ();
 		ClearListsAboutLyokoKidnapping ();
 		procedures ();
-		Tour.RAZ ();
+		Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = false;
 
@@ -447,7 +447,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.clonageLG.stop ();
 		ActionsF.carthageTunnel.stop ();
 		ActionsF.horloge.clear ();
-		ActionsF.camerasUsine.ReInitializing ();
+		ActionsF.camerasUsine.debrouillageALL();
 		Debug.Log(" ");
 		if (razNoFlashback)
 		{
@@ -482,9 +482,9 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		}
 		Camps.xana.resetXana (false);
 		AttaqueTour.razListe ();
-		ActionsResolve.RAZSoft ();
+		ActionsResolve.razAll();
 		ActionsPictureViewer.razAll ();
-		ActionsAnomalie.RAZNormal ();
+		ActionsAnomalie.razAll();
 		ActionsVirtualHeart.razAll ();
 		ActionsF.carthageCoreStatus.reset ();
 		if (razNoFlashback)
@@ -503,7 +503,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		if (razNoFlashback)
 		{
-			FCarteScannPrefab.RAZSoft ();
+			FCarteScannPrefab.razListe();
 			ActionsCarteScann.razListe ();
 			ScannerObject.RAZSoft ();
 		}
@@ -524,10 +524,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		}
 		CombatScene.razAll ();
 		Debug.Log("ez");
-		ActionsF.television.RAZNoProjo ();
-		ActionsF.journalFranz.RAZNoUI ();
+		ActionsF.television.razAll();
+		ActionsF.journalFranz.razAll();
 		ActionsF.journalDecrypt.clear ();
-		ActionsCombat.RAZ ();
+		ActionsCombat.razAll();
 		Fx_Vmap.razAll ();
 		CarthageAppearPointElement.RAZ ();
 		RealWorldStage.instance.Raz();
@@ -634,10 +634,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		}
 		Camps.xana.resetXana (false);
 		AttaqueTour.razListe ();
-		ActionsResolve.RAZViaLoading ();
-		ActionsPictureViewer.RAZViaLoading ();
-		ActionsAnomalie.RAZViaLoadingOffVirtVariables ();
-		ActionsVirtualHeart.setHeartValue ();
+		ActionsResolve.razAll();
+		ActionsPictureViewer.razAll();
+		ActionsAnomalie.razAll();
+		ActionsVirtualHeart.razAll();
 		ActionsF.carthageCoreStatus.stop ();
 		if (razNoFlashback)
 		{
@@ -655,7 +655,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		if (razNoFlashback)
 		{
-			FCarteScannPrefab.RAZSoft ();
+			FCarteScannPrefab.razListe();
 			ActionsCarteScann.razListe();
 			ScannerObject.RAZViaLoading ();
 		}
@@ -679,10 +679,10 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		Debug.Log(" : ");
 
-		ActionsF.television.ResetTelevisionViaLoading ();
+		ActionsF.television.razAll();
 		ActionsF.journalFranz.razAll ();
 		ActionsF.journalDecrypt.raz ();
-		ActionsCombat.RAZViaLoading ();
+		ActionsCombat.razAll();
 		Fx_Vmap.razAll ();
 		CarthageAppearPointElement.RAZ ();
 
@@ -746,11 +746,11 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ResetDevirtualMovingObjects ();
 		BarreTransfert.raz(false);
 		scanners_devirt ();
-		ActionsVirtualHeart.setHeartValue ();
+		ActionsVirtualHeart.razAll();
 		((ActionsF)ActionsF.carthageCoreStatus).shutdown ();
 		ActionsF.carthageTunnel.restore ();
 		((ActionsF)ActionsF.horloge).reset ();
-		ActionsF.reboot.resetReboot ();
+		ActionsF.reboot.razFrom_Rvlp();
 		Meteore.razALL ();
 		ActionsF.satControl.clear ();
 		ActionsF.transporteur.stop ();
@@ -765,7 +765,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		GameScene.gVirtData.ResetDevirt ();
 		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.shutdown ();
-		ActionsF.television.ResetTelevision ();
+		ActionsF.television.razAll();
 		LyokoElement.ResetAll ();
 		MondeVirtuel.razALL (false);
 		MazeGenerator.Instance.NewGraph ();

@@ -277,7 +277,7 @@ public partial class RAZ : MonoBehaviour
         }
 
 
-        ActionsF.superscan.switch_superscanner(true, false);
+        ActionsF.superscan.autoSuperscanner(true, false);
         VarG.fusionDnaTriggered = false;
         VarG.meduseFonction.activerMeduse(false);
         VarG.gardienFonction.activerGardien_auto(true);
@@ -305,18 +305,18 @@ public partial class RAZ : MonoBehaviour
         scanners_resetInVirt();
         frontiere();
         fermerfenetres();
-        Tour.RAZ();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = false;
         ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.razAction();
-        ActionsF.satControl.switchSatellite();
-        ActionsF.transporteur.razActionComplete();
+        ActionsF.satControl.raz();
+        ActionsF.transporteur.raz();
         ActionsF.scanners.raz();
-        ActionsF.journalDecrypt.razDecrypt();
+        ActionsF.journalDecrypt.raz();
         ActionsF.reseauElectrique.raz();
-        ActionsF.clonageLG.RAZ_auto();
+        ActionsF.clonageLG.raz();
         ActionsF.carthageTunnel.raz();
         ActionsF.horloge.raz();
         ActionsF.camerasUsine.raz();
@@ -341,7 +341,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("odd");
         EnergieFournisseur.razALL();
         Supercalculateurs.razALL();
-        ActionsF.energieTransfert.razTransfert();
+        ActionsF.energieTransfert.raz();
         Debug.Log("_2dxFX_FireTXT");
 
 
@@ -360,10 +360,10 @@ public partial class RAZ : MonoBehaviour
         }
         Camps.xana.razXana(false);
         AttaqueTour.razListe();
-        ActionsResolve.raz();
-        ActionsPictureViewer.raz();
-        ActionsAnomalie.razListe();
-        ActionsVirtualHeart.razCoeurs();
+        ActionsResolve.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razStatus();
 
         // Window anti-spam state is only cleared on a full reset.
@@ -407,10 +407,10 @@ public partial class RAZ : MonoBehaviour
         }
         CombatScene.razAll();
         Debug.Log("endExchange : dnaCounterpart.exchangeDNA_savedType ");
-        ActionsF.television.razEcrans();
+        ActionsF.television.razAll();
         ActionsF.journalFranz.raz();
-        ActionsF.journalDecrypt.razJournal();
-        ActionsCombat.raz();
+        ActionsF.journalDecrypt.raz();
+        ActionsCombat.razAll();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.raz();
         RealWorldStage.instance.Raz();
@@ -478,7 +478,7 @@ public partial class RAZ : MonoBehaviour
         frontiere();
         devirtAll();
         scanners_resetInVirt();
-        Tour.RAZ_virt();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
         VarG.ModeMission = true;
         ActionsComCarte.deleteAll();
@@ -517,7 +517,7 @@ public partial class RAZ : MonoBehaviour
         // only abolishing the world's virtualisation.
         if (razNoFlashback)
         {
-            Tour.razAllTours_virt(false);
+            Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
             MazeGenerator.Instance.ResetContent();
@@ -528,10 +528,10 @@ public partial class RAZ : MonoBehaviour
         }
         Camps.xana.raz(false);
         AttaqueTour.razListe();
-        ActionsResolve.raz_virt();
-        ActionsPictureViewer.raz_virt();
-        ActionsAnomalie.razListe_virt();
-        ActionsVirtualHeart.razCoeurs();
+        ActionsResolve.razAll();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razStatus_virt();
 
         if (razNoFlashback)
@@ -571,10 +571,10 @@ public partial class RAZ : MonoBehaviour
         }
         CombatScene.razAll();
         Debug.Log("replika");
-        ActionsF.television.razEcrans_virt();
+        ActionsF.television.razAll();
         ActionsF.journalFranz.raz_virt();
-        ActionsF.journalDecrypt.razDecrypt();
-        ActionsCombat.raz_virt();
+        ActionsF.journalDecrypt.raz();
+        ActionsCombat.razAll();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.raz_virt();
         RealWorldStage.instance.Raz();
@@ -631,17 +631,17 @@ public partial class RAZ : MonoBehaviour
         ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.raz();
 
-        ActionsF.carthageTunnel.RAZ_premier_depart();
-        ActionsF.horloge.RAZedge();
-        ActionsF.reboot.RAZBootXanaPart0();
+        ActionsF.carthageTunnel.raz();
+        ActionsF.horloge.raz();
+        ActionsF.reboot.razFrom_Rvlp();
         Meteore.razALL();
         ActionsF.satControl.razActionAuto();
         ActionsF.transporteur.razActionAuto();
-        Tour.razAllToursReduce(true);
+        Tour.razAllTours(true);
         Camps.xana.raz(true);
         AttaqueTour.razListe();
-        ActionsF.reseauElectrique.RAZ_auto();
-        ActionsF.clonageLG.RAZ_auto();
+        ActionsF.reseauElectrique.raz();
+        ActionsF.clonageLG.raz();
         ActionsF.carthageTunnel.raz();
         Supercalculateurs.razALL();
         ActionsF.terminal.razActionAuto();
@@ -651,7 +651,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.xanaTerrestre.razEtat();
 
-        ActionsF.television.razVirtualisation();
+        ActionsF.television.razAll();
 
         LyokoElement.razALL();
         MondeVirtuel.razALL(false);

@@ -76,7 +76,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.clonageLG.razDonnees();
         ActionsF.carthageTunnel.razEtat();
         ActionsF.horloge.raz();
-        ActionsF.camerasUsine.razCameras();
+        ActionsF.camerasUsine.debrouillageALL();
         Debug.Log("Shaders/Shift/SpriteColorShiftRadial_rvlp");
         if(razNoFlashback){
             LyokoGuerrierUtilities.razGuerriers();
@@ -114,7 +114,7 @@ public partial class RAZ : MonoBehaviour {
 
         Camps.xana.razCamp(false);
         AttaqueTour.razListe();
-        ActionsResolve.raz();
+        ActionsResolve.razAll();
         ActionsPictureViewer.razAll();
         ActionsAnomalie.razAll();
         ActionsVirtualHeart.razAll();
@@ -155,7 +155,7 @@ public partial class RAZ : MonoBehaviour {
         }
         CombatScene.razAll();
         Debug.Log("cible");
-        ActionsF.television.razEcran();
+        ActionsF.television.razAll();
         ActionsF.journalFranz.fermer();
         ActionsF.journalDecrypt.razDonnees();
         ActionsCombat.razAll();
@@ -274,11 +274,11 @@ public partial class RAZ : MonoBehaviour {
         
         ActionsF.carthageTunnel.razDonnees();
         ActionsF.horloge.fermer();
-        ActionsF.reboot.annulerReboot();
+        ActionsF.reboot.razFrom_Rvlp();
         Meteore.razALL();
         ActionsF.satControl.razEtat();
         ActionsF.transporteur.razAffichage();
-        Tour.razTours(true);
+        Tour.razAllTours(true);
         Camps.xana.razCamp(false);
         AttaqueTour.razListe();
         ActionsF.reseauElectrique.reinit();
@@ -289,7 +289,7 @@ public partial class RAZ : MonoBehaviour {
         GameScene.gVirtData.razDonnees();
         DiffVirtManager.raz();
         ActionsF.xanaTerrestre.fermer();
-        ActionsF.television.eteindre();
+        ActionsF.television.razAll();
         LyokoElement.razAll();
         MondeVirtuel.razALL(true);
         MazeGenerator.Instance.Close();
@@ -460,7 +460,7 @@ public partial class RAZ : MonoBehaviour {
         cleanUI();
         scanners_devirt_2();
 
-        Tour.activerAll();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
 
         // Mode is switched after MissionGestion.resetLibre, as in the mission path.
@@ -478,7 +478,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.clonageLG.razAffichage();
         ActionsF.carthageTunnel.fermer();
         ActionsF.horloge.fermer();
-        ActionsF.camerasUsine.razEcran();
+        ActionsF.camerasUsine.debrouillageALL();
         Debug.Log("EValue");
 
         if(razNoFlashback){
@@ -504,7 +504,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.energieTransfert.reinit();
         Debug.Log("\n scanlist: ");
         if(razNoFlashback){
-            Tour.razTours(false);
+            Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
             MazeGenerator.Instance.FullDoOpen();
@@ -515,8 +515,8 @@ public partial class RAZ : MonoBehaviour {
         Camps.xana.raz(false);
         AttaqueTour.razListe();
         ActionsResolve.razAll();
-        ActionsPictureViewer.reinitAll();
-        ActionsAnomalie.reinitAll();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
         ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.razEtat();
 
@@ -533,7 +533,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
         if(razNoFlashback){
-            FCarteScannPrefab.reinitListe();
+            FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
             ScannerObject.razListe();
         }
@@ -552,10 +552,10 @@ public partial class RAZ : MonoBehaviour {
         }
         CombatScene.razAll();
         Debug.Log("Coroutine container not configured... did you forget to call Init?");
-        ActionsF.television.allumer();
-        ActionsF.journalFranz.razJournal();
+        ActionsF.television.razAll();
+        ActionsF.journalFranz.razAll();
         ActionsF.journalDecrypt.razAffichage();
-        ActionsCombat.reinitAll();
+        ActionsCombat.razAll();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.reinitAll();
         RealWorldStage.instance.Raz();
@@ -677,7 +677,7 @@ public partial class RAZ : MonoBehaviour {
             InventoryManager.RAZ();
         }
 
-        ActionsF.superscan.razSuperscanner(false, false);
+        ActionsF.superscan.autoSuperscanner(false, false);
         //--------------------------------
         VarG.fusionDnaTriggered = true;
 
@@ -701,7 +701,7 @@ public partial class RAZ : MonoBehaviour {
         scannersRetourRepos();
         procedures();
 
-        Tour.razEtats();
+        Tour.desactiverAll();
         MissionGestion.deleteAll();
 
         VarG.ModeMission = false;
@@ -718,7 +718,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.clonageLG.razDonnees();
         ActionsF.carthageTunnel.razEtat();
         ActionsF.horloge.raz();
-        ActionsF.camerasUsine.razVues();
+        ActionsF.camerasUsine.debrouillageALL();
         Debug.Log("Options Menu");
 
         if(razNoFlashback){
@@ -743,7 +743,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.energieTransfert.razEtat();
         Debug.Log("\nPool Sizes (size/total created)");
         if(razNoFlashback){
-            Tour.razToursRetour(false);
+            Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(true);
             MazeGenerator.Instance.ResetColliders();
@@ -754,9 +754,9 @@ public partial class RAZ : MonoBehaviour {
         Camps.xana.raz(true);
         AttaqueTour.razListe();
         ActionsResolve.razAll();
-        ActionsPictureViewer.razRetour();
-        ActionsAnomalie.razRetour();
-        ActionsVirtualHeart.razRetour();
+        ActionsPictureViewer.razAll();
+        ActionsAnomalie.razAll();
+        ActionsVirtualHeart.razAll();
         ActionsF.carthageCoreStatus.reinit();
 
         if(razNoFlashback){
@@ -793,10 +793,10 @@ public partial class RAZ : MonoBehaviour {
         }
         CombatScene.razAll();
         Debug.Log("ulrichOnStartup");
-        ActionsF.television.razChaine();
+        ActionsF.television.razAll();
         ActionsF.journalFranz.razComplet();
         ActionsF.journalDecrypt.razDonnees();
-        ActionsCombat.razRetour();
+        ActionsCombat.razAll();
         Fx_Vmap.razAll();
         CarthageAppearPointElement.reinitAll();
         RealWorldStage.instance.Raz();

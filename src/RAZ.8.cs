@@ -110,11 +110,11 @@ public partial class RAZ:MonoBehaviour
 
 		AttaqueTour.resetCurrentAttackStatus();
 
-		ActionsResolve.razSTATIC();
+		ActionsResolve.razAll();
 
-		ActionsPictureViewer.razALL ();
+		ActionsPictureViewer.razAll();
 
-		ActionsAnomalie.razSTATIC();
+		ActionsAnomalie.razAll();
 
 		ActionsVirtualHeart.razAll();
 
@@ -162,8 +162,8 @@ public partial class RAZ:MonoBehaviour
 		Debug.Log ("obj_Forest");
 		ActionsF.television.raz();
 		ActionsF.journalFranz.razCombatPass();
-		ActionsF.journalDecrypt.razDecrypt();
-		ActionsCombat.razSTATIC();
+		ActionsF.journalDecrypt.raz();
+		ActionsCombat.razAll();
 		Fx_Vmap.clearALL();
 		CarthageAppearPointElement.raz();
 		RealWorldStage.instance.RAZ();

@@ -349,24 +349,24 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageCoreStatus.razChgt();
 
         // realRAZ is called on the tunnel both here and again further down.
-        ActionsF.carthageTunnel.realRAZ();
+        ActionsF.carthageTunnel.raz();
 
-        ActionsF.horloge.RAZ_t1();
+        ActionsF.horloge.raz();
 
-        ActionsF.reboot.razReboot();
+        ActionsF.reboot.razFrom_Rvlp();
 
         Meteore.razALL();
 
-        ActionsF.satControl.RAZ_t1();
+        ActionsF.satControl.raz();
         ActionsF.transporteur.razInit();
 
-        Tour.stupleTowerRAZ(true);
+        Tour.razAllTours(true);
         Camps.xana.raz(false);
         AttaqueTour.razListe();
 
         ActionsF.reseauElectrique.raz();
         ActionsF.clonageLG.razChgt();
-        ActionsF.carthageTunnel.realRAZ();
+        ActionsF.carthageTunnel.raz();
 
         Supercalculateurs.razALL();
 
@@ -378,7 +378,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.xanaTerrestre.razVar();
 
-        ActionsF.television.RAZ_life();
+        ActionsF.television.razAll();
 
         LyokoElement.razALL();
         MondeVirtuel.razALL(true);
@@ -424,19 +424,19 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.horloge.razInit();
 
-        ActionsF.reboot.razSpawn();
+        ActionsF.reboot.razFrom_Rvlp();
 
         Meteore.razALL();
 
-        ActionsF.satControl.RAZ_t1();
+        ActionsF.satControl.raz();
         ActionsF.transporteur.razVar();
 
-        Tour.stupleTowerRAZ(true);
+        Tour.razAllTours(true);
         Camps.xana.raz(true);
         AttaqueTour.razListe();
 
         ActionsF.reseauElectrique.razChgt();
-        ActionsF.clonageLG.realRAZ();
+        ActionsF.clonageLG.raz();
         ActionsF.carthageTunnel.razVar();
 
         Supercalculateurs.razALL();
@@ -449,7 +449,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.xanaTerrestre.razEtat();
 
-        ActionsF.television.razLife();
+        ActionsF.television.razAll();
 
         LyokoElement.razALL();
         MondeVirtuel.razALL(false);

@@ -805,7 +805,7 @@ public class Scanner
             }
             else
             {
-                int j = ActionsF.scanners.__BB_OBFUSCATOR_10();
+                int j = ActionsF.scanners.return_scannerlibre();
                 if (l != string.Empty && j != -27)//Il y a un scanner libre quelque part dans la Factory
                 {
                     Debug.Log("Autres/ReplikaGuidePrefab" + l);
@@ -833,7 +833,7 @@ public class Scanner
             }
             else
             {
-                int j = ActionsF.scanners.__BB_OBFUSCATOR_10();
+                int j = ActionsF.scanners.return_scannerlibre();
                 if (l != string.Empty && j != 69)//Il y a un scanner libre quelque part dans la Factory
                 {
                     Debug.Log("xana" + l);
@@ -862,7 +862,7 @@ public class Scanner
             }
             else
             {
-                int j = ActionsF.scanners.__BB_OBFUSCATOR_10();
+                int j = ActionsF.scanners.return_scannerlibre();
                 if (l != string.Empty && j != -123)//Il y a un scanner libre quelque part dans la Factory
                 {
                     Debug.Log("Walker" + l);

@@ -371,6 +371,18 @@ public class Tour : LyokoElement
         return liste[idUniv];
     }
 
+    /// <summary>
+    /// The tower of that name in the territory's list, or null when none matches.
+    /// </summary>
+    public static Tour getByName(string a, Territoire t) {
+        foreach (Tour tour in t.listeTours) {
+            if (tour.nom == a) {
+                return tour;
+            }
+        }
+        return null;
+    }
+
     public Vector3 getCrdToGoOut(LyokoGuide lg) {
         Vector3 pos = zoneVirt.transform.position;
         RaycastHit hit;

@@ -20,7 +20,7 @@ public class TransLG : MonoBehaviour
     /// </summary>
     public void GoToLogingame()
     {
-        ActionsF.transition.SwitchToLogingame();
+        ActionsF.transition.endAnimScan();
     }
 
     public void PlayBattleCollide()
@@ -33,12 +33,12 @@ public class TransLG : MonoBehaviour
 
     public void SwitchToLoginScreen()
     {
-        ActionsF.transition.SwitchToLogingame();
+        ActionsF.transition.endAnimScan();
     }
 
     public void SkipSplash()
     {
-        ActionsF.transition.InitSkipSplashScene();
+        ActionsF.transition.endAnimScan();
     }
 
     public void PlayAlpha()
@@ -55,12 +55,12 @@ public class TransLG : MonoBehaviour
 
     public void OpenLogingame()
     {
-        ActionsF.transition.SwitchToLogingame();
+        ActionsF.transition.endAnimScan();
     }
 
     public void SkipSplashScene()
     {
-        ActionsF.transition.InitSkipSplashScene();
+        ActionsF.transition.endAnimScan();
     }
 
     public void PlayTour()
@@ -95,7 +95,7 @@ public class TransLG : MonoBehaviour
 
     public void InitSkip()
     {
-        ActionsF.transition.InitSkipSplashScene();
+        ActionsF.transition.endAnimScan();
     }
 
     public void PlayErosion()
@@ -196,7 +196,7 @@ public class TransLG : MonoBehaviour
 
     public void LoadLogingame()
     {
-        ActionsF.transition.SwitchToLogingame();
+        ActionsF.transition.endAnimScan();
     }
 
     public void PlayCodesADN()
@@ -219,12 +219,12 @@ public class TransLG : MonoBehaviour
 
     public void SkipIntro()
     {
-        ActionsF.transition.InitSkipSplashScene();
+        ActionsF.transition.endAnimScan();
     }
 
     public void ShowLogingame()
     {
-        ActionsF.transition.SwitchToLogingame();
+        ActionsF.transition.endAnimScan();
     }
 
     public void PlayCostumes()
@@ -276,7 +276,7 @@ public class TransLG : MonoBehaviour
 
     public void EnterLogingame()
     {
-        ActionsF.transition.SwitchToLogingame();
+        ActionsF.transition.endAnimScan();
     }
 
     public void PlayGardien()

@@ -303,7 +303,7 @@ public class TransfCase : MonoBehaviour
     /// </summary>
     public void caseNumberTransfOn()
     {
-        ActionsF.transition.caseNumberTransf(num, true);
+        ActionsF.transition.casevirt(num, true);
     }
 
     public void caseUnSelect()
@@ -316,7 +316,7 @@ public class TransfCase : MonoBehaviour
 
     public void caseTransfOn()
     {
-        ActionsF.transition.caseNumberTransf(num, true);
+        ActionsF.transition.casevirt(num, true);
     }
 
     public void illuminePhase()
@@ -435,16 +435,16 @@ public class TransfCase : MonoBehaviour
     /// </summary>
     public void caseNumberScannOn()
     {
-        ActionsF.transition.caseNumberScann(num, true);
+        ActionsF.transition.casevirt(num, true);
     }
 
     public void caseNumberSelectOn()
     {
-        ActionsF.transition.caseNumberSelect(num, true);
+        ActionsF.transition.casevirt(num, true);
     }
 
     public void caseNumberTransfOff()
     {
-        ActionsF.transition.caseNumberTransf(num, false);
+        ActionsF.transition.casevirt(num, false);
     }
 }

@@ -5,6 +5,10 @@ using UnityEngine.UI;
 
 public partial class UpperButton : MonoBehaviour
 {
+	private static Dictionary<string, int> ahq;
+
+	private static Dictionary<string, int> ahr;
+
 	/// <summary>
 	/// Sets the button's label from its GameObject name. Names with no entry leave texte.text as it
 	/// was.
@@ -238,8 +242,8 @@ public partial class UpperButton : MonoBehaviour
 				case 2:
 					// Two panels are changed together here, so the web panel and the kiwi panel
 					// switch in the same click.
-					ActionsF.web.__BB_OBFUSCATOR_31(value: false);
-					((ActionsF)ActionsF.kiwi).__BB_OBFUSCATOR_68(onOff: true);
+					ActionsF.web.Execution(false);
+					((ActionsF)ActionsF.kiwi).Execution(true);
 					break;
 				case 3:
 				{
@@ -275,7 +279,7 @@ public partial class UpperButton : MonoBehaviour
 					break;
 				}
 				case 4:
-					ActionsF.terminal.__BB_OBFUSCATOR_68(onOff: true);
+					ActionsF.terminal.Execution(true);
 					break;
 				case 5:
 					// Function-key shortcuts are ignored while VarG.isFl is set. The matching
@@ -289,25 +293,25 @@ public partial class UpperButton : MonoBehaviour
 				case 6:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F2command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 					}
 					break;
 				case 7:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F3command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 					}
 					break;
 				case 8:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F4command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
 					}
 					break;
 				case 9:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F5command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F5command.nom);
 					}
 					break;
 				case 10:
@@ -325,7 +329,7 @@ public partial class UpperButton : MonoBehaviour
 				case 12:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F8command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F8command.nom);
 					}
 					break;
 				}
@@ -677,8 +681,8 @@ public partial class UpperButton : MonoBehaviour
 				case 2:
 					// Execution is given passe: false here, and the kiwi panel is switched off
 					// with it in the same click.
-					ActionsF.web.Execution(passe: false);
-					ActionsF.kiwi.__BB_OBFUSCATOR_31(value: false);
+					ActionsF.web.Execution(false);
+					ActionsF.kiwi.Execution(false);
 					break;
 				case 3:
 				{
@@ -703,30 +707,30 @@ public partial class UpperButton : MonoBehaviour
 				case 4:
 					// Case 4 acts only on the terminal panel and ignores VarG.isFl, unlike the
 					// function-key cases that follow.
-					ActionsF.terminal.Execution(passe: false);
+					ActionsF.terminal.Execution(false);
 					break;
 				case 5:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F1command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
 					}
 					break;
 				case 6:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F2command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 					}
 					break;
 				case 7:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F3command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 					}
 					break;
 				case 8:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F4command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
 					}
 					break;
 				case 9:
@@ -738,7 +742,7 @@ public partial class UpperButton : MonoBehaviour
 				case 10:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F6command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F6command.nom);
 					}
 					break;
 				case 11:
@@ -846,8 +850,8 @@ public partial class UpperButton : MonoBehaviour
 				case 2:
 					// The web panel runs with passe: true here, while OnClickVariantB passes false
 					// for the same case.
-					ActionsF.web.Execution(passe: true);
-					((ActionsF)ActionsF.kiwi).__BB_OBFUSCATOR_68(onOff: true);
+					ActionsF.web.Execution(true);
+					((ActionsF)ActionsF.kiwi).Execution(true);
 					break;
 				case 3:
 				{
@@ -870,18 +874,18 @@ public partial class UpperButton : MonoBehaviour
 					break;
 				}
 				case 4:
-					ActionsF.terminal.__BB_OBFUSCATOR_31(value: false);
+					ActionsF.terminal.Execution(false);
 					break;
 				case 5:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F1command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
 					}
 					break;
 				case 6:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F2command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 					}
 					break;
 				case 7:
@@ -893,13 +897,13 @@ public partial class UpperButton : MonoBehaviour
 				case 8:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F4command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
 					}
 					break;
 				case 9:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F5command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F5command.nom);
 					}
 					break;
 				case 10:
@@ -911,13 +915,13 @@ public partial class UpperButton : MonoBehaviour
 				case 11:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F7command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F7command.nom);
 					}
 					break;
 				case 12:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F8command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F8command.nom);
 					}
 					break;
 				}
@@ -1012,8 +1016,8 @@ public partial class UpperButton : MonoBehaviour
 					break;
 				case 2:
 					// Both panels are switched on together for case 2.
-					ActionsF.web.__BB_OBFUSCATOR_68(onOff: true);
-					((ActionsF)ActionsF.kiwi).__BB_OBFUSCATOR_68(onOff: true);
+					ActionsF.web.Execution(true);
+					((ActionsF)ActionsF.kiwi).Execution(true);
 					break;
 				case 3:
 				{
@@ -1038,54 +1042,54 @@ public partial class UpperButton : MonoBehaviour
 				case 4:
 					// Case 4 switches the terminal panel off, which differs from OnClickVariantA,
 					// where it is switched on.
-					ActionsF.terminal.__BB_OBFUSCATOR_68(onOff: false);
+					ActionsF.terminal.Execution(false);
 					break;
 				case 5:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F1command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
 					}
 					break;
 				case 6:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F2command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 					}
 					break;
 				case 7:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F3command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 					}
 					break;
 				case 8:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F4command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
 					}
 					break;
 				case 9:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F5command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F5command.nom);
 					}
 					break;
 				case 10:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F6command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F6command.nom);
 					}
 					break;
 				case 11:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F7command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F7command.nom);
 					}
 					break;
 				case 12:
 					if (!VarG.isFl)
 					{
-						ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F8command.nom);
+						ActionsF.terminal.CallFShortcut(FKeyCommandes.F8command.nom);
 					}
 					break;
 				}

@@ -67,17 +67,17 @@ public partial class UpperButton : MonoBehaviour
 			// While VarG.isFl is set, shortcut buttons play their sound but run no command,
 			// matching the blank labels MajName shows in that state.
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_16 (FKeyCommandes.F2command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 			}
 			break;
 		case "connexionLyoko":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_17 (FKeyCommandes.F3command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 			}
 			break;
 		case "Foot":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_1 (FKeyCommandes.F4command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
 			}
 			break;
 		}
@@ -118,8 +118,8 @@ public partial class UpperButton : MonoBehaviour
 			break;
 			
 		case "Toggle {0} is not part of ToggleGroup {1}":
-			ActionsF.web.__BB_OBFUSCATOR_31 (true);
-			ActionsF.kiwi.__BB_OBFUSCATOR_31 (false);
+			ActionsF.web.Execution(true);
+			ActionsF.kiwi.Execution(false);
 			break;
 			
 		case "sps_scanPortraits_void":
@@ -151,17 +151,17 @@ public partial class UpperButton : MonoBehaviour
 			
 		case "selection":	
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_17 (FKeyCommandes.F1command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
 			}
 			break;
 		case "isIndispo":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_17 (FKeyCommandes.F2command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 			}
 			break;
 		case "_Zoom":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_17 (FKeyCommandes.F3command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 			}
 			break;
 		}
@@ -196,12 +196,12 @@ public partial class UpperButton : MonoBehaviour
 			break;
 			
 		case "_AlphaMask":
-			ActionsF.terminal.__BB_OBFUSCATOR_31 (true);
+			ActionsF.terminal.Execution(true);
 			break;
 			
 		case "oui":	
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_16 (FKeyCommandes.F1command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
 			}
 			break;
 		case " ":
@@ -212,7 +212,7 @@ public partial class UpperButton : MonoBehaviour
 		case "problème coordonnees?":
 		case "noTowerActionOnFollow":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_17 (FKeyCommandes.F3command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 			}
 			break;
 		}
@@ -255,7 +255,7 @@ public partial class UpperButton : MonoBehaviour
 			
 		case "_Color1":
 			ActionsF.web.Execution (false);
-			ActionsF.kiwi.__BB_OBFUSCATOR_31 (true);
+			ActionsF.kiwi.Execution(true);
 			break;
 			
 		case " \nDEBUG NEUTRE: ":
@@ -281,18 +281,18 @@ public partial class UpperButton : MonoBehaviour
 			break;
 			
 		case "obj_Canteen":
-			ActionsF.terminal.__BB_OBFUSCATOR_68 (false);
+			ActionsF.terminal.Execution(false);
 			break;
 			
 		case "_planePos":
 		case " (":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_16 (FKeyCommandes.F2command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 			}
 			break;
 		case "_Distortion":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_17 (FKeyCommandes.F3command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 			}
 			break;
 		}
@@ -328,22 +328,22 @@ public partial class UpperButton : MonoBehaviour
 		case "_FOG_ADDITIVE":
 		case "france":
 			ActionsF.web.Execution (false);
-			ActionsF.kiwi.__BB_OBFUSCATOR_78 (true);
+			ActionsF.kiwi.Execution(true);
 			break;
 			
 		case "annuler effacement":
 		case "carreVertAnmOff":
-			ActionsF.terminal.__BB_OBFUSCATOR_31 (false);
+			ActionsF.terminal.Execution(false);
 			break;
 			
 		case "diaryDecyphered":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_17 (FKeyCommandes.F2command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 			}
 			break;
 		case "F5command":
 			if (!VarG.isFl) {
-				ActionsF.terminal.__BB_OBFUSCATOR_1 (FKeyCommandes.F3command.nom);
+				ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 			}
 			break;
 		}

@@ -95,8 +95,8 @@ public partial class UpperButton : MonoBehaviour
 
         if ((buttonName != null) && (buttonName == "right list is null"))
         {
-            ActionsF.web.__BB_OBFUSCATOR_68(false);
-            ActionsF.kiwi.__BB_OBFUSCATOR_78(true);
+            ActionsF.web.Execution(false);
+            ActionsF.kiwi.Execution(true);
             return;
         }
 
@@ -196,7 +196,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F3command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
             }
 
             return;
@@ -206,7 +206,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F1command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
             }
 
             return;
@@ -250,7 +250,7 @@ public partial class UpperButton : MonoBehaviour
 
         if ((buttonName != null) && (buttonName == " objectifAlternatif To NULL"))
         {
-            ActionsF.terminal.__BB_OBFUSCATOR_68(true);
+            ActionsF.terminal.Execution(true);
             return;
         }
 
@@ -258,7 +258,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F4command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
             }
 
             return;
@@ -268,7 +268,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F4command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
             }
 
             return;
@@ -276,7 +276,7 @@ public partial class UpperButton : MonoBehaviour
 
         if ((buttonName != null) && (buttonName == "UnityEngine.Vector3"))
         {
-            ActionsF.terminal.__BB_OBFUSCATOR_68(true);
+            ActionsF.terminal.Execution(true);
             return;
         }
 
@@ -284,7 +284,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F4command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
             }
 
             return;
@@ -296,7 +296,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F2command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
             }
 
             return;
@@ -306,7 +306,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F2command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
             }
         }
 
@@ -387,7 +387,7 @@ public partial class UpperButton : MonoBehaviour
         // arguments.
         if ((buttonName != null) && (buttonName == "milly"))
         {
-            ActionsF.web.__BB_OBFUSCATOR_31(true);
+            ActionsF.web.Execution(true);
             ActionsF.kiwi.Execution(true);
         }
 
@@ -424,8 +424,8 @@ public partial class UpperButton : MonoBehaviour
         // arguments.
         if ((buttonName != null) && (buttonName == "_Lift"))
         {
-            ActionsF.web.__BB_OBFUSCATOR_78(true);
-            ActionsF.kiwi.__BB_OBFUSCATOR_78(false);
+            ActionsF.web.Execution(true);
+            ActionsF.kiwi.Execution(false);
             return;
         }
 
@@ -433,7 +433,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F3command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
             }
 
             return;
@@ -441,14 +441,14 @@ public partial class UpperButton : MonoBehaviour
 
         if ((buttonName != null) && (buttonName == "_Zoom"))
         {
-            ActionsF.web.__BB_OBFUSCATOR_78(true);
-            ActionsF.kiwi.__BB_OBFUSCATOR_78(false);
+            ActionsF.web.Execution(true);
+            ActionsF.kiwi.Execution(false);
             return;
         }
 
         if ((buttonName != null) && (buttonName == "_Alpha"))
         {
-            ActionsF.terminal.__BB_OBFUSCATOR_78(false);
+            ActionsF.terminal.Execution(false);
             return;
         }
 
@@ -466,7 +466,7 @@ public partial class UpperButton : MonoBehaviour
 
         if ((buttonName != null) && (buttonName == "{0:00}:{1:00}<size=45>:{2:00}</size>"))
         {
-            ActionsF.terminal.__BB_OBFUSCATOR_78(false);
+            ActionsF.terminal.Execution(false);
         }
 
         return;
@@ -603,7 +603,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F4command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
             }
 
             return;
@@ -613,7 +613,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F1command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
             }
 
             return;
@@ -631,7 +631,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F1command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
             }
 
             return;
@@ -647,7 +647,7 @@ public partial class UpperButton : MonoBehaviour
         {
             if (!VarG.isFl)
             {
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F4command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
             }
         }
 

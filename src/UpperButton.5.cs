@@ -311,7 +311,7 @@ public partial class UpperButton : MonoBehaviour
             case "ulrich":
                 // Both panels are switched in this order; keep them together so the web and kiwi
                 // panels stay in step.
-                ActionsF.web.__BB_OBFUSCATOR_78(true);
+                ActionsF.web.Execution(true);
                 ActionsF.kiwi.Execution(true);
                 break;
 
@@ -351,7 +351,7 @@ public partial class UpperButton : MonoBehaviour
                 GameScene.fullscreenChange();
                 break;
             case "01":
-                ActionsF.web.__BB_OBFUSCATOR_78(false);
+                ActionsF.web.Execution(false);
                 ActionsF.kiwi.Execution(false);
                 break;
             case "terrainSurvol":
@@ -375,14 +375,14 @@ public partial class UpperButton : MonoBehaviour
             case "_OffsetX":
                 if (!VarG.isFl)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F3command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
                 }
 
                 break;
             case "_Alpha":
                 if (!VarG.isFl)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F4command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
                 }
 
                 break;
@@ -412,7 +412,7 @@ public partial class UpperButton : MonoBehaviour
                 break;
 
             case "obj_city":
-                ActionsF.web.__BB_OBFUSCATOR_78(false);
+                ActionsF.web.Execution(false);
                 ActionsF.kiwi.Execution(false);
                 break;
 
@@ -431,7 +431,7 @@ public partial class UpperButton : MonoBehaviour
             case "0:00:<size=40>00<size>":
                 if (!VarG.isFl)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F2command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
                 }
 
                 break;
@@ -439,7 +439,7 @@ public partial class UpperButton : MonoBehaviour
             case "]":
                 if (!VarG.isFl)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F3command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
                 }
 
                 break;
@@ -494,12 +494,12 @@ public partial class UpperButton : MonoBehaviour
             case "endTeleport to ":
                 // The web panel is set off and the kiwi panel on, the reverse pairing of the other
                 // panel cases.
-                ActionsF.web.__BB_OBFUSCATOR_68(false);
-                ActionsF.kiwi.__BB_OBFUSCATOR_78(true);
+                ActionsF.web.Execution(false);
+                ActionsF.kiwi.Execution(true);
                 break;
 
             case "_OffsetY":
-                ActionsF.terminal.__BB_OBFUSCATOR_31(true);
+                ActionsF.terminal.Execution(true);
                 break;
 
             case "ProcessOnlyMaterial":

@@ -36,8 +36,8 @@ public partial class UpperButton : MonoBehaviour
             GameScene.fullscreenChange();
             break;
         case "towerTargetSave ":
-            ActionsF.web.__BB_OBFUSCATOR_31(false);
-               ((ActionsF)ActionsF.kiwi).__BB_OBFUSCATOR_68(true);
+            ActionsF.web.Execution(false);
+               ((ActionsF)ActionsF.kiwi).Execution(true);
             break;
         case "IS NOT MAZE BATTLE":
             // Builds a file name from the local date, a literal, the local time and the current
@@ -64,13 +64,13 @@ public partial class UpperButton : MonoBehaviour
             FiltresSystem.instance._fScreenshot.SetActive(false);
             break;
 		case "red":
-			ActionsF.terminal.__BB_OBFUSCATOR_31(false);
+			ActionsF.terminal.Execution(false);
 			break;
 		case "xana":
             // The function-key buttons act only when VarG.isFl is false. When it is true, the
             // click only plays the sound.
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F1command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
 			break;
 		case "elevatorLocked":
             if (!(bool)VarG.isFl)
@@ -82,15 +82,15 @@ public partial class UpperButton : MonoBehaviour
 			break;
 		case "Penalty for some nodes has been reset while this modifier was active. Penalties might not be correctly set.":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F6command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F6command.nom);
 			break;
 		case "wantedResolutionY":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F7command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F7command.nom);
 			break;
 		case "é":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F8command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F8command.nom);
 			break;
 		}
 		
@@ -553,7 +553,7 @@ public partial class UpperButton : MonoBehaviour
 			GameScene.fullscreenChange();
 			break;
 		case " : ":
-			ActionsF.web.__BB_OBFUSCATOR_31(true);
+			ActionsF.web.Execution(true);
                ActionsF.kiwi.Execution(false);
 			break;
 		case "energie recue pour ":
@@ -581,27 +581,27 @@ public partial class UpperButton : MonoBehaviour
 			break;
 		case "720p":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F1command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
 			break;
 		case "_Speed":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F2command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 			break;
 		case "_Alpha":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F3command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 			break;
 		case "_TintColor.r":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F4command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
 			break;
 		case "meduse":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F5command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F5command.nom);
 			break;
 		case "customgame":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F6command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F6command.nom);
 			break;
 		case "Invalid Guid format. String too short":
             if (!(bool)VarG.isFl)
@@ -609,7 +609,7 @@ public partial class UpperButton : MonoBehaviour
 			break;
 		case "INITIALISATION COMMANDS WINDOW":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F8command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F8command.nom);
 			break;
 		}
 		
@@ -647,7 +647,7 @@ public partial class UpperButton : MonoBehaviour
             // The web action runs first, then the kiwi action. The cast tells the compiler which
             // type's member to call.
             ActionsF.web.Execution(true);
-               ((ActionsF)ActionsF.kiwi).__BB_OBFUSCATOR_68(true);
+               ((ActionsF)ActionsF.kiwi).Execution(true);
             break;
         case "cryptoCube":
             var dateO = DateTime.Now.ToShortDateString() + "_Alpha" + DateTime.Now.ToShortTimeString() + DateTime.Now.Second;
@@ -663,23 +663,23 @@ public partial class UpperButton : MonoBehaviour
             FiltresSystem.instance._fScreenshot.SetActive(true);
 			break;
 		case "blocMenu_level":
-			ActionsF.terminal.__BB_OBFUSCATOR_31(false);
+			ActionsF.terminal.Execution(false);
 			break;
 		case "_SF_MainRamp":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F1command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
 			break;
 		case "_Speed":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F2command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
 			break;
 		case " ":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F3command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F3command.nom);
 			break;
 		case "GameScene":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F4command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
 			break;
 		case "_AlphaMask":
             if (!(bool)VarG.isFl)
@@ -687,7 +687,7 @@ public partial class UpperButton : MonoBehaviour
 			break;
 		case "0.000":
             if (!(bool)VarG.isFl)
-                ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F6command.nom);
+                ActionsF.terminal.CallFShortcut(FKeyCommandes.F6command.nom);
 			break;
 		case "_Color2":
             if (!(bool)VarG.isFl)

@@ -10,6 +10,7 @@ using UnityEngine;
 
 using UnityEngine.UI;
 using Pathfinding;
+using Path = System.IO.Path;
 
 public partial class UpperButton : MonoBehaviour
 {
@@ -154,7 +155,7 @@ public partial class UpperButton : MonoBehaviour
                 // click does nothing past the sound.
                 if (VarG.isFl == false)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_17(FKeyCommandes.F1command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
                 }
                 break;
 
@@ -203,7 +204,7 @@ public partial class UpperButton : MonoBehaviour
             case "scanIndispo":
                 // The web action is run before kiwi is changed; both happen on the same click.
                 ActionsF.web.Execution(false);
-                ActionsF.kiwi.__BB_OBFUSCATOR_31(true);
+                ActionsF.kiwi.Execution(true);
                 break;
 
             // Same timestamp scheme as the other screenshot branches, but with different
@@ -232,7 +233,7 @@ public partial class UpperButton : MonoBehaviour
             case "_Distortion":
                 if (VarG.isFl == false)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F2command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
                 }
                 break;
 
@@ -388,14 +389,14 @@ public partial class UpperButton : MonoBehaviour
                 break;
 
             case "Light":
-                ActionsF.terminal.__BB_OBFUSCATOR_31(true);
+                ActionsF.terminal.Execution(true);
                 break;
 
             case "cancelExchange":
             case "orange":
                 if (VarG.isFl == false)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F1command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
                 }
                 break;
             case "sps_lorrizoFiles_odd":
@@ -408,7 +409,7 @@ public partial class UpperButton : MonoBehaviour
             case "INITIALISATION COMMANDS WINDOW":
                 if (VarG.isFl == false)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F4command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F4command.nom);
                 }
                 break;
 
@@ -488,7 +489,7 @@ public partial class UpperButton : MonoBehaviour
             case "lance la défense de la tour":
                 if (VarG.isFl == false)
                 {
-                    ActionsF.terminal.__BB_OBFUSCATOR_1(FKeyCommandes.F2command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F2command.nom);
                 }
                 break;
             case "404":
@@ -533,8 +534,8 @@ public partial class UpperButton : MonoBehaviour
 
             case "brouillagePhone":
             case "_DistanceX":
-                ActionsF.web.__BB_OBFUSCATOR_31(false);
-                ActionsF.kiwi.__BB_OBFUSCATOR_78(false);
+                ActionsF.web.Execution(false);
+                ActionsF.kiwi.Execution(false);
                 break;
 
             case "elevatorLocked":
@@ -561,7 +562,7 @@ public partial class UpperButton : MonoBehaviour
                 break;
 
             case "MenuScene":
-                ActionsF.terminal.__BB_OBFUSCATOR_68(false);
+                ActionsF.terminal.Execution(false);
                 break;
 
             case "franz":
@@ -569,7 +570,7 @@ public partial class UpperButton : MonoBehaviour
                 {
                     // A single press runs the F1 command's name through the terminal; nothing is
                     // done while VarG.isFl is true.
-                    ActionsF.terminal.__BB_OBFUSCATOR_16(FKeyCommandes.F1command.nom);
+                    ActionsF.terminal.CallFShortcut(FKeyCommandes.F1command.nom);
                 }
                 break;
 

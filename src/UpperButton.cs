@@ -8,6 +8,15 @@ public partial class UpperButton : MonoBehaviour
 {
 
 	public Text texte;
+
+	/// <summary>
+	/// Shows or hides the row of upper buttons; hidden ones take no clicks.
+	/// </summary>
+	public static void setVisible(bool visible)
+	{
+		GameScene.interfaceHaute.canvasGroup.alpha = visible ? 1f : 0f;
+		GameScene.interfaceHaute.canvasGroup.blocksRaycasts = visible;
+	}
 	// fonction de validation des boutons "upperbutton"
 	
 

@@ -54,7 +54,7 @@ public class VirtualCore : MonoBehaviour
     if ((double) this.shield0_Hp + (double) this.shield1_Hp + (double) this.core_Hp <= 0.0)
     {
       this.linkedMV.detruire(false);
-      if ((UnityEngine.Object) this.linkedMV == (UnityEngine.Object) VarG.MV_lyoko)
+      if (this.linkedMV == VarG.MV_lyoko)
         GameScene.gameOver(MSG.getWord("gameOver_lyokoCore"), true, false);
     }
     else if ((double) this.shield0_Hp + (double) this.shield1_Hp + (double) this.core_Hp < (double) VirtualCore.shield_HpMAX * 2.0 + (double) VirtualCore.core_HpMAX)
