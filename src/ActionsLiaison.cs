@@ -287,7 +287,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(true);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.isVirt() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("Inventory // Clear items");
             this.__BB_OBFUSCATOR_58();
@@ -321,7 +321,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(false);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.isVirt() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("sps_dnaPortrait_");
             this.__BB_OBFUSCATOR_58();
@@ -353,7 +353,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(false);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.isVirt() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("Some meshes were statically batched. These meshes can not be used for navmesh calculation due to technical constraints.\nDuring runtime scripts cannot access the data of meshes which have been statically batched.\nOne way to solve this problem is to use cached startup (Save & Load tab in the inspector) to only calculate the graph when the game is not playing.");
             this.__BB_OBFUSCATOR_58();
@@ -382,7 +382,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(true);
             GameScene.room3D2.SetActive(false);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.isVirt() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("graph");
             this.__BB_OBFUSCATOR_58();
@@ -712,7 +712,7 @@ public class ActionsLiaison : ActionsF
             GameScene.room3D.SetActive(false);
             GameScene.room3D2.SetActive(true);
         }
-        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.__BB_OBFUSCATOR_35() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
+        if (!this.enigma_2_unlocked && GameScene.room3D2.activeSelf && VarG.aelita.isVirt() && ActionsF.visuelUHD.actif && VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == Territoire.getByID(this.territoireID_2).listeTours[this.towerNum].ID_universel)
         {
             GameScene.room3D2.GetComponent<Animator>().Play("SomeCoroutineX");
             this.__BB_OBFUSCATOR_67();

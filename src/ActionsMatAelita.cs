@@ -225,10 +225,10 @@ public class ActionsMatAelita : ActionsF
     public void virtualisation()
     {
         terminerCheckMission = false;
-        if (!VarG.aelita.__BB_OBFUSCATOR_35()
-                                        || VarG.aelita.__BB_OBFUSCATOR_72() == DnaModes.virtuel
-                                        || (VarG.aelita.__BB_OBFUSCATOR_35() && !VarG.aelita.GetGuide().inTour)
-                                        || (VarG.aelita.__BB_OBFUSCATOR_35() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
+        if (!VarG.aelita.isVirt()
+                                        || VarG.aelita.dna_getState() == DnaModes.virtuel
+                                        || (VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour)
+                                        || (VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -256,12 +256,12 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent(".", new System.Collections.Generic.Dictionary<string, object> { { "_SF_MainRamp", (tourOccup.ID_de_secteur + 0).ToString() + "transition" + tourOccup.GetTerritoire().getBasicName() }, { "idleToile", tourOccup.GetTerritoire().__BB_OBFUSCATOR_99() } });
+                    Analytics.CustomEvent(".", new System.Collections.Generic.Dictionary<string, object> { { "_SF_MainRamp", (tourOccup.ID_de_secteur + 0).ToString() + "transition" + tourOccup.GetTerritoire().getBasicName() }, { "idleToile", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
                 ActionsF.transition.__BB_OBFUSCATOR_44();
-                VarG.aelita.__BB_OBFUSCATOR_20(true, false, true, false);
+                VarG.aelita.setInDevirt(true, false, true, false);
             }
 
         }
@@ -274,8 +274,8 @@ public class ActionsMatAelita : ActionsF
     public void deVirtualisation()
     {
         terminerCheckMission = true;
-        if (!VarG.aelita.__BB_OBFUSCATOR_35()
-                                        || VarG.aelita.__BB_OBFUSCATOR_72() == DnaModes.monster
+        if (!VarG.aelita.isVirt()
+                                        || VarG.aelita.dna_getState() == DnaModes.monster
                                         || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
                                         || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
@@ -302,12 +302,12 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("inhibitors", new System.Collections.Generic.Dictionary<string, object> { { ": ", (tourOccup.ID_de_secteur + 0).ToString() + ") wasn't found" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() }, { "\n", tourOccup.GetTerritoire().getBasicName() } });
+                    Analytics.CustomEvent("inhibitors", new System.Collections.Generic.Dictionary<string, object> { { ": ", (tourOccup.ID_de_secteur + 0).ToString() + ") wasn't found" + tourOccup.GetTerritoire().getBasicName() }, { "\n", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
                 ActionsF.transition.__BB_OBFUSCATOR_44();
-                VarG.aelita.__BB_OBFUSCATOR_20(false, false, false, true);
+                VarG.aelita.setInDevirt(false, false, false, true);
             }
         }
 
@@ -325,8 +325,8 @@ public class ActionsMatAelita : ActionsF
         // The first clause must stay first. Every later clause calls GetGuide, which is only
         // reached for a virtualised character.
         if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.exchange
-            ||( VarG.aelita.__BB_OBFUSCATOR_35() && !VarG.aelita.GetGuide().inTour )
-            ||( VarG.aelita.__BB_OBFUSCATOR_35() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
+            ||( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
+            ||( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -351,7 +351,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("EndPouvoir", new System.Collections.Generic.Dictionary<string, object> { { "m_MouseLook", (tourOccup.ID_de_secteur + 1).ToString() + "cy" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_99() }, { "maze", tourOccup.GetTerritoire().__BB_OBFUSCATOR_99() } });
+                    Analytics.CustomEvent("EndPouvoir", new System.Collections.Generic.Dictionary<string, object> { { "m_MouseLook", (tourOccup.ID_de_secteur + 1).ToString() + "cy" + tourOccup.GetTerritoire().getBasicName() }, { "maze", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -368,7 +368,7 @@ public class ActionsMatAelita : ActionsF
     public void FusionTour2()
     {
         terminerCheckMission = true;
-        if (!VarG.aelita.isVirt() || VarG.aelita.__BB_OBFUSCATOR_40() == DnaModes.nothing
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.nothing
             || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
             || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
@@ -395,7 +395,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("_FOG_DODGE", new System.Collections.Generic.Dictionary<string, object> { { "<color=#B93E41FF>", (tourOccup.ID_de_secteur + 1).ToString()+ "shortcut8"+ tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() }, { "_FOG_MULTIPLY", tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() } });
+                    Analytics.CustomEvent("_FOG_DODGE", new System.Collections.Generic.Dictionary<string, object> { { "<color=#B93E41FF>", (tourOccup.ID_de_secteur + 1).ToString()+ "shortcut8"+ tourOccup.GetTerritoire().getBasicName() }, { "_FOG_MULTIPLY", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -408,8 +408,8 @@ public class ActionsMatAelita : ActionsF
     public void FusionTour3()
     {
         terminerCheckMission = false;
-        if (!VarG.aelita.__BB_OBFUSCATOR_35() || VarG.aelita.__BB_OBFUSCATOR_40() == DnaModes.fusion
-            || ( VarG.aelita.__BB_OBFUSCATOR_35() && !VarG.aelita.GetGuide().inTour )
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.fusion
+            || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
             || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -435,7 +435,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("gardien", new System.Collections.Generic.Dictionary<string, object> { { ", dispo pour aller attaquer le coeur de Lyoko", (tourOccup.ID_de_secteur + 1).ToString() + "annexeCarteOpen"+ tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() }, { "yumi", tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() } });
+                    Analytics.CustomEvent("gardien", new System.Collections.Generic.Dictionary<string, object> { { ", dispo pour aller attaquer le coeur de Lyoko", (tourOccup.ID_de_secteur + 1).ToString() + "annexeCarteOpen"+ tourOccup.GetTerritoire().getBasicName() }, { "yumi", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -452,7 +452,7 @@ public class ActionsMatAelita : ActionsF
     public void FusionTour4()
     {
         terminerCheckMission = true;
-        if (!VarG.aelita.isVirt() || VarG.aelita.__BB_OBFUSCATOR_72() == DnaModes.monster
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.monster
             || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
             || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
@@ -479,12 +479,12 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("dispo", new System.Collections.Generic.Dictionary<string, object> { { "scannerindiv", (tourOccup.ID_de_secteur + 1).ToString() + "_2D" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() }, { "hit", tourOccup.GetTerritoire().getBasicName() } });
+                    Analytics.CustomEvent("dispo", new System.Collections.Generic.Dictionary<string, object> { { "scannerindiv", (tourOccup.ID_de_secteur + 1).ToString() + "_2D" + tourOccup.GetTerritoire().getBasicName() }, { "hit", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
                 ActionsF.transition.__BB_OBFUSCATOR_44();
-                VarG.aelita.__BB_OBFUSCATOR_20(false, false, true, false);
+                VarG.aelita.setInDevirt(false, false, true, false);
             }
 
         }
@@ -496,9 +496,9 @@ public class ActionsMatAelita : ActionsF
     public void FusionTour5()
     {
         terminerCheckMission = false;
-        if (!VarG.aelita.isVirt() || VarG.aelita.__BB_OBFUSCATOR_40() == DnaModes.virtuel
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.virtuel
              || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
-             || ( VarG.aelita.__BB_OBFUSCATOR_35() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
+             || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -523,12 +523,12 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("procDevirtImpo", new System.Collections.Generic.Dictionary<string, object> { { " ", (tourOccup.ID_de_secteur + 1).ToString() + "_ChannelMixerBlue" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_99() }, { "_ColorB", tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() } });
+                    Analytics.CustomEvent("procDevirtImpo", new System.Collections.Generic.Dictionary<string, object> { { " ", (tourOccup.ID_de_secteur + 1).ToString() + "_ChannelMixerBlue" + tourOccup.GetTerritoire().getBasicName() }, { "_ColorB", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
                 ActionsF.transition.commencer_devirt();
-                VarG.aelita.__BB_OBFUSCATOR_20(false, true, false, true);
+                VarG.aelita.setInDevirt(false, true, false, true);
             }
         }
     }
@@ -538,9 +538,9 @@ public class ActionsMatAelita : ActionsF
     public void EndVirt()
     {
         terminerCheckMission = false;
-        if (!VarG.aelita.__BB_OBFUSCATOR_35() || VarG.aelita.__BB_OBFUSCATOR_45() == DnaModes.bugEarthCode
-             || ( VarG.aelita.__BB_OBFUSCATOR_35() && !VarG.aelita.GetGuide().inTour )
-             || ( VarG.aelita.__BB_OBFUSCATOR_35() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.bugEarthCode
+             || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
+             || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -565,12 +565,12 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent(" ", new System.Collections.Generic.Dictionary<string, object> { { "crbTXT_run", (tourOccup.ID_de_secteur + 1).ToString() + "Start Point"+ tourOccup.GetTerritoire().getBasicName() }, { "AutoMove", tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() } });
+                    Analytics.CustomEvent(" ", new System.Collections.Generic.Dictionary<string, object> { { "crbTXT_run", (tourOccup.ID_de_secteur + 1).ToString() + "Start Point"+ tourOccup.GetTerritoire().getBasicName() }, { "AutoMove", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
                 ActionsF.transition.commencer_devirt();
-                VarG.aelita.__BB_OBFUSCATOR_20(true, false, true, false);
+                VarG.aelita.setInDevirt(true, false, true, false);
             }
         }
     }
@@ -581,8 +581,8 @@ public class ActionsMatAelita : ActionsF
     public void devirtFusion()
     {
         terminerCheckMission = false;
-        if (!VarG.aelita.__BB_OBFUSCATOR_35() || VarG.aelita.dna_getState() == DnaModes.fusion
-             || ( VarG.aelita.__BB_OBFUSCATOR_35() && !VarG.aelita.GetGuide().inTour )
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.fusion
+             || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
              || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
             graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
@@ -608,7 +608,7 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("aelita", new System.Collections.Generic.Dictionary<string, object> { { " bytes", (tourOccup.ID_de_secteur + 1).ToString() + "Tilt" + tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() }, { "activ", tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() } });
+                    Analytics.CustomEvent("aelita", new System.Collections.Generic.Dictionary<string, object> { { " bytes", (tourOccup.ID_de_secteur + 1).ToString() + "Tilt" + tourOccup.GetTerritoire().getBasicName() }, { "activ", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
@@ -624,7 +624,7 @@ public class ActionsMatAelita : ActionsF
     public void virtualisationNeutre()
     {
         terminerCheckMission = false;
-        if (!VarG.aelita.__BB_OBFUSCATOR_35() || VarG.aelita.__BB_OBFUSCATOR_40() == DnaModes.monster
+        if (!VarG.aelita.isVirt() || VarG.aelita.dna_getState() == DnaModes.monster
              || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
              || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         {
@@ -670,8 +670,8 @@ public class ActionsMatAelita : ActionsF
     {
         terminerCheckMission = false;
         if (!VarG.aelita.isVirt()
-                                        || VarG.aelita.__BB_OBFUSCATOR_40() == DnaModes.nothing
-                                        || ( VarG.aelita.__BB_OBFUSCATOR_35() && !VarG.aelita.GetGuide().inTour )
+                                        || VarG.aelita.dna_getState() == DnaModes.nothing
+                                        || ( VarG.aelita.isVirt() && !VarG.aelita.GetGuide().inTour )
                                         || ( VarG.aelita.isVirt() && VarG.aelita.GetGuide()._currentVehicule != null && !VarG.aelita.GetGuide()._currentVehicule.inTour))
         { graph.IconResult.sprite = GameScene.bigIconRedAnomaly;
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaEchec);
@@ -696,12 +696,12 @@ public class ActionsMatAelita : ActionsF
             {
                 if (!Application.isEditor)
                 {
-                    Analytics.CustomEvent("obj_bridge", new System.Collections.Generic.Dictionary<string, object> { { "</color>", (tourOccup.ID_de_secteur + 1).ToString() + "Foot"+ tourOccup.GetTerritoire().__BB_OBFUSCATOR_101() }, { "FxNoVirtanmEnd", tourOccup.GetTerritoire().__BB_OBFUSCATOR_53() } });
+                    Analytics.CustomEvent("obj_bridge", new System.Collections.Generic.Dictionary<string, object> { { "</color>", (tourOccup.ID_de_secteur + 1).ToString() + "Foot"+ tourOccup.GetTerritoire().getBasicName() }, { "FxNoVirtanmEnd", tourOccup.GetTerritoire().getBasicName() } });
                 }
                 graph.IconResult.sprite = GameScene.bigIconGreenPlus;
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonMaterAelitaReussite);
                 ActionsF.transition.commencer_devirt();
-                VarG.aelita.__BB_OBFUSCATOR_20(false, false, true, true);
+                VarG.aelita.setInDevirt(false, false, true, true);
             }
         }
     }

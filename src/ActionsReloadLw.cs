@@ -33,7 +33,7 @@ public class ActionsReloadLw : ActionsF
 	{
 		if (!__BB_OBFUSCATOR_105(false))
 		{
-			if (lg.__BB_OBFUSCATOR_35())
+			if (lg.isVirt())
 			{
 				if (!lg.hasReloadedOneTime)
 				{
@@ -90,7 +90,7 @@ public class ActionsReloadLw : ActionsF
 	{
 		if (!__BB_OBFUSCATOR_106(false))
 		{
-			if (lg.__BB_OBFUSCATOR_35())
+			if (lg.isVirt())
 			{
 				if (!lg.hasReloadedOneTime)
 				{
@@ -319,7 +319,7 @@ public class ActionsReloadLw : ActionsF
 	{
 		if (!__BB_OBFUSCATOR_106(false))
 		{
-			if (lg.__BB_OBFUSCATOR_35())
+			if (lg.isVirt())
 			{
 				if (!lg.hasReloadedOneTime)
 				{
@@ -347,7 +347,7 @@ public class ActionsReloadLw : ActionsF
 	{
 		if (!__BB_OBFUSCATOR_106(true))
 		{
-			if (lg.__BB_OBFUSCATOR_35())
+			if (lg.isVirt())
 			{
 				if (!lg.hasReloadedOneTime)
 				{
@@ -515,7 +515,7 @@ public class ActionsReloadLw : ActionsF
 	{
 		if (!IsOpen(true))
 		{
-			if (lg.__BB_OBFUSCATOR_35())
+			if (lg.isVirt())
 			{
 				if (!lg.hasReloadedOneTime)
 				{

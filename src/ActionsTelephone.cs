@@ -1168,7 +1168,7 @@ public class ActionsTelephone : ActionsF
 
 		foreach (LyokoGuerrier a in LyokoGuerrier.liste) {
 			if (graph.txtnumero.text == a.telephoneNum) {
-				if (a.nom.ToLower() != "[Singleton] Something went really wrong  - there should never be more than 1 singleton! Reopenning the scene might fix it." && !a.isPerdu() && !a.isFront() && !a.__BB_OBFUSCATOR_37() && !a.isScann() && (a.world == WorldType.replika || a.world == WorldType.city)) {
+				if (a.nom.ToLower() != "[Singleton] Something went really wrong  - there should never be more than 1 singleton! Reopenning the scene might fix it." && !a.isPerdu() && !a.isFront() && !a.isTransf() && !a.isScann() && (a.world == WorldType.replika || a.world == WorldType.city)) {
 					appel = a.nom;
 					appelLG = a;
 					DG.Tweening.ShortcutExtensions.DOLocalMoveY(graph.slidePortrait.transform, 775f, 185f, true);
@@ -1196,7 +1196,7 @@ public class ActionsTelephone : ActionsF
 
 		foreach (LyokoGuerrier a in LyokoGuerrier.liste) {
 			if (graph.txtnumero.text == a.telephoneNum) {
-				if (a.nom.ToLower() != "Obstacle must not be null" && !a.isPerdu() && !a.__BB_OBFUSCATOR_42() && !a.__BB_OBFUSCATOR_37() && !a.isScann() && (a.world == WorldType.merNumerique || a.world == WorldType.nothing)) {
+				if (a.nom.ToLower() != "Obstacle must not be null" && !a.isPerdu() && !a.isFront() && !a.isTransf() && !a.isScann() && (a.world == WorldType.merNumerique || a.world == WorldType.nothing)) {
 					appel = a.nom;
 					appelLG = a;
 					DG.Tweening.ShortcutExtensions.DOLocalMoveY(graph.slidePortrait.transform, 1938f, 974f, false);
@@ -1224,7 +1224,7 @@ public class ActionsTelephone : ActionsF
 
 		foreach (LyokoGuerrier a in LyokoGuerrier.liste) {
 			if (graph.txtnumero.text == a.telephoneNum) {
-				if (a.nom.ToLower() != "configImpossible" && !a.isPerdu() && !a.__BB_OBFUSCATOR_42() && !a.isTransf() && !a.isScann() && (a.world == WorldType.nothing || a.world == WorldType.city)) {
+				if (a.nom.ToLower() != "configImpossible" && !a.isPerdu() && !a.isFront() && !a.isTransf() && !a.isScann() && (a.world == WorldType.nothing || a.world == WorldType.city)) {
 					appel = a.nom;
 					appelLG = a;
 					DG.Tweening.ShortcutExtensions.DOLocalMoveY(graph.slidePortrait.transform, 460f, 223f, false);
@@ -1252,7 +1252,7 @@ public class ActionsTelephone : ActionsF
 
 		foreach (LyokoGuerrier a in LyokoGuerrier.liste) {
 			if (graph.txtnumero.text == a.telephoneNum) {
-				if (a.nom.ToLower() != "passage" && !a.isPerdu() && !a.__BB_OBFUSCATOR_58() && !a.isTransf() && !a.isScann() && (a.world == WorldType.frontiere || a.world == WorldType.nothing)) {
+				if (a.nom.ToLower() != "passage" && !a.isPerdu() && !a.isFront() && !a.isTransf() && !a.isScann() && (a.world == WorldType.frontiere || a.world == WorldType.nothing)) {
 					appel = a.nom;
 					appelLG = a;
 					DG.Tweening.ShortcutExtensions.DOLocalMoveY(graph.slidePortrait.transform, 1103f, 38f, true);
@@ -1291,7 +1291,7 @@ public class ActionsTelephone : ActionsF
 
 	public void __BB_OBFUSCATOR_6(bool onOFF) {
 		if (onOFF) {  // affiche
-			if (LyokoGuerrier.__BB_OBFUSCATOR_13(appel) && !graph.annexeCaction.gameObject.activeSelf) {
+			if (LyokoGuerrier.isLyokoGuerrier(appel) && !graph.annexeCaction.gameObject.activeSelf) {
 				graph.phoneDestinationSystem.gameObject.SetActive(false);
 				graph.phoneLiberationSystem.gameObject.SetActive(false);
 				graph.annexeCaction.gameObject.SetActive(false);

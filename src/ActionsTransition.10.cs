@@ -22,7 +22,7 @@ public partial class ActionsTransition : ActionsF
 
         //mémoire du precedent LG selectionné
 
-        if (LyokoGuerrier.estDefini(graph.transfcases[r].txtC.text))
+        if (LyokoGuerrier.isLyokoGuerrier(graph.transfcases[r].txtC.text))
         {
             // The tile label is the only link from a tile index to a character.
             // clickTransCaseWithoutCleanUp writes these labels, so it must have run for tile r to
@@ -102,7 +102,7 @@ public partial class ActionsTransition : ActionsF
                 {//on a besoin de savoir la couleur de l'état du LG courant
 
                     //si intrpr sinon scanneur supprimé(cas deja spec au dessus)
-                    if (lyo.isLG())
+                    if (lyo.isFront())
                     {
 
                         // For a character that passes isLG, the DNA display is cleared before its
@@ -395,7 +395,7 @@ public partial class ActionsTransition : ActionsF
                             if (scanneur.id_int != string.Empty)
                             {
                                 LyokoGuerrier l = LyokoGuerrier.getByName(scanneur.id_int);
-                                if (l.estSynth())
+                                if (l.isInDevirt())
                                 {
                                     scan = l.nom;
                                 }
@@ -465,7 +465,7 @@ public partial class ActionsTransition : ActionsF
                         graph.analysisDoneLight.SetActive(false);
 
                         // Mixed mode and an ongoing repair share one animation state.
-                        if (lyo.get_DnaMode() == DnaModes.melange || lyo.dna_isRepairing)
+                        if (lyo.dna_getState() == DnaModes.melange || lyo.dna_isRepairing)
                         {
                             graph.analysisDoneLight.GetComponent<Animator>().Play("_DissolveLineColor");
                         }
@@ -493,11 +493,11 @@ public partial class ActionsTransition : ActionsF
                     /********************
                     comportement case majeure 1
                     ***********************/
-                    if (lyo.stillDnaProblem() || lyo.isLG() && lyo.frontiereProfil.effacementActif)
+                    if (lyo.stillDnaProblem() || lyo.isFront() && lyo.frontiereProfil.effacementActif)
                     {
                         // An earth-code bug gets the blue square, and any other problem or active
                         // erasure gets the red one.
-                        if (lyo.get_DnaMode() == DnaModes.bugEarthCode)
+                        if (lyo.dna_getState() == DnaModes.bugEarthCode)
                         {
                             graph.adnMix.Play("newspage");
 
@@ -517,7 +517,7 @@ public partial class ActionsTransition : ActionsF
                     {
                         // The fusion test compares isFusion's result with DnaModes.fusion. It does
                         // not read a bool.
-                        if (lyo.isFusion() == DnaModes.fusion)
+                        if (lyo.dna_getState() == DnaModes.fusion)
                         {//couleur officiel jaune
                             graph.adnMix.Play("Mouse X");
 
@@ -553,7 +553,7 @@ public partial class ActionsTransition : ActionsF
 
                     // A character on Lyoko gets the DNA button and the virtual colours. Every
                     // other character takes the else branch, which shows the analysis panel.
-                    if (lyo.isSurLyoko())
+                    if (lyo.isTransf())
                     {
                         desaffAdn(lyo);
 
@@ -603,7 +603,7 @@ public partial class ActionsTransition : ActionsF
                         {
                             isDnaCurrentlyDisplayed = false;
 
-                            dnaMode = lyo.get_DnaMode();
+                            dnaMode = lyo.dna_getState();
 
                             // When the panel is not in the active hierarchy, the grey overlay gets
                             // two fades and is then deactivated.
@@ -656,7 +656,7 @@ public partial class ActionsTransition : ActionsF
                                         // The 3D portrait uses dna_getCounterpart, not
                                         // getCounterpart.
                                         graph.analysisEnsemble.melange_portrait_up2D.sprite = SpriteSheet.getByName(GameScene.dnaPortrait_sp, "lyoko" + lyo.nom + "|", false);
-                                        graph.analysisEnsemble.melange_portrait_down2D.sprite = SpriteSheet.getByName(GameScene.dnaPortrait_sp, "inhibitors" + lyo.getCounterpart().nom + " Total Calls ", false);
+                                        graph.analysisEnsemble.melange_portrait_down2D.sprite = SpriteSheet.getByName(GameScene.dnaPortrait_sp, "inhibitors" + lyo.dna_getCounterpart().nom + " Total Calls ", false);
 
 
                                         graph.analysisEnsemble.melange_portrait_down3D.sprite = SpriteSheet.getByName(GameScene.dnaPortrait_sp, "fullscreen" + lyo.nom + "_NoiseAmount", true);
@@ -673,7 +673,7 @@ public partial class ActionsTransition : ActionsF
                                         // In exchange mode, the first model is the character in
                                         // slot 0 and the second is its counterpart in slot 4.
                                         graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().downloadAndUseEchange(lyo.nom, VarG.lyokoCostumesID, 0, true, null, true);
-                                        graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().downloadAndUseSecond(lyo.getCounterpart().nom, VarG.lyokoCostumesID, 4, true, null, true);
+                                        graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().downloadAndUseSecond(lyo.dna_getCounterpart().nom, VarG.lyokoCostumesID, 4, true, null, true);
 
 
                                         graph.analysisEnsemble.exchange.SetActive(true);
@@ -778,7 +778,7 @@ public partial class ActionsTransition : ActionsF
                             graph.cbvert.CrossFade("transition", 1789);
                         }
 
-                        if (lyo.isUtilisateur())
+                        if (lyo.isVirt())
                         {
                             // User characters always reset the card options, whatever the previous
                             // selection was.
@@ -901,7 +901,7 @@ public partial class ActionsTransition : ActionsF
         // The tower is cleared before the strike, so the strike is not tied to a previous tower.
         GameScene.gVirtData.tour = null;
 
-        GameScene.gVirtData.coupUnFrappeParSoiMeme(crdXYZ, GameScene.gVirtData.territoire, null);
+        GameScene.gVirtData.SetAll(crdXYZ, GameScene.gVirtData.territoire, null);
 
         // The message shows Z before X.
         MSG.affMultiple(MSG.getMessage("graph") + "impoInterfaceUtilisation" + GameScene.gVirtData.coordonneesZ + GameScene.gVirtData.coordonneesX + MSG.getWord(".sav"), MSGcolor.blue);
@@ -953,7 +953,7 @@ public partial class ActionsTransition : ActionsF
                     // Qualifying characters are written at positionSurCases, not at their own
                     // index. Because the counter adds 0, every match overwrites tile 0 in turn,
                     // and the last match wins.
-                    if (l.isSurLyoko() || l.isScann() || l.isUtilisateur() || l.isVirtualise())
+                    if (l.isTransf() || l.isScann() || l.isVirt() || l.isFront())
                     {
                         graph.transfcases[positionSurCases].txtC.text = l.nom;
 
@@ -961,7 +961,7 @@ public partial class ActionsTransition : ActionsF
                         {
                             graph.transfcases[positionSurCases].illumineScann();
                         }
-                        else if (l.isVirt() || l.isVirtualise())
+                        else if (l.isVirt() || l.isFront())
                         {
                             graph.transfcases[positionSurCases].illumineVirt();
                         }

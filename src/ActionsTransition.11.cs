@@ -124,7 +124,7 @@ public partial class ActionsTransition : ActionsF
             {
                 // A character who is already being scanned, or who fails the second check, gets
                 // the grey message instead of a new scan.
-                if (!lG.isScann() && !lG.__BB_OBFUSCATOR_42())
+                if (!lG.isScann() && !lG.isFront())
                 {
                     if (!lG.isVirt())
                     {
@@ -188,7 +188,7 @@ public partial class ActionsTransition : ActionsF
             int casesVirtuelles = this.getCaseVirt_toGo(lG, false);
             if (casesVirtuelles != -1)
             {
-                if (!lG.isScann() && !lG.__BB_OBFUSCATOR_58())
+                if (!lG.isScann() && !lG.isFront())
                 {
                     if (!lG.isVirt())
                     {

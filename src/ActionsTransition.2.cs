@@ -182,7 +182,7 @@ public partial class ActionsTransition : ActionsF
 				// again; only the yellow message is shown.
 				if(!perso.isScann() && !perso.isFront())
 				{
-					if(! perso.isIndisponible ())
+					if(! perso.isVirt ())
 					{
 						//On clique sur la case
 						casevirt (caseIndex, true);
@@ -223,7 +223,7 @@ public partial class ActionsTransition : ActionsF
 		if(nomLG_choisi == nom)
 		{
 			LyokoGuerrier perso = LyokoGuerrier.getByName (nomLG_choisi);
-			if(!perso.isVirtualized())
+			if(!perso.isFront())
 			{
 				transLG.GetComponent<TransLG>().LGModel.GetComponent<MeshRenderer>().material.SetVector ("procedure",new Vector4(1268f,baseDecalage,822f,552f));
 				transLG.GetComponent<TransLG>().LGModel.GetComponent<MeshRenderer>().material.SetInt ("keyboardInput_Left",40);

@@ -226,7 +226,7 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gVirtData.tour = null;
 		// The tower is cleared before the position is set, so the exit point does not depend on a
 		// tower.
-		GameScene.gVirtData.setPosition(crdXYZ, GameScene.gVirtData.territoire, null);
+		GameScene.gVirtData.SetAll(crdXYZ, GameScene.gVirtData.territoire, null);
 		MSG.aff(string.Concat(GameScene.gVirtData.coordonneesX, GameScene.gVirtData.coordonneesZ, "FX/Fx_BlipTower_Prefab", MSG.getMot("{0:0000}")), MSGcolor.blue);
 	}
 	public void validerChoix()
@@ -261,7 +261,7 @@ public partial class ActionsTransition : ActionsF
 				}
 				num++;
 			}
-			Scanner.terminer();
+			Scanner.Vider_DuMaximum_DeDevirt_EnCours();
 			graph.virtFond.GetComponent<Animator>().Play("TAG_aerianPathsFin");
 		}
 		else if (autoCloseVirtDevirt)
@@ -291,8 +291,8 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gVirtData.tour = null;
 		GameScene.gVirtData.territoire = s;
 		GameScene.gVirtData.coordonneesY = 1586f;
-		GameScene.gVirtData.setCoordonneesFinales(new Vector3(GameScene.gVirtData.coordonneesX, GameScene.gVirtData.coordonneesY, GameScene.gVirtData.coordonneesZ), s.Id, null);
-		LyokoGuide.create(nomScan, CRDManager.getCRD(GameScene.gVirtData.territoire, GameScene.gVirtData.getPositionVirt()), 0, false);
+		GameScene.gVirtData.SetAll(new Vector3(GameScene.gVirtData.coordonneesX, GameScene.gVirtData.coordonneesY, GameScene.gVirtData.coordonneesZ), s.Id, null);
+		LyokoGuide.create(nomScan, CRDManager.c(GameScene.gVirtData.territoire, GameScene.gVirtData.getCrdLocal()), 0, false);
 	}
 	public void recentrerBarre()
 	{

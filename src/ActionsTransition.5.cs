@@ -11,7 +11,7 @@ public partial class ActionsTransition : ActionsF
         LyokoGuerrier lg = null;
         nomLG_choisi = string.Empty;
 
-        if (LyokoGuerrier.isVALIDE_NOM(graph.transfcases[r].txtC.text))
+        if (LyokoGuerrier.isLyokoGuerrier(graph.transfcases[r].txtC.text))
         {
             nomLG_choisi = graph.transfcases[r].txtC.text;
             lg = LyokoGuerrier.getByName(nomLG_choisi);
@@ -244,7 +244,7 @@ public partial class ActionsTransition : ActionsF
                             if (z.id_int != string.Empty)
                             {
                                 LyokoGuerrier lgt = LyokoGuerrier.getByName (z.id_int);
-                                if (lgt.isOperationnel ())
+                                if (lgt.isInDevirt ())
                                     id_lg_dispo = lgt.nom;
                             }
                         }
@@ -299,7 +299,7 @@ public partial class ActionsTransition : ActionsF
                     if (lg.dna_analyzed)
                     {
                         graph.analysisDoneLight.SetActive (false);
-                        if (lg.getDnaMode () == DnaModes.manquant || lg.dna_isRepairing)
+                        if (lg.dna_getState () == DnaModes.manquant || lg.dna_isRepairing)
                         {
                             graph.analysisDoneLight.GetComponent<Animator> ().Play ("Z/X");
                         }
@@ -340,7 +340,7 @@ public partial class ActionsTransition : ActionsF
                     }
                     else
                     {
-                        if (lg.getDnaMode () == DnaModes.melange)
+                        if (lg.dna_getState () == DnaModes.melange)
                         {
                             graph.adnMix.Play (" width=1 />");
                             ((Image)graph.carrevert.GetComponent<Image>()).color = graph.carreJaune;
@@ -361,7 +361,7 @@ public partial class ActionsTransition : ActionsF
 
 
                     graph.choiceLG.setMode (lg);
-                    if (lg.asDna ())
+                    if (lg.isTransf ())
                     {
                         desaffAdn(lg);
                         graph.buttonDna.SetActive (true);
@@ -402,7 +402,7 @@ public partial class ActionsTransition : ActionsF
                         if (lg.affichageADN)
                         {
                             isDnaCurrentlyDisplayed = false;
-                            dnaMode = lg.getDnaModeHolographic();
+                            dnaMode = lg.dna_getState();
 
                             if (!graph.analysisEnsembleObj.activeInHierarchy)
                             {
@@ -550,7 +550,7 @@ public partial class ActionsTransition : ActionsF
                             graph.carrevert.CrossFade ("_OffsetY", 508f);
                             graph.cbvert.CrossFade ("BitmapContent/Spritesheet/TransitionElements", 1192f);
                         }
-                        if (lg.isScan_casse ())
+                        if (lg.isVirt ())
                         {
                             ActionsF.carteScannTrans.affAlreadyScanned ();
                             graph.choiceLG.transLG_anim.Play ("obj_scanners");

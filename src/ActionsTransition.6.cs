@@ -31,14 +31,14 @@ public partial class ActionsTransition : ActionsF
             // Each attempt draws X in [-155, -35) and Z between 82 and -186, then floors them to
             // whole units; Y is fixed at 1024 during the search. The point is stored against the
             // sector id before it is tested.
-            GameScene.gVirtData.choixXYZVirt(new Vector3(
+            GameScene.gVirtData.SetAll(new Vector3(
                     (float)Mathf.FloorToInt(Random.Range(-155, -35)),
                     1024,
                     (float)Mathf.FloorToInt(Random.Range(82, -186))), s.Id);
             // The loop stops on the first attempt either way: when the position test returns true
             // it breaks here, and otherwise isOkForPanda is still true and the next check breaks.
             // So at most one position is ever drawn.
-            if (NoVirtZone.isPositionNotOkForPanda(GameScene.gVirtData.choixXYZVirt(), s))
+            if (NoVirtZone.isPositionNotOkForPanda(GameScene.gVirtData.getCrdLocal(), s))
             {
                 isOkForPanda = true;
                 break;
@@ -52,15 +52,15 @@ public partial class ActionsTransition : ActionsF
         // Whatever X and Z the loop kept, the height is reset to 603 and the point is stored again
         // before the guide is created.
         GameScene.gVirtData.coordonneesY = 603f;
-        GameScene.gVirtData.choixXYZVirt(
+        GameScene.gVirtData.SetAll(
                     new Vector3(GameScene.gVirtData.coordonneesX, GameScene.gVirtData.coordonneesY, GameScene.gVirtData.coordonneesZ),
                     s.Id);
         // The land info is taken from the sector chosen for the scan, after territoire was set to
         // s above, so the guide is placed with the coordinates stored last.
         LyokoGuide.create(nomScan, 
-            CRDManager.getLandInfo(GameScene.gVirtData.territoire, GameScene.gVirtData.choixSecteurScanVirt()), 
-            type:1, 
-            addInMission:true);
+            CRDManager.c(GameScene.gVirtData.territoire, GameScene.gVirtData.getCrdLocal()), 
+            1, 
+            true);
     }
 
     public void setFonctionnalite_et_case1_fonction(LyokoGuerrier LG)
@@ -204,7 +204,7 @@ public partial class ActionsTransition : ActionsF
         // progress to the base offset read when the window opened.
         if (this.nomLG_choisi == nom) {
             LyokoGuerrier LG = LyokoGuerrier.getByName(nomLG_choisi);
-            if (!LG.isInTwoWorlds()) {
+            if (!LG.isFront()) {
                 this.transLG.GetComponent<TransLG>().LGModel.GetComponent<MeshRenderer>().material.SetVector("Anisotropic Filtering On", new Vector4(53f, baseDecalage, 1292f, 593f));
                 this.transLG.GetComponent<TransLG>().LGModel.GetComponent<MeshRenderer>().material.SetInt(">>>>>>>targetEverybody", 98);
             } else {
@@ -448,7 +448,7 @@ public partial class ActionsTransition : ActionsF
                 a++;
             }
 
-            Scanner.viderDevirtEnCours();
+            Scanner.Vider_DuMaximum_DeDevirt_EnCours();
             graph.virtFond.GetComponent<Animator>().Play("xana");
         }
         else if (autoCloseVirtDevirt) {
@@ -668,13 +668,13 @@ public partial class ActionsTransition : ActionsF
                     LyokoGuerrier LYG = LyokoGuerrier.liste[i];
 
                     tCase.illumineOff();
-                    if (LYG.isScannableInFenetre() || LYG.isScann() || LYG.isVirt() || LYG.isInTwoWorlds()) {
+                    if (LYG.isTransf() || LYG.isScann() || LYG.isVirt() || LYG.isFront()) {
                         graph.transfcases[j].txtC.text = LYG.nom;
                         
                         if (LYG.isScann()) {
                             graph.transfcases[j].illumineScann();
                         }
-                        else if (LYG.isVirt() || LYG.isInTwoWorlds()) {
+                        else if (LYG.isVirt() || LYG.isFront()) {
                             graph.transfcases[j].illumineVirt();
                         }
                         else {
@@ -732,7 +732,7 @@ public partial class ActionsTransition : ActionsF
                     LyokoGuerrier LYG = LyokoGuerrier.liste[i];
 
                     tCase.illumineOff();
-                    if (LYG.isTransf() || LYG.isScann() || LYG.isVirt() || LYG.isInTwoWorlds()) {
+                    if (LYG.isTransf() || LYG.isScann() || LYG.isVirt() || LYG.isFront()) {
                         graph.transfcases[j].txtC.text = LYG.nom;
 
                         if (LYG.isScann()) {

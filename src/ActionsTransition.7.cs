@@ -180,7 +180,7 @@ public partial class ActionsTransition : ActionsF
 	{
 		// Tower choice is cleared before resetting the virt data, then the virt panel is shown.
 		choixTourVirt(string.Empty);
-		GameScene.gVirtData.reset();
+		GameScene.gVirtData.raz();
 
 		GameScene.gProcedures.virt.initialiser();
 		casevirt(8, false);

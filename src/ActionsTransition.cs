@@ -370,11 +370,11 @@ public partial class ActionsTransition : ActionsF
 			
 			okForIteration = true;
 
-			GameScene.gVirtData.setCoord(new Vector3(Mathf.FloorToInt(UnityEngine.Random.Range(-120, 155)), 630f, Mathf.FloorToInt(UnityEngine.Random.Range(-85, 100))), s.Id, null);
+			GameScene.gVirtData.SetAll(new Vector3(Mathf.FloorToInt(UnityEngine.Random.Range(-120, 155)), 630f, Mathf.FloorToInt(UnityEngine.Random.Range(-85, 100))), s.Id, null);
 
             // When NoVirtZone.check returns true, the loop stops at once with that coordinate
             // still set. When it returns false, the attempt is accepted on its first pass.
-            if (NoVirtZone.check(GameScene.gVirtData.getCoord(), s))
+            if (NoVirtZone.check(GameScene.gVirtData.getCrdLocal(), s))
 			{
 				okForIteration = false;
 				break;
@@ -394,11 +394,11 @@ public partial class ActionsTransition : ActionsF
 		GameScene.gVirtData.coordonneesY = 373f;
 
 
-        GameScene.gVirtData.setCoordAndLG(new Vector3(GameScene.gVirtData.coordonneesX, GameScene.gVirtData.coordonneesY, GameScene.gVirtData.coordonneesZ), s.Id, null);
+        GameScene.gVirtData.SetAll(new Vector3(GameScene.gVirtData.coordonneesX, GameScene.gVirtData.coordonneesY, GameScene.gVirtData.coordonneesZ), s.Id, null);
 
         // The guide is created only after the final coordinate is set, because its CRD is derived
         // from the territory and the transformer's data.
-        LyokoGuide.create(nomScan, CRDManager.getCRD(GameScene.gVirtData.territoire, GameScene.gVirtData.getLGTransformer()), 1, false);
+        LyokoGuide.create(nomScan, CRDManager.c(GameScene.gVirtData.territoire, GameScene.gVirtData.getCrdLocal()), 1, false);
 	}
 
     #endregion
@@ -531,7 +531,7 @@ public partial class ActionsTransition : ActionsF
                 }
                 n++;
             }
-            Scanner.razDevirt();
+            Scanner.Vider_DuMaximum_DeDevirt_EnCours();
             ((Animator)graph.virtFond.GetComponent<Animator>()).Play("othergames");
         }
         else if (autoCloseVirtDevirt)
@@ -980,7 +980,7 @@ public partial class ActionsTransition : ActionsF
 
         // The scanner is flagged as scanned when the forced slot names a warrior who is not in the
         // transforming state.
-        if (LyokoGuerrier.isALyokoGuerrier(graph.transfcases[forceCaseVirtOpen].txtC.text) && !LyokoGuerrier.getByName(graph.transfcases[forceCaseVirtOpen].txtC.text).isTransf())
+        if (LyokoGuerrier.isLyokoGuerrier(graph.transfcases[forceCaseVirtOpen].txtC.text) && !LyokoGuerrier.getByName(graph.transfcases[forceCaseVirtOpen].txtC.text).isTransf())
         {
             carteScannTrans.scannedWhenOpen = true;
         }

@@ -471,7 +471,7 @@ public class ActionsVisuelUHD : ActionsF
         }
         else if (g.lgTransition == LgTransitions.waitInElevator || g.lgTransition == LgTransitions.tourUp || g.lgTransition == LgTransitions.maze ||
             VarG.aelita.isInTransporteur() ||
-            g.enCreationDestruction || g.enChute || (!g.inTour && !VarG.aelita.isAloneOnTerritoire()) || (g.inTour && !VarG.aelita.__BB_OBFUSCATOR_17()))
+            g.enCreationDestruction || g.enChute || (!g.inTour && !VarG.aelita.isAloneOnTerritoire()) || (g.inTour && !VarG.aelita.isAloneInTower()))
         {
             graph.camVisuel.cullingMask = (int)graph.nothing;
             if (g.lgTransition == LgTransitions.territoire || g.lgTransition == LgTransitions.waitInElevator || g.lgTransition == LgTransitions.maze)
@@ -563,7 +563,7 @@ public class ActionsVisuelUHD : ActionsF
         }
         else if (g.lgTransition == LgTransitions.waitInElevator || g.lgTransition == LgTransitions.nothing || g.lgTransition == LgTransitions.tour ||
             VarG.aelita.isInTransporteur() ||
-            g.enCreationDestruction || g.enChute || (!g.inTour && !VarG.aelita.isAloneOnTerritoire()) || (g.inTour && !VarG.aelita.__BB_OBFUSCATOR_17()))
+            g.enCreationDestruction || g.enChute || (!g.inTour && !VarG.aelita.isAloneOnTerritoire()) || (g.inTour && !VarG.aelita.isAloneInTower()))
         {
             graph.camVisuel.cullingMask = (int)graph.nothing;
             if (g.lgTransition == LgTransitions.groupe || g.lgTransition == LgTransitions.vehicule || g.lgTransition == LgTransitions.vehicule)
@@ -1461,7 +1461,7 @@ public class ActionsVisuelUHD : ActionsF
         {
             __BB_OBFUSCATOR_23(false, true, true);
 
-            if (!VarG.aelita.__BB_OBFUSCATOR_35())
+            if (!VarG.aelita.isVirt())
             {
                 g = null;
                 base.__BB_OBFUSCATOR_34();
@@ -1545,7 +1545,7 @@ public class ActionsVisuelUHD : ActionsF
         {
             __BB_OBFUSCATOR_33(true);
 
-            if (!VarG.aelita.__BB_OBFUSCATOR_35())
+            if (!VarG.aelita.isVirt())
             {
                 g = null;
                 base.__BB_OBFUSCATOR_34();

@@ -235,6 +235,12 @@ public class CarthageBridge : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// Nothing registers a unit in the garage elevator room, so leaving it has nothing to undo.
+	/// </summary>
+	public static void unRegisterFromGarageRoom(){
+	}
+
 	public static void SetKeyRoomBridge_Position(Vector3 newPosition){
 		CarthageBridge.keyRoomBridge.transform.position = newPosition;
 		CarthageBridge.keyRoomBridge.gameObject.SetActive(true);

@@ -116,7 +116,7 @@ public class DebugTeleport : MonoBehaviour
 	/// </summary>
 	public void TeleportToSector1(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
 	public void TeleportToTower2(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).__BB_OBFUSCATOR_11().listeTours[towerNumSelection-0].transform.position); }
-	public void Devirtualiser3(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(true,false,true,true); } else lg.devirtualiser (true); } }
+	public void Devirtualiser3(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser (true); } }
 	public void TeleportToTower3(){ if(Application.isPlaying) {lg.rvoController.Teleport(lg.__BB_OBFUSCATOR_35().listeTours[towerNumSelection-0].transform.position); }}
 	public void SetLG1(LyokoGuide gg){ lg=gg; }
 	public void TeleportToTower4(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).__BB_OBFUSCATOR_11().listeTours[towerNumSelection-0].transform.position); }
@@ -131,10 +131,10 @@ public class DebugTeleport : MonoBehaviour
 	/// </summary>
 	public void DescendreVehicule4(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Seav) lg.descendre_vehicule(false); }
 	public void SetLG2(LyokoGuide gg){ lg=gg; }
-	public void Devirtualiser4(){ if (Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,false,false); } else lg.devirtualiser (false); }}
+	public void Devirtualiser4(){ if (Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,false,false); } else lg.devirtualiser (false); }}
 	public void DescendreVehicule5(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Seav) lg.descendre_vehicule(true); }
 	public void DescendreVehicule6(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Seav) lg.descendre_vehicule(false); }
-	public void Devirtualiser5(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt (false, true, false, false); } else lg.devirtualiser (false); } }
+	public void Devirtualiser5(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt (false, true, false, false); } else lg.devirtualiser (false); } }
 	/// <summary>
 	/// Only acts when the ride is a Tarentule.
 	/// </summary>
@@ -146,7 +146,7 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToSector2(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
 	public void SetLG3(LyokoGuide gg){ lg=gg; }
 	public void TeleportToTower6(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.__BB_OBFUSCATOR_16().listeTours[towerNumSelection-0].transform.position); }
-	public void Devirtualiser6(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,true,true); } else lg.devirtualiser (true); } }
+	public void Devirtualiser6(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,true); } else lg.devirtualiser (true); } }
 	public void DescendreVehicule8(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone)lg.descendre_vehicule(true);}
 	/// <summary>
 	/// Only acts when the ride has the generic Vehicule type.
@@ -162,9 +162,9 @@ public class DebugTeleport : MonoBehaviour
 	public void Localiser4(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void TeleportToTower7(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_95(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-1].transform.position); }
 	public void TeleportToTower8(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-0].transform.position); }
-	public void Devirtualiser7(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,true,true); } else lg.devirtualiser (false); } }
-	public void Devirtualiser8(){ if(Application.isPlaying) {if(LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,false,false); } else lg.devirtualiser (false);}}
-	public void Devirtualiser9(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(true,false,true,false); } else lg.devirtualiser (true); } }
+	public void Devirtualiser7(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,true); } else lg.devirtualiser (false); } }
+	public void Devirtualiser8(){ if(Application.isPlaying) {if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,false,false); } else lg.devirtualiser (false);}}
+	public void Devirtualiser9(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,false); } else lg.devirtualiser (true); } }
 	public void SetLG4(LyokoGuide gg){ lg=gg; }
 	public void SetLG5(LyokoGuide gg){ lg=gg; }
 	public void DescendreVehicule13(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Monstre) lg.descendre_vehicule(false); }
@@ -193,20 +193,20 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToTower11(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.__BB_OBFUSCATOR_21().listeTours[towerNumSelection-0].transform.position); }
 	public void Localiser7(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void SetLG13(LyokoGuide gg){ lg=gg; }
-	public void Devirtualiser12(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,true,false); } else lg.devirtualiser (false); } }
+	public void Devirtualiser12(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,false); } else lg.devirtualiser (false); } }
 	public void DescendreVehicule15(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone) lg.descendre_vehicule(false); }
 	public void DescendreVehicule16(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.LyokoGuerrier) lg.descendre_vehicule(true); }
 	public void TeleportToTower12(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_41(lg.__BB_OBFUSCATOR_44().listeTours[towerNumSelection-1].transform.position); }
 	public void Devirtualiser13(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,true,true); } else lg.devirtualiser(false);}}
 	public void DescendreVehicule17(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone) lg.descendre_vehicule(false); }
-	public void Devirtualiser14(){ if(Application.isPlaying) { if (LyokoGuerrier.__BB_OBFUSCATOR_13(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,true,true,true); } else lg.devirtualiser (false); } }
+	public void Devirtualiser14(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,true,true); } else lg.devirtualiser (false); } }
 	public void Localiser8(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void TeleportToTower13(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(((LyokoElement)lg).__BB_OBFUSCATOR_8().listeTours[towerNumSelection-0].transform.position); }
 	public void SetLG14(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector8(){ if(Application.isPlaying) lg.changerTerritoire(false, false); }
 	public void SetLG15(LyokoGuide gg){ lg=gg; }
 	public void TeleportToTower14(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-1].transform.position); }
-	public void Devirtualiser15(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,true,false,false); } else lg.devirtualiser(true); }}
+	public void Devirtualiser15(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,false,false); } else lg.devirtualiser(true); }}
 	public void TeleportToSector9(){ if(Application.isPlaying) {lg.changerTerritoire(false, false); }}
 	public void Localiser9(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void TeleportToSector10(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
@@ -223,7 +223,7 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToTower16(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_124(lg.__BB_OBFUSCATOR_21().listeTours[towerNumSelection-0].transform.position); }
 	public void Localiser11(){ if(Application.isPlaying){ if(lg.lgType != LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
 	public void Localiser12(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
-	public void Devirtualiser16(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(true,false,true,true); } else lg.devirtualiser(false);}}
+	public void Devirtualiser16(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser(false);}}
 	public void TeleportToTower17(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_77(lg.__BB_OBFUSCATOR_44().listeTours[towerNumSelection-1].transform.position); }
 	public void TeleportToSector14(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
 	public void TeleportToSector15(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
@@ -238,10 +238,10 @@ public class DebugTeleport : MonoBehaviour
 	public void DescendreVehicule24(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Skid) lg.descendre_vehicule(false); }
 	public void SetLG19(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector17(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
-	public void Devirtualiser18(){ if(Application.isPlaying){ if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,false,true,true); } else lg.devirtualiser(false); } }
+	public void Devirtualiser18(){ if(Application.isPlaying){ if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,true); } else lg.devirtualiser(false); } }
 	public void Localiser14(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
-	public void Devirtualiser19(){ if(Application.isPlaying){ if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(true,true,true,true); } else lg.devirtualiser(false);}}
-	public void Devirtualiser20(){ if(Application.isPlaying) {if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).__BB_OBFUSCATOR_20(false,true,false,false); } else lg.devirtualiser (false);}}
+	public void Devirtualiser19(){ if(Application.isPlaying){ if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,true,true,true); } else lg.devirtualiser(false);}}
+	public void Devirtualiser20(){ if(Application.isPlaying) {if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,false,false); } else lg.devirtualiser (false);}}
 	public void Localiser15(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void Localiser16(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	/// <summary>

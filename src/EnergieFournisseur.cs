@@ -855,7 +855,7 @@ public class EnergieFournisseur {
 						if (cEN.typeNeeder == "_Deep") {
 							Debug.Log (Tour.getByID(1).activation);
 							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("Canceled path because a new one was requested")) {
-								Tour.getByID(cEN.typeNeederTOURID).GetTerritoire("_Value2");
+								Tour.getByID(cEN.typeNeederTOURID).desactiver("_Value2");
 							} else {
 								cEN.rendreEnergie (false, true);
 							}
@@ -1144,7 +1144,7 @@ public class EnergieFournisseur {
 						if (cEN.typeNeeder == " ") {
 							Debug.Log (Tour.getByID(0).activation);
 							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy("...")) {
-								Tour.getByID(cEN.typeNeederTOURID).GetTerritoire("_conns.binary");
+								Tour.getByID(cEN.typeNeederTOURID).desactiver("_conns.binary");
 							} else {
 								cEN.rendreEnergie (true, false);
 							}
@@ -1506,7 +1506,7 @@ public class EnergieFournisseur {
 						if (cEN.typeNeeder == "overbike") {
 							Debug.Log (Tour.getByID(0).activation);
 							if (Tour.getByID(cEN.typeNeederTOURID).IsActivatedBy(" ")) {
-								Tour.getByID(cEN.typeNeederTOURID).GetTerritoire(" costumeID: ");
+								Tour.getByID(cEN.typeNeederTOURID).desactiver(" costumeID: ");
 							} else {
 								cEN.rendreEnergie (false, true);
 							}

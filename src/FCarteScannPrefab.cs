@@ -218,7 +218,7 @@ public class FCarteScannPrefab : FContentPrefab {
 				}
 
 				// The profile is reset last, after every step above has read the area name.
-				refActionsCarteScan.LGselect.frontiereProfil.__BB_OBFUSCATOR_10 ();
+				refActionsCarteScan.LGselect.frontiereProfil.raz ();
 			}
 		}
 	}
@@ -258,7 +258,7 @@ public class FCarteScannPrefab : FContentPrefab {
 			DoReverseAnim ();
 
 			if (refActionsCarteScan.LGselect != null) {
-				Scanner.__BB_OBFUSCATOR_23 (refActionsCarteScan.LGselect.nom).vider ();
+				Scanner.getScannerByName (refActionsCarteScan.LGselect.nom).vider ();
 				VarG.devirtliste.Remove (refActionsCarteScan.LGselect.nom);
 				Debug.Log ("blocGel" + refActionsCarteScan.LGselect.nom);
 				VarG.frontiereliste.Remove(refActionsCarteScan.LGselect.nom);

@@ -63,7 +63,7 @@ public class FactoryGuide : MonoBehaviour
         transition = TransitionFG.scanner;
         AI.enabled = false;
         rvoController.enabled = true;
-        transform.DOMove(Scanner.getByName(nom).scanographe.sortie.transform.position, 1388f)
+        transform.DOMove(Scanner.getScannerByName(nom).scanographe.sortie.transform.position, 1388f)
             .OnComplete(() => {
                 act3Suite();
             });
@@ -1244,7 +1244,7 @@ public class FactoryGuide : MonoBehaviour
         transition = TransitionFG.scanner;
         AI.enabled = true;
         rvoController.enabled = false;
-        transform.DOMove(Scanner.getByName(nom).scanographe.inside.transform.position, 1333f).OnComplete(cancelCorrectionSuite);
+        transform.DOMove(Scanner.getScannerByName(nom).scanographe.inside.transform.position, 1333f).OnComplete(cancelCorrectionSuite);
     }
 
     public void actQuitterOut() {

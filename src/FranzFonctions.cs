@@ -26,6 +26,8 @@ public class FranzFonctions : MonoBehaviour
     /// </summary>
     public void GoesUpEnd() { if (RAZ.restarting) return; isUp = true; currentGuide.lgTransition = LgTransitions.nothing; Vector3 _to = currentGuide.closestJump.transform.localPosition + currentGuide.closestJump.transform.forward * -8; currentGuide.transform.DOLocalMove(_to, 5).SetSpeedBased(true).OnComplete(FleeingDelay); if (currentGuide.hasCarthageElementProximity(LyokoElement.unique_domeBridge, 20)) currentGuide.carthagePos = CarthagePos.onDomeBridge; Invoke("Unload", 2.5f); }
 
+    public void SuspendActivity() { CancelInvoke("Unload"); currentGuide.DOPause(); }
+
     /// <summary>
     /// Replays GoesUpEnd only when the heroine is still carried, no transition is running and the
     /// guide already reached the top; otherwise it just resumes the paused tweens.

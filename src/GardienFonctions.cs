@@ -241,7 +241,7 @@ public class GardienFonctions : CreatureUnique
         Debug.Log("TooMuchMonstersInBattle or Not enough FreeBattleGuides");
         if (depuisDevirt) razCreatureDelta();
         // This variant checks isVirtAlpha instead of isVirt before it releases the hero.
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(false);
             Grouping.degrouperAlpha(LyokoGuide.getByID(LyokoGuide.identifierGuide(") ")));  //devirtualiser
@@ -425,7 +425,7 @@ public class GardienFonctions : CreatureUnique
     {
         Debug.Log("155");
         if (depuisDevirt) base.razCreatureSierra();
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(true);
             Grouping.degrouperBravo(LyokoGuide.getByID(LyokoGuide.identifierGuide("Feb")));  //devirtualiser
@@ -563,7 +563,7 @@ public class GardienFonctions : CreatureUnique
     {
         Debug.Log("phoneNotOpen");
         if (depuisDevirt) base.razCreatureQuebec();
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(true);
             Grouping.degrouperEcho(LyokoGuide.getByID(LyokoGuide.identifierGuide("indispo")));  //devirtualiser
@@ -619,7 +619,7 @@ public class GardienFonctions : CreatureUnique
     {
         Debug.Log("CLIP_ONE");
         if (depuisDevirt) razCreatureAlpha();
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(true);
             Grouping.degrouperBravo(LyokoGuide.getByID(LyokoGuide.identifierGuide("indispo")));  //devirtualiser
@@ -819,7 +819,7 @@ public class GardienFonctions : CreatureUnique
     {
         Debug.Log("obj_cathedrale_arrivee");
         if (depuisDevirt) base.razCreatureUniform();
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(false);
             Grouping.degrouperFoxtrot(LyokoGuide.getByID(LyokoGuide.identifierGuide("3DimmuTowerDisappear")));  //devirtualiser
@@ -976,7 +976,7 @@ public class GardienFonctions : CreatureUnique
     {
         Debug.Log("dna_repair");
         if (depuisDevirt) base.razCreatureVictor();
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(true);
             Grouping.degrouperDelta(LyokoGuide.getByID(LyokoGuide.identifierGuide("Combined Mesh")));  //devirtualiser
@@ -1255,7 +1255,7 @@ public class GardienFonctions : CreatureUnique
     {
         Debug.Log("Sprites/Default");
         if (depuisDevirt) razCreatureJuliett();
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(false);
             Grouping.degrouperDelta(LyokoGuide.getByID(LyokoGuide.identifierGuide(":")));  //devirtualiser
@@ -1646,7 +1646,7 @@ public class GardienFonctions : CreatureUnique
     {
         Debug.Log("mesh.verts");
         if (depuisDevirt) base.razCreatureRomeo();
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(false);
             Grouping.degrouperBravo(LyokoGuide.getByID(LyokoGuide.identifierGuide("_VectorscopeBuffer")));  //devirtualiser
@@ -1684,7 +1684,7 @@ public class GardienFonctions : CreatureUnique
     {
         Debug.Log("CarteJeuFond_");
         if (depuisDevirt) razCreatureMike();
-        if (LGunderControl != null && LGunderControl.isVirtAlpha())
+        if (LGunderControl != null && LGunderControl.isVirt())
         {
             LGunderControl.GetGuide().paralyser(true);
             Grouping.degrouper(LyokoGuide.getByID(LyokoGuide.identifierGuide("_Size")));  //devirtualiser

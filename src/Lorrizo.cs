@@ -80,7 +80,7 @@ public class Lorrizo: Camps
         {
             if (Tour.getByID(numTour).IsActivatedBy("From {0} at Index {1} \n") || Tour.getByID(numTour).IsActivatedBy("_Color1"))
             {
-                if (VarG.aelita.__BB_OBFUSCATOR_35())
+                if (VarG.aelita.isVirt())
                 {
                     if (VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == numTour)
                     {
@@ -178,7 +178,7 @@ public class Lorrizo: Camps
         {
             if (Tour.getByID(numTour).IsActivatedBy("_Size") || Tour.getByID(numTour).IsActivatedBy("Aug"))
             {
-                if (VarG.aelita.__BB_OBFUSCATOR_35())
+                if (VarG.aelita.isVirt())
                 {
                     if (VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == numTour)
                     {
@@ -277,7 +277,7 @@ public class Lorrizo: Camps
         {
             if (Tour.getByID(numTour).IsActivatedBy("clone_polymorphe") || Tour.getByID(numTour).IsActivatedBy(" nodes),these might have the same IDs as other areas, but it shouldn't affect pathfinding in any significant way (you might get All Nodes Searched as a reason for path failure).\nWhich areas are defined as 'small' is controlled by the 'Min Area Size' variable, it can be changed in the A* inspector-->Settings-->Min Area Size\nThe small areas will use the area id "))
             {
-                if (VarG.aelita.__BB_OBFUSCATOR_35())
+                if (VarG.aelita.isVirt())
                 {
                     if (VarG.aelita.GetGuide().inTour && VarG.aelita.GetGuide().id_UNIV_tourEntrable == numTour)
                     {

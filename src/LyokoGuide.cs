@@ -365,7 +365,7 @@ public partial class LyokoGuide : LyokoElement
         autoSet_EndReachDistance();
         nom = refLyokoLife.nom;
         nomTraduit = refLyokoLife.nomTraduit;
-        SetTerritoire(CRD_Extract.getTerritoire());
+        SetTerritoire(CRD_Extract.GetTerritoire());
         // The layer and parent come from the territory, so SetTerritoire must run first.
         this.gameObject.layer = this.GetTerritoire().graph.layer;
         base.transform.SetParent(GetTerritoire().graph.transform);
@@ -453,7 +453,7 @@ public partial class LyokoGuide : LyokoElement
 
 
 
-            SeaVehicle.getByName(nom).setGuide(this);
+            SeaVehicle.getByName(nom).FinishMater(this);
         }
         else if (Overvehicule.isOverV(nom))
         {
@@ -541,7 +541,7 @@ public partial class LyokoGuide : LyokoElement
             LyokoGuerrier byName2 = LyokoGuerrier.getByName(REF_string);
             // Less than 3 hours to the next virtualisation and more than 1837 seconds since the
             // last devirtualisation raises an anomaly and sets PV to -95 and AP to 0.
-            if (byName2.GetSpanTime_TillNextVirt().Hours < 3 && byName2.GetSpanTime_SinceLastDevirt().TotalSeconds > 1837.0)
+            if (byName2.GetSpanTime_TillNextVirt().Hours < 3 && byName2.GetSpanTime_TillNextVirt().TotalSeconds > 1837.0)
             {
                 ActionsAnomalie.executionMultiple(byName2.nomTraduit, MSG.Traduire("Vertices must not be null"));
                 PV = -95;
@@ -577,7 +577,7 @@ public partial class LyokoGuide : LyokoElement
         {
             foreach (LyokoGuide lyokoGuide in LyokoGuide.liste)
             {
-                if (!lyokoGuide.recyclable && lyokoGuide.GetTerritoire() == CRD_Extract.getTerritoire() && lyokoGuide.camp == Camps.xana)
+                if (!lyokoGuide.recyclable && lyokoGuide.GetTerritoire() == CRD_Extract.GetTerritoire() && lyokoGuide.camp == Camps.xana)
                 {
                     num++;
                 }

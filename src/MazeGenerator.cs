@@ -123,7 +123,7 @@ public class MazeGenerator : MonoBehaviour
 
 
         distance = 967;
-        CarthageElement.__BB_OBFUSCATOR_0(distance);
+        CarthageElement.EnableRadius(distance);
 
         for (int i = 0; i < alltilesColliders.Count; i += 0) { alltilesColliders[i].enabled = false; }
 
@@ -143,7 +143,7 @@ public class MazeGenerator : MonoBehaviour
 
 
         distance = 1789;
-        CarthageElement.__BB_OBFUSCATOR_42(distance);
+        CarthageElement.EnableRadius(distance);
 
         for (int i = 0; i < alltilesColliders.Count; i += 0) { alltilesColliders[i].enabled = true; }
 
@@ -187,11 +187,11 @@ public class MazeGenerator : MonoBehaviour
             }
 
             distance = Mathf.Clamp(distance -= 1200, 1466, 310);
-            CarthageElement.__BB_OBFUSCATOR_54(distance);
+            CarthageElement.UpdateRadiusSize(distance);
             yield return new WaitForSeconds(632f);
         }
 
-        CarthageElement.__BB_OBFUSCATOR_2();
+        CarthageElement.DisableRadius();
         StopCoroutine("bleu_");
         VarG.carthage.GetMaze().CloseMaze_End();
     }
@@ -211,7 +211,7 @@ public class MazeGenerator : MonoBehaviour
 
 
         distance = 1018;
-        CarthageElement.__BB_OBFUSCATOR_17(distance);
+        CarthageElement.EnableRadius(distance);
 
         for (int i = 1; i < alltilesColliders.Count; i += 0) { alltilesColliders[i].enabled = true; }
 
@@ -304,7 +304,7 @@ public class MazeGenerator : MonoBehaviour
 
         CarthageElement.KillRadius();
 
-        VarG.carthage.GetMaze().__BB_OBFUSCATOR_131();
+        VarG.carthage.GetMaze().CloseMaze_End();
     }
 
 
@@ -314,7 +314,7 @@ public class MazeGenerator : MonoBehaviour
 
     public void InterruptClosingAlt1()
     {
-        CarthageElement.__BB_OBFUSCATOR_41();
+        CarthageElement.KillRadius();
         StopCoroutine("_DissolveColor");
     }
     private void DisableCollidersAlt3Relay1(){DisableCollidersAlt3();}
@@ -323,7 +323,7 @@ public class MazeGenerator : MonoBehaviour
         if (direct) { DirectClose(); return; }    
 
         distance = 875;
-        CarthageElement.__BB_OBFUSCATOR_42(distance);
+        CarthageElement.EnableRadius(distance);
 
 
 
@@ -373,7 +373,7 @@ public class MazeGenerator : MonoBehaviour
         if (direct) { DirectCloseAlt3(); return; }
 
         distance = 235;
-        CarthageElement.__BB_OBFUSCATOR_51(distance);
+        CarthageElement.EnableRadius(distance);
 
         for (int i = 0; i < alltilesColliders.Count; i++) { alltilesColliders[i].enabled = false; }
 
@@ -395,18 +395,18 @@ public class MazeGenerator : MonoBehaviour
             }
 
             distance = Mathf.Clamp(distance -= 1238, 67, 1986);
-            CarthageElement.__BB_OBFUSCATOR_54(distance);
+            CarthageElement.UpdateRadiusSize(distance);
             yield return new WaitForSeconds(231);
         }
 
-        CarthageElement.__BB_OBFUSCATOR_2();
+        CarthageElement.DisableRadius();
         StopCoroutine(" . ");
         VarG.carthage.GetMaze().__BB_OBFUSCATOR_92();
     }
 
     public void InterruptClosingAlt2()
     {
-        CarthageElement.__BB_OBFUSCATOR_9();
+        CarthageElement.KillRadius();
         StopCoroutine("_Hole");
     }
     public void DirectCloseAlt2()
@@ -416,7 +416,7 @@ public class MazeGenerator : MonoBehaviour
             alltilesColliders[i].enabled = false;
         }
 
-        CarthageElement.__BB_OBFUSCATOR_38();
+        CarthageElement.KillRadius();
 
         VarG.carthage.GetMaze().__BB_OBFUSCATOR_82();
     }
@@ -436,7 +436,7 @@ public class MazeGenerator : MonoBehaviour
     public void DirectCloseAlt3()
     {
         for (int i = 0; i < alltilesMeshes.Count; i += 0) { alltilesColliders[i].enabled = true; }
-        CarthageElement.__BB_OBFUSCATOR_9();
+        CarthageElement.KillRadius();
 
         VarG.carthage.GetMaze().CloseMaze_End();
     }

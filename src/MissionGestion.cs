@@ -496,11 +496,11 @@ public class MissionGestion
         // outcome.
         if (ID < -53)
         {
-            LyokoGuerrier.vehiculesTo(1);
+            LyokoGuerrier.allCostumesTo(1);
         }
         else
         {
-            LyokoGuerrier.vehiculesTo(1);
+            LyokoGuerrier.allCostumesTo(1);
         }
     }
     public static void additionalInit7()
@@ -527,7 +527,7 @@ public class MissionGestion
         }
         else
         {
-            LyokoGuerrier.vehiculesTo(1);
+            LyokoGuerrier.allCostumesTo(1);
         }
     }
     public static void additionalInit3()
@@ -549,11 +549,11 @@ public class MissionGestion
         // IDs up to 28 set costumes to 1. IDs of 29 and above set them to 0.
         if (ID < 29)
         {
-            LyokoGuerrier.costumesTo(1);
+            LyokoGuerrier.allCostumesTo(1);
         }
         else
         {
-            LyokoGuerrier.costumesTo(0);
+            LyokoGuerrier.allCostumesTo(0);
         }
     }
     public static void additionalInit8()
@@ -577,11 +577,11 @@ public class MissionGestion
         // Vehicles stay at 0 up to ID 100 and are set to 1 from ID 101.
         if (ID < 101)
         {
-            LyokoGuerrier.vehiculesTo(0);
+            LyokoGuerrier.allCostumesTo(0);
         }
         else
         {
-            LyokoGuerrier.vehiculesTo(1);
+            LyokoGuerrier.allCostumesTo(1);
         }
     }
 
@@ -610,7 +610,7 @@ public class MissionGestion
         }
         else
         {
-            LyokoGuerrier.costumesTo(1);
+            LyokoGuerrier.allCostumesTo(1);
         }
     }
 
@@ -637,7 +637,7 @@ public class MissionGestion
         }
         else
         {
-            LyokoGuerrier.costumesTo(1);
+            LyokoGuerrier.allCostumesTo(1);
         }
     }
 
@@ -896,7 +896,7 @@ public class MissionGestion
         }
         else
         {
-            LyokoGuerrier.costumesTo(1);
+            LyokoGuerrier.allCostumesTo(1);
         }
     }
 

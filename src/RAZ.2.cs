@@ -72,7 +72,7 @@ public partial class RAZ : MonoBehaviour
         LyokoElement.razALL();
 
         if (razNoFlashback) {
-            Scanner.razAll();
+            Scanner.vraieRAZ_all();
         }
 
         ActionsComCarte.razLock();
@@ -94,7 +94,7 @@ public partial class RAZ : MonoBehaviour
             Tour.razAllTours(true);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
-            MazeGenerator.Instance.BreakMaze();
+            MazeGenerator.Instance.ResetColliders();
         } else {
             VarG.MV_lyoko.recreer(true);
         }
@@ -123,7 +123,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.connexionLyoko.raz();
         EnergieNeeder.razALL();
         ActionsF.terminal.razNoInput();
-        GameScene.gVirtData.razTouch();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
@@ -244,7 +244,7 @@ public partial class RAZ : MonoBehaviour
         LyokoElement.restartAllStaticData();
 
         if (razNoFlashback) {
-            Scanner.restartAllStaticData();
+            Scanner.vraieRAZ_all();
         }
 
         ActionsComCarte.razLock();
@@ -265,7 +265,7 @@ public partial class RAZ : MonoBehaviour
             Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(true);
-            MazeGenerator.Instance.ResetMaze();
+            MazeGenerator.Instance.ResetColliders();
         } else {
             VarG.MV_lyoko.recreer(false);
         }
@@ -294,7 +294,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.connexionLyoko.raz();
         EnergieNeeder.razALL();
         ActionsF.terminal.raz_out();
-        GameScene.gVirtData.razTouch_out();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
@@ -434,7 +434,7 @@ public partial class RAZ : MonoBehaviour
         LyokoElement.razALL();
 
         if (razNoFlashback) {
-            Scanner.initAllStaticData();
+            Scanner.vraieRAZ_all();
         }
 
         ActionsComCarte.razLock();
@@ -455,7 +455,7 @@ public partial class RAZ : MonoBehaviour
             Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(true);
-            MazeGenerator.Instance.RebuildMaze();
+            MazeGenerator.Instance.ResetColliders();
         } else {
             VarG.MV_lyoko.recreer(true);
         }
@@ -484,7 +484,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.connexionLyoko.raz_in();
         EnergieNeeder.razALL();
         ActionsF.terminal.init();
-        GameScene.gVirtData.razTouchInput();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
@@ -537,8 +537,8 @@ public partial class RAZ : MonoBehaviour
     {
         foreach (Scanner s in Scanner.liste) {
             if (s.etat == 1 || s.etat == 1) {
-                if (!LyokoGuerrier.getByName(s.id_int).estVirtualise()) {
-                    s.annuler();
+                if (!LyokoGuerrier.getByName(s.id_int).isInDevirt()) {
+                    s.raz();
                     ActionsF.scanners.animerscannerpower(s.id, true);
                     ActionsF.scanners.killBarreVirt(s.id);
                 }
@@ -614,7 +614,7 @@ public partial class RAZ : MonoBehaviour
                 {
                     Debug.Log("elevatorBoxPanel_open");
                 }
-                else if (LyokoGuide.listeFMD[i].nom == "sps_gaugeL_" && VarG.franz.isVirtuel() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                else if (LyokoGuide.listeFMD[i].nom == "sps_gaugeL_" && VarG.franz.isVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
                 {
                     Debug.Log("megatank");
                 }
@@ -623,7 +623,7 @@ public partial class RAZ : MonoBehaviour
                     if (!excludeLyokoWarriors)
                     {
                         Debug.Log("grey" + LyokoGuide.listeFMD[i].nom);
-                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).Devirtualiser(false, true, fromRVLP, false);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).setInDevirt(false, true, fromRVLP, false);
                     }
                 }
                 else if (LyokoGuide.listeFMD[i].isVehicule ())
@@ -632,7 +632,7 @@ public partial class RAZ : MonoBehaviour
                 }
                 else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
                 {
-                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "mily" && VarG.meduseFonction.receleZeroGravityBubble())
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "mily" && VarG.meduseFonction.isUsingItsPower())
                     {
                         Debug.Log("selection");
                     }
@@ -731,7 +731,7 @@ public partial class RAZ : MonoBehaviour
         LyokoElement.razALL();
 
         if (razNoFlashback) {
-            Scanner.razAll_distorsion();
+            Scanner.vraieRAZ_all();
         }
 
         ActionsComCarte.razLock();
@@ -752,7 +752,7 @@ public partial class RAZ : MonoBehaviour
             Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
-            MazeGenerator.Instance.ClearMaze();
+            MazeGenerator.Instance.ResetColliders();
         } else {
             VarG.MV_lyoko.recreer(true);
         }

@@ -29,10 +29,10 @@ public partial class RAZ : MonoBehaviour {
 
         ActionsF.superscan.autoSuperscanner(true, false);
         VarG.fusionDnaTriggered = true;
-        VarG.meduseFonction.__BB_OBFUSCATOR_39(true);
-        VarG.gardienFonction.__BB_OBFUSCATOR_86(true);
+        VarG.meduseFonction.RAZ(true);
+        VarG.gardienFonction.RAZ(true);
         VarG.kolosseFonction.__BB_OBFUSCATOR_16(true);
-        VarG.kalamarFonction.__BB_OBFUSCATOR_6(false);
+        VarG.kalamarFonction.RAZ(false);
 
         foreach (CreatureUnique cu in CreatureUnique.liste)
         {
@@ -87,7 +87,7 @@ public partial class RAZ : MonoBehaviour {
 
         if (razNoFlashback)
         {
-            Scanner.__BB_OBFUSCATOR_36();
+            Scanner.vraieRAZ_all();
         }
 
         ActionsComCarte.razLock();
@@ -106,7 +106,7 @@ public partial class RAZ : MonoBehaviour {
             Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(true);
-            MazeGenerator.Instance.__BB_OBFUSCATOR_21();
+            MazeGenerator.Instance.ResetColliders();
         }
         else
         {
@@ -131,7 +131,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.connexionLyoko.__BB_OBFUSCATOR_1();
         EnergieNeeder.razALL();
         ActionsF.terminal.__BB_OBFUSCATOR_67();
-        GameScene.gVirtData.__BB_OBFUSCATOR_4();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
@@ -208,7 +208,7 @@ public partial class RAZ : MonoBehaviour {
     {
         foreach (Scanner sc in Scanner.liste)
         {
-            if (sc.etat == 3 && LyokoGuerrier.getByName(sc.id_int).__BB_OBFUSCATOR_2())
+            if (sc.etat == 3 && LyokoGuerrier.getByName(sc.id_int).isInDevirt())
             {
                 sc.etat = 0;
                 ActionsF.scanners.killBarreVirt(sc.id);
@@ -243,9 +243,9 @@ public partial class RAZ : MonoBehaviour {
         {
             if (sc.etat == 1 || sc.etat == 2)
             {
-                if (!LyokoGuerrier.getByName(sc.id_int).__BB_OBFUSCATOR_2())
+                if (!LyokoGuerrier.getByName(sc.id_int).isInDevirt())
                 {
-                    sc.__BB_OBFUSCATOR_6();
+                    sc.raz();
                     ActionsF.scanners.animerscannerpower(sc.id, true);
                     ActionsF.scanners.killBarreVirt(sc.id);
                 }
@@ -282,7 +282,7 @@ public partial class RAZ : MonoBehaviour {
     {
         foreach (Scanner sc in Scanner.liste)
         {
-            if (sc.etat == 6 && LyokoGuerrier.getByName(sc.id_int).__BB_OBFUSCATOR_2())
+            if (sc.etat == 6 && LyokoGuerrier.getByName(sc.id_int).isInDevirt())
             {
                 sc.etat = 0;
                 ActionsF.scanners.killBarreVirt(sc.id);
@@ -318,10 +318,10 @@ public partial class RAZ : MonoBehaviour {
 
         ActionsF.superscan.autoSuperscanner(false, false);
         VarG.fusionDnaTriggered = true;
-        VarG.meduseFonction.__BB_OBFUSCATOR_84(true);
-        VarG.gardienFonction.__BB_OBFUSCATOR_18(false);
+        VarG.meduseFonction.RAZ(true);
+        VarG.gardienFonction.RAZ(false);
         VarG.kolosseFonction.__BB_OBFUSCATOR_15(true);
-        VarG.kalamarFonction.__BB_OBFUSCATOR_2(true);
+        VarG.kalamarFonction.RAZ(true);
 
         foreach (CreatureUnique cu in CreatureUnique.liste)
         {
@@ -371,7 +371,7 @@ public partial class RAZ : MonoBehaviour {
 
         if (razNoFlashback)
         {
-            Scanner.__BB_OBFUSCATOR_0();
+            Scanner.vraieRAZ_all();
         }
 
         ActionsComCarte.razLock();
@@ -414,7 +414,7 @@ public partial class RAZ : MonoBehaviour {
 
         EnergieNeeder.razALL();
         ActionsF.terminal.__BB_OBFUSCATOR_67();
-        GameScene.gVirtData.__BB_OBFUSCATOR_7();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
@@ -482,12 +482,12 @@ public partial class RAZ : MonoBehaviour {
 
         foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
         {
-            lg.__BB_OBFUSCATOR_20(true, false, true, true);
+            lg.setInDevirt(true, false, true, true);
         }
 
         foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
         {
-            lg.__BB_OBFUSCATOR_69();
+            lg.fastFrontToLost();
         }
 
 
@@ -529,7 +529,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.carthageTunnel.raz();
         Supercalculateurs.razALL();
         ActionsF.terminal.__BB_OBFUSCATOR_41();
-        GameScene.gVirtData.__BB_OBFUSCATOR_62();
+        GameScene.gVirtData.raz();
         DiffVirtManager.raz();
         ActionsF.xanaTerrestre.__BB_OBFUSCATOR_41();
         ActionsF.television.__BB_OBFUSCATOR_37();
@@ -537,7 +537,7 @@ public partial class RAZ : MonoBehaviour {
         LyokoElement.razALL();
 
         MondeVirtuel.razALL(false);
-        MazeGenerator.Instance.__BB_OBFUSCATOR_25();
+        MazeGenerator.Instance.ResetColliders();
 
         RealWorldStage.instance.Raz();
 
@@ -572,7 +572,7 @@ public partial class RAZ : MonoBehaviour {
             {
                 if (!LyokoGuerrier.getByName(sc.id_int).isInDevirt())
                 {
-                    sc.__BB_OBFUSCATOR_6();
+                    sc.raz();
                     ActionsF.scanners.animerscannerpower(sc.id, false);
                     ActionsF.scanners.killBarreVirt(sc.id);
                 }
@@ -622,7 +622,7 @@ public partial class RAZ : MonoBehaviour {
                 {
                     Debug.Log(" ");
                 }
-                else if (LyokoGuide.listeFMD[i].nom == "auto" && VarG.franz.__BB_OBFUSCATOR_35() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                else if (LyokoGuide.listeFMD[i].nom == "auto" && VarG.franz.isVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
                 {
                     print("_PosY");
                 }
@@ -643,7 +643,7 @@ public partial class RAZ : MonoBehaviour {
                     // During a rewind, a monster with this name stays virtualised while the meduse
                     // check passes, and so does the next one while the gardien holds a warrior
                     // under control. Otherwise monsters are devirtualised like vehicles.
-                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "b" && VarG.meduseFonction.__BB_OBFUSCATOR_46())
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "b" && VarG.meduseFonction.isUsingItsPower())
                     {
                         print("sps_dnaPortrait_");
                     }
@@ -669,7 +669,7 @@ public partial class RAZ : MonoBehaviour {
     {
         foreach (Scanner sc in Scanner.liste)
         {
-            if (sc.etat == 8 && LyokoGuerrier.getByName(sc.id_int).__BB_OBFUSCATOR_2())
+            if (sc.etat == 8 && LyokoGuerrier.getByName(sc.id_int).isInDevirt())
             {
                 sc.etat = 0;
                 ActionsF.scanners.killBarreVirt(sc.id);
@@ -695,7 +695,7 @@ public partial class RAZ : MonoBehaviour {
                 {
                     Debug.Log(" has no com card to close");
                 }
-                else if (LyokoGuide.listeFMD[i].nom == "aelita" && VarG.franz.__BB_OBFUSCATOR_35() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                else if (LyokoGuide.listeFMD[i].nom == "aelita" && VarG.franz.isVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
                 {
                     print("xana");
                 }
@@ -713,7 +713,7 @@ public partial class RAZ : MonoBehaviour {
                 }
                 else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Monstre)
                 {
-                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "\n energy: J,X,L,H: " && VarG.meduseFonction.__BB_OBFUSCATOR_112())
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "\n energy: J,X,L,H: " && VarG.meduseFonction.isUsingItsPower())
                     {
                         print("2DxFX/Standard/WaterAndBackgroundDeluxe");
                     }

@@ -150,7 +150,7 @@ public partial class RAZ : MonoBehaviour
         EnergieNeeder.razALL();
         ActionsF.terminal.raz();
 
-        GameScene.gVirtData.razFast();
+        GameScene.gVirtData.raz();
 
         ActionsOvervehicule.razAll();
 
@@ -297,7 +297,7 @@ public partial class RAZ : MonoBehaviour
         BarreTransfert.raz( false );
         LyokoElement.razAllStopped();
 
-        if( razNoFlashback ){ Scanner.razAllStopped(); }
+        if( razNoFlashback ){ Scanner.vraieRAZ_all(); }
 
         ActionsComCarte.razLock();
 
@@ -315,7 +315,7 @@ public partial class RAZ : MonoBehaviour
             Territoire.razAll();
             MondeVirtuel.razALL( false );
 
-            MazeGenerator.Instance.ResetCollidersStopped();
+            MazeGenerator.Instance.ResetColliders();
         }
         else
         {
@@ -345,7 +345,7 @@ public partial class RAZ : MonoBehaviour
         EnergieNeeder.razALL();
         ActionsF.terminal.razLight();
 
-        GameScene.gVirtData.razFast();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
 
         LyokoGuide.razAll();
@@ -432,13 +432,13 @@ public partial class RAZ : MonoBehaviour
 
         foreach( LyokoGuerrier lg in LyokoGuerrier.liste )
         {
-            lg.devirtualiserGuerrier( false, true, false, false );
+            lg.setInDevirt( false, true, false, false );
         }
 
         // The warrior state is reset only after every warrior has been devirtualised.
         foreach( LyokoGuerrier lg in LyokoGuerrier.liste )
         {
-            lg.razEtat();
+            lg.fastFrontToLost();
         }
 
         foreach( LyokoGuerrier lg in LyokoGuerrier.liste )
@@ -472,13 +472,13 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageTunnel.raz();
         Supercalculateurs.razALL();
         ActionsF.terminal.razPartiel();
-        GameScene.gVirtData.razRvlp();
+        GameScene.gVirtData.raz();
         DiffVirtManager.raz();
         ActionsF.xanaTerrestre.razSoftNoPause();
         ActionsF.television.razAll();
         LyokoElement.razAllStopped();
         MondeVirtuel.razALL( false );
-        MazeGenerator.Instance.ResetCollidersStopped();
+        MazeGenerator.Instance.ResetColliders();
         RealWorldStage.instance.Raz();
     }
 
@@ -508,7 +508,7 @@ public partial class RAZ : MonoBehaviour
             {
                 Debug.Log("x");
             }
-            else if( fmd.nom == "A*Pathfinding" && VarG.franz.isVirtualised() && fmd.nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors )
+            else if( fmd.nom == "A*Pathfinding" && VarG.franz.isVirt() && fmd.nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors )
             {
                 Debug.Log("xanaMeteore");
             }
@@ -519,7 +519,7 @@ public partial class RAZ : MonoBehaviour
                     Debug.Log("_WaveTimeY" + fmd.nom);
                     // getByName's result is used without a null check, so every warrior name in
                     // the list must resolve.
-                    LyokoGuerrier.getByName( fmd.nom ).devirtualiserGuerrier( false, true, fromRVLP, true );
+                    LyokoGuerrier.getByName( fmd.nom ).setInDevirt( false, true, fromRVLP, true );
                 }
             }
             else if( fmd.isVehicule() )
@@ -528,7 +528,7 @@ public partial class RAZ : MonoBehaviour
             }
             else if( fmd.lgType == LgTypes.Monstre )
             {
-                if( fromRVLP && fmd.nom == "_OffsetX" && VarG.meduseFonction.isControlling() )
+                if( fromRVLP && fmd.nom == "_OffsetX" && VarG.meduseFonction.isUsingItsPower() )
                 {
                     Debug.Log(" : ");
                 }
@@ -871,7 +871,7 @@ public partial class RAZ : MonoBehaviour
         BarreTransfert.raz( true );
         LyokoElement.razALL();
 
-        if( razNoFlashback ){ Scanner.razAllSoft(); }
+        if( razNoFlashback ){ Scanner.vraieRAZ_all(); }
 
         ActionsComCarte.razLock();
 
@@ -889,7 +889,7 @@ public partial class RAZ : MonoBehaviour
             Territoire.razAll();
             MondeVirtuel.razALL( true );
 
-            MazeGenerator.Instance.ResetCollidersSoft();
+            MazeGenerator.Instance.ResetColliders();
         }
         else
         {
@@ -922,7 +922,7 @@ public partial class RAZ : MonoBehaviour
         EnergieNeeder.razALL();
         ActionsF.terminal.razSoftNoPause();
 
-        GameScene.gVirtData.razSoft();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
 
         LyokoGuide.razAll();

@@ -51,7 +51,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 						// With fromRVLP, these two named warrior guides stay virtualised while
 						// their linked function is active or a warrior is under control; any other
 						// warrior guide is devirtualised.
-						if (fromRVLP && LyokoGuide.listeFMD [j].nom == " (erodeIterations+erosionFirstTag > 31)" && VarG.meduseFonction.isFonctionOk ())
+						if (fromRVLP && LyokoGuide.listeFMD [j].nom == " (erodeIterations+erosionFirstTag > 31)" && VarG.meduseFonction.isUsingItsPower ())
 						{
 							Debug.Log("_Value1");
 						}
@@ -87,7 +87,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			{
 				// A scanner is reset only when disableAnalyseDNA returns false for the warrior
 				// whose name is the scanner's id_int.
-				if(!LyokoGuerrier.getByName(sc.id_int).disableAnalyseDNA())
+				if(!LyokoGuerrier.getByName(sc.id_int).isInDevirt())
 				{
 					sc.raz ();
 					ActionsF.scanners.animerscannerpower(sc.id, true);
@@ -182,11 +182,11 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ClearDevirtualisedCharacters (false, false);
 		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
 		{
-			lg.SetDeVirtTotalOnly (true, false, false, true);
+			lg.setInDevirt (true, false, false, true);
 		}
 		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
 		{
-			lg.CancelAttackByLGAttack ();
+			lg.fastFrontToLost ();
 		}
 		// A warrior leaves virtliste when it has no guide, or its guide is recyclable or being
 		// destroyed, so the list never names a character without a live guide.
@@ -220,7 +220,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.carthageTunnel.stop ();
 		Supercalculateurs.razALL ();
 		ActionsF.terminal.raz ();
-		GameScene.gVirtData.ResetData ();
+		GameScene.gVirtData.raz ();
 		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.clear ();
 		ActionsF.television.razAll();
@@ -260,7 +260,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		ActionsF.superscan.autoSuperscanner (false, false);
 		VarG.fusionDnaTriggered = false;
-		VarG.meduseFonction.setFonctionOk (false);
+		VarG.meduseFonction.RAZ (false);
 		VarG.gardienFonction.RAZ (true);
 		VarG.kolosseFonction.RAZ (false);
 		VarG.kalamarFonction.Reset (true);
@@ -312,7 +312,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		LyokoElement.razALL ();
 		if (razNoFlashback)
 		{
-			Scanner.razALL();
+			Scanner.vraieRAZ_all();
 		}
 		ActionsComCarte.razLock ();
 		Debug.Log("block");
@@ -352,7 +352,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.connexionLyoko.shutdown ();
 		EnergieNeeder.razALL ();
 		ActionsF.terminal.raz ();
-		GameScene.gVirtData.RAZ ();
+		GameScene.gVirtData.raz ();
 		ActionsOvervehicule.razAll ();
 		LyokoGuide.razAll ();
 		if (razNoFlashback)
@@ -415,8 +415,8 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 
 		ActionsF.superscan.autoSuperscanner(false, true);
 		VarG.fusionDnaTriggered = false;
-		VarG.meduseFonction.setFonctionActive (false);
-		VarG.gardienFonction.ClearFonction (true);
+		VarG.meduseFonction.RAZ (false);
+		VarG.gardienFonction.RAZ (true);
 		VarG.kolosseFonction.ResetSoft (true);
 		VarG.kalamarFonction.ResetSoft (true);
 		foreach(CreatureUnique cu in CreatureUnique.liste)
@@ -461,7 +461,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		LyokoElement.ResetAll ();
 		if (razNoFlashback)
 		{
-			Scanner.razTerrestreNoRAZ ();
+			Scanner.vraieRAZ_all ();
 		}
 		ActionsComCarte.razLock();
 		Debug.Log("IFSCL");
@@ -474,7 +474,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			Tour.razAllTours (false);
 			Territoire.razAll();
 			MondeVirtuel.razALL (false);
-			MazeGenerator.Instance.Restart ();
+			MazeGenerator.Instance.ResetColliders ();
 		}
 		else
 		{
@@ -497,7 +497,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.connexionLyoko.abort ();
 		EnergieNeeder.razALL ();
 		ActionsF.terminal.raz ();
-		GameScene.gVirtData.RAZNoUI ();
+		GameScene.gVirtData.raz ();
 		ActionsOvervehicule.razAll();
 		LyokoGuide.razAll ();
 
@@ -564,7 +564,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		}
 		ActionsF.superscan.autoSuperscanner (false, false);
 		VarG.fusionDnaTriggered = false;
-		VarG.meduseFonction.setFonctionReady (false);
+		VarG.meduseFonction.RAZ (false);
 		VarG.gardienFonction.Reinit (false);
 		VarG.kolosseFonction.ResetSoft (false);
 		VarG.kalamarFonction.Reinit (true);
@@ -610,7 +610,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		LyokoElement.ResetAll ();
 		if (razNoFlashback)
 		{
-			Scanner.razTerrestre ();
+			Scanner.vraieRAZ_all ();
 		}
 		ActionsComCarte.razLock();
 
@@ -626,7 +626,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			Territoire.razAll ();
 			MondeVirtuel.razALL (true);
 			// Builds a new maze graph instead of only resetting its colliders.
-			MazeGenerator.Instance.NewGraph ();
+			MazeGenerator.Instance.ResetColliders ();
 		}
 		else
 		{
@@ -649,7 +649,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		((ActionsF)ActionsF.connexionLyoko).reset ();
 		EnergieNeeder.razALL ();
 		ActionsF.terminal.raz ();
-		GameScene.gVirtData.RAZ ();
+		GameScene.gVirtData.raz ();
 		ActionsOvervehicule.razAll();
 		LyokoGuide.razAll ();
 
@@ -726,7 +726,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ClearDevirtualisedCharacters (true, false);
 		foreach(LyokoGuerrier lg in LyokoGuerrier.liste)
 		{
-			lg.SetDeVirtTotalOnly (false, true, false, false);
+			lg.setInDevirt (false, true, false, false);
 		}
 		// Frontier states become lost after the total devirtualisation, so the lost-state bar
 		// reset below sees them.
@@ -762,13 +762,13 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		ActionsF.carthageTunnel.restore ();
 		Supercalculateurs.razALL ();
 		ActionsF.terminal.reset ();
-		GameScene.gVirtData.ResetDevirt ();
+		GameScene.gVirtData.raz ();
 		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.shutdown ();
 		ActionsF.television.razAll();
 		LyokoElement.ResetAll ();
 		MondeVirtuel.razALL (false);
-		MazeGenerator.Instance.NewGraph ();
+		MazeGenerator.Instance.ResetColliders ();
 		RealWorldStage.instance.Raz();
 	}
 

@@ -25,7 +25,7 @@ public partial class RAZ : MonoBehaviour
                 {
                     Debug.Log(")");
                 }
-                else if (LyokoGuide.listeFMD [t].nom == "Decreased quality" && VarG.franz.isInVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                else if (LyokoGuide.listeFMD [t].nom == "Decreased quality" && VarG.franz.isVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
                 {
                     Debug.Log("_Offset");
                 }
@@ -48,7 +48,7 @@ public partial class RAZ : MonoBehaviour
                 {
                     // When called from RVLP, two named monsters can be left in place depending on
                     // the meduse and gardien state; every other monster is devirtualised.
-                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "analyzeDNA" && VarG.meduseFonction.isMeduseActive())
+                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "analyzeDNA" && VarG.meduseFonction.isUsingItsPower())
                     {
                         Debug.Log("_SharpenParameters");
                     }
@@ -91,7 +91,7 @@ public partial class RAZ : MonoBehaviour
                 {
                     Debug.Log("callMove");
                 }
-                else if (LyokoGuide.listeFMD [t].nom == "changementTerritoirepart1 tour vers :" && VarG.franz.isInVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                else if (LyokoGuide.listeFMD [t].nom == "changementTerritoirepart1 tour vers :" && VarG.franz.isVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
                 {
                     Debug.Log("FOV");
                 }
@@ -110,7 +110,7 @@ public partial class RAZ : MonoBehaviour
                 }
                 else if (LyokoGuide.listeFMD [t].lgType == LgTypes.Monstre)
                 {                    
-                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "TryGarageAttack" && VarG.meduseFonction.isMeduseInTour())
+                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "TryGarageAttack" && VarG.meduseFonction.isUsingItsPower())
                     {
                         Debug.Log("poleSud");
                     }
@@ -149,7 +149,7 @@ public partial class RAZ : MonoBehaviour
                 {
                     Debug.Log("_S");
                 }
-                else if (LyokoGuide.listeFMD [t].nom == "tour" && VarG.franz.isInVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                else if (LyokoGuide.listeFMD [t].nom == "tour" && VarG.franz.isVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
                 {
                     Debug.Log("Mouse ScrollWheel");
                 }
@@ -158,7 +158,7 @@ public partial class RAZ : MonoBehaviour
                     if (!excludeLyokoWarriors)
                     {
                         Debug.Log("left" + LyokoGuide.listeFMD [t].nom);
-                        LyokoGuerrier.getByName(LyokoGuide.listeFMD [t].nom).setInVirt(true, true, fromRVLP, false);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD [t].nom).setInDevirt(true, true, fromRVLP, false);
                     }
 
                 } else if (LyokoGuide.listeFMD [t].isVehicule ())
@@ -168,7 +168,7 @@ public partial class RAZ : MonoBehaviour
                 }
                 else if (LyokoGuide.listeFMD [t].lgType == LgTypes.Monstre)
                 {
-                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "clone_polymorphe" && VarG.meduseFonction.isMeduseEnabled())
+                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "clone_polymorphe" && VarG.meduseFonction.isUsingItsPower())
                     {
                         Debug.Log("adesactiver");
                     }
@@ -204,7 +204,7 @@ public partial class RAZ : MonoBehaviour
             {
                 // The warrior is looked up through the scanner's id_int, so every scanner in these
                 // states needs a warrior under that key.
-                if (!LyokoGuerrier.getByName(s.id_int).isVirtualise())
+                if (!LyokoGuerrier.getByName(s.id_int).isInDevirt())
                 {
                     s.raz();
                     ActionsF.scanners.animerscannerpower(s.id, true);
@@ -279,8 +279,8 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.superscan.autoSuperscanner(true, false);
         VarG.fusionDnaTriggered = false;
-        VarG.meduseFonction.activerMeduse(false);
-        VarG.gardienFonction.activerGardien_auto(true);
+        VarG.meduseFonction.RAZ(false);
+        VarG.gardienFonction.RAZ(true);
         VarG.kolosseFonction.initKolosseFonction(false);
         VarG.kalamarFonction.initKalamarFonction(false);
 
@@ -335,7 +335,7 @@ public partial class RAZ : MonoBehaviour
         LyokoElement.razElements();
         if (razNoFlashback)
         {
-            Scanner.razListe();
+            Scanner.vraieRAZ_all();
         }
         ActionsComCarte.razLock();
         Debug.Log("odd");
@@ -352,7 +352,7 @@ public partial class RAZ : MonoBehaviour
             Tour.razAllTours(true);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
-            MazeGenerator.Instance.ResetMaze();
+            MazeGenerator.Instance.ResetColliders();
         }
         else
         {
@@ -377,7 +377,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.connexionLyoko.raz();
         EnergieNeeder.razALL();
         ActionsF.terminal.razTerminal();
-        GameScene.gVirtData.razCacheData();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         // Guides are reset after the subsystems above that read them.
         LyokoGuide.razAll();
@@ -455,7 +455,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.superscan.autoSuperscanner(false, true);
         VarG.fusionDnaTriggered = true;
-        VarG.meduseFonction.activerMeduse(true);
+        VarG.meduseFonction.RAZ(true);
         VarG.gardienFonction.RAZ(true);
         VarG.kolosseFonction.razKolosseFonction(true);
         VarG.kalamarFonction.razKalamarFonction(false);
@@ -520,7 +520,7 @@ public partial class RAZ : MonoBehaviour
             Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
-            MazeGenerator.Instance.ResetContent();
+            MazeGenerator.Instance.ResetColliders();
         }
         else
         {
@@ -544,7 +544,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.connexionLyoko.raz();
         EnergieNeeder.razALL();
         ActionsF.terminal.razTerminal();
-        GameScene.gVirtData.razCacheData_virt();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
 
@@ -605,7 +605,7 @@ public partial class RAZ : MonoBehaviour
         {
             // Warriors are moved to the non-virtualised state before the frontier state of each
             // warrior is settled.
-            lg.setInVirt(false, false, true, false);
+            lg.setInDevirt(false, false, true, false);
         }
 
         foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
@@ -645,7 +645,7 @@ public partial class RAZ : MonoBehaviour
         ActionsF.carthageTunnel.raz();
         Supercalculateurs.razALL();
         ActionsF.terminal.razActionAuto();
-        GameScene.gVirtData.removeAllSaveableScriptsNotINvirt();
+        GameScene.gVirtData.raz();
         DiffVirtManager.raz();
 
 
@@ -656,7 +656,7 @@ public partial class RAZ : MonoBehaviour
         LyokoElement.razALL();
         MondeVirtuel.razALL(false);
         // The maze content is reset while its DNA content is kept.
-        MazeGenerator.Instance.ResetContentExcludingDNA();
+        MazeGenerator.Instance.ResetColliders();
         RealWorldStage.instance.Raz();
 
     }
@@ -677,7 +677,7 @@ public partial class RAZ : MonoBehaviour
                 {
                     Debug.Log("_Distortion");
                 }
-                else if (LyokoGuide.listeFMD [t].nom == "ERREUR - référence {0} non trouvée" && VarG.franz.isInVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                else if (LyokoGuide.listeFMD [t].nom == "ERREUR - référence {0} non trouvée" && VarG.franz.isVirt() && LyokoGuide.listeFMD [t].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
                 {
                     Debug.Log(": ");
                 }
@@ -686,7 +686,7 @@ public partial class RAZ : MonoBehaviour
                     if (!excludeLyokoWarriors)
                     {
                         Debug.Log("FactoryGuide " + LyokoGuide.listeFMD [t].nom);
-                        LyokoGuerrier.getByName(LyokoGuide.listeFMD [t].nom).setInVirt(false, false, fromRVLP, false);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD [t].nom).setInDevirt(false, false, fromRVLP, false);
                     }
 
                 } else if (LyokoGuide.listeFMD [t].isVehicule ())
@@ -696,7 +696,7 @@ public partial class RAZ : MonoBehaviour
                 }
                 else if (LyokoGuide.listeFMD [t].lgType == LgTypes.Monstre)
                 {
-                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "xanat" && VarG.meduseFonction.isMeduseVisible())
+                    if (fromRVLP && LyokoGuide.listeFMD [t].nom == "xanat" && VarG.meduseFonction.isUsingItsPower())
                     {
                         Debug.Log("Name");
                     }
@@ -737,7 +737,7 @@ public partial class RAZ : MonoBehaviour
     {
         foreach (Scanner s in Scanner.liste)
         {
-            if (s.etat == 3 && LyokoGuerrier.getByName(s.id_int).isVirtualise())
+            if (s.etat == 3 && LyokoGuerrier.getByName(s.id_int).isInDevirt())
             {
                 s.etat = 0;
                 ActionsF.scanners.killBarreVirt(s.id);

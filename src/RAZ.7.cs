@@ -89,7 +89,7 @@ public partial class RAZ : MonoBehaviour {
         BarreTransfert.raz(true);
         LyokoElement.razAll();
         if(razNoFlashback){
-            Scanner.razAll();
+            Scanner.vraieRAZ_all();
         }
         ActionsComCarte.razLock();
         Debug.Log("start >= end");
@@ -130,7 +130,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.connexionLyoko.fermer();
         EnergieNeeder.razALL();
         ActionsF.terminal.fermer();
-        GameScene.gVirtData.vider();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
         if(razNoFlashback){
@@ -253,7 +253,7 @@ public partial class RAZ : MonoBehaviour {
         }
 
         foreach(LyokoGuerrier l in LyokoGuerrier.liste){
-            l.razEtat();
+            l.fastFrontToLost();
         }
         // Runs after virt has already cleared virtliste, so each Remove call here finds nothing
         // and has no effect.
@@ -286,13 +286,13 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.carthageTunnel.reinit();
         Supercalculateurs.razALL();
         ActionsF.terminal.razAffichage();
-        GameScene.gVirtData.razDonnees();
+        GameScene.gVirtData.raz();
         DiffVirtManager.raz();
         ActionsF.xanaTerrestre.fermer();
         ActionsF.television.razAll();
         LyokoElement.razAll();
         MondeVirtuel.razALL(true);
-        MazeGenerator.Instance.Close();
+        MazeGenerator.Instance.ResetColliders();
         RealWorldStage.instance.Raz();
     }
 
@@ -345,7 +345,7 @@ public partial class RAZ : MonoBehaviour {
                 }
  
                 else if (LyokoGuide.listeFMD[i].nom == "indispo"
-                   && VarG.franz.isLGVirtualized()
+                   && VarG.franz.isVirt()
                    && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide()
                    && !excludeLyokoWarriors)
                 {
@@ -358,7 +358,7 @@ public partial class RAZ : MonoBehaviour {
                     if (!excludeLyokoWarriors)
                     {
                     Debug.Log("animTerreBleuReverse" + LyokoGuide.listeFMD[i].nom);
-                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).virt(true, true, fromRVLP, true);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).setInDevirt(true, true, fromRVLP, true);
                     }
                     continue;
                 }
@@ -369,7 +369,7 @@ public partial class RAZ : MonoBehaviour {
                 }
                 else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Monstre)
                 {
-                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "carteGraphVirt_appear" && VarG.meduseFonction.useThePower())
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "carteGraphVirt_appear" && VarG.meduseFonction.isUsingItsPower())
                     {
                     Debug.Log("Internal Curves Texture");
                         continue;
@@ -399,7 +399,7 @@ public partial class RAZ : MonoBehaviour {
         {
             // Only scanners in state 7 whose warrior is still in transfer are moved to state 1;
             // other states are left as they are.
-            if(scanner.etat == 7 && LyokoGuerrier.getByName(scanner.id_int).isEnTransfert()){
+            if(scanner.etat == 7 && LyokoGuerrier.getByName(scanner.id_int).isInDevirt()){
                 scanner.etat = 1;
                 ActionsF.scanners.killBarreVirt(scanner.id);
             }
@@ -492,7 +492,7 @@ public partial class RAZ : MonoBehaviour {
         BarreTransfert.raz(true);
         LyokoElement.razAll();
         if(razNoFlashback){
-            Scanner.reinitAll();
+            Scanner.vraieRAZ_all();
         }
         
         ActionsComCarte.razLock();
@@ -507,7 +507,7 @@ public partial class RAZ : MonoBehaviour {
             Tour.razAllTours(false);
             Territoire.razAll();
             MondeVirtuel.razALL(false);
-            MazeGenerator.Instance.FullDoOpen();
+            MazeGenerator.Instance.ResetColliders();
         }
         else{
             VarG.MV_lyoko.recreer(true);
@@ -732,7 +732,7 @@ public partial class RAZ : MonoBehaviour {
         BarreTransfert.raz(true);
         LyokoElement.razAll();
         if(razNoFlashback){
-            Scanner.reinitAll();
+            Scanner.vraieRAZ_all();
         }
 
         ActionsComCarte.razLock();
@@ -768,7 +768,7 @@ public partial class RAZ : MonoBehaviour {
         ActionsF.connexionLyoko.razDonnees();
         EnergieNeeder.razALL();
         ActionsF.terminal.reinit();
-        GameScene.gVirtData.razDonnees();
+        GameScene.gVirtData.raz();
         ActionsOvervehicule.razAll();
         LyokoGuide.razAll();
         if(razNoFlashback){

@@ -116,9 +116,9 @@ public partial class RAZ : MonoBehaviour
         {
             if (sc.etat == 1 || sc.etat == 7)
             {
-                if (!(LyokoGuerrier.getByName(sc.id_int).estConnecteOuTransfer()))
+                if (!(LyokoGuerrier.getByName(sc.id_int).isInDevirt()))
                 {
-                    sc.transfer();
+                    sc.raz();
                     ActionsF.scanners.animerscannerpower(sc.id, true);
                     ActionsF.scanners.killBarreVirt(sc.id);
                 }
@@ -167,7 +167,7 @@ public partial class RAZ : MonoBehaviour
                 }
                 else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
                 {
-                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "aelita" && VarG.meduseFonction.isUnderControl()) {
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "aelita" && VarG.meduseFonction.isUsingItsPower()) {
                         Debug.Log("init");
                     }else if(fromRVLP && LyokoGuide.listeFMD[i].nom == "width and depth must be greater or equal to 1. Was " && VarG.gardienFonction.LGunderControl != null) {
                         Debug.Log("satcontrol");
@@ -196,7 +196,7 @@ public partial class RAZ : MonoBehaviour
             {
                 if (!(LyokoGuerrier.getByName(sc.id_int).isInDevirt()))
                 {
-                    sc.relancer();
+                    sc.raz();
                     ActionsF.scanners.animerscannerpower(sc.id, true);
                     ActionsF.scanners.killBarreVirt(sc.id);
                 }
@@ -231,9 +231,9 @@ public partial class RAZ : MonoBehaviour
         {
             if (sc.etat == 1 || sc.etat == 5)
             {
-                if (!(LyokoGuerrier.getByName(sc.id_int).estConnecteOuTransfer()))
+                if (!(LyokoGuerrier.getByName(sc.id_int).isInDevirt()))
                 {
-                    sc.disabled();
+                    sc.raz();
                     ActionsF.scanners.animerscannerpower(sc.id, false);
                     ActionsF.scanners.killBarreVirt(sc.id);
                 }
@@ -280,7 +280,7 @@ public partial class RAZ : MonoBehaviour
                 }
                 else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Monstre)
                 {
-                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "Light" && VarG.meduseFonction.hasControl()) {
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "Light" && VarG.meduseFonction.isUsingItsPower()) {
                         Debug.Log(":00 : **************");
                     }else if(fromRVLP && LyokoGuide.listeFMD[i].nom == "inputExtraMeshes not set" && VarG.gardienFonction.LGunderControl != null) {
                         Debug.Log("'");
@@ -372,7 +372,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.terminal.razChgt();
 
-        GameScene.gVirtData.razResolve();
+        GameScene.gVirtData.raz();
 
         DiffVirtManager.raz();
 
@@ -382,7 +382,7 @@ public partial class RAZ : MonoBehaviour
 
         LyokoElement.razALL();
         MondeVirtuel.razALL(true);
-        MazeGenerator.Instance.razResolve();
+        MazeGenerator.Instance.ResetColliders();
 
         RealWorldStage.instance.Raz();
     }
@@ -401,7 +401,7 @@ public partial class RAZ : MonoBehaviour
         }
         foreach (LyokoGuerrier n in LyokoGuerrier.liste)
         {
-            n.fastFrontToSafe();
+            n.fastFrontToLost();
         }
         // Same pruning as resolve: a missing, recyclable or destroyed guide removes the name from
         // virtliste.
@@ -443,7 +443,7 @@ public partial class RAZ : MonoBehaviour
 
         ActionsF.terminal.razInit();
 
-        GameScene.gVirtData.razSpawn();
+        GameScene.gVirtData.raz();
 
         DiffVirtManager.raz();
 
@@ -453,7 +453,7 @@ public partial class RAZ : MonoBehaviour
 
         LyokoElement.razALL();
         MondeVirtuel.razALL(false);
-        MazeGenerator.Instance.razSpawn();
+        MazeGenerator.Instance.ResetColliders();
 
         RealWorldStage.instance.Raz();
     }
@@ -469,7 +469,7 @@ public partial class RAZ : MonoBehaviour
                 {
                     Debug.Log("obj_factory");
                 }
-                else if (LyokoGuide.listeFMD[i].nom == "______" && VarG.franz.estVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
+                else if (LyokoGuide.listeFMD[i].nom == "______" && VarG.franz.isVirt() && LyokoGuide.listeFMD[i].nestedIN == VarG.franz.GetGuide() && !excludeLyokoWarriors)
                 {
                     Debug.Log("FermeturePorteCoulissante");
                 }
@@ -478,7 +478,7 @@ public partial class RAZ : MonoBehaviour
                     if (!excludeLyokoWarriors)
                     {
                         Debug.Log("Collection frequency" + LyokoGuide.listeFMD[i].nom);
-                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).devirtualiser(true, false, fromRVLP, false);
+                        LyokoGuerrier.getByName(LyokoGuide.listeFMD[i].nom).setInDevirt(true, false, fromRVLP, false);
                     }
                 }
                 else if (LyokoGuide.listeFMD[i].isVehicule())
@@ -487,7 +487,7 @@ public partial class RAZ : MonoBehaviour
                 }
                 else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Monstre)
                 {
-                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "ulrich" && VarG.meduseFonction.isDefaultControl()) {
+                    if (fromRVLP && LyokoGuide.listeFMD[i].nom == "ulrich" && VarG.meduseFonction.isUsingItsPower()) {
                         Debug.Log("franz");
                     }else if(fromRVLP && LyokoGuide.listeFMD[i].nom == "/" && VarG.gardienFonction.LGunderControl != null) {
                         Debug.Log("franzVidCam_pause");
@@ -517,9 +517,9 @@ public partial class RAZ : MonoBehaviour
         {
             if (sc.etat == 0 || sc.etat == 0)
             {
-                if (!(LyokoGuerrier.getByName(sc.id_int).estConnecteOuTransfer()))
+                if (!(LyokoGuerrier.getByName(sc.id_int).isInDevirt()))
                 {
-                    sc.disabled();
+                    sc.raz();
                     ActionsF.scanners.animerscannerpower(sc.id, false);
                     ActionsF.scanners.killBarreVirt(sc.id);
                 }
@@ -555,7 +555,7 @@ public partial class RAZ : MonoBehaviour
             {
                 if (!(LyokoGuerrier.getByName(sc.id_int).isInDevirt()))
                 {
-                    sc.transfer2Back();
+                    sc.raz();
                     ActionsF.scanners.animerscannerpower(sc.id, false);
                     ActionsF.scanners.killBarreVirt(sc.id);
                 }

@@ -79,7 +79,7 @@ public class ScannChoiceLG : MonoBehaviour {
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			GetComponent<RawImage>().color = virtCompleteColor;
 			isVirt = false;
-		}else if(lg != null && lg.__BB_OBFUSCATOR_58()){
+		}else if(lg != null && lg.isFront()){
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			if(lg.frontiereProfil.effacementActif){
 				GetComponent<RawImage>().color = frontiereColor;
@@ -141,7 +141,7 @@ public class ScannChoiceLG : MonoBehaviour {
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			GetComponent<RawImage>().color = virtCompleteColor;
 			isVirt2 = true;
-		}else if(lg != null && lg.__BB_OBFUSCATOR_42()){
+		}else if(lg != null && lg.isFront()){
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			if(lg.frontiereProfil.effacementActif){
 				GetComponent<RawImage>().color = frontiereColor;
@@ -175,7 +175,7 @@ public class ScannChoiceLG : MonoBehaviour {
 	/// </summary>
 	public void SetModeComplete(LyokoGuerrier lg = null){
 		bool isVirt = false;
-		if(lg != null && lg.__BB_OBFUSCATOR_35()){
+		if(lg != null && lg.isVirt()){
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			GetComponent<RawImage>().color = virtCompleteColor;
 			isVirt = true;
@@ -214,11 +214,11 @@ public class ScannChoiceLG : MonoBehaviour {
 	public void SetModeMatched(LyokoGuerrier lg = null){
 		bool isVirt1 = true;
 		bool isVirt2 = false;
-		if(lg != null && lg.__BB_OBFUSCATOR_35()){
+		if(lg != null && lg.isVirt()){
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			GetComponent<RawImage>().color = virtCompleteColor;
 			isVirt2 = true;
-		}else if(lg != null && lg.__BB_OBFUSCATOR_58()){
+		}else if(lg != null && lg.isFront()){
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			if(lg.frontiereProfil.effacementActif){
 				GetComponent<RawImage>().color = frontiereColor;
@@ -318,11 +318,11 @@ public class ScannChoiceLG : MonoBehaviour {
 		bool isVirt1 = true;
 		bool isVirt2 = false;
 
-		if(lg != null && lg.__BB_OBFUSCATOR_35()){
+		if(lg != null && lg.isVirt()){
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			GetComponent<RawImage>().color = virtCompleteColor;
 			isVirt2 = true;
-		}else if(lg != null && lg.__BB_OBFUSCATOR_58()){
+		}else if(lg != null && lg.isFront()){
 			GetComponent<RawImage>().material = virtCompleteMaterial;
 			if(lg.frontiereProfil.effacementActif){
 				GetComponent<RawImage>().color = frontiereColor;
