@@ -8,4 +8,8 @@ public static class Decrypt {
 	public static string DecryptLiteral (byte[] data) {
 		return BitConverter.ToString(data).Replace("-", "");
 	}
+
+	public static string DecryptLiteral (byte[] data, bool flag) {
+		return DecryptLiteral(data);
+	}
 }
