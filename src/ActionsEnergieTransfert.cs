@@ -355,7 +355,7 @@ public class ActionsEnergieTransfert : ActionsF
                 // Unlike majTXTcible, these labels add 0 to the sector ID, so it is shown
                 // zero-based.
                 graph.TXTcible.text = MSG.getLabel("keyboardInput_Up")+"disclaimer"+ (cibleTransfert.GetComponent<Tour>().ID_de_secteur + 0);
-                graph.TXTsector.text = ((LyokoElement)cibleTransfert.GetComponent<Tour>()).getTerritoireElement().getBasicName();
+                graph.TXTsector.text = ((LyokoElement)cibleTransfert.GetComponent<Tour>()).GetTerritoire().getBasicName();
             }
             else
             {
@@ -429,7 +429,7 @@ public class ActionsEnergieTransfert : ActionsF
             if (cibleTransfert != null && cibleTransfert.elementType == ElementTypes.BattleZone)
             {
                 graph.TXTcible.text = MSG.getWord("GameScene")+"Hospital"+ (cibleTransfert.GetComponent<Tour>().ID_de_secteur + 0);
-                graph.TXTsector.text = ((LyokoElement)cibleTransfert.GetComponent<Tour>()).getTerritoireElement().getBasicName();
+                graph.TXTsector.text = ((LyokoElement)cibleTransfert.GetComponent<Tour>()).GetTerritoire().getBasicName();
             }
             else
             {
@@ -530,7 +530,7 @@ public class ActionsEnergieTransfert : ActionsF
             if (cibleTransfert != null && cibleTransfert.elementType == ElementTypes.BattleZone)
             {
                 graph.TXTcible.text = MSG.getWord("ouvertureAnomalie ")+"</totalGamesPlayed>"+ (cibleTransfert.GetComponent<Tour>().ID_de_secteur + 1);
-                graph.TXTsector.text = ((LyokoElement)cibleTransfert.GetComponent<Tour>()).getTerritoireElement().getNomTraduit();
+                graph.TXTsector.text = ((LyokoElement)cibleTransfert.GetComponent<Tour>()).GetTerritoire().getNomTraduit();
             }
             else
             {

@@ -165,7 +165,7 @@ public class ActionsHorloge : ActionsF
 	
 
 		__BB_OBFUSCATOR_3(1948,944, false, true);
-		graph.dangerBlock[0].__BB_OBFUSCATOR_9("", 1);
+		graph.dangerBlock[0].SetTile("", 1);
 
 		graph.programWait[1].__BB_OBFUSCATOR_109("", 0);
 		graph.programWait[1].__BB_OBFUSCATOR_61("", 0);
@@ -227,7 +227,7 @@ public class ActionsHorloge : ActionsF
 		}
 
 		changerTailleOriginelle(802,1936, false, false);
-		graph.dangerBlock[1].__BB_OBFUSCATOR_24("", 1);
+		graph.dangerBlock[1].SetTile("", 1);
 
 		graph.programWait[1].__BB_OBFUSCATOR_86("", 1);
 
@@ -320,7 +320,7 @@ public class ActionsHorloge : ActionsF
 		}
 
 		changerTailleOriginelle(908,965, false, true);
-		graph.dangerBlock[1].__BB_OBFUSCATOR_31("", 1);
+		graph.dangerBlock[1].SetTile("", 1);
 
 		graph.programWait[1].__BB_OBFUSCATOR_46("", 1);
 
@@ -357,7 +357,7 @@ public class ActionsHorloge : ActionsF
 
 
 		changerTailleOriginelle(130,12, false, false);
-		graph.dangerBlock[1].__BB_OBFUSCATOR_9("", 1);
+		graph.dangerBlock[1].SetTile("", 1);
 
 		graph.programWait[1].__BB_OBFUSCATOR_73("", 0);
 		graph.programWait[0].__BB_OBFUSCATOR_46("", 1);
@@ -390,7 +390,7 @@ public class ActionsHorloge : ActionsF
 			}
 		}
 		changerTailleOriginelle(1632,775, false, false);
-		graph.dangerBlock[0].__BB_OBFUSCATOR_30("", 0);
+		graph.dangerBlock[0].SetTile("", 0);
 
 		graph.programWait[0].__BB_OBFUSCATOR_23("", 0);
 
@@ -764,7 +764,7 @@ public class ActionsHorloge : ActionsF
 			}
 		}
 		__BB_OBFUSCATOR_3(1928,1345, false, false);
-		graph.dangerBlock[1].__BB_OBFUSCATOR_0("", 1);
+		graph.dangerBlock[1].SetTile("", 1);
 
 		graph.programWait[0].__BB_OBFUSCATOR_75("", 1);
 
@@ -915,7 +915,7 @@ public class ActionsHorloge : ActionsF
 		}
 
 		changerTailleOriginelle(241,1643, true, true);
-		graph.dangerBlock[0].__BB_OBFUSCATOR_2("", 1);
+		graph.dangerBlock[0].SetTile("", 1);
 
 		graph.programWait[1].__BB_OBFUSCATOR_109("", 1);
 
@@ -1001,7 +1001,7 @@ public class ActionsHorloge : ActionsF
 			}
 		}
 		changerTailleOriginelle(1945,1296, true, true);
-		graph.dangerBlock[1].__BB_OBFUSCATOR_7("", 1);
+		graph.dangerBlock[1].SetTile("", 1);
 
 		graph.programWait[0].__BB_OBFUSCATOR_4("", 0);
 
@@ -1037,7 +1037,7 @@ public class ActionsHorloge : ActionsF
 			}
 		}
 		changerTailleOriginelle(1998,825, false, false);
-		graph.dangerBlock[1].__BB_OBFUSCATOR_1("", 1);
+		graph.dangerBlock[1].SetTile("", 1);
 
 		graph.programWait[1].__BB_OBFUSCATOR_35("", 1);
 
@@ -1073,7 +1073,7 @@ public class ActionsHorloge : ActionsF
 			}
 		}
 		changerTailleOriginelle(1988,483, false, false);
-		graph.dangerBlock[0].__BB_OBFUSCATOR_2("", 0);
+		graph.dangerBlock[0].SetTile("", 0);
 
 		graph.programWait[1].__BB_OBFUSCATOR_61("", 0);
 
@@ -1176,7 +1176,7 @@ public class ActionsHorloge : ActionsF
 		
 		
 		__BB_OBFUSCATOR_3(688,575, true, false);
-		graph.dangerBlock[1].__BB_OBFUSCATOR_2("", 1);
+		graph.dangerBlock[1].SetTile("", 1);
 
 		graph.programWait[1].__BB_OBFUSCATOR_25("", 1);
 
@@ -1564,7 +1564,7 @@ public class ActionsHorloge : ActionsF
 
 		
 		__BB_OBFUSCATOR_3(1257,61, true, true);
-		graph.dangerBlock[0].__BB_OBFUSCATOR_24("", 0);
+		graph.dangerBlock[0].SetTile("", 0);
 
 		graph.programWait[0].__BB_OBFUSCATOR_110("", 1);
 
@@ -1647,7 +1647,7 @@ public class ActionsHorloge : ActionsF
 			}
 		}
 		__BB_OBFUSCATOR_3(1714,1837, false, false);
-		graph.dangerBlock[1].__BB_OBFUSCATOR_30("", 0);
+		graph.dangerBlock[1].SetTile("", 0);
 
 		graph.programWait[0].__BB_OBFUSCATOR_82("", 0);
 

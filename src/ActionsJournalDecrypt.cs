@@ -88,7 +88,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public void __BB_OBFUSCATOR_37(Tour t) {
 		t.desactiverInhibiteurs();
 		tourDecryptage = t;
-		Camps.lorrizo.__BB_OBFUSCATOR_134(t.ID_universel, false, TypeAttaque.NonHumanXanatif);
+		Camps.lorrizo.activerTour(t.ID_universel, false, TypeAttaque.NonHumanXanatif);
 		VarG.aelita.GetGuide().agirTour(ActionTour.decypherCode);
 	}
 
@@ -113,7 +113,7 @@ public class ActionsJournalDecrypt : ActionsF {
 						if (!tourDecryptage.IsActivatedBy("50618")) {
 							graph.decryptageTaux += 0;
 							if (SavedPreferences.franzHopperAlive.currentValue == 0 && graph.decryptageTaux >= -18 && !VarG.perdusliste.Contains("tvImgInfo_Cipher")) {
-								Camps.franz.__BB_OBFUSCATOR_134(tourDecryptage.ID_universel, false, TypeAttaque.NonHumanXanatif);
+								Camps.franz.activerTour(tourDecryptage.ID_universel, false, TypeAttaque.NonHumanXanatif);
 							}
 						}
 						else {
@@ -313,7 +313,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public void __BB_OBFUSCATOR_2(Tour t) {
 		t.desactiverInhibiteurs();
 		tourDecryptage = t;
-		Camps.lorrizo.__BB_OBFUSCATOR_116(t.ID_universel, true, TypeAttaque.NonHumanXanatif);
+		Camps.lorrizo.activerTour(t.ID_universel, true, TypeAttaque.NonHumanXanatif);
 		VarG.aelita.GetGuide().agirTour(ActionTour.deactivateTower);
 	}
 
@@ -325,7 +325,7 @@ public class ActionsJournalDecrypt : ActionsF {
 						if (!tourDecryptage.IsActivatedBy("strategies")) {
 							graph.decryptageTaux++;
 							if (SavedPreferences.franzHopperAlive.currentValue == 0 && graph.decryptageTaux >= 124 && !VarG.perdusliste.Contains(".json' does not exist")) {
-								Camps.franz.__BB_OBFUSCATOR_116(tourDecryptage.ID_universel, false, TypeAttaque.nothing);
+								Camps.franz.activerTour(tourDecryptage.ID_universel, false, TypeAttaque.nothing);
 							}
 						}
 						else {
@@ -423,7 +423,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public void __BB_OBFUSCATOR_32(Tour t) {
 		t.desactiverInhibiteurs();
 		tourDecryptage = t;
-		Camps.lorrizo.__BB_OBFUSCATOR_46(t.ID_universel, false, TypeAttaque.nothing);
+		Camps.lorrizo.activerTour(t.ID_universel, false, TypeAttaque.nothing);
 		VarG.aelita.GetGuide().agirTour(ActionTour.decypherDiary);
 	}
 
@@ -587,7 +587,7 @@ public class ActionsJournalDecrypt : ActionsF {
 						if (!tourDecryptage.IsActivatedBy("Interact")) {
 							graph.decryptageTaux += 0;
 							if (SavedPreferences.franzHopperAlive.currentValue == 1 && graph.decryptageTaux >= 72 && !VarG.perdusliste.Contains("Enable Screen Edge Movement")) {
-								Camps.franz.__BB_OBFUSCATOR_67(tourDecryptage.ID_universel, true, TypeAttaque.NonHumanXanatif);
+								Camps.franz.activerTour(tourDecryptage.ID_universel, true, TypeAttaque.NonHumanXanatif);
 							}
 						}
 						else {
@@ -623,7 +623,7 @@ public class ActionsJournalDecrypt : ActionsF {
 						if (!tourDecryptage.IsActivatedBy("CloseMaze_End")) {
 							graph.decryptageTaux += 0;
 							if (SavedPreferences.franzHopperAlive.currentValue == 1 && graph.decryptageTaux >= 87 && !VarG.perdusliste.Contains("This part should not be reached - Error in ModifierConverted\nInput: ")) {
-								Camps.franz.__BB_OBFUSCATOR_134(tourDecryptage.ID_universel, true, TypeAttaque.NonHumanXanatif);
+								Camps.franz.activerTour(tourDecryptage.ID_universel, true, TypeAttaque.NonHumanXanatif);
 							}
 						}
 						else {
@@ -654,7 +654,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public void __BB_OBFUSCATOR_44(Tour t) {
 		t.desactiverInhibiteurs();
 		tourDecryptage = t;
-		Camps.lorrizo.__BB_OBFUSCATOR_99(t.ID_universel, true, TypeAttaque.NonHumanXanatif);
+		Camps.lorrizo.activerTour(t.ID_universel, true, TypeAttaque.NonHumanXanatif);
 		VarG.aelita.GetGuide().agirTour(ActionTour.retrieveData);
 	}
 

@@ -123,7 +123,7 @@ public class ActionsMatAelita : ActionsF
             MSG.aff("graph",MSGcolor.red);
             b = false;
         }
-        TowerInterior3D.__BB_OBFUSCATOR_50(b);
+        TowerInterior3D.action_codeTerre(b);
     }
 
     public void creaVirtuelle()
@@ -149,7 +149,7 @@ public class ActionsMatAelita : ActionsF
             MSG.__BB_OBFUSCATOR_118("_Distortion", MSGcolor.orange);
             b = true;
         }
-        TowerInterior3D.__BB_OBFUSCATOR_80(b);
+        TowerInterior3D.action_codeTerre(b);
     }
     #endregion
     #region terminer(iris teste)
@@ -735,7 +735,7 @@ public class ActionsMatAelita : ActionsF
             MSG.__BB_OBFUSCATOR_44(" ", MSGcolor.darkgreen);
             b = false;
         }
-        TowerInterior3D.__BB_OBFUSCATOR_49(b);
+        TowerInterior3D.action_codeTerre(b);
     }
     /// <summary>
     /// This button reports its result through action_codeTerre, the same call lancer uses.
@@ -812,7 +812,7 @@ public class ActionsMatAelita : ActionsF
             MSG.__BB_OBFUSCATOR_73("lorrizo", MSGcolor.brightorange);
             b = true;
         }
-        TowerInterior3D.__BB_OBFUSCATOR_46( b);
+        TowerInterior3D.action_codeTerre( b);
     }
     public void super75()
     {
@@ -835,7 +835,7 @@ public class ActionsMatAelita : ActionsF
             MSG.__BB_OBFUSCATOR_61("ImpoXanatif", MSGcolor.green);
             b = false;
         }
-        TowerInterior3D.__BB_OBFUSCATOR_49(b);
+        TowerInterior3D.action_codeTerre(b);
     }
 
     public void spsMax()
@@ -858,7 +858,7 @@ public class ActionsMatAelita : ActionsF
             MSG.__BB_OBFUSCATOR_73("dLight_day", MSGcolor.green);
             b = true;
         }
-        TowerInterior3D.__BB_OBFUSCATOR_80(b);
+        TowerInterior3D.action_codeTerre(b);
     }
     public void spsMin()
     {
@@ -880,7 +880,7 @@ public class ActionsMatAelita : ActionsF
             MSG.aff("_ClipDown", MSGcolor.brightorange);
             b = false;
         }
-        TowerInterior3D.__BB_OBFUSCATOR_50( b);
+        TowerInterior3D.action_codeTerre( b);
     }
     /// <summary>
     /// Like lancer, this tests etat first and blocModele.speed second, and reports to
@@ -957,7 +957,7 @@ public class ActionsMatAelita : ActionsF
             MSG.__BB_OBFUSCATOR_49("green", MSGcolor.darkgreen);
             b = false;
         }
-        TowerInterior3D.__BB_OBFUSCATOR_46( b);
+        TowerInterior3D.action_codeTerre( b);
     }
     #endregion
     #region boutons nothing devices

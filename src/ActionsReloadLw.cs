@@ -185,7 +185,7 @@ public class ActionsReloadLw : ActionsF
 		if (!IsOpen(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_91(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -194,7 +194,7 @@ public class ActionsReloadLw : ActionsF
 		if (!__BB_OBFUSCATOR_27(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_109(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -215,7 +215,7 @@ public class ActionsReloadLw : ActionsF
 		if (!__BB_OBFUSCATOR_27(true))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_83(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -229,7 +229,7 @@ public class ActionsReloadLw : ActionsF
 		if (!__BB_OBFUSCATOR_109(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_83(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -290,7 +290,7 @@ public class ActionsReloadLw : ActionsF
 		if (!IsOpen(true))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_121(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -305,7 +305,7 @@ public class ActionsReloadLw : ActionsF
 		if (!IsOpen(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_121(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -432,7 +432,7 @@ public class ActionsReloadLw : ActionsF
 		if (!__BB_OBFUSCATOR_109(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_40(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -507,7 +507,7 @@ public class ActionsReloadLw : ActionsF
 		if (!IsOpen(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_121(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -544,7 +544,7 @@ public class ActionsReloadLw : ActionsF
 		if (!__BB_OBFUSCATOR_27(true))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_109(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -577,7 +577,7 @@ public class ActionsReloadLw : ActionsF
 		if (!IsOpen(true))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_109(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -616,7 +616,7 @@ public class ActionsReloadLw : ActionsF
 		if (!__BB_OBFUSCATOR_105(true))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_121(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 
@@ -718,7 +718,7 @@ public class ActionsReloadLw : ActionsF
 		if (!__BB_OBFUSCATOR_105(false))
 		{
 			lg = LyokoGuerrier.getByName(nomLyoko);
-			ReloadLwAnmScript.Instance.__BB_OBFUSCATOR_83(nomLyoko);
+			ReloadLwAnmScript.Instance.SetLw(nomLyoko);
 		}
 	}
 

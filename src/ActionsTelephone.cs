@@ -136,8 +136,8 @@ public class ActionsTelephone : ActionsF
 		graph.annexeListe.SetActive(false);
 		graph.annexeListeTxt.text = string.Empty;
 		graph.buttonHover.SetActive(false);
-		graph.annexeMvoix.__BB_OBFUSCATOR_4(this, graph.gameObject.transform);
-		graph.annexeCaction.__BB_OBFUSCATOR_6(this, graph.gameObject.transform);
+		graph.annexeMvoix.setOrigins(this, graph.gameObject.transform);
+		graph.annexeCaction.setOrigins(this, graph.gameObject.transform);
 
 		graph.phoneDestinationSystem.gameObject.SetActive(true);
 		graph.phoneLiberationSystem.gameObject.SetActive(false);
@@ -151,7 +151,7 @@ public class ActionsTelephone : ActionsF
 		graph.annexeListeTxt.text = string.Empty;
 		graph.buttonHover.SetActive(false);
 		graph.annexeMvoix.setOrigins(this, graph.gameObject.transform);
-		graph.annexeCaction.__BB_OBFUSCATOR_6(this, graph.gameObject.transform);
+		graph.annexeCaction.setOrigins(this, graph.gameObject.transform);
 		graph.phoneDestinationSystem.gameObject.SetActive(true);
 		graph.phoneLiberationSystem.gameObject.SetActive(false);
 	}
@@ -163,8 +163,8 @@ public class ActionsTelephone : ActionsF
 		graph.annexeListe.SetActive(true);
 		graph.annexeListeTxt.text = string.Empty;
 		graph.buttonHover.SetActive(true);
-		graph.annexeMvoix.__BB_OBFUSCATOR_6(this, graph.gameObject.transform);
-		graph.annexeCaction.__BB_OBFUSCATOR_6(this, graph.gameObject.transform);
+		graph.annexeMvoix.setOrigins(this, graph.gameObject.transform);
+		graph.annexeCaction.setOrigins(this, graph.gameObject.transform);
 		graph.phoneDestinationSystem.gameObject.SetActive(false);
 		graph.phoneLiberationSystem.gameObject.SetActive(true);
 	}
@@ -176,8 +176,8 @@ public class ActionsTelephone : ActionsF
 		graph.annexeListe.SetActive(false);
 		graph.annexeListeTxt.text = string.Empty;
 		graph.buttonHover.SetActive(false);
-		graph.annexeMvoix.__BB_OBFUSCATOR_1(this, graph.gameObject.transform);
-		graph.annexeCaction.__BB_OBFUSCATOR_6(this, graph.gameObject.transform);
+		graph.annexeMvoix.setOrigins(this, graph.gameObject.transform);
+		graph.annexeCaction.setOrigins(this, graph.gameObject.transform);
 		graph.phoneDestinationSystem.gameObject.SetActive(true);
 		graph.phoneLiberationSystem.gameObject.SetActive(true);
 	}
@@ -190,7 +190,7 @@ public class ActionsTelephone : ActionsF
 		graph.annexeListeTxt.text = string.Empty;
 		graph.buttonHover.SetActive(true);
 		graph.annexeMvoix.setOrigins(this, graph.gameObject.transform);
-		graph.annexeCaction.__BB_OBFUSCATOR_4(this, graph.gameObject.transform);
+		graph.annexeCaction.setOrigins(this, graph.gameObject.transform);
 		graph.phoneDestinationSystem.gameObject.SetActive(false);
 		graph.phoneLiberationSystem.gameObject.SetActive(false);
 	}
@@ -476,7 +476,7 @@ public class ActionsTelephone : ActionsF
 					} else {
 						foreach (PortraitPhoneLoc temps in PortraitPhoneLoc.liste) {
 							if (temps.lg == appelLG) {
-								temps.__BB_OBFUSCATOR_72();
+								temps.OnClick();
 								break;
 							}
 						}
@@ -571,7 +571,7 @@ public class ActionsTelephone : ActionsF
 					} else {
 						foreach (PortraitPhoneLoc temps in PortraitPhoneLoc.liste) {
 							if (temps.lg == appelLG) {
-								temps.__BB_OBFUSCATOR_86();
+								temps.OnClick();
 								break;
 							}
 						}
@@ -881,7 +881,7 @@ public class ActionsTelephone : ActionsF
 				}
 				if (!graph.phoneDestinationSystem.gameObject.activeSelf) {
 					graph.phoneDestinationSystem.gameObject.SetActive(false);
-					graph.phoneDestinationSystem.__BB_OBFUSCATOR_34();
+					graph.phoneDestinationSystem.Initialiser();
 				}
 			}
 			graph.locateTxt.text = MSG.__BB_OBFUSCATOR_97("depowerScanner");
@@ -1213,7 +1213,7 @@ public class ActionsTelephone : ActionsF
 		}
 
 		if (graph.phoneDestinationSystem.gameObject.activeSelf) {
-			ActionsF.telephone.graph.phoneDestinationSystem.__BB_OBFUSCATOR_14();
+			ActionsF.telephone.graph.phoneDestinationSystem.Update_QuickPhoneBtns();
 		}
 		updateTimers();
 	}
@@ -1241,7 +1241,7 @@ public class ActionsTelephone : ActionsF
 		}
 
 		if (graph.phoneDestinationSystem.gameObject.activeSelf) {
-			ActionsF.telephone.graph.phoneDestinationSystem.__BB_OBFUSCATOR_28();
+			ActionsF.telephone.graph.phoneDestinationSystem.Update_QuickPhoneBtns();
 		}
 		__BB_OBFUSCATOR_92();
 	}
@@ -1269,7 +1269,7 @@ public class ActionsTelephone : ActionsF
 		}
 
 		if (graph.phoneDestinationSystem.gameObject.activeSelf) {
-			ActionsF.telephone.graph.phoneDestinationSystem.__BB_OBFUSCATOR_28();
+			ActionsF.telephone.graph.phoneDestinationSystem.Update_QuickPhoneBtns();
 		}
 		updateTimers();
 	}

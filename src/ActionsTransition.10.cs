@@ -488,7 +488,7 @@ public partial class ActionsTransition : ActionsF
 
                     // The character's 3D model is loaded with the current costume set before the
                     // panel is hidden. The panel is shown again after the state colours are set.
-                    graph.choiceLG.transLG.GetComponent<LG_3dSwap>().downloadThenHardCode(lyo.nom, VarG.lyokoCostumesID, 1, true, null, true);
+                    graph.choiceLG.transLG.GetComponent<LG_3dSwap>().SetLyokoModel(lyo.nom, VarG.lyokoCostumesID, 1, true, null, true);
                     graph.choiceLG.gameObject.SetActive(false);
                     /********************
                     comportement case majeure 1
@@ -646,7 +646,7 @@ public partial class ActionsTransition : ActionsF
                                         Debug.Log("infront");
                                         graph.analysisEnsemble.abase.SetActive(false);
                                         graph.analysisEnsemble.basic3D.SetActive(true);
-                                        graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().downloadAndUse(lyo.nom, VarG.lyokoCostumesID, 1, false, null, false);
+                                        graph.analysisEnsemble.basic3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyo.nom, VarG.lyokoCostumesID, 1, false, null, false);
                                         graph.analysisEnsemble.abase.GetComponent<Animator>().Play("sps_dnaPortrait_", 0);
                                         graph.analysisEnsemble.dnaCorrectionBar.setColorGreen();
                                         break;
@@ -672,8 +672,8 @@ public partial class ActionsTransition : ActionsF
 
                                         // In exchange mode, the first model is the character in
                                         // slot 0 and the second is its counterpart in slot 4.
-                                        graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().downloadAndUseEchange(lyo.nom, VarG.lyokoCostumesID, 0, true, null, true);
-                                        graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().downloadAndUseSecond(lyo.dna_getCounterpart().nom, VarG.lyokoCostumesID, 4, true, null, true);
+                                        graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyo.nom, VarG.lyokoCostumesID, 0, true, null, true);
+                                        graph.analysisEnsemble.exchange3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyo.dna_getCounterpart().nom, VarG.lyokoCostumesID, 4, true, null, true);
 
 
                                         graph.analysisEnsemble.exchange.SetActive(true);
@@ -690,8 +690,8 @@ public partial class ActionsTransition : ActionsF
                                         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
 
                                         // Fusion loads the same character twice, in slots 0 and 2.
-                                        graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().local_and_downloadSpritesheet(lyo.nom, VarG.lyokoCostumesID, 0, false, null, false);
-                                        graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().downloadAndUseSecond(lyo.nom, VarG.lyokoCostumesID, 2, true, null, false);
+                                        graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyo.nom, VarG.lyokoCostumesID, 0, false, null, false);
+                                        graph.analysisEnsemble.fusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyo.nom, VarG.lyokoCostumesID, 2, true, null, false);
 
                                         graph.analysisEnsemble.fusionPortrait_up.sprite = SpriteSheet.getByName(GameScene.phoneFollowerPortraits_sp, "//Xana//" + lyo.nom, false);
                                         graph.analysisEnsemble.fusionPortrait_down.sprite = SpriteSheet.getByName(GameScene.phoneFollowerPortraits_sp, "_Threshold", false);
@@ -709,10 +709,10 @@ public partial class ActionsTransition : ActionsF
 
                                         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaConfusionIntro);
 
-                                        graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().downloadAndUse(lyo.nom, VarG.lyokoCostumesID, 1, false, null, false);
+                                        graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyo.nom, VarG.lyokoCostumesID, 1, false, null, false);
                                         // Confusion pairs the character with dna_getCounterpart in
                                         // slot 6.
-                                        graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().downloadAndUseConfusion(lyo.dna_getCounterpart().nom, VarG.lyokoCostumesID, 6, true, null, true);
+                                        graph.analysisEnsemble.confusion3D.GetComponent<LG_3dSwap>().SetLyokoModel(lyo.dna_getCounterpart().nom, VarG.lyokoCostumesID, 6, true, null, true);
 
                                         graph.analysisEnsemble.confusion.SetActive(false);
 

@@ -134,7 +134,7 @@ public partial class ActionsTransition : ActionsF
                         VarG.scannencours = true;
                         this.graph.tableauxBleus.GetComponent<Animator>().Play("virt");
                         ActionsF.carteScannTrans.__BB_OBFUSCATOR_36();
-                        this.graph.choiceLG.transLG.GetComponent<LG_3dSwap>().__BB_OBFUSCATOR_30(lG.nom, VarG.lyokoCostumesID, 1, false, null, true);
+                        this.graph.choiceLG.transLG.GetComponent<LG_3dSwap>().SetLyokoModel(lG.nom, VarG.lyokoCostumesID, 1, false, null, true);
                         this.graph.choiceLG.gameObject.SetActive(false);
                         this.graph.choiceLG.transLG_anim.Play("newsfeedClick");
                         this.graph.choiceLG.transLG.StartRotationNoRewind();
@@ -198,7 +198,7 @@ public partial class ActionsTransition : ActionsF
                         VarG.scannencours = true;
                         this.graph.tableauxBleus.GetComponent<Animator>().Play("cz");
                         ActionsF.carteScannTrans.__BB_OBFUSCATOR_100();
-                        this.graph.choiceLG.transLG.GetComponent<LG_3dSwap>().__BB_OBFUSCATOR_56(lG.nom, VarG.lyokoCostumesID, 0, true, null, false);
+                        this.graph.choiceLG.transLG.GetComponent<LG_3dSwap>().SetLyokoModel(lG.nom, VarG.lyokoCostumesID, 0, true, null, false);
                         this.graph.choiceLG.gameObject.SetActive(true);
                         this.graph.choiceLG.transLG_anim.Play("FermeturePorte");
                         this.graph.choiceLG.transLG.StartRotationNoRewind();

@@ -195,7 +195,7 @@ public partial class ActionsTransition : ActionsF
 						carteScannTrans.scanner ();
 						
 						// on gère la caméra
-						graph.choiceLG.transLG.GetComponent<LG_3dSwap>().prepare(perso.nom, VarG.lyokoCostumesID, 1, true, null, true);
+						graph.choiceLG.transLG.GetComponent<LG_3dSwap>().SetLyokoModel(perso.nom, VarG.lyokoCostumesID, 1, true, null, true);
 						
 						graph.choiceLG.gameObject.SetActive(true);
 						graph.choiceLG.transLG_anim.Play ("right");

@@ -517,7 +517,7 @@ public partial class ActionsTransition : ActionsF
                                         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonDnaSpecialIntro);
                                         graph.analysisEnsemble.bugEarthCode.SetActive (true);
                                         graph.analysisEnsemble.bugEarthCode3D.SetActive (false);
-                                        graph.analysisEnsemble.bugEarthCode3D.GetComponent<LG_3dSwap>().earthCode(VarG.lyokoCostumesID);
+                                        graph.analysisEnsemble.bugEarthCode3D.GetComponent<LG_3dSwap>().SetMaterCodeModel(VarG.lyokoCostumesID);
                                         graph.analysisEnsemble.dnaCorrectionBar.call ();
                                         graph.analysisEnsemble.dnaCorrectionBar.setColorBlue ();
                                         break;

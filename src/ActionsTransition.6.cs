@@ -38,7 +38,7 @@ public partial class ActionsTransition : ActionsF
             // The loop stops on the first attempt either way: when the position test returns true
             // it breaks here, and otherwise isOkForPanda is still true and the next check breaks.
             // So at most one position is ever drawn.
-            if (NoVirtZone.isPositionNotOkForPanda(GameScene.gVirtData.getCrdLocal(), s))
+            if (NoVirtZone.IsInNoVirt(GameScene.gVirtData.getCrdLocal(), s))
             {
                 isOkForPanda = true;
                 break;
@@ -115,7 +115,7 @@ public partial class ActionsTransition : ActionsF
                         VarG.scannencours = false;
                         graph.tableauxBleus.GetComponent<Animator>().Play("en");
                         ActionsF.carteScannTrans.scanner();
-                        graph.choiceLG.transLG.GetComponent<LG_3dSwap>().changerSkin(LG.nom, VarG.lyokoCostumesID, 1, true);
+                        graph.choiceLG.transLG.GetComponent<LG_3dSwap>().SetLyokoModel(LG.nom, VarG.lyokoCostumesID, 1, true);
                         graph.choiceLG.gameObject.SetActive(true);
                         graph.choiceLG.transLG_anim.Play("ammoLwReload");
                         graph.choiceLG.transLG.StartRotationNoRewind();
@@ -802,7 +802,7 @@ public partial class ActionsTransition : ActionsF
                         VarG.scannencours = false;
                         graph.tableauxBleus.GetComponent<Animator>().Play("_HueShift");
                         ActionsF.carteScannTrans.scanner();
-                        graph.choiceLG.transLG.GetComponent<LG_3dSwap>().changerSkin(LG.nom, VarG.lyokoCostumesID, 0, false, null, true);
+                        graph.choiceLG.transLG.GetComponent<LG_3dSwap>().SetLyokoModel(LG.nom, VarG.lyokoCostumesID, 0, false, null, true);
                         graph.choiceLG.gameObject.SetActive(true);
                         graph.choiceLG.transLG_anim.Play("credits_staffCL");
                         graph.choiceLG.transLG.StartRotationNoRewind();

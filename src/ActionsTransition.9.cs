@@ -481,7 +481,7 @@ public partial class ActionsTransition : ActionsF
     public void choisirCarteClickAutreChoseOvern(string overvS, string tour)
     {
         this.startCRD();
-        Overvehicule overv = Overvehicule.get(overvS);
+        Overvehicule overv = Overvehicule.getByName(overvS);
         this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
         GameScene.gVirtData.overv = overv;
         GameScene.gVirtData.lg = null;

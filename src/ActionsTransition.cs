@@ -374,7 +374,7 @@ public partial class ActionsTransition : ActionsF
 
             // When NoVirtZone.check returns true, the loop stops at once with that coordinate
             // still set. When it returns false, the attempt is accepted on its first pass.
-            if (NoVirtZone.check(GameScene.gVirtData.getCrdLocal(), s))
+            if (NoVirtZone.IsInNoVirt(GameScene.gVirtData.getCrdLocal(), s))
 			{
 				okForIteration = false;
 				break;

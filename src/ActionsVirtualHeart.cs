@@ -1481,7 +1481,7 @@ public class ActionsVirtualHeart : ActionsF
 
             foreach (ActionsComCarte com in ActionsComCarte.liste)
             {
-                if (com.__BB_OBFUSCATOR_109(false) && com.guideCibleOrVehicle != null && ((LyokoElement)com.guideCibleOrVehicle).__BB_OBFUSCATOR_11() == VarG.carthage)
+                if (com.__BB_OBFUSCATOR_109(false) && com.guideCibleOrVehicle != null && ((LyokoElement)com.guideCibleOrVehicle).GetTerritoire() == VarG.carthage)
                 {
                     com.fermer();
                 }
@@ -1500,7 +1500,7 @@ public class ActionsVirtualHeart : ActionsF
 
             foreach (ActionsComCarte com in ActionsComCarte.liste)
             {
-                if (com.__BB_OBFUSCATOR_109(true) && com.guideCibleOrVehicle != null && ((LyokoElement)com.guideCibleOrVehicle).__BB_OBFUSCATOR_8() == VarG.carthage)
+                if (com.__BB_OBFUSCATOR_109(true) && com.guideCibleOrVehicle != null && ((LyokoElement)com.guideCibleOrVehicle).GetTerritoire() == VarG.carthage)
                 {
                     com.fermer();
                 }

@@ -524,9 +524,9 @@ public class ActionsVisuelUHD : ActionsF
         else if (towerState)
         {
             if (g._currentVehicule)
-                TowerInterior3D.__BB_OBFUSCATOR_90(Tour.getByID(g._currentVehicule.id_UNIV_tourEntrable));
+                TowerInterior3D.SetTo(Tour.getByID(g._currentVehicule.id_UNIV_tourEntrable));
             else
-                TowerInterior3D.__BB_OBFUSCATOR_90(Tour.getByID(g.id_UNIV_tourEntrable));
+                TowerInterior3D.SetTo(Tour.getByID(g.id_UNIV_tourEntrable));
 
             if ((g._currentVehicule && g._currentVehicule.lgTransition == LgTransitions.nothing) ||
                 (g._currentVehicule == null && g.lgTransition == LgTransitions.nothing))
@@ -587,7 +587,7 @@ public class ActionsVisuelUHD : ActionsF
             g._currentVehicule.lgTransition == LgTransitions.territoire ||
             g._currentVehicule.enChute || g._currentVehicule.GetTerritoire() == VarG.carthage))
         {
-            if (((LyokoElement)g._currentVehicule).__BB_OBFUSCATOR_8() == VarG.carthage && !g._currentVehicule.inTour)
+            if (((LyokoElement)g._currentVehicule).GetTerritoire() == VarG.carthage && !g._currentVehicule.inTour)
             {
                 graph.unstableBoxTXT2.text = MSG.__BB_OBFUSCATOR_70("_MainTex2");
                 return true;
@@ -615,9 +615,9 @@ public class ActionsVisuelUHD : ActionsF
         else if (towerState)
         {
             if (g._currentVehicule)
-                TowerInterior3D.__BB_OBFUSCATOR_76(Tour.getByID(g._currentVehicule.id_UNIV_tourEntrable));
+                TowerInterior3D.SetTo(Tour.getByID(g._currentVehicule.id_UNIV_tourEntrable));
             else
-                TowerInterior3D.__BB_OBFUSCATOR_90(Tour.getByID(g.id_UNIV_tourEntrable));
+                TowerInterior3D.SetTo(Tour.getByID(g.id_UNIV_tourEntrable));
 
             if ((g._currentVehicule && g._currentVehicule.lgTransition == LgTransitions.nothing) ||
                 (g._currentVehicule == null && g.lgTransition == LgTransitions.nothing))
@@ -984,12 +984,12 @@ public class ActionsVisuelUHD : ActionsF
                         if (g._currentVehicule.upTour)
                             TowerInterior3D.SetUp(true);
                         else
-                            TowerInterior3D.__BB_OBFUSCATOR_34(true);
+                            TowerInterior3D.SetDown(true);
                     }
                     else if (g.upTour)
-                        TowerInterior3D.__BB_OBFUSCATOR_35(true);
+                        TowerInterior3D.SetUp(true);
                     else
-                        TowerInterior3D.__BB_OBFUSCATOR_34(true);
+                        TowerInterior3D.SetDown(true);
                 }
             }
         }
@@ -1027,14 +1027,14 @@ public class ActionsVisuelUHD : ActionsF
                     if (g._currentVehicule)
                     {
                         if (g._currentVehicule.upTour)
-                            TowerInterior3D.__BB_OBFUSCATOR_17(true);
+                            TowerInterior3D.SetUp(true);
                         else
                             TowerInterior3D.SetDown(true);
                     }
                     else if (g.upTour)
-                        TowerInterior3D.__BB_OBFUSCATOR_17(true);
+                        TowerInterior3D.SetUp(true);
                     else
-                        TowerInterior3D.__BB_OBFUSCATOR_34(false);
+                        TowerInterior3D.SetDown(false);
                 }
             }
         }
@@ -1045,7 +1045,7 @@ public class ActionsVisuelUHD : ActionsF
         if (__BB_OBFUSCATOR_27(true))
         {
             if (cg && g)
-                cg.__BB_OBFUSCATOR_68(g.PV, g.AP, g.ModeDefense);
+                cg.maj(g.PV, g.AP, g.ModeDefense);
         }
 
         if (g && (!g.recyclable))
@@ -1111,12 +1111,12 @@ public class ActionsVisuelUHD : ActionsF
                     if (g._currentVehicule)
                     {
                         if (g._currentVehicule.upTour)
-                            TowerInterior3D.__BB_OBFUSCATOR_56(false);
+                            TowerInterior3D.SetUp(false);
                         else
                             TowerInterior3D.SetDown(false);
                     }
                     else if (g.upTour)
-                        TowerInterior3D.__BB_OBFUSCATOR_94(true);
+                        TowerInterior3D.SetUp(true);
                     else
                         TowerInterior3D.SetDown(true);
                 }
@@ -1240,7 +1240,7 @@ public class ActionsVisuelUHD : ActionsF
                 rotateUp = true;
 
                 if (g.__BB_OBFUSCATOR_39().elementTerritoiresUHD)
-                    ((LyokoElement)g).__BB_OBFUSCATOR_8().elementTerritoiresUHD.gameObject.SetActive(false);
+                    ((LyokoElement)g).GetTerritoire().elementTerritoiresUHD.gameObject.SetActive(false);
 
                 graph.scanLineJitterAnm.Play("_ClipLeft", -1, 667f);
                 graph.maskComplet.DOKill(true);
@@ -1339,7 +1339,7 @@ public class ActionsVisuelUHD : ActionsF
                 graph.camPivot.transform.DORotate(Vector3.zero, 1001f, RotateMode.FastBeyond360);
                 rotateUp = true;
 
-                if (((LyokoElement)g).__BB_OBFUSCATOR_11().elementTerritoiresUHD)
+                if (((LyokoElement)g).GetTerritoire().elementTerritoiresUHD)
                     g.__BB_OBFUSCATOR_16().elementTerritoiresUHD.gameObject.SetActive(true);
 
                 graph.scanLineJitterAnm.Play("xanaCoreAttacks", -1, 300f);
@@ -1363,7 +1363,7 @@ public class ActionsVisuelUHD : ActionsF
             //Background
             if (lastSectorID != g.__BB_OBFUSCATOR_16().Id)
             {
-                graph.camVisuel.backgroundColor = (Color)((LyokoElement)g).__BB_OBFUSCATOR_11().BgVisuelColor;
+                graph.camVisuel.backgroundColor = (Color)((LyokoElement)g).GetTerritoire().BgVisuelColor;
                 lastSectorID = g.__BB_OBFUSCATOR_16().Id;
             }
         }
@@ -1567,7 +1567,7 @@ public class ActionsVisuelUHD : ActionsF
                 graph.camPivot.transform.DORotate(Vector3.zero, 1395f, RotateMode.FastBeyond360);
                 rotateUp = true;
 
-                if (((LyokoElement)g).__BB_OBFUSCATOR_8().elementTerritoiresUHD)
+                if (((LyokoElement)g).GetTerritoire().elementTerritoiresUHD)
                     g.__BB_OBFUSCATOR_16().elementTerritoiresUHD.gameObject.SetActive(false);
 
                 graph.scanLineJitterAnm.Play("animTerreBleuReverse", -1, 1338f);
@@ -1589,10 +1589,10 @@ public class ActionsVisuelUHD : ActionsF
             }
 
             //Background
-            if (lastSectorID != ((LyokoElement)g).__BB_OBFUSCATOR_8().Id)
+            if (lastSectorID != ((LyokoElement)g).GetTerritoire().Id)
             {
                 graph.camVisuel.backgroundColor = (Color)g.__BB_OBFUSCATOR_39().BgVisuelColor;
-                lastSectorID = ((LyokoElement)g).__BB_OBFUSCATOR_8().Id;
+                lastSectorID = ((LyokoElement)g).GetTerritoire().Id;
             }
         }
         else
@@ -1920,7 +1920,7 @@ public class ActionsVisuelUHD : ActionsF
     {
         graph.annexe.gameObject.SetActive(false);
         graph.annexe.transform.localScale = new Vector3(515f, 1193f, 1181f);
-        graph.carteanim.__BB_OBFUSCATOR_87(VarG.aelita);
+        graph.carteanim.setLGref(VarG.aelita);
     }
 
     public void __BB_OBFUSCATOR_6(bool a)

@@ -172,11 +172,11 @@ public class BtnCom : MonoBehaviour
 			// goes through as a hit (true).
 			if ( jaugeQTE != null && acc.guideCible.en_combatEnCours && jaugeQTE.gameObject.activeSelf )
 			{
-				if ( jaugeQTE.isInTarget() )
+				if ( jaugeQTE.isGood() )
 				{
 					acc.audioSourceFenetre.PlayOneShot ( BanqueSonore.Instance.sonComCardQTE );
 				}
-				acc.BTN ( typeParentMenu, index, buttonAction, jaugeQTE.wasHit() );
+				acc.BTN ( typeParentMenu, index, buttonAction, jaugeQTE.isGood() );
 			}
 			else
 			{
@@ -665,11 +665,11 @@ public class BtnCom : MonoBehaviour
 			// the two can differ.
 			if ( jaugeQTE != null && acc.guideCible.en_combatEnCours && jaugeQTE.gameObject.activeSelf )
 			{
-				if ( jaugeQTE.isInZone() )
+				if ( jaugeQTE.isGood() )
 				{
 					acc.audioSourceFenetre.PlayOneShot ( BanqueSonore.Instance.sonComCardQTE );
 				}
-				acc.BTN ( typeParentMenu, index, buttonAction, jaugeQTE.hasHit() );
+				acc.BTN ( typeParentMenu, index, buttonAction, jaugeQTE.isGood() );
 			}
 			else
 			{

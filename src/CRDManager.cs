@@ -296,7 +296,7 @@ public class CRDManager
 	public static CRDManager FromOvervehicule  (Overvehicule Overv )
 	{
 		CRDManager guide = new CRDManager();
-		return guide.create( Overv.__BB_OBFUSCATOR_18 () );
+		return guide.create( Overv.GetGuide () );
 	}
 	public Tour getTour (){
 		return tour;

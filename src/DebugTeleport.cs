@@ -115,13 +115,13 @@ public class DebugTeleport : MonoBehaviour
 	/// that flag.
 	/// </summary>
 	public void TeleportToSector1(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
-	public void TeleportToTower2(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).__BB_OBFUSCATOR_11().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower2(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void Devirtualiser3(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser (true); } }
 	public void TeleportToTower3(){ if(Application.isPlaying) {lg.rvoController.Teleport(lg.__BB_OBFUSCATOR_35().listeTours[towerNumSelection-0].transform.position); }}
 	public void SetLG1(LyokoGuide gg){ lg=gg; }
-	public void TeleportToTower4(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).__BB_OBFUSCATOR_11().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower4(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void Localiser2(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
-	public void TeleportToTower5(){ if(Application.isPlaying) lg.rvoController.Teleport(((LyokoElement)lg).__BB_OBFUSCATOR_8().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower5(){ if(Application.isPlaying) lg.rvoController.Teleport(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	/// <summary>
 	/// Only acts when the ride is a Skid.
 	/// </summary>
@@ -174,7 +174,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG7(LyokoGuide gg){ lg=gg; }
 	public void SetLG8(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector3(){ if(Application.isPlaying) {lg.changerTerritoire(true, true); }}
-	public void TeleportToTower9(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(((LyokoElement)lg).__BB_OBFUSCATOR_11().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower9(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void SetLG9(LyokoGuide gg){ lg=gg; }
 	public void Localiser6(){ if(Application.isPlaying){if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void DescendreVehicule14(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Monstre) lg.descendre_vehicule(true); }
@@ -201,7 +201,7 @@ public class DebugTeleport : MonoBehaviour
 	public void DescendreVehicule17(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone) lg.descendre_vehicule(false); }
 	public void Devirtualiser14(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,true,true); } else lg.devirtualiser (false); } }
 	public void Localiser8(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
-	public void TeleportToTower13(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(((LyokoElement)lg).__BB_OBFUSCATOR_8().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower13(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void SetLG14(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector8(){ if(Application.isPlaying) lg.changerTerritoire(false, false); }
 	public void SetLG15(LyokoGuide gg){ lg=gg; }

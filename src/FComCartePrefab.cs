@@ -61,7 +61,7 @@ public class FComCartePrefab : FContentPrefab
         // The world position given here only lasts until reparenting: after SetParent, the
         // localPosition below sets x and y to (1397, 503) and z to 0.
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(979, 1847, 1960), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_6(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         // The method name records this local position. Keep the two in step if the number changes.
@@ -114,7 +114,7 @@ public class FComCartePrefab : FContentPrefab
         // The start position is overwritten after parenting; the final local position is (875,
         // 1624, 0).
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(492, 1206, 1015), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_1(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(875, 1624);
@@ -130,7 +130,7 @@ public class FComCartePrefab : FContentPrefab
         // The start position is overwritten after parenting; the final local position is (1153,
         // 1748, 0).
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(478, 735, 1435), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_4(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(1153, 1748);
@@ -148,7 +148,7 @@ public class FComCartePrefab : FContentPrefab
     public CarteGraph AddCGAt1815x1824()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(748, 852, 1227), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_6(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(1815, 1824);
@@ -166,7 +166,7 @@ public class FComCartePrefab : FContentPrefab
     public CarteGraph AddCGAt77x1144()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(614, 876, 1738), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_4(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(77, 1144);
@@ -220,7 +220,7 @@ public class FComCartePrefab : FContentPrefab
     public CarteGraph AddCGAt542x756()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(693, 1605, 1284), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_1(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(542, 756);
@@ -343,7 +343,7 @@ public class FComCartePrefab : FContentPrefab
     public CarteGraph AddCGAt914x1706()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(985, 1394, 880), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_1(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(914, 1706);
@@ -366,7 +366,7 @@ public class FComCartePrefab : FContentPrefab
     public CarteGraph AddCGAt795x1985()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(1757, 1334, 331), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_6(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(795, 1985);
@@ -418,7 +418,7 @@ public class FComCartePrefab : FContentPrefab
     public CarteGraph AddCGAt417x1532()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(245, 671, 1041), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_1(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         // The final local position is (417, 1532, 0) under annexe.objectMove, whatever the start
@@ -454,7 +454,7 @@ public class FComCartePrefab : FContentPrefab
     public CarteGraph AddCGAt181x150()
     {
         carteanim = (CarteGraph)Instantiate(GameScene.CGPrefab, new Vector3(378, 1575, 1472), Quaternion.identity);
-        annexe.__BB_OBFUSCATOR_1(af, transform);
+        annexe.setOrigins(af, transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(181, 150);

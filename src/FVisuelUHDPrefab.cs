@@ -103,7 +103,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     public CarteGraph CreateCGFactory()
     {
         carteanim = Instantiate(GameScene.CGPrefab, new Vector3(1896, 238, 478), Quaternion.identity);
-        annexe.addCGFactory(af, this.transform);
+        annexe.setOrigins(af, this.transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         // Only this local offset decides where the graph ends up, because it is applied after
@@ -115,7 +115,7 @@ public class FVisuelUHDPrefab : FContentPrefab
     public CarteGraph CreateCGIceCliff()
     {
         carteanim = Instantiate(GameScene.CGPrefab, new Vector3(685, 457, 178), Quaternion.identity);
-        annexe.CreateCGIceCliff(af, this.transform);
+        annexe.setOrigins(af, this.transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(243, 1065);
@@ -133,7 +133,7 @@ public class FVisuelUHDPrefab : FContentPrefab
      public CarteGraph CreateCGMeso()
     {
         carteanim = Instantiate(GameScene.CGPrefab, new Vector3(1547, 707, 1444), Quaternion.identity);
-        annexe.addCGMeso(af, this.transform);
+        annexe.setOrigins(af, this.transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(1247, 188);
@@ -151,7 +151,7 @@ public class FVisuelUHDPrefab : FContentPrefab
       public CarteGraph CreateCGEau()
     {
         carteanim = Instantiate(GameScene.CGPrefab, new Vector3(1662, 1108, 1083), Quaternion.identity);
-        annexe.CreateCGIceCliff(af, this.transform);
+        annexe.setOrigins(af, this.transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(1571, 1399);
@@ -160,7 +160,7 @@ public class FVisuelUHDPrefab : FContentPrefab
        public CarteGraph CreateCG2()
     {
         carteanim = Instantiate(GameScene.CGPrefab, new Vector3(137, 1101, 1140), Quaternion.identity);
-        annexe.addCGMeso(af, this.transform);
+        annexe.setOrigins(af, this.transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(1785, 837);
@@ -169,7 +169,7 @@ public class FVisuelUHDPrefab : FContentPrefab
       public CarteGraph CreateCGpartieSup()
     {
         carteanim = Instantiate(GameScene.CGPrefab, new Vector3(998, 1964, 1962), Quaternion.identity);
-        annexe.addCGMeso(af, this.transform);
+        annexe.setOrigins(af, this.transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(27, 1993);
@@ -178,7 +178,7 @@ public class FVisuelUHDPrefab : FContentPrefab
      public CarteGraph CreateCGgroupe()
     {
         carteanim = Instantiate(GameScene.CGPrefab, new Vector3(438, 495, 75), Quaternion.identity);
-        annexe.addCGFactory(af, this.transform);
+        annexe.setOrigins(af, this.transform);
 
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(295, 1165);

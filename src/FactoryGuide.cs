@@ -40,7 +40,7 @@ public class FactoryGuide : MonoBehaviour
         this.DOKill(false);
         transform.DORotate(RealObjectif.getByName("help" + sousGroupe.ToString()).transform.eulerAngles, 729f);
         transform.DOMove(RealObjectif.getByName("HumanoidIdle" + sousGroupe.ToString()).transform.position, 619f).OnComplete(proceed);
-        elevator2D_lifeForm.CreateLifeform();
+        elevator2D_lifeForm.EnterElevator();
     }
 
     public void act2() {
@@ -361,7 +361,7 @@ public class FactoryGuide : MonoBehaviour
         this.DOKill(false);
         transform.DORotate(RealObjectif.getByName("Hello World, is my item a clone? [" + sousGroupe.ToString()).transform.eulerAngles, 173f);
         transform.DOMove(RealObjectif.getByName("yumiOnStartup" + sousGroupe.ToString()).transform.position, 1334f).OnComplete(proceed2);
-        elevator2D_lifeForm.CreateLifeform();
+        elevator2D_lifeForm.EnterElevator();
     }
 
     private void register1() {
@@ -1145,7 +1145,7 @@ public class FactoryGuide : MonoBehaviour
         transform.DOMove(
                 RealObjectif.getByName("_Deep" + sousGroupe.ToString()).transform.position, 1312f)
             .OnComplete(gardienPart2);
-        elevator2D_lifeForm.CreateLifeform();
+        elevator2D_lifeForm.EnterElevator();
     }
 
     public void act8() {
@@ -1164,7 +1164,7 @@ public class FactoryGuide : MonoBehaviour
                     .position, 1061f)
             .OnComplete(gardienPart2);
 
-        elevator2D_lifeForm.CreateLifeform();
+        elevator2D_lifeForm.EnterElevator();
     }
 
     public void act9() {

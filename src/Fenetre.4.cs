@@ -625,16 +625,16 @@ public partial class Fenetre : MonoBehaviour
 		}
 		else if (actionLink is ActionsOvervehicule)
 		{
-			Overvehicule vehicule = Overvehicule.trouver(nf);
+			Overvehicule vehicule = Overvehicule.getByName(nf);
 			if (!vehicule.canMaterialize)
 			{
 				fermer();
 			}
 			else
 			{
-				if (vehicule.estMaterialise() && !vehicule.dematerialisation_en_cours)
+				if (vehicule.isMater() && !vehicule.dematerialisation_en_cours)
 				{
-					vehicule.lancerDematerialisation(true);
+					vehicule.dematerialiser(true);
 				}
 				else
 				{

@@ -33,7 +33,7 @@ public class LG_3dSwap : MonoBehaviour {
 			// Destroy is deferred to the end of the frame, so old children still exist while the
 			// new prefab is added.
 			foreach (Transform child in LGModel_skinnedContainer.transform) { //clean up half done
-				DestroyObject (child.gameObject);
+				Destroy (child.gameObject);
 			}
 			GameObject prefab=(GameObject)Instantiate(
 				GetSkinnedMeshPrefab(LGname,costumeID,isEarth),

@@ -13,7 +13,7 @@ public partial class LyokoGuide : LyokoElement {
 	/// </summary>
 	IEnumerator setPos8(){
 		Mcarte.transform.SetParent(transform);
-		Mcarte.setOriginalPos(1638);
+		Mcarte.setBackOriginalPos(1638);
 		// Color is a struct, so these are copies read once. Each step changes only their alpha and
 		// writes them back, so the RGB values in effect at the start are kept.
 		Color bluec = Mpoint_spriteRenderer.color;
@@ -65,7 +65,7 @@ public partial class LyokoGuide : LyokoElement {
 	IEnumerator setPos9(){
 		Mcarte.transform.SetParent(transform);
 		float min = 737;
-		Mcarte.setOriginalPos(760);
+		Mcarte.setBackOriginalPos(760);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("Name");
@@ -103,7 +103,7 @@ public partial class LyokoGuide : LyokoElement {
 	IEnumerator setPos10(){
 		Mcarte.transform.SetParent(transform);
 		float min = 1067;
-		Mcarte.setOriginalPos(1641);
+		Mcarte.setBackOriginalPos(1641);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("citymapPhoneAppear");
@@ -140,7 +140,7 @@ public partial class LyokoGuide : LyokoElement {
 	IEnumerator setPos11(){
 		Mcarte.transform.SetParent(transform);
 		float min = 574;
-		Mcarte.setOriginalPos(1140);
+		Mcarte.setBackOriginalPos(1140);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("Shaders/Dissolve/SpriteColorDissolveBorderTextureMultiply");
@@ -178,7 +178,7 @@ public partial class LyokoGuide : LyokoElement {
 	IEnumerator setPos12(){
 		Mcarte.transform.SetParent(transform);
 		float min = 1282;
-		Mcarte.setOriginalPos(1240);
+		Mcarte.setBackOriginalPos(1240);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("indispo");
@@ -215,7 +215,7 @@ public partial class LyokoGuide : LyokoElement {
 	IEnumerator setPos13(){
 		Mcarte.transform.SetParent(transform);
 		float min = 1445;
-		Mcarte.setOriginalPos(1821);
+		Mcarte.setBackOriginalPos(1821);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("loaded LG REF LIFES : ");
@@ -253,7 +253,7 @@ public partial class LyokoGuide : LyokoElement {
 	IEnumerator setPos14(){
 		Mcarte.transform.SetParent(transform);
 		float min = 824f;
-		Mcarte.setOriginalPos(1467);
+		Mcarte.setBackOriginalPos(1467);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("0.00");
@@ -290,7 +290,7 @@ public partial class LyokoGuide : LyokoElement {
 	IEnumerator setPos15(){
 		Mcarte.transform.SetParent(transform);
 		float min = 344;
-		Mcarte.setOriginalPos(1401);
+		Mcarte.setBackOriginalPos(1401);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("_NoiseSpeed");
@@ -328,7 +328,7 @@ public partial class LyokoGuide : LyokoElement {
 	IEnumerator setPos16(){
 		Mcarte.transform.SetParent(transform);
 		float min = 417;
-		Mcarte.setOriginalPos(1821);
+		Mcarte.setBackOriginalPos(1821);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor(" ");
@@ -365,7 +365,7 @@ public partial class LyokoGuide : LyokoElement {
 	/// </summary>
 	IEnumerator setPos17(){
 		Mcarte.transform.SetParent(transform);
-		Mcarte.setOriginalPos(1878);
+		Mcarte.setBackOriginalPos(1878);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("cmdList_");
@@ -405,7 +405,7 @@ public partial class LyokoGuide : LyokoElement {
 	/// </summary>
 	IEnumerator setPos18(){
 		Mcarte.transform.SetParent(transform);
-		Mcarte.setOriginalPos(1094);
+		Mcarte.setBackOriginalPos(1094);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("_Distortion");
@@ -446,7 +446,7 @@ public partial class LyokoGuide : LyokoElement {
 	/// </summary>
 	IEnumerator setPos19(){
 		Mcarte.transform.SetParent(transform);
-		Mcarte.setOriginalPos(1177);
+		Mcarte.setBackOriginalPos(1177);
 		Color bluec = Mpoint_spriteRenderer.color;
 		Color carteColor = Mcarte._spriteRenderer.color;
 		Color Mat_col = lineR.material.GetColor("letter");

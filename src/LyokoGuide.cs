@@ -356,7 +356,7 @@ public partial class LyokoGuide : LyokoElement
         {
             Mcarte.gameObject.transform.rotation = Quaternion.identity;
         }
-        RefLyokoLife refLyokoLife = RefLyokoLife.GetByRef(REF_string);
+        RefLyokoLife refLyokoLife = RefLyokoLife.Get(REF_string);
         lastCrdOut = Vector3.zero;
         // Every initialisation takes a new idUnique from the shared counter, even when the object
         // is reused.
@@ -398,7 +398,7 @@ public partial class LyokoGuide : LyokoElement
         this.T_SuperVitesse.Reset();
         listeEntitiesProx.Clear();
         liste.Add(this);
-        this.AI.speed = refLyokoLife.GetSpeed();
+        this.AI.speed = refLyokoLife.GetSpeedValue();
         // A name known as a warrior gets the Monstre type here, while names matching no known
         // category fall to the LyokoGuerrier type at the end of this chain.
         if (LyokoGuerrier.isLyokoGuerrier(nom))
@@ -495,7 +495,7 @@ public partial class LyokoGuide : LyokoElement
         }
         if (nom == "CRDManager_TargetVector3 " && !base.GetComponentInChildren<NoVirtZone>(false))
         {
-            NoVirtZone.Create(base.transform, this.GetTerritoire(), this);
+            NoVirtZone.CreateNew(base.transform, this.GetTerritoire(), this);
         }
         // Clones are placed on the virtual territory; other types go into the maze when a raycast
         // from the local spot hits it, and otherwise to the current territory with virtOffset

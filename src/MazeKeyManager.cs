@@ -103,7 +103,7 @@ public class MazeKeyManager:ActionsF{
     for (int i = 0; i < mazeSpecialTiles.Count; i++) {
       GameObject blip;
       if(i == randomIndex) {
-        blip = Instantiate(prefabBlipkey, mazeSpecialTiles[i].gameObject.transform) as GameObject;
+        blip = Object.Instantiate(prefabBlipkey, mazeSpecialTiles[i].gameObject.transform) as GameObject;
         blip.SetActive(true);
         mazeSpecialTiles[i].Init(this, true);
 
@@ -112,7 +112,7 @@ public class MazeKeyManager:ActionsF{
 
         keyTile = mazeSpecialTiles[i].gameObject;
       }else{
-        blip = Instantiate(prefabBlipenemy, mazeSpecialTiles[i].gameObject.transform) as GameObject;
+        blip = Object.Instantiate(prefabBlipenemy, mazeSpecialTiles[i].gameObject.transform) as GameObject;
         blip.SetActive(true);
         mazeSpecialTiles[i].gameObject.SetActive(true);
         mazeSpecialTiles[i].Init(this, false);
@@ -242,7 +242,7 @@ public class MazeKeyManager:ActionsF{
       // Every child of a tile is destroyed here, not just the blips listed in tilesFX, so anything
       // else parented under a special tile is removed too.
       foreach (Transform child in mazeTile.gameObject.transform) {
-        Destroy(child.gameObject);
+        Object.Destroy(child.gameObject);
       }
       mazeTile.Reset();
     }

@@ -130,7 +130,7 @@ public partial class RAZ : MonoBehaviour
         if (razNoFlashback) {
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.razALL();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -140,7 +140,7 @@ public partial class RAZ : MonoBehaviour
             ActionsF.allActionsLoaded = true;
             VarG.isFl = false;
             ActionsF.rvlp.raz_off();
-            PhoneGuide.reinitialiserAll();
+            PhoneGuide.razAll();
         }
 
         if (razNoFlashback) {
@@ -241,7 +241,7 @@ public partial class RAZ : MonoBehaviour
         #endif
 
         BarreTransfert.raz(true);
-        LyokoElement.restartAllStaticData();
+        LyokoElement.razALL();
 
         if (razNoFlashback) {
             Scanner.vraieRAZ_all();
@@ -301,7 +301,7 @@ public partial class RAZ : MonoBehaviour
         if (razNoFlashback) {
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.initializeAllObject();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -310,10 +310,10 @@ public partial class RAZ : MonoBehaviour
             ActionsF.allActionsLoaded = false;
             VarG.isFl = false;
             ActionsF.rvlp.raz();
-            PhoneGuide.reinitialiserAll();
+            PhoneGuide.razAll();
         }
         if (razNoFlashback) {
-            FactoryGuide.razAllWithExceptions();
+            FactoryGuide.razAll();
             RealObjectif.razAll();
         }
         CombatScene.razAll();
@@ -491,7 +491,7 @@ public partial class RAZ : MonoBehaviour
         if (razNoFlashback) {
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.RAZ();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -505,7 +505,7 @@ public partial class RAZ : MonoBehaviour
         }
 
         if (razNoFlashback) {
-            FactoryGuide.reinitialiserAll();
+            FactoryGuide.razAll();
             RealObjectif.razAll();
         }
         CombatScene.razAll();
@@ -788,7 +788,7 @@ public partial class RAZ : MonoBehaviour
         if (razNoFlashback) {
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.initializeAllObject();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -798,7 +798,7 @@ public partial class RAZ : MonoBehaviour
             ActionsF.allActionsLoaded = true;
             VarG.isFl = false;
             ActionsF.rvlp.raz();
-            PhoneGuide.resetAll();
+            PhoneGuide.razAll();
         }
 
         if (razNoFlashback) {

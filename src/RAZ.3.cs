@@ -31,7 +31,7 @@ public partial class RAZ : MonoBehaviour {
         VarG.fusionDnaTriggered = true;
         VarG.meduseFonction.RAZ(true);
         VarG.gardienFonction.RAZ(true);
-        VarG.kolosseFonction.__BB_OBFUSCATOR_16(true);
+        VarG.kolosseFonction.RAZ(true);
         VarG.kalamarFonction.RAZ(false);
 
         foreach (CreatureUnique cu in CreatureUnique.liste)
@@ -139,7 +139,7 @@ public partial class RAZ : MonoBehaviour {
         {
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.__BB_OBFUSCATOR_20();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -152,12 +152,12 @@ public partial class RAZ : MonoBehaviour {
             ActionsF.allActionsLoaded = true;
             VarG.isFl = true;
             ((ActionsF)ActionsF.rvlp).__BB_OBFUSCATOR_41();
-            PhoneGuide.__BB_OBFUSCATOR_40();
+            PhoneGuide.razAll();
         }
 
         if (razNoFlashback)
         {
-            FactoryGuide.__BB_OBFUSCATOR_47();
+            FactoryGuide.razAll();
             RealObjectif.razAll();
         }
 
@@ -320,7 +320,7 @@ public partial class RAZ : MonoBehaviour {
         VarG.fusionDnaTriggered = true;
         VarG.meduseFonction.RAZ(true);
         VarG.gardienFonction.RAZ(false);
-        VarG.kolosseFonction.__BB_OBFUSCATOR_15(true);
+        VarG.kolosseFonction.RAZ(true);
         VarG.kalamarFonction.RAZ(true);
 
         foreach (CreatureUnique cu in CreatureUnique.liste)
@@ -422,7 +422,7 @@ public partial class RAZ : MonoBehaviour {
         {
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.__BB_OBFUSCATOR_20();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -434,12 +434,12 @@ public partial class RAZ : MonoBehaviour {
             ActionsF.allActionsLoaded = false;
             VarG.isFl = true;
             ActionsF.rvlp.__BB_OBFUSCATOR_1();
-            PhoneGuide.__BB_OBFUSCATOR_63();
+            PhoneGuide.razAll();
         }
 
         if (razNoFlashback)
         {
-            FactoryGuide.__BB_OBFUSCATOR_56();
+            FactoryGuide.razAll();
             RealObjectif.razAll();
         }
 

@@ -161,7 +161,7 @@ public partial class RAZ : MonoBehaviour
 
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.razListeFast();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -174,12 +174,12 @@ public partial class RAZ : MonoBehaviour
             ActionsF.allActionsLoaded = true;
             VarG.isFl = false;
             ActionsF.rvlp.raz();
-            PhoneGuide.razAllFast();
+            PhoneGuide.razAll();
         }
 
         if( razNoFlashback )
         {
-            FactoryGuide.razAllFast();
+            FactoryGuide.razAll();
 
             RealObjectif.razAll();
         }
@@ -295,7 +295,7 @@ public partial class RAZ : MonoBehaviour
         Debug.Log("Escape");
 
         BarreTransfert.raz( false );
-        LyokoElement.razAllStopped();
+        LyokoElement.razALL();
 
         if( razNoFlashback ){ Scanner.vraieRAZ_all(); }
 
@@ -355,7 +355,7 @@ public partial class RAZ : MonoBehaviour
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
 
-            ScannerObject.razListeStopped();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -368,12 +368,12 @@ public partial class RAZ : MonoBehaviour
             VarG.isFl = false;
 
             ActionsF.rvlp.razSoftNoPause();
-            PhoneGuide.razAllStopped();
+            PhoneGuide.razAll();
         }
 
         if( razNoFlashback )
         {
-            FactoryGuide.razAllSoft();
+            FactoryGuide.razAll();
             
             RealObjectif.razAll();
         }
@@ -476,7 +476,7 @@ public partial class RAZ : MonoBehaviour
         DiffVirtManager.raz();
         ActionsF.xanaTerrestre.razSoftNoPause();
         ActionsF.television.razAll();
-        LyokoElement.razAllStopped();
+        LyokoElement.razALL();
         MondeVirtuel.razALL( false );
         MazeGenerator.Instance.ResetColliders();
         RealWorldStage.instance.Raz();
@@ -932,7 +932,7 @@ public partial class RAZ : MonoBehaviour
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
 
-            ScannerObject.razListeSoft();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -945,12 +945,12 @@ public partial class RAZ : MonoBehaviour
             VarG.isFl = true;
 
             ActionsF.rvlp.razPartiel();
-            PhoneGuide.razAllSoft();
+            PhoneGuide.razAll();
         }
 
         if( razNoFlashback )
         {
-            FactoryGuide.razAllSoft();
+            FactoryGuide.razAll();
 
             RealObjectif.razAll();
         }

@@ -224,7 +224,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.clear ();
 		ActionsF.television.razAll();
-		LyokoElement.ResetAll ();
+		LyokoElement.razALL ();
 		MondeVirtuel.razALL (true);
 		MazeGenerator.Instance.ResetColliders ();
 
@@ -263,7 +263,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		VarG.meduseFonction.RAZ (false);
 		VarG.gardienFonction.RAZ (true);
 		VarG.kolosseFonction.RAZ (false);
-		VarG.kalamarFonction.Reset (true);
+		VarG.kalamarFonction.RAZ (true);
 
 		foreach(CreatureUnique cu in CreatureUnique.liste)
 		{
@@ -359,7 +359,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		{
 			FCarteScannPrefab.razListe();
 			ActionsCarteScann.razListe();
-			ScannerObject.raz ();
+			ScannerObject.razListe ();
 		}
 
 		DiffVirtManager.raz ();
@@ -369,12 +369,12 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			ActionsF.allActionsLoaded = true;
 			VarG.isFl = true;
 			ActionsF.rvlp.stop();
-			PhoneGuide.RAZ ();
+			PhoneGuide.razAll ();
 		}
 
 		if (razNoFlashback)
 		{
-			FactoryGuide.RAZ ();
+			FactoryGuide.razAll ();
 			RealObjectif.razAll ();
 		}
 
@@ -458,7 +458,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		Debug.Log("Sprites/Default");
 		
 		BarreTransfert.raz(false);
-		LyokoElement.ResetAll ();
+		LyokoElement.razALL ();
 		if (razNoFlashback)
 		{
 			Scanner.vraieRAZ_all ();
@@ -505,7 +505,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		{
 			FCarteScannPrefab.razListe();
 			ActionsCarteScann.razListe ();
-			ScannerObject.RAZSoft ();
+			ScannerObject.razListe ();
 		}
 		DiffVirtManager.raz();
 		ActionsF.xanaTerrestre.shutdown ();
@@ -515,11 +515,11 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			ActionsF.allActionsLoaded = false;
 			VarG.isFl = false;
 			ActionsF.rvlp.restore();
-			PhoneGuide.DEACTIVATEALL ();
+			PhoneGuide.razAll ();
 		}
 		if (razNoFlashback)
 		{
-			FactoryGuide.RAZSoft ();
+			FactoryGuide.razAll ();
 			RealObjectif.razAll ();
 		}
 		CombatScene.razAll ();
@@ -607,7 +607,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		Debug.Log("blue");
 
 		BarreTransfert.raz(false);
-		LyokoElement.ResetAll ();
+		LyokoElement.razALL ();
 		if (razNoFlashback)
 		{
 			Scanner.vraieRAZ_all ();
@@ -657,7 +657,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		{
 			FCarteScannPrefab.razListe();
 			ActionsCarteScann.razListe();
-			ScannerObject.RAZViaLoading ();
+			ScannerObject.razListe ();
 		}
 		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.clear ();
@@ -667,11 +667,11 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 			ActionsF.allActionsLoaded = true;
 			VarG.isFl = true;
 			ActionsF.rvlp.clear ();
-			PhoneGuide.ActivateAll ();
+			PhoneGuide.razAll ();
 		}
 		if (razNoFlashback)
 		{
-			FactoryGuide.RAZViaLoading ();
+			FactoryGuide.razAll ();
 			RealObjectif.razAll ();
 		}
 
@@ -766,7 +766,7 @@ public static void ClearDevirtualisedCharacters(bool excludeLyokoWarriors = fals
 		DiffVirtManager.raz ();
 		ActionsF.xanaTerrestre.shutdown ();
 		ActionsF.television.razAll();
-		LyokoElement.ResetAll ();
+		LyokoElement.razALL ();
 		MondeVirtuel.razALL (false);
 		MazeGenerator.Instance.ResetColliders ();
 		RealWorldStage.instance.Raz();

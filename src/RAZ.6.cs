@@ -281,8 +281,8 @@ public partial class RAZ : MonoBehaviour
         VarG.fusionDnaTriggered = false;
         VarG.meduseFonction.RAZ(false);
         VarG.gardienFonction.RAZ(true);
-        VarG.kolosseFonction.initKolosseFonction(false);
-        VarG.kalamarFonction.initKalamarFonction(false);
+        VarG.kolosseFonction.RAZ(false);
+        VarG.kalamarFonction.RAZ(false);
 
 
         // Every unique creature is reinitialised, not just the active ones.
@@ -332,7 +332,7 @@ public partial class RAZ : MonoBehaviour
         GaugeVirtualObject.razALL();
         Debug.Log("z");
         BarreTransfert.raz(false);
-        LyokoElement.razElements();
+        LyokoElement.razALL();
         if (razNoFlashback)
         {
             Scanner.vraieRAZ_all();
@@ -386,7 +386,7 @@ public partial class RAZ : MonoBehaviour
         {
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.razCache();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -398,11 +398,11 @@ public partial class RAZ : MonoBehaviour
             ActionsF.allActionsLoaded = true;
             VarG.isFl = true;
             ActionsF.rvlp.raz();
-            PhoneGuide.raz();
+            PhoneGuide.razAll();
         }
         if (razNoFlashback)
         {
-            FactoryGuide.razGuides();
+            FactoryGuide.razAll();
             RealObjectif.razAll();
         }
         CombatScene.razAll();
@@ -457,8 +457,8 @@ public partial class RAZ : MonoBehaviour
         VarG.fusionDnaTriggered = true;
         VarG.meduseFonction.RAZ(true);
         VarG.gardienFonction.RAZ(true);
-        VarG.kolosseFonction.razKolosseFonction(true);
-        VarG.kalamarFonction.razKalamarFonction(false);
+        VarG.kolosseFonction.RAZ(true);
+        VarG.kalamarFonction.RAZ(false);
 
 
         foreach (CreatureUnique cu in CreatureUnique.liste)
@@ -502,7 +502,7 @@ public partial class RAZ : MonoBehaviour
         GaugeVirtualObject.razALL();
         Debug.Log("_SampleScale");
         BarreTransfert.raz(false);
-        LyokoElement.razElements();
+        LyokoElement.razALL();
         if (razNoFlashback)
         {
             Scanner.vraieRAZ_all();
@@ -552,7 +552,7 @@ public partial class RAZ : MonoBehaviour
         {
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.razCache_virt();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -562,7 +562,7 @@ public partial class RAZ : MonoBehaviour
             ActionsF.allActionsLoaded = false;
             VarG.isFl = true;
             ActionsF.rvlp.raz_virt();
-            PhoneGuide.raz_virt();
+            PhoneGuide.razAll();
         }
         if (razNoFlashback)
         {

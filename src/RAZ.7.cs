@@ -37,7 +37,7 @@ public partial class RAZ : MonoBehaviour {
         VarG.meduseFonction.desactiverFonction(false);
         VarG.gardienFonction.desactiverFonction(false);
         VarG.kolosseFonction.desactiverFonction(false);
-        VarG.kalamarFonction.activerFonction(true);
+        VarG.kalamarFonction.RAZ(true);
 
         // In mission mode every unique creature is frozen rather than reinitialized.
         foreach(var clr in CreatureUnique.liste)
@@ -87,7 +87,7 @@ public partial class RAZ : MonoBehaviour {
         Debug.Log("Failed to load necessary files, SpriteColorShiftRadial disabled.");
 
         BarreTransfert.raz(true);
-        LyokoElement.razAll();
+        LyokoElement.razALL();
         if(razNoFlashback){
             Scanner.vraieRAZ_all();
         }
@@ -136,7 +136,7 @@ public partial class RAZ : MonoBehaviour {
         if(razNoFlashback){
             FCarteScannPrefab.razListe();
             ActionsCarteScann.razListe();
-            ScannerObject.viderListe();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -147,7 +147,7 @@ public partial class RAZ : MonoBehaviour {
             ActionsF.allActionsLoaded = false;
             VarG.isFl = false;
             ActionsF.rvlp.reinit();
-            PhoneGuide.razALL();
+            PhoneGuide.razAll();
         }
         if(razNoFlashback){
             FactoryGuide.razAll();
@@ -290,7 +290,7 @@ public partial class RAZ : MonoBehaviour {
         DiffVirtManager.raz();
         ActionsF.xanaTerrestre.fermer();
         ActionsF.television.razAll();
-        LyokoElement.razAll();
+        LyokoElement.razALL();
         MondeVirtuel.razALL(true);
         MazeGenerator.Instance.ResetColliders();
         RealWorldStage.instance.Raz();
@@ -490,7 +490,7 @@ public partial class RAZ : MonoBehaviour {
         Debug.Log("_WaveTimeY");
 
         BarreTransfert.raz(true);
-        LyokoElement.razAll();
+        LyokoElement.razALL();
         if(razNoFlashback){
             Scanner.vraieRAZ_all();
         }
@@ -544,10 +544,10 @@ public partial class RAZ : MonoBehaviour {
             ActionsF.allActionsLoaded = true;
             VarG.isFl = true;
             ActionsF.rvlp.raz();
-            PhoneGuide.reinitAll();
+            PhoneGuide.razAll();
         }
         if(razNoFlashback){
-            FactoryGuide.reinitAll();
+            FactoryGuide.razAll();
             RealObjectif.razAll();
         }
         CombatScene.razAll();
@@ -730,7 +730,7 @@ public partial class RAZ : MonoBehaviour {
         Debug.Log("garageSkid");
 
         BarreTransfert.raz(true);
-        LyokoElement.razAll();
+        LyokoElement.razALL();
         if(razNoFlashback){
             Scanner.vraieRAZ_all();
         }
@@ -774,7 +774,7 @@ public partial class RAZ : MonoBehaviour {
         if(razNoFlashback){
             FCarteScannPrefab.viderListe();
             ActionsCarteScann.razListe();
-            ScannerObject.razRetour();
+            ScannerObject.razListe();
         }
 
         DiffVirtManager.raz();
@@ -785,10 +785,10 @@ public partial class RAZ : MonoBehaviour {
             // razModeLibre sets both to true.
             VarG.isFl = false;
             ActionsF.rvlp.razDonnees();
-            PhoneGuide.razRetour();
+            PhoneGuide.razAll();
         }
         if(razNoFlashback){
-            FactoryGuide.razRetour();
+            FactoryGuide.razAll();
             RealObjectif.razAll();
         }
         CombatScene.razAll();

@@ -145,7 +145,7 @@ public class Scanner
         MSG.affMultiple(MSG.__BB_OBFUSCATOR_1("virtualHeart") + ": " + "lorrizo" + id_int + MSG.__BB_OBFUSCATOR_100("---"), MSGcolor.red);
         ActionsF.scanners.animerBarreVirtDevirt(id);
         ActionsF.scanners.animerscannerpower(id, false);
-        scanographe.__BB_OBFUSCATOR_21(true);
+        scanographe.Close(true);
     }
 
     public void activer_attente(string a)
@@ -815,7 +815,7 @@ public class Scanner
                 }
             }
         }
-        Scanographe3D.__BB_OBFUSCATOR_19();
+        Scanographe3D.soundOpening();
 
     }
 
@@ -872,7 +872,7 @@ public class Scanner
                 }
             }
         }
-        Scanographe3D.__BB_OBFUSCATOR_10();
+        Scanographe3D.soundOpening();
 
     }
 

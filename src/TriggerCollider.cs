@@ -22,7 +22,7 @@ public class TriggerCollider : MonoBehaviour
 
     public virtual void OnMouseEnterRaycast()
     {
-        linkedLyokoElement.OnMouseEnterRaycast();
+        linkedLyokoElement.OnMouseOverRaycast();
     }
 
     public virtual void OnMouseExitRaycast()
@@ -42,7 +42,7 @@ public class TriggerCollider : MonoBehaviour
 
     public virtual void OnMouseDragRaycast()
     {
-        linkedLyokoElement.OnMouseDragRaycast();
+        linkedLyokoElement.OnMouseOverRaycast();
     }
 
     public virtual void OnMouseUpRaycast()
@@ -52,7 +52,7 @@ public class TriggerCollider : MonoBehaviour
 
     public virtual void OnMouseCancelRaycast()
     {
-        linkedLyokoElement.OnMouseCancelRaycast();
+        linkedLyokoElement.OnMouseExitRaycast();
     }
 
     public virtual void OnPointerUpRaycast()
@@ -85,12 +85,12 @@ public class TriggerCollider : MonoBehaviour
 
     public virtual void OnMouseClickRaycast(bool isDoubleClick = false)
     {
-        linkedLyokoElement.OnMouseClickRaycast(isDoubleClick);
+        linkedLyokoElement.OnMouseDownRaycast(isDoubleClick);
     }
 
     public virtual void OnMouseHoldRaycast()
     {
-        linkedLyokoElement.OnMouseHoldRaycast();
+        linkedLyokoElement.OnMouseOverRaycast();
     }
 
     /// <summary>
