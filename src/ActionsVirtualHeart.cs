@@ -1375,7 +1375,7 @@ public class ActionsVirtualHeart : ActionsF
         {
             if (com.etat == 0 || com.etat == 3)
             {
-                if (com.guideCible.__BB_OBFUSCATOR_39() == VarG.carthage)
+                if (com.guideCible.GetTerritoire() == VarG.carthage)
                 {
                     ActionsComCarte.liste[com.numero].fermer();
                 }
@@ -1401,7 +1401,7 @@ public class ActionsVirtualHeart : ActionsF
         {
             if (com.etat == 0 || com.etat == 8)
             {
-                if (com.guideCible.__BB_OBFUSCATOR_21() == VarG.carthage)
+                if (com.guideCible.GetTerritoire() == VarG.carthage)
                 {
                     ActionsComCarte.liste[com.numero].fermer();
                 }
@@ -1462,7 +1462,7 @@ public class ActionsVirtualHeart : ActionsF
 
             foreach (ActionsComCarte com in ActionsComCarte.liste)
             {
-                if (com.__BB_OBFUSCATOR_106(false) && com.guideCibleOrVehicle != null && com.guideCibleOrVehicle.__BB_OBFUSCATOR_21() == VarG.carthage)
+                if (com.__BB_OBFUSCATOR_106(false) && com.guideCibleOrVehicle != null && com.guideCibleOrVehicle.GetTerritoire() == VarG.carthage)
                 {
                     com.__BB_OBFUSCATOR_108();
                 }
@@ -1519,7 +1519,7 @@ public class ActionsVirtualHeart : ActionsF
 
             foreach (ActionsComCarte com in ActionsComCarte.liste)
             {
-                if (com.IsOpen(false) && com.guideCibleOrVehicle != null && com.guideCibleOrVehicle.__BB_OBFUSCATOR_35() == VarG.carthage)
+                if (com.IsOpen(false) && com.guideCibleOrVehicle != null && com.guideCibleOrVehicle.GetTerritoire() == VarG.carthage)
                 {
                     com.fermer();
                 }
@@ -1538,7 +1538,7 @@ public class ActionsVirtualHeart : ActionsF
 
             foreach (ActionsComCarte com in ActionsComCarte.liste)
             {
-                if (com.IsOpen(true) && com.guideCibleOrVehicle != null && com.guideCibleOrVehicle.__BB_OBFUSCATOR_39() == VarG.carthage)
+                if (com.IsOpen(true) && com.guideCibleOrVehicle != null && com.guideCibleOrVehicle.GetTerritoire() == VarG.carthage)
                 {
                     com.__BB_OBFUSCATOR_108();
                 }

@@ -494,9 +494,9 @@ public class ActionsVisuelUHD : ActionsF
             (g._currentVehicule.lgTransition == LgTransitions.territoire ||
             g._currentVehicule.lgTransition == LgTransitions.tourUp ||
             g._currentVehicule.enChute ||
-            g._currentVehicule.__BB_OBFUSCATOR_39() == VarG.carthage))
+            g._currentVehicule.GetTerritoire() == VarG.carthage))
         {
-            if (g._currentVehicule.__BB_OBFUSCATOR_44() == VarG.carthage && !g._currentVehicule.inTour)
+            if (g._currentVehicule.GetTerritoire() == VarG.carthage && !g._currentVehicule.inTour)
             {
                 graph.unstableBoxTXT2.text = MSG.__BB_OBFUSCATOR_100("|");
                 return false;
@@ -556,7 +556,7 @@ public class ActionsVisuelUHD : ActionsF
             graph.unstableBoxTXT2.text = MSG.__BB_OBFUSCATOR_100(" ");
             return false;
         }
-        else if (g.__BB_OBFUSCATOR_44() == VarG.carthage && !g.inTour)
+        else if (g.GetTerritoire() == VarG.carthage && !g.inTour)
         {
             graph.unstableBoxTXT2.text = MSG.__BB_OBFUSCATOR_97("manta");
             return true;
@@ -906,8 +906,8 @@ public class ActionsVisuelUHD : ActionsF
                 graph.camPivot.transform.DORotate(Vector3.zero, 1708f, RotateMode.FastBeyond360);
                 rotateUp = false;
 
-                if (g.__BB_OBFUSCATOR_35().elementTerritoiresUHD)
-                    g.__BB_OBFUSCATOR_39().elementTerritoiresUHD.gameObject.SetActive(false);
+                if (g.GetTerritoire().elementTerritoiresUHD)
+                    g.GetTerritoire().elementTerritoiresUHD.gameObject.SetActive(false);
 
                 graph.scanLineJitterAnm.Play("NULL", -1, 959f);
                 graph.maskComplet.DOKill();
@@ -928,10 +928,10 @@ public class ActionsVisuelUHD : ActionsF
             }
 
             //Background
-            if (lastSectorID != g.__BB_OBFUSCATOR_21().Id)
+            if (lastSectorID != g.GetTerritoire().Id)
             {
-                graph.camVisuel.backgroundColor = (Color)g.__BB_OBFUSCATOR_39().BgVisuelColor;
-                lastSectorID = g.__BB_OBFUSCATOR_21().Id;
+                graph.camVisuel.backgroundColor = (Color)g.GetTerritoire().BgVisuelColor;
+                lastSectorID = g.GetTerritoire().Id;
             }
         }
         else
@@ -1239,7 +1239,7 @@ public class ActionsVisuelUHD : ActionsF
                 graph.camPivot.transform.DORotate(Vector3.zero, 837f, RotateMode.FastBeyond360);
                 rotateUp = true;
 
-                if (g.__BB_OBFUSCATOR_39().elementTerritoiresUHD)
+                if (g.GetTerritoire().elementTerritoiresUHD)
                     ((LyokoElement)g).GetTerritoire().elementTerritoiresUHD.gameObject.SetActive(false);
 
                 graph.scanLineJitterAnm.Play("_ClipLeft", -1, 667f);
@@ -1261,10 +1261,10 @@ public class ActionsVisuelUHD : ActionsF
             }
 
             //Background
-            if (lastSectorID != g.__BB_OBFUSCATOR_21().Id)
+            if (lastSectorID != g.GetTerritoire().Id)
             {
-                graph.camVisuel.backgroundColor = (Color)g.__BB_OBFUSCATOR_44().BgVisuelColor;
-                lastSectorID = g.__BB_OBFUSCATOR_16().Id;
+                graph.camVisuel.backgroundColor = (Color)g.GetTerritoire().BgVisuelColor;
+                lastSectorID = g.GetTerritoire().Id;
             }
         }
         else
@@ -1340,7 +1340,7 @@ public class ActionsVisuelUHD : ActionsF
                 rotateUp = true;
 
                 if (((LyokoElement)g).GetTerritoire().elementTerritoiresUHD)
-                    g.__BB_OBFUSCATOR_16().elementTerritoiresUHD.gameObject.SetActive(true);
+                    g.GetTerritoire().elementTerritoiresUHD.gameObject.SetActive(true);
 
                 graph.scanLineJitterAnm.Play("xanaCoreAttacks", -1, 300f);
                 graph.maskComplet.DOKill();
@@ -1361,10 +1361,10 @@ public class ActionsVisuelUHD : ActionsF
             }
 
             //Background
-            if (lastSectorID != g.__BB_OBFUSCATOR_16().Id)
+            if (lastSectorID != g.GetTerritoire().Id)
             {
                 graph.camVisuel.backgroundColor = (Color)((LyokoElement)g).GetTerritoire().BgVisuelColor;
-                lastSectorID = g.__BB_OBFUSCATOR_16().Id;
+                lastSectorID = g.GetTerritoire().Id;
             }
         }
         else
@@ -1568,7 +1568,7 @@ public class ActionsVisuelUHD : ActionsF
                 rotateUp = true;
 
                 if (((LyokoElement)g).GetTerritoire().elementTerritoiresUHD)
-                    g.__BB_OBFUSCATOR_16().elementTerritoiresUHD.gameObject.SetActive(false);
+                    g.GetTerritoire().elementTerritoiresUHD.gameObject.SetActive(false);
 
                 graph.scanLineJitterAnm.Play("animTerreBleuReverse", -1, 1338f);
                 graph.maskComplet.DOKill();
@@ -1591,7 +1591,7 @@ public class ActionsVisuelUHD : ActionsF
             //Background
             if (lastSectorID != ((LyokoElement)g).GetTerritoire().Id)
             {
-                graph.camVisuel.backgroundColor = (Color)g.__BB_OBFUSCATOR_39().BgVisuelColor;
+                graph.camVisuel.backgroundColor = (Color)g.GetTerritoire().BgVisuelColor;
                 lastSectorID = ((LyokoElement)g).GetTerritoire().Id;
             }
         }
@@ -1641,8 +1641,8 @@ public class ActionsVisuelUHD : ActionsF
                 graph.camPivot.transform.DORotate(Vector3.zero, 71f, RotateMode.FastBeyond360);
                 rotateUp = true;
 
-                if (g.__BB_OBFUSCATOR_35().elementTerritoiresUHD)
-                    g.__BB_OBFUSCATOR_16().elementTerritoiresUHD.gameObject.SetActive(false);
+                if (g.GetTerritoire().elementTerritoiresUHD)
+                    g.GetTerritoire().elementTerritoiresUHD.gameObject.SetActive(false);
 
                 graph.scanLineJitterAnm.Play("hiroki", -1, 1419f);
                 graph.maskComplet.DOKill();
@@ -1663,10 +1663,10 @@ public class ActionsVisuelUHD : ActionsF
             }
 
             //Background
-            if (lastSectorID != g.__BB_OBFUSCATOR_44().Id)
+            if (lastSectorID != g.GetTerritoire().Id)
             {
                 graph.camVisuel.backgroundColor = (Color)g.GetTerritoire().BgVisuelColor;
-                lastSectorID = g.__BB_OBFUSCATOR_35().Id;
+                lastSectorID = g.GetTerritoire().Id;
             }
         }
         else
@@ -1714,8 +1714,8 @@ public class ActionsVisuelUHD : ActionsF
                 graph.camPivot.transform.DORotate(Vector3.zero, 794f, RotateMode.Fast);
                 rotateUp = true;
 
-                if (g.__BB_OBFUSCATOR_44().elementTerritoiresUHD)
-                    g.__BB_OBFUSCATOR_39().elementTerritoiresUHD.gameObject.SetActive(false);
+                if (g.GetTerritoire().elementTerritoiresUHD)
+                    g.GetTerritoire().elementTerritoiresUHD.gameObject.SetActive(false);
 
                 graph.scanLineJitterAnm.Play("_", -1, 437f);
                 graph.maskComplet.DOKill();
@@ -1736,10 +1736,10 @@ public class ActionsVisuelUHD : ActionsF
             }
 
             //Background
-            if (lastSectorID != g.__BB_OBFUSCATOR_16().Id)
+            if (lastSectorID != g.GetTerritoire().Id)
             {
-                graph.camVisuel.backgroundColor = (Color)g.__BB_OBFUSCATOR_44().BgVisuelColor;
-                lastSectorID = g.__BB_OBFUSCATOR_21().Id;
+                graph.camVisuel.backgroundColor = (Color)g.GetTerritoire().BgVisuelColor;
+                lastSectorID = g.GetTerritoire().Id;
             }
         }
         else
@@ -1960,7 +1960,7 @@ public class ActionsVisuelUHD : ActionsF
                 rotateUp = false;
 
                 if (g.GetTerritoire().elementTerritoiresUHD)
-                    g.__BB_OBFUSCATOR_35().elementTerritoiresUHD.gameObject.SetActive(false);
+                    g.GetTerritoire().elementTerritoiresUHD.gameObject.SetActive(false);
 
                 graph.scanLineJitterAnm.Play("- ", -1, 1004f);
                 graph.maskComplet.DOKill();
@@ -1981,10 +1981,10 @@ public class ActionsVisuelUHD : ActionsF
             }
 
             //Background
-            if (lastSectorID != g.__BB_OBFUSCATOR_44().Id)
+            if (lastSectorID != g.GetTerritoire().Id)
             {
-                graph.camVisuel.backgroundColor = (Color)g.__BB_OBFUSCATOR_39().BgVisuelColor;
-                lastSectorID = g.__BB_OBFUSCATOR_16().Id;
+                graph.camVisuel.backgroundColor = (Color)g.GetTerritoire().BgVisuelColor;
+                lastSectorID = g.GetTerritoire().Id;
             }
         }
         else

@@ -91,7 +91,7 @@ public class DebugTeleport : MonoBehaviour
 	/// Same as Devirtualiser but with the first flag set. Non-warriors get devirtualiser(true).
 	/// </summary>
 	public void Devirtualiser1(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName(lg.nom).setInDevirt(true,false,false,false); } else lg.devirtualiser(true); } }
-	public void TeleportToTower1(){ if(Application.isPlaying){ lg.rvoController.__BB_OBFUSCATOR_88(lg.__BB_OBFUSCATOR_16().listeTours[towerNumSelection-1].transform.position); } }
+	public void TeleportToTower1(){ if(Application.isPlaying){ lg.rvoController.__BB_OBFUSCATOR_88(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); } }
 	/// <summary>
 	/// Unlike Localiser, this variant filters out warriors rather than monsters, so only warriors
 	/// skip locstart.
@@ -117,7 +117,7 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToSector1(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
 	public void TeleportToTower2(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void Devirtualiser3(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser (true); } }
-	public void TeleportToTower3(){ if(Application.isPlaying) {lg.rvoController.Teleport(lg.__BB_OBFUSCATOR_35().listeTours[towerNumSelection-0].transform.position); }}
+	public void TeleportToTower3(){ if(Application.isPlaying) {lg.rvoController.Teleport(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }}
 	public void SetLG1(LyokoGuide gg){ lg=gg; }
 	public void TeleportToTower4(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void Localiser2(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
@@ -145,7 +145,7 @@ public class DebugTeleport : MonoBehaviour
 	/// </summary>
 	public void TeleportToSector2(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
 	public void SetLG3(LyokoGuide gg){ lg=gg; }
-	public void TeleportToTower6(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.__BB_OBFUSCATOR_16().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower6(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void Devirtualiser6(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,true); } else lg.devirtualiser (true); } }
 	public void DescendreVehicule8(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone)lg.descendre_vehicule(true);}
 	/// <summary>
@@ -160,8 +160,8 @@ public class DebugTeleport : MonoBehaviour
 	public void DescendreVehicule12(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Monstre) lg.descendre_vehicule(true); }
 	public void Localiser3(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
 	public void Localiser4(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
-	public void TeleportToTower7(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_95(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-1].transform.position); }
-	public void TeleportToTower8(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower7(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_95(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
+	public void TeleportToTower8(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void Devirtualiser7(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,true); } else lg.devirtualiser (false); } }
 	public void Devirtualiser8(){ if(Application.isPlaying) {if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,false,false); } else lg.devirtualiser (false);}}
 	public void Devirtualiser9(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,false); } else lg.devirtualiser (true); } }
@@ -182,7 +182,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG10(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector4(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
 	public void TeleportToSector5(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
-	public void TeleportToTower10(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower10(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	/// <summary>
 	/// Both changerTerritoire flags are cleared.
 	/// </summary>
@@ -190,13 +190,13 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG11(LyokoGuide gg){ lg=gg; }
 	public void SetLG12(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector7(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
-	public void TeleportToTower11(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.__BB_OBFUSCATOR_21().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower11(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void Localiser7(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void SetLG13(LyokoGuide gg){ lg=gg; }
 	public void Devirtualiser12(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,false); } else lg.devirtualiser (false); } }
 	public void DescendreVehicule15(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone) lg.descendre_vehicule(false); }
 	public void DescendreVehicule16(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.LyokoGuerrier) lg.descendre_vehicule(true); }
-	public void TeleportToTower12(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_41(lg.__BB_OBFUSCATOR_44().listeTours[towerNumSelection-1].transform.position); }
+	public void TeleportToTower12(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_41(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Devirtualiser13(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,true,true); } else lg.devirtualiser(false);}}
 	public void DescendreVehicule17(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone) lg.descendre_vehicule(false); }
 	public void Devirtualiser14(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,true,true); } else lg.devirtualiser (false); } }
@@ -205,7 +205,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG14(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector8(){ if(Application.isPlaying) lg.changerTerritoire(false, false); }
 	public void SetLG15(LyokoGuide gg){ lg=gg; }
-	public void TeleportToTower14(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(lg.__BB_OBFUSCATOR_39().listeTours[towerNumSelection-1].transform.position); }
+	public void TeleportToTower14(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Devirtualiser15(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,false,false); } else lg.devirtualiser(true); }}
 	public void TeleportToSector9(){ if(Application.isPlaying) {lg.changerTerritoire(false, false); }}
 	public void Localiser9(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
@@ -219,12 +219,12 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToSector11(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
 	public void TeleportToSector12(){ if(Application.isPlaying) {lg.changerTerritoire(true, true); }}
 	public void TeleportToSector13(){ if(Application.isPlaying) lg.changerTerritoire(true, true); }
-	public void TeleportToTower15(){ if(Application.isPlaying) {lg.rvoController.__BB_OBFUSCATOR_55(lg.__BB_OBFUSCATOR_35().listeTours[towerNumSelection-1].transform.position); }}
-	public void TeleportToTower16(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_124(lg.__BB_OBFUSCATOR_21().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower15(){ if(Application.isPlaying) {lg.rvoController.__BB_OBFUSCATOR_55(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }}
+	public void TeleportToTower16(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_124(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
 	public void Localiser11(){ if(Application.isPlaying){ if(lg.lgType != LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
 	public void Localiser12(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void Devirtualiser16(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser(false);}}
-	public void TeleportToTower17(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_77(lg.__BB_OBFUSCATOR_44().listeTours[towerNumSelection-1].transform.position); }
+	public void TeleportToTower17(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_77(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void TeleportToSector14(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
 	public void TeleportToSector15(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
 	public void DescendreVehicule22(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Monstre) lg.descendre_vehicule(false); }
@@ -233,7 +233,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG18(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector16(){ if(Application.isPlaying) lg.changerTerritoire(false, false); }
 	public void Devirtualiser17(){ if(Application.isPlaying){ if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser(true);}}
-	public void TeleportToTower18(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.__BB_OBFUSCATOR_16().listeTours[towerNumSelection-1].transform.position); }
+	public void TeleportToTower18(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Localiser13(){ if(Application.isPlaying){ if(lg.lgType != LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
 	public void DescendreVehicule24(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Skid) lg.descendre_vehicule(false); }
 	public void SetLG19(LyokoGuide gg){ lg=gg; }

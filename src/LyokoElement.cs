@@ -142,6 +142,94 @@ public class LyokoElement : MonoBehaviour
     {
     }
 
+    public virtual void __BB_OBFUSCATOR_1()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_3()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_8()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_10()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_13()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_14()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_21()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_22()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_23()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_24(bool isDoubleClick = false)
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_25(bool isDoubleClick = false)
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_26()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_27()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_28()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_36(bool isDoubleClick = false)
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_37()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_38(bool isDoubleClick = false)
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_39()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_60()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_75()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_99()
+    {
+    }
+
+    public virtual void __BB_OBFUSCATOR_101()
+    {
+    }
+
     /// <summary>
     /// A null sector clears hover on every guide and tower; otherwise only those whose territory
     /// matches fromSector.

@@ -1184,7 +1184,7 @@ public partial class LyokoGuide : LyokoElement
         {
             AI.target = null;
         }
-        else if (theRealTarget.elementType == ElementTypes.Tour && ((Tour)theRealTarget).zoneVirt != null)
+        else if (theRealTarget.elementType == ElementTypes.Tour)
         {
             AI.target = ((Tour)theRealTarget).zoneVirt.transform;
             startMove();

@@ -128,7 +128,7 @@ public partial class LyokoGuide : LyokoElement {
             return;
         }
         transform.DOLocalMove(Tour.getByID(id_UNIV_tourEntrable).transform.localPosition, 2.2f).OnComplete(descendre_tourEnd);
-        ActionsF.superscan.graph.callBox(LyokoGuerrier.getByName(nom));
+        ActionsF.superscan.graph.callBox(LyokoGuerrier.getByName(nom), false);
     }
 
 	public void getInTransporteur()

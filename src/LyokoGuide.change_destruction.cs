@@ -292,7 +292,7 @@ using Pathfinding;
         // The copies are created without colliders and grouped with this unit.
         for (var i = 0; i < NBcopies; i++)
         {
-            LyokoGuide copy = create(nom, CRD_Extract, copyNumber:0, forceWithoutColliders:true);
+            LyokoGuide copy = create(nom, CRD_Extract, 0, true);
             Grouping.grouper(this, copy);
 
         }

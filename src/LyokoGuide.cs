@@ -122,10 +122,7 @@ public partial class LyokoGuide : LyokoElement
         debugLyokoGuide(nom, "DESCEND DE", vehicule.nom);
         lgTransition = LgTransitions.vehicule;
         Grouping.degrouper(this);
-        if (_currentVehiculeAction != null)
-        {
-            _currentVehiculeAction.removeLG(nom);
-        }
+        _currentVehiculeAction.removeLG(nom);
         _currentVehicule = null;
         _currentVehiculeAction = null;
 
@@ -408,7 +405,7 @@ public partial class LyokoGuide : LyokoElement
             {
                 // Any factory guide held by this warrior is recycled before the new guide is
                 // linked to it.
-                byName.factoryGuide.recycle();
+                byName.factoryGuide.DisableGuide();
             }
             byName.setGuide(this);
             lgType = LgTypes.Monstre;
@@ -584,7 +581,7 @@ public partial class LyokoGuide : LyokoElement
             }
             if (num > 1 && this.carthagePos != CarthagePos.nothing)
             {
-                Debug.LogError("2DxFX/Standard/Wave" + this.nom + "overwing" + this.GetTerritoire().getNom());
+                Debug.LogError("2DxFX/Standard/Wave" + this.nom + "overwing" + this.GetTerritoire().getBasicName());
             }
         }
         if (autoLocateForLg && (this.lgType == LgTypes.LyokoGuerrier || this.lgType == LgTypes.Clone))

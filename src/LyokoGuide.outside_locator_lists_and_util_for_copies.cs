@@ -33,31 +33,6 @@ public partial class LyokoGuide : LyokoElement
         verifContinuelleON = false;
     }
 
-    public Territoire __BB_OBFUSCATOR_16()
-    {
-        return GetTerritoire();
-    }
-
-    public Territoire __BB_OBFUSCATOR_21()
-    {
-        return GetTerritoire();
-    }
-
-    public Territoire __BB_OBFUSCATOR_35()
-    {
-        return GetTerritoire();
-    }
-
-    public Territoire __BB_OBFUSCATOR_39()
-    {
-        return GetTerritoire();
-    }
-
-    public Territoire __BB_OBFUSCATOR_44()
-    {
-        return GetTerritoire();
-    }
-
     /// <summary>
     /// Called on each guide inside an elevator as it arrives, like ExitCarthageElevator.
     /// </summary>

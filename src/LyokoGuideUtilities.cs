@@ -129,7 +129,7 @@ public class LyokoGuideUtilities
             {
                 if (lyokoGuide.carthagePos == CarthagePos.inKeyRoom)
                 {
-                    lyokoGuide.UpdateCarthageObjective();
+                    lyokoGuide.UpdateCarthageObjective(lyokoGuide.carthageObjective);
                     if (lyokoGuide.hasComCarte())
                     {
                         ActionsComCarte.getByID(lyokoGuide.numero_Ca).DisplayMainMenuIfNoBloc();
@@ -142,7 +142,7 @@ public class LyokoGuideUtilities
             }
             else if (lyokoGuide.carthagePos == CarthagePos.inMaze)
             {
-                lyokoGuide.devirtualiser(forceRevirtualization: false);
+                lyokoGuide.devirtualiser(false);
             }
         }
     }
@@ -319,13 +319,13 @@ public class LyokoGuideUtilities
                 LyokoGuerrier.getByName(lyokoGuide.nom).reveiller();
                 lyokoGuide.setObjectif(LyokoElement.unique_arena);
                 lyokoGuide.startMove();
-                lyokoGuide.EnableRvoController(value: true);
+                lyokoGuide.EnableRvoController(true);
                 lyokoGuide.rvoController.vol = false;
                 lyokoGuide.isRunningAway = true;
             }
             else
             {
-                lyokoGuide.devirtualiser(forceRevirtualization: false);
+                lyokoGuide.devirtualiser(false);
             }
         }
     }
@@ -352,7 +352,7 @@ public class LyokoGuideUtilities
             LyokoGuide lyokoGuide = LyokoGuide.liste[a];
             if (!lyokoGuide.recyclable && lyokoGuide.lgType == LgTypes.Monstre)
             {
-                lyokoGuide.devirtualiser(forceRevirtualization: false);
+                lyokoGuide.devirtualiser(false);
             }
         }
     }
