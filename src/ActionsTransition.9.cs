@@ -586,7 +586,7 @@ public partial class ActionsTransition : ActionsF
                 {
                     this.graph.virtFond.nomCRD2.text = string.Concat(new object[]
                     {
-                        GameScene.gVirtData.territoire.getNom(),
+                        GameScene.gVirtData.territoire.getBasicName(),
                         "VolumeFenetres",
                         MSG.getWord("blocMenu_levelonoff"),
                         "tutoVmap5",
