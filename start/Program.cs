@@ -16,6 +16,12 @@ public static class Program
 	static readonly (string scene, string[] roots)[] Scenes =
 	{
 		("LauncherScene", new[] { "LauncherScene" }),
+		("IntroScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "IntroScene" }),
+		("MenuScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "MenuBase" }),
+		("GameScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "AstarPath", "RealWorldStage", "GameScene" }),
+		("Results", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Results" }),
+		("ReadmeScene", new[] { "ReadmeOverlay" }),
+		("DbgScene", new[] { "DbgOverlay" }),
 	};
 
 	static readonly Assembly Game = Assembly.Load("Game");
@@ -30,7 +36,7 @@ public static class Program
 	{
 		foreach (var (scene, roots) in Scenes)
 		{
-			Type[] types = roots.Select(n => Game.GetType(n)).ToArray();
+			Type[] types = roots.Select(n => Game.GetType(n) ?? typeof(GameObject).Assembly.GetType(n)).ToArray();
 			if (types.Contains(null))
 			{
 				Console.WriteLine("start: scene " + scene + " is not built yet");
