@@ -1,5 +1,5 @@
 public enum MenuBaseModes
 {
-	options, inventory, audio, config_generale, config_xanaLyoko, config_xanaEarth, config_team,
-	partieperso, credits, insideOther, main, campagne, mapping, othergames, nothing
+	nothing, options, inventory, audio, config_generale, config_xanaLyoko, config_xanaEarth, config_team,
+	partieperso, credits, insideOther, main, campagne, mapping, othergames
 }

@@ -6,9 +6,9 @@ public class MenuButton : MonoBehaviour {
                 MenuBase.MenuButtonAction(this,BtnLineAction.Init);
         }
         void OnEnable () {
-                // Enabling the object runs the click action, so whatever MenuButtonAction does on
-                // Click also happens each time the button reappears.
-                MenuBase.MenuButtonAction(this,BtnLineAction.Click);
+                // Enabling the object refreshes the button, so it shows the current mode's text
+                // each time it reappears.
+                MenuBase.MenuButtonAction(this,BtnLineAction.Init);
         }
 
         [HideInInspector]

@@ -24,6 +24,13 @@ public static class Program
 		("DbgScene", new[] { "DbgOverlay" }),
 	};
 
+	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
+	// of each before its index (a menu line reads its id from its name).
+	static readonly (string field, int count, string name)[] Lists =
+	{
+		("MenuBase.listeButtonLines", 9, "line"),
+	};
+
 	static readonly Assembly Game = Assembly.Load("Game");
 
 	public static int Main()
@@ -34,6 +41,10 @@ public static class Program
 
 	public static void Run(TextReader input)
 	{
+		foreach (var (field, count, name) in Lists)
+		{
+			SceneManager.RegisterListSize(field, count, name);
+		}
 		foreach (var (scene, roots) in Scenes)
 		{
 			Type[] types = roots.Select(n => Game.GetType(n) ?? typeof(GameObject).Assembly.GetType(n)).ToArray();
@@ -121,10 +132,13 @@ public static class Program
 		return (KeyCode)Enum.Parse(typeof(KeyCode), name, true);
 	}
 
-	// `call Type.Method args`: a UI event wired in the inspector, on the live instance of Type (or static).
+	// `call Type.Method args`: a UI event wired in the inspector, on the live instance of Type (or static);
+	// `call Type.Method@NAME args` picks the live instance on the object of that name.
 	static void Call(string text)
 	{
 		string[] parts = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		string[] target = parts[0].Split('@');
+		parts[0] = target[0];
 		int dot = parts[0].LastIndexOf('.');
 		Type type = Game.GetType(parts[0].Substring(0, dot));
 		string[] args = parts.Skip(1).ToArray();
@@ -135,7 +149,8 @@ public static class Program
 			Console.WriteLine("start: no method " + parts[0]);
 			return;
 		}
-		object instance = method.IsStatic ? null : UnityEngine.Object.FindObjectOfType(type);
+		object instance = method.IsStatic ? null : UnityEngine.Object.FindObjectsOfType(type)
+			.FirstOrDefault(o => target.Length == 1 || o.name == target[1]);
 		if (!method.IsStatic && instance == null)
 		{
 			Console.WriteLine("start: no live " + type.Name);

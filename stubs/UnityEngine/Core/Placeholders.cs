@@ -3,7 +3,7 @@
 // serialized field of a UnityEngine.Object type gets a blank: a component -> a new child GameObject named
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
-// after the field. Arrays and lists stay empty (FillCollection is the place to give them elements).
+// after the field. Arrays and lists stay empty, but for a list the start gave a size (FillCollection).
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -42,7 +42,7 @@ namespace UnityEngine
                     foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
                         if (!IsSerialized(f) || f.IsDefined(typeof(HideInInspector), true)) continue;
-                        if (!typeof(Object).IsAssignableFrom(f.FieldType)) { FillCollection(c, f); continue; }
+                        if (!typeof(Object).IsAssignableFrom(f.FieldType)) { FillCollection(c, f, depth); continue; }
                         if ((Object)f.GetValue(c) != null) continue;
                         Object blank = null;
                         try { blank = Make(f.FieldType, f.Name, c.gameObject, depth + 1); }
@@ -53,8 +53,21 @@ namespace UnityEngine
             finally { s_Chain.RemoveAt(s_Chain.Count - 1); }
         }
 
-        // Arrays and lists of UnityEngine.Object stay empty.
-        static void FillCollection(Component c, FieldInfo f) { }
+        // "Type.field" -> how many elements the missing scene gave that list, and the name of each before
+        // its index (SceneManager.RegisterListSize).
+        internal static readonly Dictionary<string, (int count, string name)> ListSizes = new Dictionary<string, (int, string)>();
+
+        // A list of components or GameObjects that the start registered a size for gets that many blank
+        // elements, each named with the registered name and its index; other arrays and lists stay empty.
+        static void FillCollection(Component c, FieldInfo f, int depth)
+        {
+            (int count, string name) size;
+            var list = f.GetValue(c) as System.Collections.IList;
+            if (list == null || list.Count != 0 || !f.FieldType.IsGenericType
+                || !ListSizes.TryGetValue(f.DeclaringType.Name + "." + f.Name, out size)) return;
+            for (int i = 0; i < size.count; i++)
+                list.Add(Make(f.FieldType.GetGenericArguments()[0], size.name + i, c.gameObject, depth + 1));
+        }
 
         static Object Make(Type type, string name, GameObject owner, int depth)
         {

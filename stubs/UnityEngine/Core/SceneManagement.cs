@@ -45,6 +45,13 @@ namespace UnityEngine.SceneManagement
             s_Registered.Add(new SceneData { name = name, buildIndex = s_Registered.Count, roots = rootComponentTypes });
         }
 
+        // Stand-in only: how many elements a scene's list field "Type.field" holds, and their name before
+        // their index (blanks, see Placeholders).
+        public static void RegisterListSize(string typeAndField, int count, string name)
+        {
+            Placeholders.ListSizes[typeAndField] = (count, name);
+        }
+
         public static Scene GetActiveScene() { return new Scene { m_Data = s_Active }; }
         public static Scene GetSceneByName(string name)
         {
