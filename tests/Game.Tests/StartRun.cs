@@ -1,28 +1,46 @@
 using System;
+using System.Diagnostics;
 using System.IO;
-using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Game.Tests
 {
-    // Drives the start as a player does: its commands on standard input, its output as the player reads it.
-    public static class StartRun
+    // Drives the start as a player does: a fresh run of the program in a folder of its own (its working
+    // folder and home, where the game keeps what it saves), the commands on standard input, and what it
+    // prints as the player reads it.
+    public class StartRun
     {
-        public static string Run(params string[] commands)
+        public readonly string Folder = Path.Combine(Path.GetTempPath(), "game-run-" + Guid.NewGuid().ToString("N"));
+        public string Output { get; private set; }
+
+        public StartRun()
         {
-            StringWriter output = new StringWriter();
-            TextWriter old = Console.Out;
-            Console.SetOut(output);
-            try
-            {
-                Program.Run(new StringReader(string.Join("\n", commands) + "\n"));
-            }
-            finally
-            {
-                Console.SetOut(old);
-            }
-            return output.ToString();
+            Directory.CreateDirectory(Folder);
         }
+
+        public string Run(params string[] commands)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Start.dll"))
+            {
+                WorkingDirectory = Folder,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            info.Environment["HOME"] = Folder;
+            using (Process process = Process.Start(info))
+            {
+                process.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
+                process.StandardInput.Close();
+                Output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+            }
+            return Output;
+        }
+
+        // The commands that take a new player from the launcher to the main menu.
+        public static readonly string[] ToMenu =
+        {
+            "frames 5", "call LauncherScene.BtnClicStart", "frames 10",
+            "call IntroScene.clickButton", "frames 5", "call IntroScene.clickButton", "frames 200",
+        };
     }
 }
