@@ -28,7 +28,8 @@ public static class Program
 	// of each before its index (a menu line reads its id from its name).
 	static readonly (string field, int count, string name)[] Lists =
 	{
-		("MenuBase.listeButtonLines", 9, "line"),
+		("MenuBase.listeButtonLines", 28, "line"),
+		("MenuBase.listeButtonBlocs", 13, "bloc"),
 	};
 
 	static readonly Assembly Game = Assembly.Load("Game");
