@@ -26,7 +26,6 @@ public class BlocEnergie : MonoBehaviour
 	{
 		decalageBarres = decalage;
 		seuilEnergie = seuil;
-		MAJaffCroixVerif();
 	}
 
 	public void MAJaffCroixVerif()

@@ -144,7 +144,7 @@ public partial class Fenetre : MonoBehaviour
             }
         }
         actionLink.onOpenStarted();
-        StartCoroutine("SomeCoroutine");
+        StartCoroutine("carteGraphVirt_appearDevirt");
     }
 
     /// <summary>

@@ -17,11 +17,20 @@ public static class Program
 	{
 		("LauncherScene", new[] { "LauncherScene" }),
 		("IntroScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "IntroScene" }),
-		("MenuScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "MenuBase" }),
-		("GameScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "AstarPath", "RealWorldStage", "GameScene" }),
+		("MenuScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Newsfeed", "MenuBase" }),
+		("GameScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "AstarPath", "TowerInterior3D", "CityMapObjects",
+			"ElevatorLockMap2D", "CameraPupitreSwitch", "ReloadLwAnmScript", "RealWorldStage", "GameScene" }),
 		("Results", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Results" }),
 		("ReadmeScene", new[] { "ReadmeOverlay" }),
 		("DbgScene", new[] { "DbgOverlay" }),
+	};
+
+	// The objects of a scene that the scripts reach by their name rather than through a field.
+	static readonly (string scene, string name, string component)[] SceneObjects =
+	{
+		("GameScene", "obj_scanners", "RealObjectif"),
+		("GameScene", "obj_Factory", "RealObjectif"),
+		("GameScene", "obj_cathedrale_arrivee", "RealObjectif"),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
@@ -30,7 +39,25 @@ public static class Program
 	{
 		("MenuBase.listeButtonLines", 28, "line"),
 		("MenuBase.listeButtonBlocs", 13, "bloc"),
+		("FHorlogePrefab.clockPortraits", 5, "portrait"),
+		("FHorlogePrefab.dangerBlock", 2, "danger"),
+		("FHorlogePrefab.programWait", 9, "program"),
+		("FConnexionWebPrefab.buttons", 9, "button"),
+		("FConnexionWebPrefab.textButtons", 9, "text"),
+		("Elevator3D.elevatorHeights", 5, "etage"),
+		("RealWorldStage.factoryDoorsList", 5, "door"),
+		("Territoire.listeTours", 4, "tour"),
+		("GameScene.scanographes3D_LOAD", 3, "scanographe"),
 	};
+
+	// The lists whose elements the code finds by their names.
+	static readonly (string field, string[] names)[] NamedLists =
+	{
+		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
+	};
+
+	// The fields that the scenes leave empty: the code sets them while it runs.
+	static readonly string[] UnsetFields = { "LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone" };
 
 	static readonly Assembly Game = Assembly.Load("Game");
 
@@ -46,20 +73,23 @@ public static class Program
 		{
 			SceneManager.RegisterListSize(field, count, name);
 		}
+		foreach (var (field, names) in NamedLists)
+		{
+			SceneManager.RegisterListNames(field, names);
+		}
+		foreach (string field in UnsetFields)
+		{
+			SceneManager.RegisterUnsetField(field);
+		}
+		foreach (var (scene, name, component) in SceneObjects)
+		{
+			SceneManager.RegisterSceneObject(scene, name, Game.GetType(component));
+		}
 		foreach (var (scene, roots) in Scenes)
 		{
-			Type[] types = roots.Select(n => Game.GetType(n) ?? typeof(GameObject).Assembly.GetType(n)).ToArray();
-			if (types.Contains(null))
-			{
-				Console.WriteLine("start: scene " + scene + " is not built yet");
-				continue;
-			}
-			SceneManager.RegisterScene(scene, types);
+			SceneManager.RegisterScene(scene, roots.Select(n => Game.GetType(n) ?? typeof(GameObject).Assembly.GetType(n)).ToArray());
 		}
-		if (Game.GetType(Scenes[0].roots[0]) != null)
-		{
-			SceneManager.LoadScene(Scenes[0].scene);
-		}
+		SceneManager.LoadScene(Scenes[0].scene);
 		EngineLoop.RunFrame();
 		string line;
 		while (!EngineLoop.QuitRequested && (line = input.ReadLine()) != null)

@@ -81,9 +81,10 @@ namespace UnityEngine
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
             var found = new List<Component>();
-            Collect(type, includeInactive, found, true);
+            // the object itself is searched even when inactive, as in Unity; its children only when active
+            Collect(type, includeInactive, found, true, true);
             if (found.Count > 0) return found[0];
-            return isPlaceholder && (includeInactive || activeInHierarchy) && Placeholders.CanAdd(type) ? AddComponent(type) : null;
+            return isPlaceholder && Placeholders.CanAdd(type) ? AddComponent(type) : null;
         }
 
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
@@ -96,9 +97,9 @@ namespace UnityEngine
             return arr;
         }
 
-        void Collect(Type type, bool includeInactive, List<Component> found, bool firstOnly)
+        void Collect(Type type, bool includeInactive, List<Component> found, bool firstOnly, bool self = false)
         {
-            if (!includeInactive && !activeInHierarchy) return;
+            if (!includeInactive && !activeInHierarchy && !self) return;
             foreach (var c in m_Components)
                 if (type.IsInstanceOfType(c)) { found.Add(c); if (firstOnly) return; }
             foreach (var child in transform.m_Children)

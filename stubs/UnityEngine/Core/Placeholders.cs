@@ -3,7 +3,8 @@
 // serialized field of a UnityEngine.Object type gets a blank: a component -> a new child GameObject named
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
-// after the field. Arrays and lists stay empty, but for a list the start gave a size (FillCollection).
+// after the field. Arrays and lists are empty (not null), but for a list the start gave a size (FillCollection).
+// A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -15,7 +16,7 @@ namespace UnityEngine
 {
     internal static class Placeholders
     {
-        internal static int MaxDepth = 3;
+        internal static int MaxDepth = 4;
         static readonly List<Type> s_Chain = new List<Type>();
 
         internal static bool CanAdd(Type t)
@@ -41,9 +42,9 @@ namespace UnityEngine
                 for (var t = type; t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
                     foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (!IsSerialized(f) || f.IsDefined(typeof(HideInInspector), true)) continue;
+                        if (!IsSerialized(f)) continue;
                         if (!typeof(Object).IsAssignableFrom(f.FieldType)) { FillCollection(c, f, depth); continue; }
-                        if ((Object)f.GetValue(c) != null) continue;
+                        if ((Object)f.GetValue(c) != null || UnsetFields.Contains(f.DeclaringType.Name + "." + f.Name)) continue;
                         Object blank = null;
                         try { blank = Make(f.FieldType, f.Name, c.gameObject, depth + 1); }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
@@ -56,17 +57,37 @@ namespace UnityEngine
         // "Type.field" -> how many elements the missing scene gave that list, and the name of each before
         // its index (SceneManager.RegisterListSize).
         internal static readonly Dictionary<string, (int count, string name)> ListSizes = new Dictionary<string, (int, string)>();
+        // "Type.field" of the fields the scene left empty, for the code to set (SceneManager.RegisterUnsetField).
+        internal static readonly HashSet<string> UnsetFields = new HashSet<string>();
+        // "Type.field" -> the name of each element, for a list whose elements the code finds by name.
+        internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
 
-        // A list of components or GameObjects that the start registered a size for gets that many blank
-        // elements, each named with the registered name and its index; other arrays and lists stay empty.
+        // A list or array of components or GameObjects that the start registered a size for gets that many
+        // blank elements, each named with the registered name and its index (or with the registered names,
+        // RegisterListNames); other arrays and lists stay empty. A null list or array of serializable
+        // elements is made empty, as Unity's deserialization leaves it.
         static void FillCollection(Component c, FieldInfo f, int depth)
         {
-            (int count, string name) size;
+            (int count, string name) size = (0, null);
+            var ft = f.FieldType;
+            var element = ft.IsArray && ft.GetArrayRank() == 1 ? ft.GetElementType()
+                : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
+            if (element == null) return;
             var list = f.GetValue(c) as System.Collections.IList;
-            if (list == null || list.Count != 0 || !f.FieldType.IsGenericType
-                || !ListSizes.TryGetValue(f.DeclaringType.Name + "." + f.Name, out size)) return;
+            if (list == null && (element.IsSerializable || typeof(Object).IsAssignableFrom(element)
+                || element.IsValueType && element.Assembly == typeof(Object).Assembly))
+                f.SetValue(c, list = ft.IsArray ? Array.CreateInstance(element, 0) : (System.Collections.IList)Activator.CreateInstance(ft));
+            var key = f.DeclaringType.Name + "." + f.Name;
+            string[] names;
+            if (ListNames.TryGetValue(key, out names)) size = (names.Length, null);
+            if (list == null || list.Count != 0 || !typeof(Object).IsAssignableFrom(element)
+                || names == null && !ListSizes.TryGetValue(key, out size)) return;
+            if (ft.IsArray) f.SetValue(c, list = Array.CreateInstance(element, size.count));
             for (int i = 0; i < size.count; i++)
-                list.Add(Make(f.FieldType.GetGenericArguments()[0], size.name + i, c.gameObject, depth + 1));
+            {
+                var blank = Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
+                if (ft.IsArray) list[i] = blank; else list.Add(blank);
+            }
         }
 
         static Object Make(Type type, string name, GameObject owner, int depth)

@@ -1,7 +1,8 @@
 // Stand-in for Unity's UnityEngine.SceneManagement (SceneManager, Scene, LoadSceneMode). There are no
 // scene files: the start registers each scene (RegisterScene, not Unity API) with the component types of
 // its root objects. Loading (at the start of the next frame, as Unity loads on the next frame) creates one
-// GameObject per type, named after it, holding that component with its blank placeholders; a Single load
+// GameObject per type, named after it, holding that component with its blank placeholders, then the named
+// objects registered for it (RegisterSceneObject, not Unity API); a Single load
 // first destroys the loaded scenes' objects except DontDestroyOnLoad ones. LoadSceneAsync finishes on a
 // later frame and waits at 0.9 while allowSceneActivation is false. Unknown names are logged errors.
 using System;
@@ -50,6 +51,29 @@ namespace UnityEngine.SceneManagement
         public static void RegisterListSize(string typeAndField, int count, string name)
         {
             Placeholders.ListSizes[typeAndField] = (count, name);
+        }
+
+        // Stand-in only: a field "Type.field" that the scenes leave empty (the code sets it while it runs), so
+        // it gets no blank placeholder.
+        public static void RegisterUnsetField(string typeAndField)
+        {
+            Placeholders.UnsetFields.Add(typeAndField);
+        }
+
+        // Stand-in only: the names of the elements of a scene's list field "Type.field", for a list whose
+        // elements the code finds by their name (blanks, see Placeholders).
+        public static void RegisterListNames(string typeAndField, params string[] names)
+        {
+            Placeholders.ListNames[typeAndField] = names;
+        }
+
+        // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
+        // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
+        static readonly Dictionary<string, List<KeyValuePair<string, Type>>> s_Named = new Dictionary<string, List<KeyValuePair<string, Type>>>();
+        public static void RegisterSceneObject(string scene, string objectName, Type component)
+        {
+            if (!s_Named.ContainsKey(scene)) s_Named[scene] = new List<KeyValuePair<string, Type>>();
+            s_Named[scene].Add(new KeyValuePair<string, Type>(objectName, component));
         }
 
         public static Scene GetActiveScene() { return new Scene { m_Data = s_Active }; }
@@ -122,6 +146,11 @@ namespace UnityEngine.SceneManagement
                 foreach (var type in data.roots)
                     try { new GameObject(type.Name, null, true, true, 0).AddComponent(type); }
                     catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
+                List<KeyValuePair<string, Type>> named;
+                if (s_Named.TryGetValue(data.name, out named))
+                    foreach (var o in named)
+                        try { new GameObject(o.Key, null, true, true, 0).AddComponent(o.Value); }
+                        catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
             }
             finally
             {
