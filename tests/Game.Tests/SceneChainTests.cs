@@ -32,5 +32,16 @@ namespace Game.Tests
             Assert.Contains("MenuBase/line2: quickgame_", output);
             Assert.Contains("screen: scene GameScene", output);
         }
+    
+        // Game boot: from the launcher through the menu's quick game to the desktop, whose first window
+        // opens, with no exception on the way.
+        [Fact]
+        public void QuickGameBootsToTheDesktop()
+        {
+            string output = new StartRun().Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Append("screen").ToArray());
+            Assert.Contains("window: Fenetre_journalVideoLorrizo", output);
+            Assert.Contains("Fenetre_journalVideoLorrizo/txtf: journalVideoLorrizo", output);
+            Assert.DoesNotContain(output.Split('\n'), line => line.StartsWith("[error]") && line.Contains("Exception"));
+        }
     }
 }
