@@ -50,9 +50,10 @@ public static class Program
 		("GameScene.scanographes3D_LOAD", 3, "scanographe"),
 	};
 
-	// The lists whose elements the code finds by their names.
+	// The names of the objects of a field that the code reads by their names (a menu line its id).
 	static readonly (string field, string[] names)[] NamedLists =
 	{
+		("Menu_AudioLayout.buttonLine50", new[] { "line50" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
 	};
 

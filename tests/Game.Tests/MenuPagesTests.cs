@@ -105,7 +105,7 @@ namespace Game.Tests
         }
 
         // Audio: the page offers the holomap noise line, and a click turns the noise on.
-        [Fact(Skip = "audio page shows nothing: its line is the blank 'buttonLine50', whose name gives id 0, not 50")]
+        [Fact]
         public void AudioPageTogglesTheHolomapNoise()
         {
             string[] screens = Screens(new StartRun().Run(FromMenu(Click(3), Click(5), "screen",

@@ -44,9 +44,11 @@ namespace UnityEngine
                     {
                         if (!IsSerialized(f)) continue;
                         if (!typeof(Object).IsAssignableFrom(f.FieldType)) { FillCollection(c, f, depth); continue; }
-                        if ((Object)f.GetValue(c) != null || UnsetFields.Contains(f.DeclaringType.Name + "." + f.Name)) continue;
+                        var key = f.DeclaringType.Name + "." + f.Name;
+                        if ((Object)f.GetValue(c) != null || UnsetFields.Contains(key)) continue;
+                        string[] names;
                         Object blank = null;
-                        try { blank = Make(f.FieldType, f.Name, c.gameObject, depth + 1); }
+                        try { blank = Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1); }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
                     }
@@ -59,7 +61,8 @@ namespace UnityEngine
         internal static readonly Dictionary<string, (int count, string name)> ListSizes = new Dictionary<string, (int, string)>();
         // "Type.field" of the fields the scene left empty, for the code to set (SceneManager.RegisterUnsetField).
         internal static readonly HashSet<string> UnsetFields = new HashSet<string>();
-        // "Type.field" -> the name of each element, for a list whose elements the code finds by name.
+        // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
+        // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
 
         // A list or array of components or GameObjects that the start registered a size for gets that many

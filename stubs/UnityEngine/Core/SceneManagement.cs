@@ -60,8 +60,8 @@ namespace UnityEngine.SceneManagement
             Placeholders.UnsetFields.Add(typeAndField);
         }
 
-        // Stand-in only: the names of the elements of a scene's list field "Type.field", for a list whose
-        // elements the code finds by their name (blanks, see Placeholders).
+        // Stand-in only: the names the scene gave the objects of a field "Type.field": one object, or the
+        // elements of a list that the code finds by their names (blanks, see Placeholders).
         public static void RegisterListNames(string typeAndField, params string[] names)
         {
             Placeholders.ListNames[typeAndField] = names;
