@@ -243,39 +243,39 @@ public partial class ActionsTerminal : ActionsF
         if (GameScene.focusOn == ActionsF.terminal)
         {
             // Function-key shortcuts work only while the terminal has focus, isFl is false and the
-            // interface camera is in use.
+            // interface camera is in use. Key Fn runs the command saved for it (FKeyCommandes).
             if (!VarG.isFl && VarG.useInterfaceCam)
             {
-                if (Input.GetKeyDown(FKeyCommandes.F1command.nom))
+                if (Input.GetKeyDown(KeyCode.F1))
                 {
                     CallFShortcut(FKeyCommandes.F1command.nom);
                 }
-                if (Input.GetKeyDown(FKeyCommandes.F2command.nom))
+                if (Input.GetKeyDown(KeyCode.F2))
                 {
                     executerRaccourci(FKeyCommandes.F2command.nom);
                 }
-                if (Input.GetKeyDown(FKeyCommandes.F3command.nom))
+                if (Input.GetKeyDown(KeyCode.F3))
                 {
                     executerRaccourci(FKeyCommandes.F3command.nom);
                 }
-                if (Input.GetKeyDown(FKeyCommandes.F4command.nom))
+                if (Input.GetKeyDown(KeyCode.F4))
                 {
                     executerRaccourciDirect(FKeyCommandes.F4command.nom);
                 }
-                if (Input.GetKeyDown(FKeyCommandes.F5command.nom))
+                if (Input.GetKeyDown(KeyCode.F5))
                 {
                     executerRaccourci(FKeyCommandes.F5command.nom);
                 }
                 // The F6 shortcut is blocked in the editor and in debug builds.
-                if (Input.GetKeyDown(FKeyCommandes.F6command.nom) && (!Application.isEditor && !VarG.dbg))
+                if (Input.GetKeyDown(KeyCode.F6) && (!Application.isEditor && !VarG.dbg))
                 {
                     executerRaccourciDirect(FKeyCommandes.F6command.nom);
                 }
-                if (Input.GetKeyDown(FKeyCommandes.F7command.nom))
+                if (Input.GetKeyDown(KeyCode.F7))
                 {
                     CallFShortcut(FKeyCommandes.F7command.nom);
                 }
-                if (Input.GetKeyDown(FKeyCommandes.F8command.nom))
+                if (Input.GetKeyDown(KeyCode.F8))
                 {
                     executerRaccourci(FKeyCommandes.F8command.nom);
                 }

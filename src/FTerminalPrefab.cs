@@ -13,4 +13,11 @@ public class FTerminalPrefab : FContentPrefab
 	public GameObject inputMobile;
 	public GameObject adn;
 	public GameObject energie;
+
+	/// <summary>
+	/// Hands the frame's keys to the terminal every frame while this window exists.
+	/// </summary>
+	void Update(){
+		ActionsF.terminal.gestionClavier ();
+	}
 }

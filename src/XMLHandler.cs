@@ -37,6 +37,7 @@ public static class XMLHandler
 	/// </summary>
 	public static void chargerPreferences()
 	{
+		FKeyCommandes.initialisation();
 		if (!File.Exists(VarG.xmlPath))
 		{
 			sauvegarderPreferences();

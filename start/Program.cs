@@ -54,6 +54,8 @@ public static class Program
 	static readonly (string field, string[] names)[] NamedLists =
 	{
 		("Menu_AudioLayout.buttonLine50", new[] { "line50" }),
+		("InterfaceBoutonsHaut.buttons", new[] { "menu", "fullscreen", "screen", "terminal", "search",
+			"shortcut1", "shortcut2", "shortcut3", "shortcut4", "shortcut5", "shortcut6", "shortcut7", "shortcut8" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
 	};
 
