@@ -130,7 +130,8 @@ public class ActionsF
 	/// <summary>
 	/// Starts at index 1, so the first registered window is never removed. That is anomalie0,
 	/// because it is declared first. Debug, kadikeon, terminal and clock windows are also kept.
-	/// Nothing is removed while VarG.ModeMission is set.
+	/// Nothing is removed while VarG.ModeMission is set. The maze managers, registered after
+	/// createAll, have no window.
 	/// </summary>
 	public static void closeAll_FromRvlp()
 	{
@@ -142,7 +143,7 @@ public class ActionsF
 				bool modeMission = VarG.ModeMission;
 				if (!modeMission)
 				{
-					ActionsF.liste[i].fenetre.suppression(true);
+					ActionsF.liste[i].fenetre?.suppression(true);
 				}
 			}
 		}
@@ -210,7 +211,7 @@ public class ActionsF
 	}
 
 	/// <summary>
-	/// Every window must have been created first; before createAll, audioSourceFenetre is null.
+	/// Entries without a window (the maze managers, registered after createAll) have no audioSourceFenetre.
 	/// </summary>
 	public static void freezeSounds(bool onOFF)
 	{
@@ -219,11 +220,11 @@ public class ActionsF
 			bool flag = onOFF;
 			if (flag)
 			{
-				actionsF.audioSourceFenetre.Pause();
+				actionsF.audioSourceFenetre?.Pause();
 			}
 			else
 			{
-				actionsF.audioSourceFenetre.UnPause();
+				actionsF.audioSourceFenetre?.UnPause();
 			}
 		}
 	}

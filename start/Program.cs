@@ -25,12 +25,20 @@ public static class Program
 		("DbgScene", new[] { "DbgOverlay" }),
 	};
 
-	// The objects of a scene that the scripts reach by their name rather than through a field.
-	static readonly (string scene, string name, string component)[] SceneObjects =
+	// The objects of a scene that the scripts reach by their name rather than through a field ("Parent/name"
+	// is a child of an object above), with the values the scene gave their component ("field=value").
+	static readonly (string scene, string name, string component, string[] values)[] SceneObjects =
 	{
-		("GameScene", "obj_scanners", "RealObjectif"),
-		("GameScene", "obj_Factory", "RealObjectif"),
-		("GameScene", "obj_cathedrale_arrivee", "RealObjectif"),
+		("GameScene", "obj_scanners", "RealObjectif", new string[0]),
+		("GameScene", "obj_Factory", "RealObjectif", new string[0]),
+		("GameScene", "obj_cathedrale_arrivee", "RealObjectif", new string[0]),
+		("GameScene", "tunnelMontagne", "CarthageTunnelElement", new[] { "elementType=TunnelMontagne" }),
+		("GameScene", "tunnelForet", "CarthageTunnelElement", new[] { "elementType=TunnelForet" }),
+		("GameScene", "tunnelDesert", "CarthageTunnelElement", new[] { "elementType=TunnelDesert" }),
+		("GameScene", "tunnelBanquise", "CarthageTunnelElement", new[] { "elementType=TunnelBanquise" }),
+		("GameScene", "mazeClosingRadius", "CarthageElement", new[] { "elementType=MazeClosingRadius" }),
+		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
+		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
@@ -48,6 +56,7 @@ public static class Program
 		("RealWorldStage.factoryDoorsList", 5, "door"),
 		("Territoire.listeTours", 4, "tour"),
 		("GameScene.scanographes3D_LOAD", 3, "scanographe"),
+		("FTelevisionPrefab.ImagesInfo", 1, "tvImgInfo_"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
@@ -60,7 +69,10 @@ public static class Program
 	};
 
 	// The fields that the scenes leave empty: the code sets them while it runs.
-	static readonly string[] UnsetFields = { "LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone" };
+	static readonly string[] UnsetFields =
+	{
+		"LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
+	};
 
 	static readonly Assembly Game = Assembly.Load("Game");
 
@@ -84,13 +96,13 @@ public static class Program
 		{
 			SceneManager.RegisterUnsetField(field);
 		}
-		foreach (var (scene, name, component) in SceneObjects)
+		foreach (var (scene, name, component, values) in SceneObjects)
 		{
-			SceneManager.RegisterSceneObject(scene, name, Game.GetType(component));
+			SceneManager.RegisterSceneObject(scene, name, FindType(component), values);
 		}
 		foreach (var (scene, roots) in Scenes)
 		{
-			SceneManager.RegisterScene(scene, roots.Select(n => Game.GetType(n) ?? typeof(GameObject).Assembly.GetType(n)).ToArray());
+			SceneManager.RegisterScene(scene, roots.Select(FindType).ToArray());
 		}
 		SceneManager.LoadScene(Scenes[0].scene);
 		EngineLoop.RunFrame();
@@ -159,6 +171,13 @@ public static class Program
 		}
 		EngineLoop.RunFrames(frames);
 		return true;
+	}
+
+	// A type of the game's, or of the engine's (UnityEngine.X or a global stand-in such as AstarPath).
+	static Type FindType(string name)
+	{
+		Assembly engine = typeof(GameObject).Assembly;
+		return Game.GetType(name) ?? engine.GetType(name) ?? engine.GetType("UnityEngine." + name);
 	}
 
 	static KeyCode Key(string name)

@@ -61,10 +61,12 @@ namespace UnityEngine
             ProcessDestroys();
         }
 
+        // As in Unity, a behaviour enabled during the pass gets the message from the next frame on.
         static void SendAll(string message)
         {
-            foreach (var b in s_Behaviours.ToArray())
-                if (b.m_Started && b.m_EnableCalled && !b.m_Destroyed) Send(b, message);
+            var enabled = s_Behaviours.FindAll(b => b.m_Started && b.m_EnableCalled && !b.m_Destroyed);
+            foreach (var b in enabled)
+                if (b.m_EnableCalled && !b.m_Destroyed) Send(b, message);
         }
 
         // ---- messages ----

@@ -2,7 +2,7 @@
 // scene files: the start registers each scene (RegisterScene, not Unity API) with the component types of
 // its root objects. Loading (at the start of the next frame, as Unity loads on the next frame) creates one
 // GameObject per type, named after it, holding that component with its blank placeholders, then the named
-// objects registered for it (RegisterSceneObject, not Unity API); a Single load
+// objects registered for it (RegisterSceneObject, not Unity API: children and field values too); a Single load
 // first destroys the loaded scenes' objects except DontDestroyOnLoad ones. LoadSceneAsync finishes on a
 // later frame and waits at 0.9 while allowSceneActivation is false. Unknown names are logged errors.
 using System;
@@ -69,11 +69,13 @@ namespace UnityEngine.SceneManagement
 
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
-        static readonly Dictionary<string, List<KeyValuePair<string, Type>>> s_Named = new Dictionary<string, List<KeyValuePair<string, Type>>>();
-        public static void RegisterSceneObject(string scene, string objectName, Type component)
+        // "Parent/name" makes it a child of the object registered before it under that name; each
+        // "field=value" is the value the scene gave an enum field of the component.
+        static readonly Dictionary<string, List<(string name, Type type, string[] values)>> s_Named = new Dictionary<string, List<(string, Type, string[])>>();
+        public static void RegisterSceneObject(string scene, string objectName, Type component, params string[] fieldValues)
         {
-            if (!s_Named.ContainsKey(scene)) s_Named[scene] = new List<KeyValuePair<string, Type>>();
-            s_Named[scene].Add(new KeyValuePair<string, Type>(objectName, component));
+            if (!s_Named.ContainsKey(scene)) s_Named[scene] = new List<(string, Type, string[])>();
+            s_Named[scene].Add((objectName, component, fieldValues));
         }
 
         public static Scene GetActiveScene() { return new Scene { m_Data = s_Active }; }
@@ -146,10 +148,23 @@ namespace UnityEngine.SceneManagement
                 foreach (var type in data.roots)
                     try { new GameObject(type.Name, null, true, true, 0).AddComponent(type); }
                     catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
-                List<KeyValuePair<string, Type>> named;
+                List<(string name, Type type, string[] values)> named;
+                var made = new Dictionary<string, GameObject>();
                 if (s_Named.TryGetValue(data.name, out named))
                     foreach (var o in named)
-                        try { new GameObject(o.Key, null, true, true, 0).AddComponent(o.Value); }
+                        try
+                        {
+                            int slash = o.name.LastIndexOf('/');
+                            var go = new GameObject(o.name.Substring(slash + 1), slash < 0 ? null : made[o.name.Substring(0, slash)].transform, true, true, 0);
+                            made[o.name] = go;
+                            var component = go.AddComponent(o.type);
+                            foreach (var value in o.values)
+                            {
+                                var field = o.type.GetField(value.Substring(0, value.IndexOf('=')));
+                                var text = value.Substring(value.IndexOf('=') + 1);
+                                field.SetValue(component, Enum.Parse(field.FieldType, text));
+                            }
+                        }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
             }
             finally
