@@ -292,21 +292,21 @@ public partial class Fenetre : MonoBehaviour
 
     #region maximisation
     /// <summary>
-    /// Closes only when the state is neither 0 nor 1. Setting it to 1 first makes a repeated call
-    /// do nothing until the state changes again.
+    /// Skips windows already closed (0) or already closing (3), so repeated clicks do not run the
+    /// close twice.
     /// </summary>
     public void fermer()
     {
-        if ((actionLink.etat != 0) && (actionLink.etat != 1))
+        if ((actionLink.etat != 0) && (actionLink.etat != 3))
         {
-            actionLink.etat = 1;
+            actionLink.etat = 3;
             
             if (minimized)
             {
                 suite();
             }
 
-            if (nf == "_Params")
+            if (nf == "coeur virtuel")
             {
                 deactivateFollowMAJ = true;
             }

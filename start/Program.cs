@@ -54,7 +54,8 @@ public static class Program
 		("FConnexionWebPrefab.textButtons", 9, "text"),
 		("Elevator3D.elevatorHeights", 5, "etage"),
 		("RealWorldStage.factoryDoorsList", 5, "door"),
-		("Territoire.listeTours", 4, "tour"),
+		("Territoire.listeTours", 10, "tour"),
+		("FFichiersLorrizoPrefab.listeFilesButtons", 10, "file"),
 		("GameScene.scanographes3D_LOAD", 3, "scanographe"),
 		("FTelevisionPrefab.ImagesInfo", 1, "tvImgInfo_"),
 	};
