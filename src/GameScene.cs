@@ -200,6 +200,9 @@ public class GameScene : MonoBehaviour {
         }
         else
         {
+            // The automatic links chosen in the game's options.
+            ActionsF.connexionLyoko.autoConnexion = SavedPreferences.autoConnexionLyoko.toBool();
+            ActionsVirtualHeart.GetByMV(VarG.MV_lyoko).autoConnexion = SavedPreferences.autoConnexionCoeurVirtuel.toBool();
             if (ActionsF.connexionLyoko.autoConnexion)
             {
                 ActionsF.connexionLyoko.fastconnexion();

@@ -58,6 +58,11 @@ public static class Program
 		("FFichiersLorrizoPrefab.listeFilesButtons", 10, "file"),
 		("GameScene.scanographes3D_LOAD", 3, "scanographe"),
 		("FTelevisionPrefab.ImagesInfo", 1, "tvImgInfo_"),
+		("FScannersPrefab.scannersListe", 3, "scanner"),
+		("FTransitionPrefab.transfcases", 9, "case"),
+		("FTransitionPrefab.scanJaugesListe", 3, "jauge"),
+		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
+		("FTelephonePrefab.buttonList", 21, "key"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
