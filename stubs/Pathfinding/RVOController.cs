@@ -16,8 +16,15 @@ namespace Pathfinding.RVO {
 		public Vector3 lastPosition;
 		/// <summary>The unit this controller moves (set by that unit).</summary>
 		public MonoBehaviour lgLink;
-		public float distanceSol;
-		public float distanceSolDoubleCheck;
+		// The height above the ground: what a ray straight down meets; with none below, the unit stands
+		// on the walkable surface that its straight-line path runs on.
+		public float distanceSol {
+			get {
+				RaycastHit hit;
+				return Physics.Raycast(transform.position, Vector3.down, out hit, Mathf.Infinity) ? hit.distance : 0f;
+			}
+		}
+		public float distanceSolDoubleCheck { get { return distanceSol; } }
 
 		public Vector3 velocity { get; private set; }
 
@@ -28,11 +35,6 @@ namespace Pathfinding.RVO {
 			}
 			velocity = Time.deltaTime > 0f ? (transform.localPosition - lastPosition) / Time.deltaTime : Vector3.zero;
 			lastPosition = transform.localPosition;
-			// The ground is what a ray straight down meets; with none below, the unit stands on
-			// the walkable surface that its straight-line path runs on.
-			RaycastHit hit;
-			distanceSol = Physics.Raycast(transform.position, Vector3.down, out hit, Mathf.Infinity) ? hit.distance : 0f;
-			distanceSolDoubleCheck = distanceSol;
 		}
 
 		public void Teleport (Vector3 pos) {
