@@ -18,17 +18,12 @@ namespace Game.Tests
             return StartRun.ToMenu.Concat(commands.SelectMany(c => new[] { c, "frames 30" })).ToArray();
         }
 
-        // What each `screen` showed, in order.
-        static string[] Screens(string output)
-        {
-            return output.Split("screen: scene ").Skip(1).ToArray();
-        }
 
         // Campaign mode: its line leaves the main menu for the campaign page; Escape comes back.
         [Fact]
         public void CampaignLineOpensItsPageAndEscapeReturns()
         {
-            string[] screens = Screens(new StartRun().Run(FromMenu(Click(0), "screen", "key Escape", "screen")));
+            string[] screens = StartRun.Screens(new StartRun().Run(FromMenu(Click(0), "screen", "key Escape", "screen")));
             Assert.DoesNotContain("campaignmode_", screens[0]);
             Assert.Contains("MenuBase/line0: campaignmode_", screens[1]);
         }
@@ -38,7 +33,7 @@ namespace Game.Tests
         [Fact]
         public void CustomGameOffersItsConfigPagesAndEscapeStepsBack()
         {
-            string[] screens = Screens(new StartRun().Run(FromMenu(
+            string[] screens = StartRun.Screens(new StartRun().Run(FromMenu(
                 Click(1), "screen", Click(0), "screen", "key Escape", "screen", "key Escape", "screen")));
             Assert.Contains("MenuBase/line0: configurationGenerale_\nMenuBase/line1: configurationXanaEarth_\n" +
                 "MenuBase/line2: configurationXanaLyoko_\nMenuBase/line3: configurationTeam_", screens[0]);
@@ -54,13 +49,13 @@ namespace Game.Tests
         {
             StartRun run = new StartRun();
             string[] commands = FromMenu(Click(1), Click(1), "key Escape", "screen");
-            string[] screens = Screens(run.Run(commands));
+            string[] screens = StartRun.Screens(run.Run(commands));
             Assert.Contains("MenuBase/popup/TXT: earthAttackMinimum", screens[0]);
             Assert.DoesNotContain("configurationGenerale_", screens[0]);
 
             string saved = Directory.GetFiles(run.Folder, "xml_sauvegarde", SearchOption.AllDirectories).Single();
             File.WriteAllText(saved, File.ReadAllText(saved).Replace("<xanaMeteore>0</xanaMeteore>", "<xanaMeteore>1</xanaMeteore>"));
-            screens = Screens(run.Run(commands));
+            screens = StartRun.Screens(run.Run(commands));
             Assert.DoesNotContain("earthAttackMinimum", screens[0]);
             Assert.Contains("MenuBase/line0: configurationGenerale_", screens[0]);
         }
@@ -69,7 +64,7 @@ namespace Game.Tests
         [Fact]
         public void OptionsDifficultyWrapsAndFullscreenFlipsBack()
         {
-            string[] screens = Screens(new StartRun().Run(FromMenu(Click(3),
+            string[] screens = StartRun.Screens(new StartRun().Run(FromMenu(Click(3),
                 Click(6), "screen", Click(6), "screen", Click(6), "screen", Click(3), "screen", Click(3), "screen")));
             Assert.Contains("MenuBase/line6: difficulty: normal_", screens[0]);
             Assert.Contains("MenuBase/line6: difficulty: hard_", screens[1]);
@@ -95,7 +90,7 @@ namespace Game.Tests
         {
             StartRun run = new StartRun();
             run.Run(FromMenu(Click(2), "frames 300", "key Return"));
-            string[] screens = Screens(run.Run(FromMenu(Click(3), Click(4), "screen", Click(1), "screen", "key Escape", "screen")));
+            string[] screens = StartRun.Screens(run.Run(FromMenu(Click(3), Click(4), "screen", Click(1), "screen", "key Escape", "screen")));
             Assert.Contains("controlUp: Z_", screens[0]);
             Assert.Contains("controlLeft: Q_", screens[0]);
             Assert.Contains("\nZ\n", screens[0]);
@@ -108,7 +103,7 @@ namespace Game.Tests
         [Fact]
         public void AudioPageTogglesTheHolomapNoise()
         {
-            string[] screens = Screens(new StartRun().Run(FromMenu(Click(3), Click(5), "screen",
+            string[] screens = StartRun.Screens(new StartRun().Run(FromMenu(Click(3), Click(5), "screen",
                 "call MenuButton.OnPointerClick@line50", "screen")));
             Assert.Contains("holomapNoise: non_", screens[0]);
             Assert.Contains("holomapNoise: oui_", screens[1]);
@@ -119,7 +114,7 @@ namespace Game.Tests
         [Fact]
         public void OtherGamesShowAGameAndOpenItsTrailer()
         {
-            string[] screens = Screens(new StartRun().Run(FromMenu(Click(7), "screen", Click(1), "screen",
+            string[] screens = StartRun.Screens(new StartRun().Run(FromMenu(Click(7), "screen", Click(1), "screen",
                 "call ButtonOtherGame.OpenLinkA@gameTrailer", "key Escape", "screen")));
             Assert.Contains("MenuBase/line0: Lyoko Conquerors_\nMenuBase/line1: Doctor Who_\n" +
                 "MenuBase/line2: LyokoVN Editor_\nMenuBase/line3: Lyoko Wanderers_", screens[0]);

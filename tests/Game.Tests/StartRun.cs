@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 
 namespace Game.Tests
 {
@@ -34,6 +35,12 @@ namespace Game.Tests
                 process.WaitForExit();
             }
             return Output;
+        }
+
+        // What each `screen` showed, in order.
+        public static string[] Screens(string output)
+        {
+            return output.Split("screen: scene ").Skip(1).ToArray();
         }
 
         // The commands that take a new player from the launcher to the main menu.

@@ -21,10 +21,6 @@ namespace Game.Tests
             return StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(commands.SelectMany(c => new[] { c, "frames 30" })).ToArray();
         }
 
-        static string[] Screens(string output)
-        {
-            return output.Split("screen: scene ").Skip(1).ToArray();
-        }
 
         static string Saved(StartRun run)
         {
@@ -36,7 +32,7 @@ namespace Game.Tests
         [Fact]
         public void EscapeInGameOpensThePauseMenu()
         {
-            string[] screens = Screens(new StartRun().Run(InGame("screen", "key Escape", "screen")));
+            string[] screens = StartRun.Screens(new StartRun().Run(InGame("screen", "key Escape", "screen")));
             Assert.DoesNotContain("menuPause/line24", screens[0]);
             Assert.Contains("GameScene/menuPause/line23: inventory_", screens[1]);
             Assert.Contains("GameScene/menuPause/line24: options_", screens[1]);
@@ -48,7 +44,7 @@ namespace Game.Tests
         public void PauseOptionsAreSavedWhenTheGameResumes()
         {
             StartRun run = new StartRun();
-            string[] screens = Screens(run.Run(InGame("key Escape", Click(24), Click(1), "screen", Click(22), "screen")));
+            string[] screens = StartRun.Screens(run.Run(InGame("key Escape", Click(24), Click(1), "screen", Click(22), "screen")));
             Assert.Contains("GameScene/menuPause/line1: motionBlur: oui_", screens[0]);
             Assert.DoesNotContain("menuPause/line", screens[1]);
             Assert.Contains("<motionBlur>1</motionBlur>", File.ReadAllText(Saved(run)));
@@ -59,7 +55,7 @@ namespace Game.Tests
         [Fact]
         public void QuitFromPauseShowsResultsThenTheMenu()
         {
-            string[] screens = Screens(new StartRun().Run(InGame("key Escape", Click(24), Click(8), "frames 600", "screen",
+            string[] screens = StartRun.Screens(new StartRun().Run(InGame("key Escape", Click(24), Click(8), "frames 600", "screen",
                 "call Results.btnToMenu", "frames 300", "screen")));
             Assert.StartsWith("Results", screens[0]);
             Assert.Contains("Results/partieType: quickgame_", screens[0]);
@@ -75,7 +71,7 @@ namespace Game.Tests
             string output = new StartRun().Run(InGame("key Escape", Click(24), Click(8), "frames 600",
                 "call Results.btnToRestart", "frames 300", "screen"));
             Assert.Contains("Complete transition : resultToGame", output);
-            Assert.StartsWith("GameScene", Screens(output).Last());
+            Assert.StartsWith("GameScene", StartRun.Screens(output).Last());
         }
 
         // Game clock and XANA: once the saved settings say the tutorials are done, a quick game opens
@@ -89,7 +85,7 @@ namespace Game.Tests
             string saved = Saved(run);
             File.WriteAllText(saved, File.ReadAllText(saved).Replace("<tutoOnboardingFinished>0", "<tutoOnboardingFinished>1")
                 .Replace("<tutoCommandsFinished>0", "<tutoCommandsFinished>1"));
-            string[] screens = Screens(run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(new[] { "screen", "frames 1200", "screen" }).ToArray()));
+            string[] screens = StartRun.Screens(run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(new[] { "screen", "frames 1200", "screen" }).ToArray()));
             Assert.Contains("activée par Camp_1", run.Output);
             Assert.Contains("window: Fenetre_horloge", screens[0]);
             Assert.Contains("FHorlogePrefab(Clone)/danger0/doAttackTxt:  ! ATTACKINPROGRESS ! ", screens[1]);
@@ -112,7 +108,7 @@ namespace Game.Tests
             StartRun run = new StartRun();
             run.Run(StartRun.ToMenu.Concat(new[] { Click(3), "frames 30", Click(6), "frames 30", "key Escape", "frames 30" }).ToArray());
             Assert.Contains("<difficultyLevel>1</difficultyLevel>", File.ReadAllText(Saved(run)));
-            string[] screens = Screens(run.Run(StartRun.ToMenu.Concat(new[] { Click(3), "frames 30", "screen", Click(26), "frames 30", "screen" }).ToArray()));
+            string[] screens = StartRun.Screens(run.Run(StartRun.ToMenu.Concat(new[] { Click(3), "frames 30", "screen", Click(26), "frames 30", "screen" }).ToArray()));
             Assert.Contains("MenuBase/line6: difficulty: normal_", screens[0]);
             Assert.Contains("MenuBase/line6: difficulty: easy_", screens[1]);
         }

@@ -7,11 +7,6 @@ namespace Game.Tests
     // The terminal's command line, its shortcuts, the desktop's keys and the top bar's buttons.
     public class TerminalTests
     {
-        // What each `screen` showed, in order.
-        static string[] Screens(string output)
-        {
-            return output.Split("screen: scene ").Skip(1).ToArray();
-        }
 
         // A returning player: the saved settings of an earlier game (the onboarding done, so the desktop
         // opens the terminal, the clock and the tablet, with the top bar shown), plus the given values.
@@ -37,7 +32,7 @@ namespace Game.Tests
         [Fact]
         public void TypedCommandOpensTheNamedWindow()
         {
-            string[] screens = Screens(new StartRun().Run(OnDesktop(
+            string[] screens = StartRun.Screens(new StartRun().Run(OnDesktop(
                 "call UpperButton.Clic@terminal", "frames 100", "type   HorLoge \\n", "frames 100", "type nothing\\n", "frames 30",
                 "screen", "type firewall\\n", "frames 200", "type kiwi\\n", "frames 100", "screen")));
             Assert.Contains("window: Fenetre_console", screens[0]);
@@ -53,7 +48,7 @@ namespace Game.Tests
         public void SavedShortcutCommandsRunOnTheirKeysAndButtons()
         {
             StartRun run = ReturningPlayer("<F1command>kiwi</F1command>", "<F2command>_9</F2command>");
-            string[] screens = Screens(run.Run(OnDesktop("screen", "key F1", "frames 100", "call UpperButton.Clic@shortcut2", "frames 30", "screen")));
+            string[] screens = StartRun.Screens(run.Run(OnDesktop("screen", "key F1", "frames 100", "call UpperButton.Clic@shortcut2", "frames 30", "screen")));
             Assert.Contains("window: Fenetre_console", screens[0]);
             Assert.Contains("InterfaceBoutonsHaut/shortcut2/texte: _9", screens[0]);
             Assert.DoesNotContain("window: Fenetre_kiwi", screens[0]);
@@ -66,7 +61,7 @@ namespace Game.Tests
         [Fact]
         public void VirtualHeartCodeConnectsAndGivesTheKeysBack()
         {
-            string[] screens = Screens(ReturningPlayer().Run(OnDesktop(
+            string[] screens = StartRun.Screens(ReturningPlayer().Run(OnDesktop(
                 "type virtualheart\\n", "frames 200", "screen", "type scipio\\n", "frames 100", "type kiwi\\n", "frames 100", "screen")));
             Assert.Contains("window: Fenetre_virtualHeart", screens[0]);
             Assert.Contains("FVirtualHeartPrefab(Clone)/underscores: ______", screens[0]);
@@ -79,7 +74,7 @@ namespace Game.Tests
         public void TopBarButtonsAndHelpKey()
         {
             StartRun run = ReturningPlayer();
-            string[] screens = Screens(run.Run(OnDesktop(
+            string[] screens = StartRun.Screens(run.Run(OnDesktop(
                 "call UpperButton.Clic@fullscreen", "frames 10", "call UpperButton.Clic@screen", "frames 10",
                 "call UpperButton.Clic@search", "frames 100", "key F12", "frames 60", "screen",
                 "call UpperButton.Clic@menu", "frames 60", "screen")));
@@ -96,7 +91,7 @@ namespace Game.Tests
         [Fact]
         public void EscapeOnTheDesktopPauses()
         {
-            string[] screens = Screens(new StartRun().Run(OnDesktop("screen", "key Escape", "frames 60", "screen")));
+            string[] screens = StartRun.Screens(new StartRun().Run(OnDesktop("screen", "key Escape", "frames 60", "screen")));
             Assert.DoesNotContain("menuPause/line22", screens[0]);
             Assert.Contains("GameScene/menuPause/line22: retourP_", screens[1]);
         }

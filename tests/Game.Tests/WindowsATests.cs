@@ -41,10 +41,6 @@ namespace Game.Tests
             return "type " + name + "\\n";
         }
 
-        static string[] Screens(string output)
-        {
-            return output.Split("screen: scene ").Skip(1).ToArray();
-        }
 
         // Video journal (onboarding): its steps are clicked through, the game saves the onboarding as
         // done, and the next start opens the terminal, the clock and the tablet instead of the journal.
@@ -53,11 +49,11 @@ namespace Game.Tests
         {
             StartRun run = new StartRun();
             run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Append("screen").Concat(Onboarding).Append("screen").ToArray());
-            string[] screens = Screens(run.Output);
+            string[] screens = StartRun.Screens(run.Output);
             Assert.Contains("FJournalVideoLorrizoPrefab(Clone)/texte: tutoOnboarding2", screens[1]);
             Assert.Contains("<tutoOnboardingFinished>1</tutoOnboardingFinished>", File.ReadAllText(Path.Combine(run.Folder, "Sauvegarde1.0", "xml_sauvegarde")));
 
-            string next = Screens(run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Append("screen").ToArray()))[0];
+            string next = StartRun.Screens(run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Append("screen").ToArray()))[0];
             Assert.DoesNotContain("window: Fenetre_journalVideoLorrizo", next);
             Assert.Contains("window: Fenetre_console", next);
             Assert.Contains("window: Fenetre_horloge", next);
@@ -78,7 +74,7 @@ namespace Game.Tests
                 "jeremification", "help", "kiwi", "encryptaudio", "journaldecrypt", "journalFranz", "fichiersLorrizo",
                 "journalVideoFranz", "journalVideoLorrizo", "legend", "cdplayer", "immusroom", "mataelita", "resolve", "reseauelec",
             };
-            string screen = Screens(Returning(names.SelectMany(n => new[] { Type(n.ToLower()), "frames 30" }).Concat(new[] { "frames 100", "screen" }).ToArray()))[0];
+            string screen = StartRun.Screens(Returning(names.SelectMany(n => new[] { Type(n.ToLower()), "frames 30" }).Concat(new[] { "frames 100", "screen" }).ToArray()))[0];
             foreach (string name in names)
             {
                 Assert.Contains("window: Fenetre_" + name + "\n", screen);
@@ -95,7 +91,7 @@ namespace Game.Tests
         [Fact]
         public void FirewallHoldsTheKeyboardUntilReturnClosesIt()
         {
-            string[] screens = Screens(Returning(Type("firewall"), "frames 200", Type("anomaly"), "frames 60", "screen",
+            string[] screens = StartRun.Screens(Returning(Type("firewall"), "frames 200", Type("anomaly"), "frames 60", "screen",
                 "call FFirewallPrefab.setCanCloseTrue", "key Return", "frames 100", Type("anomaly"), "frames 100", "screen"));
             Assert.Contains("window: Fenetre_firewall", screens[0]);
             Assert.DoesNotContain("window: Fenetre_anomaly", screens[0]);
@@ -110,7 +106,7 @@ namespace Game.Tests
         {
             string output = Returning(Type("fichierslorrizo"), "frames 150", "call FFichiersLorrizoPrefab.clickLorrizoFile 1", "frames 100",
                 "call FFichiersLorrizoPrefab.clickLorrizoFile 0", "frames 100", "screen");
-            string screen = Screens(output)[0];
+            string screen = StartRun.Screens(output)[0];
             Assert.Contains("window: Fenetre_pictureViewer", screen);
             Assert.Contains("Fenetre_pictureViewer/FPictureViewerPrefab(Clone)/loaderTxt: 100%", screen);
             Assert.Contains("window: Fenetre_encryptaudio", screen);
@@ -123,7 +119,7 @@ namespace Game.Tests
         public void ImmusRoomShowsItsCluesWithoutFault()
         {
             string output = Returning(Type("immusroom"), "frames 200", "screen");
-            Assert.Contains("Fenetre_immusroom/FLiaisonPrefab(Clone)/enigmaTitle: #1: clue_0", Screens(output)[0]);
+            Assert.Contains("Fenetre_immusroom/FLiaisonPrefab(Clone)/enigmaTitle: #1: clue_0", StartRun.Screens(output)[0]);
             Assert.DoesNotContain(output.Split('\n'), line => line.StartsWith("[error]") && line.Contains("Exception"));
         }
     }

@@ -31,11 +31,6 @@ namespace Game.Tests
             return output.Substring(output.LastIndexOf("screen: scene"));
         }
 
-        // What each `screen` showed, in order.
-        static string[] Screens(string output)
-        {
-            return output.Split("screen: scene ").Skip(1).ToArray();
-        }
 
         // The windows that need no Lyoko link open by their names.
         [Fact]
@@ -90,7 +85,7 @@ namespace Game.Tests
         public void TheReturnToThePastClosesTheOpenWindowsButTheDesktopOnes()
         {
             string output = QuickGame(Typed("marabounta", "rvlp").Concat(new[] { "screen", "frames 1300" }).ToArray());
-            string during = Screens(output)[0];
+            string during = StartRun.Screens(output)[0];
             Assert.Contains("window: Fenetre_rvlp\n", during);
             Assert.Contains("window: Fenetre_marabounta\n", during);
             Assert.Contains("RAZbyRVLP", output);
@@ -110,7 +105,7 @@ namespace Game.Tests
             string output = QuickGame(Typed("telephone").Concat(william).Append("screen")
                 .Append("call FTelephonePrefab.telephone_boutonNum 14").Concat(odd).Append("screen")
                 .Concat(new[] { "call BtnQuickPhone.OnClick@quickPhone2", "frames 300" }).ToArray());
-            string[] screens = Screens(output);
+            string[] screens = StartRun.Screens(output);
             // William does not answer: no call, no destinations.
             Assert.Contains("- noreponse", screens[0]);
             Assert.DoesNotContain("phoneDestinationSystem", screens[0]);
@@ -139,7 +134,7 @@ namespace Game.Tests
                 .Concat(new[] { "frames 100", "type scipio", "frames 5", "key Return", "frames 60",
                     "call FVirtualHeartPrefab.EndConfirm", "frames 120", "call FVirtualHeartPrefab.OnBigAnimDone", "frames 60" })
                 .Concat(Typed("carthagecountdown", "carthagetunnel")).ToArray());
-            string before = Screens(output)[0];
+            string before = StartRun.Screens(output)[0];
             Assert.Contains("- virtual access : procedure noinit", before);
             Assert.DoesNotContain("Fenetre_carthageCountdown", before);
             string screen = LastScreen(output);
@@ -156,7 +151,7 @@ namespace Game.Tests
             string hub = "fenetresContainer/Fenetre_connexionWeb/FConnexionWebPrefab(Clone)/";
             string output = QuickGame(Typed("connexionweb").Concat(new[] { "frames 340", "press " + hub + "button1", "frames 100",
                 "press " + hub + "button2", "frames 400", "screen", "call Fenetre.bhd_btn02@Fenetre_connexionWeb", "frames 300" }).ToArray());
-            string open = Screens(output)[0];
+            string open = StartRun.Screens(output)[0];
             Assert.Contains(hub + "text1: tv", open);
             Assert.Contains(hub + "text2: satinfo", open);
             Assert.Contains("window: Fenetre_tv\n", open);
