@@ -24,6 +24,21 @@ namespace UnityEngine
         // the shape in local space: a box (a plain collider is a point at the object's origin)
         internal virtual Bounds LocalBounds() { return new Bounds(Vector3.zero, Vector3.zero); }
 
+        // False when the ray can't reach the collider within maxDistance: it misses a sphere around the
+        // shape (the shape's half-diagonal times the largest scale at each level). A quick test before bounds.
+        internal bool MayHit(Ray ray, float maxDistance)
+        {
+            Bounds local = LocalBounds();
+            float radius = local.extents.magnitude;
+            for (Transform t = transform; t != null; t = t.parent)
+                radius *= Mathf.Max(Mathf.Abs(t.localScale.x), Mathf.Max(Mathf.Abs(t.localScale.y), Mathf.Abs(t.localScale.z)));
+            Vector3 direction = ray.direction.normalized;
+            Vector3 toCenter = transform.TransformPoint(local.center) - ray.origin;
+            float along = Vector3.Dot(toCenter, direction);
+            if (along + radius < 0f || along - radius > maxDistance) return false;
+            return (toCenter - direction * along).sqrMagnitude <= radius * radius;
+        }
+
         public Bounds bounds
         {
             get

@@ -50,7 +50,7 @@ namespace UnityEngine
             foreach (Collider c in Collider.Live())
             {
                 if (!c.enabled || !c.gameObject.activeInHierarchy) continue;
-                if ((layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if ((layerMask & (1 << c.gameObject.layer)) == 0 || !c.MayHit(ray, maxDistance)) continue;
                 float d; int axis; bool inside;
                 if (!c.bounds.Slab(ray, out d, out axis, out inside) || inside || d > maxDistance) continue;
                 if (found && d >= hitInfo.m_Distance) continue;
