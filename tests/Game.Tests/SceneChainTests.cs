@@ -38,7 +38,7 @@ namespace Game.Tests
         [Fact]
         public void QuickGameBootsToTheDesktop()
         {
-            string output = new StartRun().Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Append("screen").ToArray());
+            string output = new StartRun().Run(StartRun.OnDesktop("screen"));
             Assert.Contains("window: Fenetre_journalVideoLorrizo", output);
             Assert.Contains("Fenetre_journalVideoLorrizo/txtf: journalVideoLorrizo", output);
             Assert.DoesNotContain(output.Split('\n'), line => line.StartsWith("[error]") && line.Contains("Exception"));

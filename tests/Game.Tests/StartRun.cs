@@ -37,6 +37,22 @@ namespace Game.Tests
             return Output;
         }
 
+        // A run whose folder already holds the game's settings file with these settings, as an earlier game saved it.
+        public static StartRun WithSettings(params string[] settings)
+        {
+            StartRun run = new StartRun();
+            Directory.CreateDirectory(Path.Combine(run.Folder, "Sauvegarde1.0"));
+            File.WriteAllText(Path.Combine(run.Folder, "Sauvegarde1.0", "xml_sauvegarde"),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Contenu><Content><Config>" + string.Concat(settings) + "</Config></Content></Contenu>");
+            return run;
+        }
+
+        // From the launcher to the desktop of a quick game, then these commands.
+        public static string[] OnDesktop(params string[] commands)
+        {
+            return ToMenu.Concat(ToDesktop).Concat(commands).ToArray();
+        }
+
         // What each `screen` showed, in order.
         public static string[] Screens(string output)
         {

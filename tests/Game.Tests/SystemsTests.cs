@@ -18,7 +18,7 @@ namespace Game.Tests
         // frames that let the menu or the transition finish.
         static string[] InGame(params string[] commands)
         {
-            return StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(commands.SelectMany(c => new[] { c, "frames 30" })).ToArray();
+            return StartRun.OnDesktop(commands.SelectMany(c => new[] { c, "frames 30" }).ToArray());
         }
 
 
@@ -85,7 +85,7 @@ namespace Game.Tests
             string saved = Saved(run);
             File.WriteAllText(saved, File.ReadAllText(saved).Replace("<tutoOnboardingFinished>0", "<tutoOnboardingFinished>1")
                 .Replace("<tutoCommandsFinished>0", "<tutoCommandsFinished>1"));
-            string[] screens = StartRun.Screens(run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(new[] { "screen", "frames 1200", "screen" }).ToArray()));
+            string[] screens = StartRun.Screens(run.Run(StartRun.OnDesktop("screen", "frames 1200", "screen")));
             Assert.Contains("activée par Camp_1", run.Output);
             Assert.Contains("window: Fenetre_horloge", screens[0]);
             Assert.Contains("FHorlogePrefab(Clone)/danger0/doAttackTxt:  ! ATTACKINPROGRESS ! ", screens[1]);

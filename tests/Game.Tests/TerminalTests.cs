@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -7,23 +6,12 @@ namespace Game.Tests
     // The terminal's command line, its shortcuts, the desktop's keys and the top bar's buttons.
     public class TerminalTests
     {
-
         // A returning player: the saved settings of an earlier game (the onboarding done, so the desktop
         // opens the terminal, the clock and the tablet, with the top bar shown), plus the given values.
         static StartRun ReturningPlayer(params string[] settings)
         {
-            StartRun run = new StartRun();
-            Directory.CreateDirectory(Path.Combine(run.Folder, "Sauvegarde1.0"));
-            File.WriteAllText(Path.Combine(run.Folder, "Sauvegarde1.0", "xml_sauvegarde"),
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Contenu><Content><Config>"
-                + "<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>"
-                + string.Concat(settings) + "</Config></Content></Contenu>");
-            return run;
-        }
-
-        static string[] OnDesktop(params string[] commands)
-        {
-            return StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(commands).ToArray();
+            return StartRun.WithSettings(new[] { "<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>" }
+                .Concat(settings).ToArray());
         }
 
         // Typed commands: a new player opens the terminal with the top bar's button; a window's name
@@ -32,7 +20,7 @@ namespace Game.Tests
         [Fact]
         public void TypedCommandOpensTheNamedWindow()
         {
-            string[] screens = StartRun.Screens(new StartRun().Run(OnDesktop(
+            string[] screens = StartRun.Screens(new StartRun().Run(StartRun.OnDesktop(
                 "call UpperButton.Clic@terminal", "frames 100", "type   HorLoge \\n", "frames 100", "type nothing\\n", "frames 30",
                 "screen", "type firewall\\n", "frames 200", "type kiwi\\n", "frames 100", "screen")));
             Assert.Contains("window: Fenetre_console", screens[0]);
@@ -48,7 +36,7 @@ namespace Game.Tests
         public void SavedShortcutCommandsRunOnTheirKeysAndButtons()
         {
             StartRun run = ReturningPlayer("<F1command>kiwi</F1command>", "<F2command>_9</F2command>");
-            string[] screens = StartRun.Screens(run.Run(OnDesktop("screen", "key F1", "frames 100", "call UpperButton.Clic@shortcut2", "frames 30", "screen")));
+            string[] screens = StartRun.Screens(run.Run(StartRun.OnDesktop("screen", "key F1", "frames 100", "call UpperButton.Clic@shortcut2", "frames 30", "screen")));
             Assert.Contains("window: Fenetre_console", screens[0]);
             Assert.Contains("InterfaceBoutonsHaut/shortcut2/texte: _9", screens[0]);
             Assert.DoesNotContain("window: Fenetre_kiwi", screens[0]);
@@ -61,7 +49,7 @@ namespace Game.Tests
         [Fact]
         public void VirtualHeartCodeConnectsAndGivesTheKeysBack()
         {
-            string[] screens = StartRun.Screens(ReturningPlayer().Run(OnDesktop(
+            string[] screens = StartRun.Screens(ReturningPlayer().Run(StartRun.OnDesktop(
                 "type virtualheart\\n", "frames 200", "screen", "type scipio\\n", "frames 100", "type kiwi\\n", "frames 100", "screen")));
             Assert.Contains("window: Fenetre_virtualHeart", screens[0]);
             Assert.Contains("FVirtualHeartPrefab(Clone)/underscores: ______", screens[0]);
@@ -74,7 +62,7 @@ namespace Game.Tests
         public void TopBarButtonsAndHelpKey()
         {
             StartRun run = ReturningPlayer();
-            string[] screens = StartRun.Screens(run.Run(OnDesktop(
+            string[] screens = StartRun.Screens(run.Run(StartRun.OnDesktop(
                 "call UpperButton.Clic@fullscreen", "frames 10", "call UpperButton.Clic@screen", "frames 10",
                 "call UpperButton.Clic@search", "frames 100", "key F12", "frames 60", "screen",
                 "call UpperButton.Clic@menu", "frames 60", "screen")));
@@ -91,7 +79,7 @@ namespace Game.Tests
         [Fact]
         public void EscapeOnTheDesktopPauses()
         {
-            string[] screens = StartRun.Screens(new StartRun().Run(OnDesktop("screen", "key Escape", "frames 60", "screen")));
+            string[] screens = StartRun.Screens(new StartRun().Run(StartRun.OnDesktop("screen", "key Escape", "frames 60", "screen")));
             Assert.DoesNotContain("menuPause/line22", screens[0]);
             Assert.Contains("GameScene/menuPause/line22: retourP_", screens[1]);
         }

@@ -17,7 +17,7 @@ namespace Game.Tests
         static readonly Lazy<string> ReturningSave = new Lazy<string>(() =>
         {
             StartRun run = new StartRun();
-            run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(Onboarding).ToArray());
+            run.Run(StartRun.OnDesktop(Onboarding));
             return run.Folder;
         });
 
@@ -33,7 +33,7 @@ namespace Game.Tests
                     File.Copy(file, Path.Combine(run.Folder, dir, Path.GetFileName(file)));
                 }
             }
-            return run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(commands).ToArray());
+            return run.Run(StartRun.OnDesktop(commands));
         }
 
         static string Type(string name)
@@ -53,7 +53,7 @@ namespace Game.Tests
             Assert.Contains("FJournalVideoLorrizoPrefab(Clone)/texte: tutoOnboarding2", screens[1]);
             Assert.Contains("<tutoOnboardingFinished>1</tutoOnboardingFinished>", File.ReadAllText(Path.Combine(run.Folder, "Sauvegarde1.0", "xml_sauvegarde")));
 
-            string next = StartRun.Screens(run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Append("screen").ToArray()))[0];
+            string next = StartRun.Screens(run.Run(StartRun.OnDesktop("screen")))[0];
             Assert.DoesNotContain("window: Fenetre_journalVideoLorrizo", next);
             Assert.Contains("window: Fenetre_console", next);
             Assert.Contains("window: Fenetre_horloge", next);

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -12,13 +11,8 @@ namespace Game.Tests
         // automatic link connects Lyoko. Then the commands.
         static string QuickGame(params string[] commands)
         {
-            StartRun run = new StartRun();
-            Directory.CreateDirectory(Path.Combine(run.Folder, "Sauvegarde1.0"));
-            File.WriteAllText(Path.Combine(run.Folder, "Sauvegarde1.0", "xml_sauvegarde"),
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?><Contenu><Content><Config>"
-                + "<tutoOnboardingFinished>1</tutoOnboardingFinished><tutoCommandsFinished>1</tutoCommandsFinished>"
-                + "</Config></Content></Contenu>");
-            return run.Run(StartRun.ToMenu.Concat(StartRun.ToDesktop).Concat(commands).Append("screen").ToArray());
+            return StartRun.WithSettings("<tutoOnboardingFinished>1</tutoOnboardingFinished>", "<tutoCommandsFinished>1</tutoCommandsFinished>")
+                .Run(StartRun.OnDesktop(commands.Append("screen").ToArray()));
         }
 
         static string[] Typed(params string[] names)
