@@ -15,8 +15,8 @@ public partial class ActionsTerminal : ActionsF
     }
 
     /// <summary>
-    /// Runs one command: it goes into the history, then the easter eggs get it, then the window
-    /// whose translated name is the part before any "." is opened.
+    /// Runs one command: it goes into the history, then the easter eggs get it, then a card's
+    /// shortcut, else the window whose translated name is the part before any "." is opened.
     /// </summary>
     public void clavierCMD(string cmd)
     {
@@ -26,7 +26,20 @@ public partial class ActionsTerminal : ActionsF
         {
             return;
         }
-        ActionsF actionsF = ActionsF.GetByCommand(cmd.Split('.')[0]);
+        string[] parts = cmd.Split('.');
+        // A character card's shortcuts (CarteGraph): "cartev.<name>" opens the character's com card,
+        // "vmap.<name>" locates the character on the virtual map.
+        if (parts.Length == 2 && parts[0] == "cartev")
+        {
+            ActionsComCarte.openFor(parts[1]);
+            return;
+        }
+        if (parts.Length == 2 && parts[0] == "vmap")
+        {
+            ActionsF.carteVirtuelle.locstart(CRDManager.c(parts[1]));
+            return;
+        }
+        ActionsF actionsF = ActionsF.GetByCommand(parts[0]);
         if (actionsF != null)
         {
             actionsF.Execution(true);

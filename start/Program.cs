@@ -37,6 +37,13 @@ public static class Program
 		("GameScene", "tunnelDesert", "CarthageTunnelElement", new[] { "elementType=TunnelDesert" }),
 		("GameScene", "tunnelBanquise", "CarthageTunnelElement", new[] { "elementType=TunnelBanquise" }),
 		("GameScene", "mazeClosingRadius", "CarthageElement", new[] { "elementType=MazeClosingRadius" }),
+		("GameScene", "arena", "CarthageElement", new[] { "elementType=Arena" }),
+		("GameScene", "core", "CarthageElement", new[] { "elementType=Core" }),
+		("GameScene", "coreDown", "CarthageElement", new[] { "elementType=CoreDown" }),
+		("GameScene", "southPole", "CarthageElement", new[] { "elementType=SouthPole" }),
+		("GameScene", "garageSkid", "CarthageElement", new[] { "elementType=GarageSkid" }),
+		("GameScene", "domeBridge", "CarthageElement", new[] { "elementType=DomeBridge" }),
+		("GameScene", "domeVoid", "CarthageElement", new[] { "elementType=DomeVoid" }),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
 	};
@@ -63,6 +70,8 @@ public static class Program
 		("FTransitionPrefab.scanJaugesListe", 3, "jauge"),
 		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
 		("FTelephonePrefab.buttonList", 21, "key"),
+		("ModificateurColors.couleurs", 11, null),
+		("MenuCom.btnList", 6, "btn"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
@@ -78,6 +87,9 @@ public static class Program
 	static readonly string[] UnsetFields =
 	{
 		"LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
+		"LyokoGuide.carthageObjective", "LyokoGuide.objectif", "LyokoGuide.objectifAlternatif", "LyokoGuide.nestedIN",
+		"LyokoGuide._currentVehicule", "LyokoGuide.insideTunnel", "LyokoGuide.waitForElevator", "LyokoGuide.currentCombatScene",
+		"LyokoGuide.closestJump", "LyokoGuide.mazeTarget",
 	};
 
 	static readonly Assembly Game = Assembly.Load("Game");

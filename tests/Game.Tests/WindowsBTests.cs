@@ -67,8 +67,8 @@ namespace Game.Tests
             Assert.Contains("ouvertureAnomalie interruptionInterface", output);
             Assert.Contains("window: Fenetre_anomaly\n", screen);
             Assert.DoesNotContain("Fenetre_carthageDataFlux", screen);
-            // The live view follows a virtualised Aelita; with her on Earth it closes at once.
-            Assert.DoesNotContain("Fenetre_visuelAelita", screen);
+            // The live view follows Aelita, on Lyoko from the quick game's start.
+            Assert.Contains("window: Fenetre_visuelAelita\n", screen);
             // The transfer window names its virtualisation cases.
             Assert.Contains("Fenetre_transition/FTransitionPrefab(Clone)/case8/txtC: virt", screen);
         }

@@ -1,6 +1,6 @@
 // Stand-in for Unity's UnityEngine.Debug (with ILogger): logs go to standard output, one line each
 // (line breaks inside a message are written as "\n"), warnings prefixed "[warning] ", errors and
-// exceptions "[error] ". Debug.logger.logEnabled = false silences them, as in Unity. Nothing is drawn.
+// exceptions "[error] " with their stack trace. Debug.logger.logEnabled = false silences them, as in Unity. Nothing is drawn.
 using System;
 
 namespace UnityEngine
@@ -28,7 +28,7 @@ namespace UnityEngine
         {
             var at = exception.TargetSite;
             Write("[error] ", exception.GetType().Name + ": " + exception.Message
-                + (at != null ? " (at " + at.DeclaringType?.Name + "." + at.Name + ")" : ""));
+                + (at != null ? " (at " + at.DeclaringType?.Name + "." + at.Name + ")" : "") + "\n" + exception.StackTrace);
         }
 
         static void Write(string prefix, object message)

@@ -66,7 +66,7 @@ namespace UnityEngine
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
 
         // A list or array of components or GameObjects that the start registered a size for gets that many
-        // blank elements, each named with the registered name and its index (or with the registered names,
+        // blank elements (of values: default values, such as blank colours), each named with the registered name and its index (or with the registered names,
         // RegisterListNames); other arrays and lists stay empty. A null list or array of serializable
         // elements is made empty, as Unity's deserialization leaves it.
         static void FillCollection(Component c, FieldInfo f, int depth)
@@ -83,12 +83,13 @@ namespace UnityEngine
             var key = f.DeclaringType.Name + "." + f.Name;
             string[] names;
             if (ListNames.TryGetValue(key, out names)) size = (names.Length, null);
-            if (list == null || list.Count != 0 || !typeof(Object).IsAssignableFrom(element)
+            if (list == null || list.Count != 0 || !typeof(Object).IsAssignableFrom(element) && !element.IsValueType
                 || names == null && !ListSizes.TryGetValue(key, out size)) return;
             if (ft.IsArray) f.SetValue(c, list = Array.CreateInstance(element, size.count));
             for (int i = 0; i < size.count; i++)
             {
-                var blank = Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
+                var blank = element.IsValueType ? Activator.CreateInstance(element)
+                    : Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
                 if (ft.IsArray) list[i] = blank; else list.Add(blank);
             }
         }
