@@ -280,8 +280,9 @@ public partial class ActionsTerminal : ActionsF
                     executerRaccourci(FKeyCommandes.F8command.nom);
                 }
             }
-            // History recall and the held-key selection apply only when etat is 0.
-            if (etat == 0u)
+            // History recall applies while the terminal is open (etat 1); the held-key selection
+            // only when etat is 0.
+            if (etat == 1u)
             {
                 if (dernieresCommandes.Count >= 1)
                 {
@@ -307,6 +308,9 @@ public partial class ActionsTerminal : ActionsF
                         }
                     }
                 }
+            }
+            if (etat == 0u)
+            {
                 // GetKey is true on every frame the key is held, so this block repeats each frame
                 // rather than once per press.
                 if (Input.GetKey(Decrypt.DecryptLiteral(new byte[]{92, 97, 211, 194, 63, 131, 45, 180, 51, 251, 
@@ -590,7 +594,7 @@ public partial class ActionsTerminal : ActionsF
                     executerRaccourciAlt(FKeyCommandes.F8command.nom);
                 }
             }
-            if (etat == 0u)
+            if (etat == 1u)
             {
                 if (dernieresCommandes.Count >= 1)
                 {
@@ -611,6 +615,9 @@ public partial class ActionsTerminal : ActionsF
                         }
                     }
                 }
+            }
+            if (etat == 0u)
+            {
                 // Return and the second key must both be held together.
                 if (Input.GetKey(KeyCode.Return) && Input.GetKey(Decrypt.DecryptLiteral(new byte[]{
                 13, 98, 138, 30, 80, 249, 186, 21, 6, 125, 56, 110, 21, 46, 155, 137, 42, 2, 

@@ -1,43 +1,48 @@
+/// <summary>
+/// The phrases that CommandsOther.Check answers, as the terminal hands them on after its
+/// normalisation (lower case, single spaces, no "_"): a name's leading underscore stands for
+/// nothing (a name can't begin with a digit), one inside it for a space.
+/// </summary>
 public static class EasterEggs
 {
-	public const string _42_2 = "_42_2";
-	public const string _42 = "_42";
-	public const string _69_0 = "_69_0";
-	public const string _69 = "_69";
-	public const string _87_0 = "_87_0";
-	public const string _87 = "_87";
-	public const string _84_9 = "_84_9";
-	public const string _84 = "_84";
-	public const string _9 = "_9";
-	public const string _68 = "_68";
-	public const string _66 = "_66";
-	public const string _65 = "_65";
-	public const string _56 = "_56";
-	public const string _41 = "_41";
-	public const string _26 = "_26";
-	public const string _25 = "_25";
-	public const string _24 = "_24";
-	public const string _23 = "_23";
-	public const string _22 = "_22";
-	public const string _21 = "_21";
-	public const string _20 = "_20";
-	public const string _19 = "_19";
-	public const string _18 = "_18";
-	public const string _17 = "_17";
-	public const string _16 = "_16";
-	public const string _15 = "_15";
-	public const string _13 = "_13";
-	public const string _12 = "_12";
-	public const string _11 = "_11";
-	public const string _10 = "_10";
-	public const string _8 = "_8";
-	public const string _7 = "_7";
-	public const string _6 = "_6";
-	public const string _5 = "_5";
-	public const string _4 = "_4";
-	public const string _3 = "_3";
-	public const string _2 = "_2";
-	public const string _1 = "_1";
-	public const string _0 = "_0";
-	public const string _102 = "_102";
+	public const string _42_2 = "42 2";
+	public const string _42 = "42";
+	public const string _69_0 = "69 0";
+	public const string _69 = "69";
+	public const string _87_0 = "87 0";
+	public const string _87 = "87";
+	public const string _84_9 = "84 9";
+	public const string _84 = "84";
+	public const string _9 = "9";
+	public const string _68 = "68";
+	public const string _66 = "66";
+	public const string _65 = "65";
+	public const string _56 = "56";
+	public const string _41 = "41";
+	public const string _26 = "26";
+	public const string _25 = "25";
+	public const string _24 = "24";
+	public const string _23 = "23";
+	public const string _22 = "22";
+	public const string _21 = "21";
+	public const string _20 = "20";
+	public const string _19 = "19";
+	public const string _18 = "18";
+	public const string _17 = "17";
+	public const string _16 = "16";
+	public const string _15 = "15";
+	public const string _13 = "13";
+	public const string _12 = "12";
+	public const string _11 = "11";
+	public const string _10 = "10";
+	public const string _8 = "8";
+	public const string _7 = "7";
+	public const string _6 = "6";
+	public const string _5 = "5";
+	public const string _4 = "4";
+	public const string _3 = "3";
+	public const string _2 = "2";
+	public const string _1 = "1";
+	public const string _0 = "0";
+	public const string _102 = "102";
 }

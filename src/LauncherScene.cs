@@ -88,9 +88,10 @@ public class LauncherScene : MonoBehaviour
     #endregion
 
     public void BtnClicStart() {
-        // The stage is hidden before the resolution change and the scene load.
+        // The stage is hidden before the resolution change and the scene load. The game starts
+        // fullscreen unless "windowed" is ticked.
         stage.SetActive(false);
-        changeRes(wantedResX, wantedResY, windowedModeToggle.isOn);
+        changeRes(wantedResX, wantedResY, !windowedModeToggle.isOn);
         SceneManager.LoadScene("IntroScene");
     }
     void Start()

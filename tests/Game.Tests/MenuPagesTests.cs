@@ -60,7 +60,7 @@ namespace Game.Tests
             Assert.Contains("MenuBase/line0: configurationGenerale_", screens[0]);
         }
 
-        // Options: difficulty steps easy, normal, hard and wraps back to easy; fullscreen turns on and off.
+        // Options: difficulty steps easy, normal, hard and wraps back to easy; fullscreen turns off and on.
         [Fact]
         public void OptionsDifficultyWrapsAndFullscreenFlipsBack()
         {
@@ -69,8 +69,8 @@ namespace Game.Tests
             Assert.Contains("MenuBase/line6: difficulty: normal_", screens[0]);
             Assert.Contains("MenuBase/line6: difficulty: hard_", screens[1]);
             Assert.Contains("MenuBase/line6: difficulty: easy_", screens[2]);
-            Assert.Contains("MenuBase/line3: fullscreen: oui_", screens[3]);
-            Assert.Contains("MenuBase/line3: fullscreen: non_", screens[4]);
+            Assert.Contains("MenuBase/line3: fullscreen: non_", screens[3]);
+            Assert.Contains("MenuBase/line3: fullscreen: oui_", screens[4]);
         }
 
         // Options: the screenshot folder line makes the folder and opens it.

@@ -35,13 +35,13 @@ namespace Game.Tests
         [Fact]
         public void SavedShortcutCommandsRunOnTheirKeysAndButtons()
         {
-            StartRun run = ReturningPlayer("<F1command>kiwi</F1command>", "<F2command>_9</F2command>");
+            StartRun run = ReturningPlayer("<F1command>kiwi</F1command>", "<F2command>9</F2command>");
             string[] screens = StartRun.Screens(run.Run(StartRun.OnDesktop("screen", "key F1", "frames 100", "call UpperButton.Clic@shortcut2", "frames 30", "screen")));
             Assert.Contains("window: Fenetre_console", screens[0]);
-            Assert.Contains("InterfaceBoutonsHaut/shortcut2/texte: _9", screens[0]);
+            Assert.Contains("InterfaceBoutonsHaut/shortcut2/texte: 9", screens[0]);
             Assert.DoesNotContain("window: Fenetre_kiwi", screens[0]);
             Assert.Contains("window: Fenetre_kiwi", screens[1]);
-            Assert.Contains("- _9", screens[1]);
+            Assert.Contains("- 9", screens[1]);
         }
 
         // Virtual heart: its code takes the keys while it is asked; the right code connects and gives
@@ -66,7 +66,7 @@ namespace Game.Tests
                 "call UpperButton.Clic@fullscreen", "frames 10", "call UpperButton.Clic@screen", "frames 10",
                 "call UpperButton.Clic@search", "frames 100", "key F12", "frames 60", "screen",
                 "call UpperButton.Clic@menu", "frames 60", "screen")));
-            Assert.Contains("- peActiv", screens[0]);
+            Assert.Contains("- peDesactiv", screens[0]);
             Assert.Contains(run.Output.Split('\n'), line => line.StartsWith("CaptureScreenshot Sauvegarde1.0/Screenshots/IFSCL") && line.Trim().EndsWith(".png"));
             Assert.Contains("window: Fenetre_connexionWeb", screens[0]);
             Assert.Contains("window: Fenetre_kiwi", screens[0]);
