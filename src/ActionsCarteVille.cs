@@ -407,7 +407,13 @@ public class ActionsCarteVille : ActionsF
 
 
 
+	/// <summary>
+	/// The city map is made with sizes 0, 0, so its open size is its content's, as Fenetre.Init
+	/// reads it; a rebuilt bloc takes it again.
+	/// </summary>
 	public void RecomputeDimensions()
 	{
+		Rect rect = graph.GetComponent<RectTransform>().rect;
+		changerTailleOriginelle(rect.width, rect.height, false, true);
 	}
 }

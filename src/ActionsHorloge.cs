@@ -1693,11 +1693,15 @@ public class ActionsHorloge : ActionsF
 
 
 
+	// Like the panel's other extra buttons (FHorlogePrefab.OnClickShowSectorA ...), these fold
+	// or unfold the clock.
 	public void reroom ()
 	{
+		ExpandWindow (!isExpanded);
 	}
 
 	public void groom ()
 	{
+		ExpandWindow (!isExpanded);
 	}
 }

@@ -181,49 +181,66 @@ public class ActionsJournalVideoFranz : ActionsF
         cancelVideo();
         clicConfirmButton();
     }
+    // VideoFranz3D's modes call these where setPause and setModeD call displayPause.
     public void displayOverlayA(bool onOff)
     {
+        displayPause(onOff);
     }
     public void displayOverlayB(bool onOff)
     {
+        displayPause(onOff);
     }
     public void displayOverlayC(bool onOff)
     {
+        displayPause(onOff);
     }
     public void displayOverlayD(bool onOff)
     {
+        displayPause(onOff);
     }
     public void displayOverlayE(bool onOff)
     {
+        displayPause(onOff);
     }
+    // VideoFranz3D's relays call these where videoFinished and relayC call cancelVideo.
     public void videoActionA()
     {
+        cancelVideo();
     }
     public void videoActionB()
     {
+        cancelVideo();
     }
     public void videoActionC()
     {
+        cancelVideo();
     }
     public void videoActionD()
     {
+        cancelVideo();
     }
     public void videoActionE()
     {
+        cancelVideo();
     }
     public void videoActionF()
     {
+        cancelVideo();
     }
     public void videoActionG()
     {
+        cancelVideo();
     }
     public void videoActionH()
     {
+        cancelVideo();
     }
     public void videoActionI()
     {
+        cancelVideo();
     }
     public void videoActionJ()
     {
+        cancelVideo();
     }
 }

@@ -45,8 +45,17 @@ public partial class ActionsTerminal : ActionsF
         return string.Join(" ", text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
     }
 
+    /// <summary>
+    /// The compact form's secret code is the immus room's (VarG.immusroomcode): typed, it opens
+    /// that room's window (ActionsF.liaison, "immusroom"), as the flashback code starts a flashback.
+    /// </summary>
     public void checkSecretCode(string s)
     {
+        if ((string)VarG.immusroomcode == s)
+        {
+            graph.commandes.text = string.Empty;
+            ActionsF.liaison.Execution(true);
+        }
     }
 
     public void CallFShortcut(string a)

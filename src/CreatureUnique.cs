@@ -5,8 +5,8 @@ using UnityEngine;
 /// Base of the unique creatures' behaviours (meduse, gardien, kolosse, kalamar, xanafied
 /// warriors): a unique creature exists at most once on Lyoko, and uniqueCree says it has been
 /// created. Every instance registers in liste so the game resets reach them all.
-/// The base keeps no other state: the resets here only clear uniqueCree, and the ones that name
-/// a part the base does not hold (power, state, counters) have nothing to do at this level.
+/// The base keeps no other state: the resets here only clear uniqueCree; the subclasses reset
+/// their own parts (power, controlled warrior) before razMinimum, which has nothing left to do here.
 /// </summary>
 public class CreatureUnique : MonoBehaviour
 {
@@ -83,14 +83,18 @@ public class CreatureUnique : MonoBehaviour
 	public void razPourEntry() { razClassique(); }
 	public void RAZBuff() { razClassique(); }
 
-	// Counters, state changes, power and freezing: nothing of these is held by the base.
-	public void razCompteur() { }
-	public void razCompteurFast() { }
-	public void changeState(bool b = false) { }
-	public void restoreState(bool b = false) { }
-	public void stopFonction(bool b = false) { }
-	public void desactiverFonction(bool b = false) { }
+	// The restarts' loops over every creature, as the other resets' loops (initUnique, razState ...).
+	public void razCompteur() { razClassique(); }
+	public void razCompteurFast() { razClassique(); }
+	public void __BB_OBFUSCATOR_25() { razClassique(); }
+	public void __BB_OBFUSCATOR_59() { razClassique(); }
+
+	// Called for each creature with the argument of its RAZ(depuisDevirt), whose base part they do.
+	public void changeState(bool b = false) { if (b) razClassique(); razMinimum(); }
+	public void restoreState(bool b = false) { if (b) razClassique(); razMinimum(); }
+	public void stopFonction(bool b = false) { if (b) razClassique(); razMinimum(); }
+	public void desactiverFonction(bool b = false) { if (b) razClassique(); razMinimum(); }
+
+	// Freezing: the base holds no activity to freeze.
 	public void figer() { }
-	public void __BB_OBFUSCATOR_25() { }
-	public void __BB_OBFUSCATOR_59() { }
 }

@@ -1,7 +1,6 @@
 /// <summary>
 /// Starts the flashbacks: the level is reset without devirtualising the heroes (RAZ.by_flashback).
-/// The solved enigmas of the liaison window lead here under several names. The cinematics have no
-/// art in the project, so calling one changes nothing in the game.
+/// The solved enigmas of the liaison window lead here under several names.
 /// </summary>
 public static class FlashbackManager
 {
@@ -32,9 +31,15 @@ public static class FlashbackManager
 
 	public static void CallCinematic()
 	{
+		StartCine();
 	}
 
+	/// <summary>
+	/// The cinematic opens on the real world's voice line (RealWorldStage.CallVoice, which marks
+	/// startCineCalled): played once per stage, in a flashback only.
+	/// </summary>
 	public static void StartCine()
 	{
+		RealWorldStage.instance.CallVoice();
 	}
 }

@@ -8,10 +8,11 @@ public class Menu_AudioLayout : MonoBehaviour
 	public ButtonLine buttonLine50;
 
 	/// <summary>
-	/// Called once the preferences are loaded. The saved volumes have no store in the code yet
-	/// (see Config.musicVolume/sfxVolume/voiceVolume), so there is nothing to apply here.
+	/// Called once the preferences are loaded: the audio preference the game uses, the holomap
+	/// noise (this page's line 50), is applied to the running game (in GameScene only).
 	/// </summary>
 	public static void StartAUDIO()
 	{
+		BanqueSonore.checkSuperC_noise();
 	}
 }
