@@ -26,7 +26,8 @@ public static class Program
 	};
 
 	// The objects of a scene that the scripts reach by their name rather than through a field ("Parent/name"
-	// is a child of an object above), with the values the scene gave their component ("field=value").
+	// is a child of an object above; a root's name is that root, given a second component), with the values
+	// the scene gave their component ("field=value").
 	static readonly (string scene, string name, string component, string[] values)[] SceneObjects =
 	{
 		("GameScene", "obj_scanners", "RealObjectif", new string[0]),
@@ -39,6 +40,7 @@ public static class Program
 		("GameScene", "mazeClosingRadius", "CarthageElement", new[] { "elementType=MazeClosingRadius" }),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
+		("GameScene", "GameScene", "OptimizationManager", new string[0]),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
@@ -80,6 +82,15 @@ public static class Program
 		"LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
 	};
 
+	// The cameras to which the scenes gave a render texture (the graphics presets' cameras).
+	static readonly string[] TargetTextures =
+	{
+		"OptimizationManager.RTCamVmap", "OptimizationManager.RTCamSuperscan", "OptimizationManager.RTCamLocator",
+		"OptimizationManager.RTCam_LG_virt", "OptimizationManager.RTCam_LG_virtComplete", "OptimizationManager.RTCamLyokoMap",
+		"OptimizationManager.RTCam_CityMap", "OptimizationManager.RTCam_CityMapFree", "OptimizationManager.RTCam_GyroMap",
+		"OptimizationManager.RTCam_Confusion", "OptimizationManager.RTCam_Echange", "OptimizationManager.RTCam_Fusion",
+	};
+
 	static readonly Assembly Game = Assembly.Load("Game");
 
 	public static int Main()
@@ -101,6 +112,10 @@ public static class Program
 		foreach (string field in UnsetFields)
 		{
 			SceneManager.RegisterUnsetField(field);
+		}
+		foreach (string field in TargetTextures)
+		{
+			SceneManager.RegisterTargetTexture(field);
 		}
 		foreach (var (scene, name, component, values) in SceneObjects)
 		{

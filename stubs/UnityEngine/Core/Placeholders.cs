@@ -4,7 +4,8 @@
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
 // after the field. Arrays and lists are empty (not null), but for a list the start gave a size (FillCollection).
-// A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank.
+// A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank;
+// one it names as a render texture camera (RegisterTargetTexture) gets a Camera with a blank render texture.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -51,6 +52,8 @@ namespace UnityEngine
                         try { blank = Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1); }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
+                        if ((object)blank != null && TargetTextures.Contains(key))
+                            (blank as GameObject ?? ((Component)blank).gameObject).GetComponent<Camera>().targetTexture = (RenderTexture)Asset(typeof(RenderTexture), f.Name);
                     }
             }
             finally { s_Chain.RemoveAt(s_Chain.Count - 1); }
@@ -61,6 +64,8 @@ namespace UnityEngine
         internal static readonly Dictionary<string, (int count, string name)> ListSizes = new Dictionary<string, (int, string)>();
         // "Type.field" of the fields the scene left empty, for the code to set (SceneManager.RegisterUnsetField).
         internal static readonly HashSet<string> UnsetFields = new HashSet<string>();
+        // "Type.field" of the fields whose camera renders into a render texture the scene gave it (SceneManager.RegisterTargetTexture).
+        internal static readonly HashSet<string> TargetTextures = new HashSet<string>();
         // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
         // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();

@@ -60,6 +60,13 @@ namespace UnityEngine.SceneManagement
             Placeholders.UnsetFields.Add(typeAndField);
         }
 
+        // Stand-in only: a field "Type.field" whose camera the scene gave a render texture: its blank holds a
+        // Camera whose targetTexture is a blank RenderTexture named after the field (see Placeholders).
+        public static void RegisterTargetTexture(string typeAndField)
+        {
+            Placeholders.TargetTextures.Add(typeAndField);
+        }
+
         // Stand-in only: the names the scene gave the objects of a field "Type.field": one object, or the
         // elements of a list that the code finds by their names (blanks, see Placeholders).
         public static void RegisterListNames(string typeAndField, params string[] names)
@@ -69,6 +76,7 @@ namespace UnityEngine.SceneManagement
 
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
+        // The name of a root object adds the component to that object, as a second component of it;
         // "Parent/name" makes it a child of the object registered before it under that name; each
         // "field=value" is the value the scene gave an enum field of the component.
         static readonly Dictionary<string, List<(string name, Type type, string[] values)>> s_Named = new Dictionary<string, List<(string, Type, string[])>>();
@@ -145,17 +153,19 @@ namespace UnityEngine.SceneManagement
             EngineLoop.BeginDefer();
             try
             {
+                var made = new Dictionary<string, GameObject>();
                 foreach (var type in data.roots)
-                    try { new GameObject(type.Name, null, true, true, 0).AddComponent(type); }
+                    try { (made[type.Name] = new GameObject(type.Name, null, true, true, 0)).AddComponent(type); }
                     catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                 List<(string name, Type type, string[] values)> named;
-                var made = new Dictionary<string, GameObject>();
                 if (s_Named.TryGetValue(data.name, out named))
                     foreach (var o in named)
                         try
                         {
                             int slash = o.name.LastIndexOf('/');
-                            var go = new GameObject(o.name.Substring(slash + 1), slash < 0 ? null : made[o.name.Substring(0, slash)].transform, true, true, 0);
+                            GameObject go;
+                            if (slash >= 0 || !made.TryGetValue(o.name, out go))
+                                go = new GameObject(o.name.Substring(slash + 1), slash < 0 ? null : made[o.name.Substring(0, slash)].transform, true, true, 0);
                             made[o.name] = go;
                             var component = go.AddComponent(o.type);
                             foreach (var value in o.values)
