@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -56,18 +57,20 @@ namespace Game.Tests
             Assert.Contains("window: Fenetre_kiwi", screens[1]);
         }
 
-        // The top bar's buttons and the desktop's keys: fullscreen (its message), screenshot (a file
-        // in the screenshot folder), search (the web hub and Kiwi), F12 (the help overlay), menu (pause).
+        // The top bar's buttons and the desktop's keys: fullscreen (its message), screenshot (a file in
+        // the screenshot folder, which an earlier game made), search (the web hub and Kiwi), F12 (the help
+        // overlay), menu (pause).
         [Fact]
         public void TopBarButtonsAndHelpKey()
         {
             StartRun run = ReturningPlayer();
+            string shots = Directory.CreateDirectory(Path.Combine(run.Folder, "Sauvegarde1.0", "Screenshots")).FullName;
             string[] screens = StartRun.Screens(run.Run(StartRun.OnDesktop(
                 "call UpperButton.Clic@fullscreen", "frames 10", "call UpperButton.Clic@screen", "frames 10",
                 "call UpperButton.Clic@search", "frames 100", "key F12", "frames 60", "screen",
                 "call UpperButton.Clic@menu", "frames 60", "screen")));
             Assert.Contains("- peActiv", screens[0]);
-            Assert.Contains(run.Output.Split('\n'), line => line.StartsWith("CaptureScreenshot Sauvegarde1.0/Screenshots/IFSCL") && line.Trim().EndsWith(".png"));
+            Assert.Single(Directory.GetFiles(shots, "*.png"));
             Assert.Contains("window: Fenetre_connexionWeb", screens[0]);
             Assert.Contains("window: Fenetre_kiwi", screens[0]);
             Assert.Contains("ReadmeOverlay/titleTXT: HELP", screens[0]);
