@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -12,6 +13,8 @@ namespace Game.Tests
     {
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "game-run-" + Guid.NewGuid().ToString("N"));
         public string Output { get; private set; }
+        // Environment variables for the run (the start's settings, such as WWW_FOLDER).
+        public readonly Dictionary<string, string> Variables = new Dictionary<string, string>();
 
         public StartRun()
         {
@@ -27,6 +30,7 @@ namespace Game.Tests
                 RedirectStandardOutput = true,
             };
             info.Environment["HOME"] = Folder;
+            foreach (KeyValuePair<string, string> variable in Variables) info.Environment[variable.Key] = variable.Value;
             using (Process process = Process.Start(info))
             {
                 process.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
