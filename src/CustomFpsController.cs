@@ -4,8 +4,9 @@ using UnityEngine;
 /// <summary>
 /// First-person control of the player in the real world: the mapped keys walk the body through
 /// its CharacterController, the mouse turns the body (left/right) and the player camera (up/down).
-/// The keys are the saved bindings (PlayerPrefs keyboardInput_*), read again by
-/// UpdateControlStrings whenever they change.
+/// The keys are the saved bindings (PlayerPrefs keyboardInput_*), read when the walk is switched on
+/// and again by UpdateControlStrings whenever they change; the Leave key (toucheQuitter) takes the
+/// player between the desk and the room (GameScene).
 /// </summary>
 public class CustomFpsController : MonoBehaviour
 {
@@ -13,6 +14,7 @@ public class CustomFpsController : MonoBehaviour
 	public static KeyCode toucheBas = KeyCode.S;
 	public static KeyCode toucheGauche = KeyCode.A;
 	public static KeyCode toucheDroite = KeyCode.D;
+	public static KeyCode toucheQuitter = KeyCode.Tab;
 
 	public float vitesse = 5f;
 	public float sensibilite = 2f;
@@ -26,6 +28,7 @@ public class CustomFpsController : MonoBehaviour
 		toucheBas = lireTouche("keyboardInput_Down", toucheBas);
 		toucheGauche = lireTouche("keyboardInput_Left", toucheGauche);
 		toucheDroite = lireTouche("keyboardInput_Right", toucheDroite);
+		toucheQuitter = lireTouche("keyboardInput_Leave", toucheQuitter);
 	}
 
 	/// <summary>
@@ -40,6 +43,11 @@ public class CustomFpsController : MonoBehaviour
 	void Awake()
 	{
 		controleur = GetComponent<CharacterController>();
+	}
+
+	// The game writes its default keys after the scene has woken, so the bindings are read here.
+	void OnEnable()
+	{
 		UpdateControlStrings();
 	}
 

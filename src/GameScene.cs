@@ -885,6 +885,13 @@ public class GameScene : MonoBehaviour {
                 if (Input.GetKeyDown(KeyCode.F12))
                     SwitchHelp();
 
+                // The key mapping's Leave key leaves the desk for the room and, seated at the desk,
+                // goes back to it; an open info screen takes the key first.
+                if (Input.GetKeyDown(CustomFpsController.toucheQuitter))
+                    if (VarG.useInterfaceCam || RealWorldStage.instance.playerControls.onChair)
+                        if (RealWorldStage.instance.realInfoScreen.currentScreen == RealWorldStage.InfoScreenState.CLOSED)
+                            CameraPupitreSwitch.Instance.SwitchCamera();
+
                 if (VarG.dbg || VarG.dbgB)
                 {
                     if (!Debug.isDebugBuild)

@@ -255,6 +255,8 @@ public class RealWorldStage : MonoBehaviour
         else
         {
             playerControls.LeaveChair(false);
+            // Away from the desk, the info screens begin with the choice of key layout.
+            realInfoScreen.Display(RealInfoScreenType.keyboardChoice);
         }
     }
 

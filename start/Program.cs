@@ -39,6 +39,23 @@ public static class Program
 		("GameScene", "mazeClosingRadius", "CarthageElement", new[] { "elementType=MazeClosingRadius" }),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
+		("GameScene", "chest", "InteractiveElement", new string[0]),
+		("GameScene", "elevatorExtBoxButton", "InteractiveElement", new string[0]),
+		("GameScene", "pupitrebox", "InteractiveElement", new string[0]),
+		("GameScene", "chairbox", "InteractiveElement", new string[0]),
+		("GameScene", "colliderechelle", "InteractiveElement", new string[0]),
+		("GameScene", "collidertrappe", "InteractiveElement", new string[0]),
+		("GameScene", "elevatorpushboxup", "InteractiveElement", new string[0]),
+		("GameScene", "elevatorpushboxdown", "InteractiveElement", new string[0]),
+		("GameScene", "elevatorpasswordbox", "InteractiveElement", new string[0]),
+		("GameScene", "punicWarsT1Prefab", "InteractiveElement", new string[0]),
+		("GameScene", "phoneWilliamPrefab", "InteractiveElement", new string[0]),
+		("GameScene", "phoneYumiPrefab", "InteractiveElement", new string[0]),
+		("GameScene", "phoneOddPrefab", "InteractiveElement", new string[0]),
+		("GameScene", "phoneUlrichPrefab", "InteractiveElement", new string[0]),
+		("GameScene", "phoneAelitaPrefab", "InteractiveElement", new string[0]),
+		("GameScene", "smartphoneJeremyPrefab", "InteractiveElement", new string[0]),
+		("GameScene", "glassesJeremyPrefab", "InteractiveElement", new string[0]),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
@@ -72,12 +89,32 @@ public static class Program
 		("InterfaceBoutonsHaut.buttons", new[] { "menu", "fullscreen", "screen", "terminal", "search",
 			"shortcut1", "shortcut2", "shortcut3", "shortcut4", "shortcut5", "shortcut6", "shortcut7", "shortcut8" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
+		("Elevator3D.elevatorBox", new[] { "elevatorlockbox" }),
 	};
 
-	// The fields that the scenes leave empty: the code sets them while it runs.
+	// The fields that the scenes pointed at one object, by its path ("/a/b" from the scene's root, "a/b" under
+	// the field's object): the real world's player holds the walking controller, the control parameters, the
+	// character controller and the model's animation, its camera on it; an info screen's button holds its text.
+	static readonly (string field, string path)[] SharedObjects =
+	{
+		("RealWorldStage.realPlayer_fpsController", "/realPlayer"),
+		("RealWorldStage.playerControls", "/realPlayer"),
+		("RealPlayerParameters.charaController", "/realPlayer"),
+		("RealPlayerParameters.playerControl", "/realPlayer"),
+		("RealWorldStage.playerCamera", "/realPlayer/playerCamera"),
+		("CameraPupitreSwitch.playerCamera", "/realPlayer/playerCamera"),
+		("RealInfoScreen.Btn0_txt", "Btn0/Btn0_txt"),
+		("RealInfoScreen.Btn1_txt", "Btn1/Btn1_txt"),
+		("RealInfoScreen.Btn0", "Btn0"),
+		("RealInfoScreen.Btn1", "Btn1"),
+	};
+
+	// The fields that the scenes leave empty: the code sets them while it runs, or does without them (a room
+	// object's sound: one that plays on awake takes its object out).
 	static readonly string[] UnsetFields =
 	{
 		"LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
+		"RealPlayerParameters.hoveringObject", "InteractiveElement.audioSource",
 	};
 
 	static readonly Assembly Game = Assembly.Load("Game");
@@ -97,6 +134,10 @@ public static class Program
 		foreach (var (field, names) in NamedLists)
 		{
 			SceneManager.RegisterListNames(field, names);
+		}
+		foreach (var (field, path) in SharedObjects)
+		{
+			SceneManager.RegisterSharedObject(field, path);
 		}
 		foreach (string field in UnsetFields)
 		{

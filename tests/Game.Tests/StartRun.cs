@@ -66,13 +66,14 @@ namespace Game.Tests
             "call IntroScene.clickButton", "frames 5", "call IntroScene.clickButton", "frames 200",
         };
 
-        // From the main menu to the desktop: a quick game, the click on the loaded transition, and the
-        // loader animation's events.
+        // From the main menu to the desktop: a quick game, the click on the loaded transition, the
+        // loader animation's events, and the real world's first info screens (AZERTY, then OK twice).
         public static readonly string[] ToDesktop =
         {
             "call MenuButton.OnPointerClick@line2", "frames 300", "key Return", "frames 600",
             "call GameScene.callFromChargeurAnm 1", "frames 60", "call GameScene.callFromChargeurAnm 2", "frames 60",
             "call GameScene.callFromChargeurAnm 4", "frames 60", "call GameScene.callFromChargeurAnm 5", "frames 300",
+            "call RealInfoScreen.DoClick_Btn0", "call RealInfoScreen.DoClick_Btn0", "call RealInfoScreen.DoClick_Btn0",
         };
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Unity's UnityEngine.Input (with KeyCode, Touch, TouchPhase): what the start feeds in
 // (not Unity API: PressKey, HoldKey, ReleaseKey, TypeText, SetMousePosition, Click) becomes the input of
 // the next frame: keys and mouse buttons held/down/up, the typed text, the mouse position. Axes come
-// from the arrow and WASD keys; there are no touches and no accelerometer.
+// from the arrow and WASD keys, the buttons Submit, Cancel and the game's Interact from their keys; there are no touches and no accelerometer.
 using System;
 using System.Collections.Generic;
 
@@ -104,6 +104,8 @@ namespace UnityEngine
             {
                 case "Submit": return GetKeyDown(KeyCode.Return) || GetKeyDown(KeyCode.KeypadEnter);
                 case "Cancel": return GetKeyDown(KeyCode.Escape);
+                // the project's own button: E, as both of the real world's key layouts save it, or a click
+                case "Interact": return GetKeyDown(KeyCode.E) || GetMouseButtonDown(0);
                 default: return false;
             }
         }

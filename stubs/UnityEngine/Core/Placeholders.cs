@@ -5,6 +5,9 @@
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
 // after the field. Arrays and lists are empty (not null), but for a list the start gave a size (FillCollection).
 // A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank.
+// Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
+// type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
+// owner; placeholders where missing.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -47,8 +50,13 @@ namespace UnityEngine
                         var key = f.DeclaringType.Name + "." + f.Name;
                         if ((Object)f.GetValue(c) != null || UnsetFields.Contains(key)) continue;
                         string[] names;
+                        string path;
                         Object blank = null;
-                        try { blank = Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1); }
+                        try
+                        {
+                            blank = SharedPaths.TryGetValue(key, out path) ? Shared(f.FieldType, path, c.gameObject, depth + 1)
+                                : Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1);
+                        }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
                     }
@@ -64,6 +72,20 @@ namespace UnityEngine
         // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
         // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
+        // "Type.field" -> the path of the scene object that the field shares with others (SceneManager.RegisterSharedObject).
+        internal static readonly Dictionary<string, string> SharedPaths = new Dictionary<string, string>();
+
+        static Object Shared(Type type, string path, GameObject owner, int depth)
+        {
+            var go = path.StartsWith("/") ? GameObject.Find(path) : owner;
+            if (!path.StartsWith("/"))
+                foreach (var part in path.Split('/'))
+                {
+                    var next = go.transform.m_Children.Find(t => t.name == part);
+                    go = next != null ? next.gameObject : Child(go, part, depth);
+                }
+            return type == typeof(GameObject) ? go : go.GetComponent(type);
+        }
 
         // A list or array of components or GameObjects that the start registered a size for gets that many
         // blank elements, each named with the registered name and its index (or with the registered names,

@@ -67,6 +67,13 @@ namespace UnityEngine.SceneManagement
             Placeholders.ListNames[typeAndField] = names;
         }
 
+        // Stand-in only: a field "Type.field" that the scene pointed at the object at that path, which other
+        // fields given the same path share (the object itself or its component of the field's type).
+        public static void RegisterSharedObject(string typeAndField, string path)
+        {
+            Placeholders.SharedPaths[typeAndField] = path;
+        }
+
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
         // "Parent/name" makes it a child of the object registered before it under that name; each
