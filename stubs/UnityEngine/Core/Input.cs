@@ -1,7 +1,8 @@
 // Stand-in for Unity's UnityEngine.Input (with KeyCode, Touch, TouchPhase): what the start feeds in
 // (not Unity API: PressKey, HoldKey, ReleaseKey, TypeText, SetMousePosition, Click) becomes the input of
 // the next frame: keys and mouse buttons held/down/up, the typed text, the mouse position. Axes come
-// from the arrow and WASD keys, the buttons Submit, Cancel and the game's Interact from their keys; there are no touches and no accelerometer.
+// from the arrow and WASD keys, the buttons Submit, Cancel and the game's Interact from their keys; there
+// are no touches and no accelerometer.
 using System;
 using System.Collections.Generic;
 
