@@ -26,7 +26,8 @@ public static class Program
 	};
 
 	// The objects of a scene that the scripts reach by their name rather than through a field ("Parent/name"
-	// is a child of an object above), with the values the scene gave their component ("field=value").
+	// is a child of an object above, or of the scene's object at that path), with the values the scene gave
+	// their component ("field=value").
 	static readonly (string scene, string name, string component, string[] values)[] SceneObjects =
 	{
 		("GameScene", "obj_scanners", "RealObjectif", new string[0]),
@@ -39,6 +40,22 @@ public static class Program
 		("GameScene", "mazeClosingRadius", "CarthageElement", new[] { "elementType=MazeClosingRadius" }),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
+		("IntroScene", "IntroScene/langageSelection/flag0", "FlagButton", new[] { "langageID=0", "langageName=Langues_1" }),
+		("IntroScene", "IntroScene/langageSelection/flag1", "FlagButton", new[] { "langageID=1", "langageName=Langues_2" }),
+		("IntroScene", "IntroScene/langageSelection/flag2", "FlagButton", new[] { "langageID=2", "langageName=Langues_3" }),
+		("IntroScene", "IntroScene/langageSelection/flag3", "FlagButton", new[] { "langageID=3", "langageName=Langues_4" }),
+		("IntroScene", "IntroScene/langageSelection/flag4", "FlagButton", new[] { "langageID=4", "langageName=Langues_5" }),
+		("IntroScene", "IntroScene/langageSelection/flag5", "FlagButton", new[] { "langageID=5", "langageName=Langues_6" }),
+		("GameScene", "Speed", "BtnAction", new string[0]),
+		("GameScene", "CG_carteLorrizo_", "BtnAction", new string[0]),
+		("GameScene", "y", "BtnAction", new string[0]),
+		("GameScene", "TowerInterface_Appear", "BtnAction", new string[0]),
+		("GameScene", "moveForward", "BtnAction", new string[0]),
+		("GameScene", "gameOver_aelitaXanafied", "BtnAction", new string[0]),
+		("GameScene", "BarreTransfert/barreTransfert_btn", "BtnTransf", new string[0]),
+		("GameScene", "BarreTransfert/barreTransfert_btn1", "BtnTransf", new string[0]),
+		("GameScene", "BarreTransfert/barreTransfert_btn2", "BtnTransf", new string[0]),
+		("GameScene", "BarreTransfert/barreTransfert_btn3", "BtnTransf", new string[0]),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
@@ -46,7 +63,8 @@ public static class Program
 	static readonly (string field, int count, string name)[] Lists =
 	{
 		("MenuBase.listeButtonLines", 28, "line"),
-		("MenuBase.listeButtonBlocs", 13, "bloc"),
+		("MenuBase.listeButtonBlocs", 14, "bloc"),
+		("GameScene:MenuBase.listeButtonItems", 9, "bloc"),
 		("FHorlogePrefab.clockPortraits", 5, "portrait"),
 		("FHorlogePrefab.dangerBlock", 2, "danger"),
 		("FHorlogePrefab.programWait", 9, "program"),
@@ -71,6 +89,13 @@ public static class Program
 		("Menu_AudioLayout.buttonLine50", new[] { "line50" }),
 		("InterfaceBoutonsHaut.buttons", new[] { "menu", "fullscreen", "screen", "terminal", "search",
 			"shortcut1", "shortcut2", "shortcut3", "shortcut4", "shortcut5", "shortcut6", "shortcut7", "shortcut8" }),
+		("FJournalFranzPrefab.listeFichiers0", new[] { "file0" }),
+		("FJournalFranzPrefab.listeFichiers1", new[] { "file1" }),
+		("FJournalFranzPrefab.listeFichiers2", new[] { "file2" }),
+		("FJournalFranzPrefab.listeFichiers3", new[] { "file3" }),
+		("FJournalFranzPrefab.listeFichiers4", new[] { "file4" }),
+		("FJournalFranzPrefab.listeFichiers5", new[] { "file5" }),
+		("FJournalFranzPrefab.listeFichiers6", new[] { "file6", "file7" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
 	};
 

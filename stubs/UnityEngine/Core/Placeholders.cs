@@ -56,8 +56,8 @@ namespace UnityEngine
             finally { s_Chain.RemoveAt(s_Chain.Count - 1); }
         }
 
-        // "Type.field" -> how many elements the missing scene gave that list, and the name of each before
-        // its index (SceneManager.RegisterListSize).
+        // "Type.field" (or "Scene:Type.field" for that scene's objects only) -> how many elements the missing
+        // scene gave that list, and the name of each before its index (SceneManager.RegisterListSize).
         internal static readonly Dictionary<string, (int count, string name)> ListSizes = new Dictionary<string, (int, string)>();
         // "Type.field" of the fields the scene left empty, for the code to set (SceneManager.RegisterUnsetField).
         internal static readonly HashSet<string> UnsetFields = new HashSet<string>();
@@ -84,7 +84,8 @@ namespace UnityEngine
             string[] names;
             if (ListNames.TryGetValue(key, out names)) size = (names.Length, null);
             if (list == null || list.Count != 0 || !typeof(Object).IsAssignableFrom(element)
-                || names == null && !ListSizes.TryGetValue(key, out size)) return;
+                || names == null && !ListSizes.TryGetValue(key, out size)
+                && !ListSizes.TryGetValue(SceneManagement.SceneManager.GetActiveScene().name + ":" + key, out size)) return;
             if (ft.IsArray) f.SetValue(c, list = Array.CreateInstance(element, size.count));
             for (int i = 0; i < size.count; i++)
             {

@@ -46,8 +46,8 @@ namespace UnityEngine.SceneManagement
             s_Registered.Add(new SceneData { name = name, buildIndex = s_Registered.Count, roots = rootComponentTypes });
         }
 
-        // Stand-in only: how many elements a scene's list field "Type.field" holds, and their name before
-        // their index (blanks, see Placeholders).
+        // Stand-in only: how many elements a scene's list field "Type.field" holds ("Scene:Type.field": in that
+        // scene only), and their name before their index (blanks, see Placeholders).
         public static void RegisterListSize(string typeAndField, int count, string name)
         {
             Placeholders.ListSizes[typeAndField] = (count, name);
@@ -69,8 +69,9 @@ namespace UnityEngine.SceneManagement
 
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
-        // "Parent/name" makes it a child of the object registered before it under that name; each
-        // "field=value" is the value the scene gave an enum field of the component.
+        // "Parent/name" makes it a child of the object registered before it under that name (else of the
+        // scene's object at that path); each "field=value" is the value the scene gave an enum, number or
+        // text field of the component.
         static readonly Dictionary<string, List<(string name, Type type, string[] values)>> s_Named = new Dictionary<string, List<(string, Type, string[])>>();
         public static void RegisterSceneObject(string scene, string objectName, Type component, params string[] fieldValues)
         {
@@ -155,14 +156,17 @@ namespace UnityEngine.SceneManagement
                         try
                         {
                             int slash = o.name.LastIndexOf('/');
-                            var go = new GameObject(o.name.Substring(slash + 1), slash < 0 ? null : made[o.name.Substring(0, slash)].transform, true, true, 0);
+                            string parent = slash < 0 ? null : o.name.Substring(0, slash);
+                            var go = new GameObject(o.name.Substring(slash + 1), parent == null ? null
+                                : (made.ContainsKey(parent) ? made[parent] : GameObject.Find(parent)).transform, true, true, 0);
                             made[o.name] = go;
                             var component = go.AddComponent(o.type);
                             foreach (var value in o.values)
                             {
                                 var field = o.type.GetField(value.Substring(0, value.IndexOf('=')));
                                 var text = value.Substring(value.IndexOf('=') + 1);
-                                field.SetValue(component, Enum.Parse(field.FieldType, text));
+                                field.SetValue(component, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text)
+                                    : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                             }
                         }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
