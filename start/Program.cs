@@ -267,7 +267,7 @@ public static class Program
 		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 	}
 
-	// The stand-in for looking at the screen: the open windows, then each active Text.
+	// The stand-in for looking at the screen: the open windows, the active camera's place, then each active Text.
 	static void Screen()
 	{
 		Console.WriteLine("screen: scene " + SceneManager.GetActiveScene().name);
@@ -275,6 +275,11 @@ public static class Program
 		foreach (Component open in window == null ? new UnityEngine.Object[0] : UnityEngine.Object.FindObjectsOfType(window))
 		{
 			Console.WriteLine("window: " + open.name);
+		}
+		Camera camera = Camera.main;
+		if (camera != null)
+		{
+			Console.WriteLine("camera: " + PathOf(camera.transform) + " at " + camera.transform.position + " rotation " + camera.transform.eulerAngles);
 		}
 		foreach (string text in UiActions.Screen())
 		{

@@ -1,7 +1,8 @@
 // Stand-in for Unity's UnityEngine.Input (with KeyCode, Touch, TouchPhase): what the start feeds in
 // (not Unity API: PressKey, HoldKey, ReleaseKey, TypeText, SetMousePosition, Click) becomes the input of
 // the next frame: keys and mouse buttons held/down/up, the typed text, the mouse position. Axes come
-// from the arrow and WASD keys; there are no touches and no accelerometer.
+// from the arrow and WASD keys, and the mouse axes from the mouse's move since the frame before (at the
+// Input Manager's default sensitivity, 0.1 a pixel); there is no wheel, no touch and no accelerometer.
 using System;
 using System.Collections.Generic;
 
@@ -13,6 +14,7 @@ namespace UnityEngine
         static readonly List<KeyCode> s_PendingPress = new List<KeyCode>(), s_PendingHold = new List<KeyCode>(),
             s_PendingRelease = new List<KeyCode>(), s_ReleaseNext = new List<KeyCode>();
         static string s_PendingText = "";
+        static Vector3 s_LastMouse, s_MouseMove;
 
         public static void PressKey(KeyCode key) { s_PendingPress.Add(key); }
         public static void HoldKey(KeyCode key) { s_PendingHold.Add(key); }
@@ -39,6 +41,8 @@ namespace UnityEngine
             s_PendingRelease.Clear();
             inputString = s_PendingText;
             s_PendingText = "";
+            s_MouseMove = mousePosition - s_LastMouse;
+            s_LastMouse = mousePosition;
         }
         static void Down(KeyCode k) { if (s_Held.Add(k)) s_Down.Add(k); }
         static void Up(KeyCode k) { if (s_Held.Remove(k)) s_Up.Add(k); }
@@ -90,6 +94,8 @@ namespace UnityEngine
             {
                 case "Horizontal": return Axis(KeyCode.RightArrow, KeyCode.D, KeyCode.LeftArrow, KeyCode.A);
                 case "Vertical": return Axis(KeyCode.UpArrow, KeyCode.W, KeyCode.DownArrow, KeyCode.S);
+                case "Mouse X": return s_MouseMove.x * 0.1f;
+                case "Mouse Y": return s_MouseMove.y * 0.1f;
                 default: return 0f;
             }
         }
