@@ -15,6 +15,10 @@ public class FConnexionLyokoPrefab : FContentPrefab {
 	public void Awake () {
 	}
 
+	public void callConnexionButton (bool onOFF) {
+		ActionsF.connexionLyoko.connexion (onOFF);
+	}
+
 	public IEnumerator coroutineTimer () {
 		// Runs until index passes nbCarreaux + 5, so the loop covers five ticks beyond the last
 		// square; index is shared state and is not reset here.

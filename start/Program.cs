@@ -63,6 +63,7 @@ public static class Program
 		("FTransitionPrefab.scanJaugesListe", 3, "jauge"),
 		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
 		("FTelephonePrefab.buttonList", 21, "key"),
+		("CarreauxSept.listeAnimsCarreaux", 7, "carreau"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
