@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
@@ -23,6 +24,29 @@ public class FConsoleCodePrefab : FContentPrefab
 	public void stopCR()
 	{
 		StopCoroutine("taper");
+	}
+
+	/// <summary>
+	/// The procedure's buttons: the type is a ConfigConsoleType name (rvlp, lyoko).
+	/// </summary>
+	public void callConfigurer(string type)
+	{
+		ActionsF.consoleCode.configurer((ConfigConsoleType)Enum.Parse(typeof(ConfigConsoleType), type));
+	}
+
+	public void callStartingCodeIntro()
+	{
+		ActionsF.consoleCode.startingCodeIntro();
+	}
+
+	public void callPart2()
+	{
+		ActionsF.consoleCode.part2();
+	}
+
+	public void callPart3()
+	{
+		ActionsF.consoleCode.part3();
 	}
 
 	IEnumerator taper()

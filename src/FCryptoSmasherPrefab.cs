@@ -19,4 +19,17 @@ public class FCryptoSmasherPrefab : FContentPrefab
 	{
 		animCrypto.Play("cryptoIdle", -1, 0f);
 	}
+
+	/// <summary>
+	/// The target's button: 1 the satellite control, 2 the inhibitors.
+	/// </summary>
+	public void callConfigurer(int a)
+	{
+		ActionsF.cryptoSmasher.configurer(a);
+	}
+
+	public void callTryValidateDirect(string code)
+	{
+		ActionsF.cryptoSmasher.tryValidateDirect(code);
+	}
 }

@@ -15,4 +15,11 @@ public class FEnergieTransfertPrefab : FContentPrefab {
 
 	public Image barreVerte;
 	public Toile toile;
+
+	/// <summary>
+	/// The target's button: a tower by its universal id.
+	/// </summary>
+	public void callCibler(int idTour) {
+		ActionsF.energieTransfert.cibler(Tour.getByID(idTour));
+	}
 }

@@ -120,6 +120,14 @@ public class FHorlogePrefab : FContentPrefab {
 		ActionsF.horloge.DisableAlarm (true);
 	}
 
+	/// <summary>
+	/// The alarm field's entry, hours and minutes as "07:15".
+	/// </summary>
+	public void SetAlarmClick(string time){
+		string[] hm = time.Split (':');
+		ActionsF.horloge.SetAlarmTime (int.Parse (hm [0]), int.Parse (hm [1]));
+	}
+
 	public void TempWaitButtonClick() {
 		ActionsF.horloge.ClickAndWait ();
 	}

@@ -15,4 +15,12 @@ public class FLecteurCDPrefab : FContentPrefab
 	{
 		
 	}
+
+	/// <summary>
+	/// A disc's button: the program is a ProgramsTypes name (reboot, firewall, data, cloneaelita ...).
+	/// </summary>
+	public void callSwitchProgramme(string program)
+	{
+		ActionsF.lecteurCD.switchprogramme((ProgramsTypes)System.Enum.Parse(typeof(ProgramsTypes), program));
+	}
 }

@@ -53,6 +53,9 @@ public class FSuperscanPrefab : FContentPrefab {
 	public void callLocateButton(){
 		ActionsF.superscan.localiserTour ();
 	}
+	public void callInhibitorsButton(){
+		ActionsF.inhibiteurs.setTowerAndExecute (ActionsF.superscan.GetAffTower ());
+	}
 
 	/// <summary>
 	/// Returns early when no tower is displayed, the tower has no takeover blip, or Lyoko has

@@ -64,6 +64,7 @@ public static class Program
 		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
 		("FTelephonePrefab.buttonList", 21, "key"),
 		("CarreauxSept.listeAnimsCarreaux", 7, "carreau"),
+		("FCryptoSmasherPrefab.listeChiffres", 5, "chiffre"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
