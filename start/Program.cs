@@ -108,6 +108,8 @@ public static class Program
 		("FTelephonePrefab.buttonList", 21, "key"),
 		("ModificateurColors.couleurs", 11, null),
 		("MenuCom.btnList", 6, "btn"),
+		("CarreauxSept.listeAnimsCarreaux", 7, "carreau"),
+		("FCryptoSmasherPrefab.listeChiffres", 5, "chiffre"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
