@@ -23,10 +23,10 @@ namespace Game.Tests
                 "call InteractiveElement.OnClick@pupitrebox", "frames 30", "key E", "frames 30", "key Tab", "frames 30",
                 "hold Z", "frames 30", "release Z", "call InteractiveElement.OnClick@chairbox", "frames 30",
                 "key Tab", "frames 30"));
-            string room = output.Substring(output.IndexOf("IFSCLcamera Switch!"));
-            Assert.Equal(2, Count(room, "IFSCLcamera Switch!"));
+            string room = output.Substring(output.IndexOf("camera Switch!"));
+            Assert.Equal(2, Count(room, "camera Switch!"));
             Assert.Equal(2, Count(room, "GetOntoChair"));
-            Assert.True(room.LastIndexOf("GetOntoChair") < room.LastIndexOf("IFSCLcamera Switch!"));
+            Assert.True(room.LastIndexOf("GetOntoChair") < room.LastIndexOf("camera Switch!"));
             Assert.DoesNotContain("Exception", room);
         }
 
