@@ -4,11 +4,22 @@ using UnityEngine.EventSystems;
 /// <summary>
 /// Drags its window with the pointer and keeps it inside the windows container. A window turned a
 /// quarter (isRotated) takes its width as height when kept inside, and the windows whose size
-/// changes while turned call the ClampFix methods to be put back inside.
+/// changes while turned call the ClampFix methods to be put back inside. A drag starts and ends with
+/// its window's own drag steps (brought to the front first).
 /// </summary>
-public class DragPanel : MonoBehaviour, IDragHandler
+public class DragPanel : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
 {
 	public bool isRotated;
+
+	public void OnBeginDrag(PointerEventData data)
+	{
+		GetComponent<Fenetre>().startDragging();
+	}
+
+	public void OnEndDrag(PointerEventData data)
+	{
+		GetComponent<Fenetre>().stopDragging();
+	}
 
 	public void OnDrag(PointerEventData data)
 	{

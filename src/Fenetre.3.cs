@@ -431,9 +431,9 @@ public partial class Fenetre : MonoBehaviour
 
     public void AgrandirTaille(bool manual = true)
     {
-        // The same pattern as ReduireTaille: the refusal returns only for manual calls. This
-        // method expects state 0, whereas shrinking expects state 1.
-        if (minimized || !tailleReduite || actionLink.etat != 0)
+        // The same pattern as ReduireTaille: the refusal returns only for manual calls. Like
+        // shrinking, it expects an open window (state 1).
+        if (minimized || !tailleReduite || actionLink.etat != 1)
         {
             if (manual)
             {

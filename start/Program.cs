@@ -19,7 +19,7 @@ public static class Program
 		("IntroScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "IntroScene" }),
 		("MenuScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Newsfeed", "MenuBase" }),
 		("GameScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "AstarPath", "TowerInterior3D", "CityMapObjects",
-			"ElevatorLockMap2D", "CameraPupitreSwitch", "ReloadLwAnmScript", "RealWorldStage", "GameScene" }),
+			"ElevatorLockMap2D", "CameraPupitreSwitch", "ReloadLwAnmScript", "RealWorldStage", "AnimationEvents", "GameScene" }),
 		("Results", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Results" }),
 		("ReadmeScene", new[] { "ReadmeOverlay" }),
 		("DbgScene", new[] { "DbgOverlay" }),
@@ -39,6 +39,7 @@ public static class Program
 		("GameScene", "mazeClosingRadius", "CarthageElement", new[] { "elementType=MazeClosingRadius" }),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
+		("GameScene", "Marabounta", "Marabounta", new string[0]),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
@@ -63,6 +64,7 @@ public static class Program
 		("FTransitionPrefab.scanJaugesListe", 3, "jauge"),
 		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
 		("FTelephonePrefab.buttonList", 21, "key"),
+		("ElevatorLockMap2D.doors2D", 5, "door2D"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
@@ -78,6 +80,12 @@ public static class Program
 	static readonly string[] UnsetFields =
 	{
 		"LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
+	};
+
+	// The fields that the scenes and prefabs point at a component of the object itself.
+	static readonly string[] OwnFields =
+	{
+		"Fenetre.dragP",
 	};
 
 	static readonly Assembly Game = Assembly.Load("Game");
@@ -101,6 +109,10 @@ public static class Program
 		foreach (string field in UnsetFields)
 		{
 			SceneManager.RegisterUnsetField(field);
+		}
+		foreach (string field in OwnFields)
+		{
+			SceneManager.RegisterOwnField(field);
 		}
 		foreach (var (scene, name, component, values) in SceneObjects)
 		{
@@ -242,12 +254,14 @@ public static class Program
 		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 	}
 
-	// The stand-in for looking at the screen: the open windows, then each active Text.
+	// The stand-in for looking at the screen: the open windows front to back (the last sibling is drawn in
+	// front), then each active Text.
 	static void Screen()
 	{
 		Console.WriteLine("screen: scene " + SceneManager.GetActiveScene().name);
 		Type window = Game.GetType("Fenetre");
-		foreach (Component open in window == null ? new UnityEngine.Object[0] : UnityEngine.Object.FindObjectsOfType(window))
+		foreach (Component open in (window == null ? new UnityEngine.Object[0] : UnityEngine.Object.FindObjectsOfType(window))
+			.Cast<Component>().OrderByDescending(w => w.transform.GetSiblingIndex()))
 		{
 			Console.WriteLine("window: " + open.name);
 		}

@@ -2,7 +2,7 @@
 // Press clicks an object as the pointer would: the click goes to the first object, from it up
 // through its parents, with an active and enabled click handler (Button, Toggle, InputField,
 // EventTrigger, a script's IPointerClickHandler); a CanvasGroup above that blocks raycasts stops it.
-// Screen lists the visible texts.
+// Screen lists the visible texts. DragTargetAt finds what the pointer drags (EventSystem).
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
@@ -63,6 +63,36 @@ namespace UnityEngine.UI
                     if (!c.enabled) return false;
             }
             return true;
+        }
+
+        // The object that a press at this screen position drags: the front-most active one with an enabled
+        // drag handler whose rect holds the position (nothing is laid out: the UI's world units are screen
+        // pixels, as on an overlay canvas, and each rect is its size around its position, scaled).
+        public static GameObject DragTargetAt(Vector3 position)
+        {
+            GameObject found = null;
+            string front = null;
+            foreach (Transform t in Object.FindObjectsOfType<Transform>())
+            {
+                RectTransform r = t as RectTransform;
+                if (r == null || !t.gameObject.activeInHierarchy || Enabled<IDragHandler>(t.gameObject).Count == 0) continue;
+                Vector3 centre = r.position, scale = r.lossyScale;
+                if (Mathf.Abs(position.x - centre.x) > r.sizeDelta.x * Mathf.Abs(scale.x) / 2f
+                    || Mathf.Abs(position.y - centre.y) > r.sizeDelta.y * Mathf.Abs(scale.y) / 2f) continue;
+                string order = Order(t);
+                if (front == null || string.CompareOrdinal(order, front) > 0)
+                {
+                    found = t.gameObject;
+                    front = order;
+                }
+            }
+            return found;
+        }
+
+        // The handlers of kind T on the object that are enabled (a disabled behaviour gets no events).
+        internal static List<T> Enabled<T>(GameObject go)
+        {
+            return Has<T>(go).FindAll(h => !(h is Behaviour b) || b.isActiveAndEnabled);
         }
 
         // The components of kind T that the object has now (GetComponent would add one to a placeholder).

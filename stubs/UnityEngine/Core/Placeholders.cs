@@ -4,7 +4,8 @@
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
 // after the field. Arrays and lists are empty (not null), but for a list the start gave a size (FillCollection).
-// A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank.
+// A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank;
+// one it names as the object's own (RegisterOwnField) gets that component of the object itself.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -48,7 +49,8 @@ namespace UnityEngine
                         if ((Object)f.GetValue(c) != null || UnsetFields.Contains(key)) continue;
                         string[] names;
                         Object blank = null;
-                        try { blank = Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1); }
+                        try { blank = OwnFields.Contains(key) ? c.gameObject.GetComponent(f.FieldType)
+                            : Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1); }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
                     }
@@ -61,6 +63,8 @@ namespace UnityEngine
         internal static readonly Dictionary<string, (int count, string name)> ListSizes = new Dictionary<string, (int, string)>();
         // "Type.field" of the fields the scene left empty, for the code to set (SceneManager.RegisterUnsetField).
         internal static readonly HashSet<string> UnsetFields = new HashSet<string>();
+        // "Type.field" of the fields pointed at a component of the object itself (SceneManager.RegisterOwnField).
+        internal static readonly HashSet<string> OwnFields = new HashSet<string>();
         // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
         // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();

@@ -60,6 +60,13 @@ namespace UnityEngine.SceneManagement
             Placeholders.UnsetFields.Add(typeAndField);
         }
 
+        // Stand-in only: a field "Type.field" that the scene or prefab pointed at a component of the object
+        // itself, so its blank is that component on the same object rather than on a child.
+        public static void RegisterOwnField(string typeAndField)
+        {
+            Placeholders.OwnFields.Add(typeAndField);
+        }
+
         // Stand-in only: the names the scene gave the objects of a field "Type.field": one object, or the
         // elements of a list that the code finds by their names (blanks, see Placeholders).
         public static void RegisterListNames(string typeAndField, params string[] names)
