@@ -135,7 +135,16 @@ public class ActionsEnergieStat : ActionsF
         T_Update.Start();
     }
 
+    /// <summary>
+    /// Redraws the open window's gauges and lists; force does it now rather than at the update
+    /// timer's next tick.
+    /// </summary>
     public void Refresh(bool force)
     {
+        if (force)
+        {
+            T_Update.count = T_Update.speed;
+        }
+        updateTimers();
     }
 }

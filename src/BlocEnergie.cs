@@ -38,5 +38,6 @@ public class BlocEnergie : MonoBehaviour
 	public void affEnergieNames(bool visible)
 	{
 		nomsLISTE.SetActive(visible);
+		nomsLISTEtxt.gameObject.SetActive(visible);
 	}
 }

@@ -20,4 +20,12 @@ public class FCarteVillePrefab : FContentPrefab {
 
 
 	public RawImage rawCityMap, rawCityMapFree, rawGyroMap;
+
+	public void callKadic(){ ActionsF.carteVille.afficher_Kadic(); }
+
+	public void callDistrict(){ ActionsF.carteVille.afficher_District(); }
+
+	public void callPowerplant(){ ActionsF.carteVille.afficher_Powerplant(); }
+
+	public void callGlobal(){ ActionsF.carteVille.afficher_Global(); }
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Relay for the climate window: animation events on this prefab call into ActionsF.climSc.
+/// Relay for the climate window: animation events and buttons on this prefab call into ActionsF.climSc.
 /// </summary>
 public class FClimScPrefab : FContentPrefab
 {
@@ -28,6 +28,16 @@ public class FClimScPrefab : FContentPrefab
 	public void RelayClimAlt2()
 	{
 		ActionsF.climSc.__BB_OBFUSCATOR_4();
+	}
+
+	public void callActiver()
+	{
+		ActionsF.climSc.activer();
+	}
+
+	public void callDesactiver()
+	{
+		ActionsF.climSc.desactiver();
 	}
 
 	public void AnimEndAlt2()

@@ -16,4 +16,12 @@ public class FSatControlPrefab : FContentPrefab
 	public GameObject cibleLigneV;
 	public GameObject satCadreSelection;
 	public Text VGtext;
+
+	public void callClicBTN(int num){
+		ActionsF.satControl.clicBTN(num);
+	}
+
+	public void callTrySelectSat(string a){
+		ActionsF.satControl.trySelectSat(a);
+	}
 }

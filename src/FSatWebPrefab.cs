@@ -3,4 +3,9 @@ using UnityEngine;
 public class FSatWebPrefab : FContentPrefab
 {
 	public RectTransform contentToScroll;
+
+	public void callOuvrirControleSatellite()
+	{
+		ActionsF.satWeb.ouvrirControleSatellite();
+	}
 }

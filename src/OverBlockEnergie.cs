@@ -13,5 +13,6 @@ public class OverBlockEnergie : MonoBehaviour
 	public void affEnergieNames(bool visible)
 	{
 		nomsLISTE.SetActive(visible);
+		nomsLISTEtxt.gameObject.SetActive(visible);
 	}
 }

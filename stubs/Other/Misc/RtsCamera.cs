@@ -21,10 +21,11 @@ public class RtsCamera : MonoBehaviour {
 		if (snap) LateUpdate();
 	}
 
+	// Ends a follow: the event tells which transform was followed, so nothing fires when none was.
 	public void EndFollow () {
 		Transform followed = FollowTarget;
 		FollowTarget = null;
-		if (OnEndFollow != null) OnEndFollow(followed);
+		if (followed != null && OnEndFollow != null) OnEndFollow(followed);
 	}
 
 	void LateUpdate () {
