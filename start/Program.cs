@@ -19,7 +19,7 @@ public static class Program
 		("IntroScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "IntroScene" }),
 		("MenuScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Newsfeed", "MenuBase" }),
 		("GameScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "AstarPath", "TowerInterior3D", "CityMapObjects",
-			"ElevatorLockMap2D", "CameraPupitreSwitch", "ReloadLwAnmScript", "RealWorldStage", "GameScene" }),
+			"ElevatorLockMap2D", "CameraPupitreSwitch", "ReloadLwAnmScript", "RealWorldStage", "AnimationEvents", "GameScene" }),
 		("Results", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Results" }),
 		("ReadmeScene", new[] { "ReadmeOverlay" }),
 		("DbgScene", new[] { "DbgOverlay" }),
@@ -81,6 +81,7 @@ public static class Program
 		("GameScene", "BarreTransfert/barreTransfert_btn1", "BtnTransf", new string[0]),
 		("GameScene", "BarreTransfert/barreTransfert_btn2", "BtnTransf", new string[0]),
 		("GameScene", "BarreTransfert/barreTransfert_btn3", "BtnTransf", new string[0]),
+		("GameScene", "Marabounta", "Marabounta", new string[0]),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
@@ -110,6 +111,7 @@ public static class Program
 		("MenuCom.btnList", 6, "btn"),
 		("CarreauxSept.listeAnimsCarreaux", 7, "carreau"),
 		("FCryptoSmasherPrefab.listeChiffres", 5, "chiffre"),
+		("ElevatorLockMap2D.doors2D", 5, "door2D"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
@@ -134,6 +136,7 @@ public static class Program
 	// character controller and the model's animation, its camera on it; an info screen's button holds its text.
 	static readonly (string field, string path)[] SharedObjects =
 	{
+		("Fenetre.dragP", ""),
 		("RealWorldStage.realPlayer_fpsController", "/realPlayer"),
 		("RealWorldStage.playerControls", "/realPlayer"),
 		("RealPlayerParameters.charaController", "/realPlayer"),
@@ -166,6 +169,7 @@ public static class Program
 		"OptimizationManager.RTCam_Confusion", "OptimizationManager.RTCam_Echange", "OptimizationManager.RTCam_Fusion",
 	};
 
+	// The fields that the scenes and prefabs point at a component of the object itself.
 	static readonly Assembly Game = Assembly.Load("Game");
 
 	public static int Main()
@@ -336,12 +340,14 @@ public static class Program
 		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 	}
 
-	// The stand-in for looking at the screen: the open windows, the active camera's place, then each active Text.
+	// The stand-in for looking at the screen: the open windows front to back (the last sibling is drawn in
+	// front), the active camera's place, then each active Text.
 	static void Screen()
 	{
 		Console.WriteLine("screen: scene " + SceneManager.GetActiveScene().name);
 		Type window = Game.GetType("Fenetre");
-		foreach (Component open in window == null ? new UnityEngine.Object[0] : UnityEngine.Object.FindObjectsOfType(window))
+		foreach (Component open in (window == null ? new UnityEngine.Object[0] : UnityEngine.Object.FindObjectsOfType(window))
+			.Cast<Component>().OrderByDescending(w => w.transform.GetSiblingIndex()))
 		{
 			Console.WriteLine("window: " + open.name);
 		}

@@ -8,7 +8,7 @@
 // one it names as a render texture camera (RegisterTargetTexture) gets a Camera with a blank render texture.
 // Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
 // type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
-// owner; placeholders where missing.
+// owner ("" the owner itself); placeholders where missing.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -83,7 +83,7 @@ namespace UnityEngine
         static Object Shared(Type type, string path, GameObject owner, int depth)
         {
             var go = path.StartsWith("/") ? GameObject.Find(path) : owner;
-            if (!path.StartsWith("/"))
+            if (!path.StartsWith("/") && path.Length > 0)
                 foreach (var part in path.Split('/'))
                 {
                     var next = go.transform.m_Children.Find(t => t.name == part);
