@@ -109,6 +109,7 @@ public static class Program
 		("FTelephonePrefab.buttonList", 21, "key"),
 		("ModificateurColors.couleurs", 11, null),
 		("MenuCom.btnList", 6, "btn"),
+		("FSatControlPrefab.CrdSats", 9, "sat"),
 		("CarreauxSept.listeAnimsCarreaux", 7, "carreau"),
 		("FCryptoSmasherPrefab.listeChiffres", 5, "chiffre"),
 		("ElevatorLockMap2D.doors2D", 5, "door2D"),

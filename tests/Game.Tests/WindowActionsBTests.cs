@@ -68,16 +68,20 @@ namespace Game.Tests
         }
 
         // Until the code breaker has unlocked the satellite control, picking a satellite, by its button or
-        // by its code, is refused.
+        // by its code, is refused; once unlocked, the picked satellite's planning opens.
         [Fact]
-        public void TheSatelliteControlRefusesSelectionsWhileLocked()
+        public void TheSatelliteControlSelectsOnlyOnceUnlocked()
         {
             string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("type satcontrol\\n", "frames 120",
-                "call FSatControlPrefab.callClicBTN 0", "frames 60", "call FSatControlPrefab.callTrySelectSat vg155", "frames 60", "screen"));
-            string screen = StartRun.Screens(output).Last();
-            Assert.Contains("window: Fenetre_satcontrol\n", screen);
-            Assert.Equal(2, Regex.Matches(screen, "- procedure indispo").Count);
-            Assert.DoesNotContain("sat selection", screen);
+                "call FSatControlPrefab.callClicBTN 0", "frames 60", "call FSatControlPrefab.callTrySelectSat vg155", "frames 60", "screen",
+                "type cryptosmasher\\n", "frames 100", "call FCryptoSmasherPrefab.callConfigurer 1", "frames 5",
+                "call FCryptoSmasherPrefab.callTryValidateDirect 12345", "frames 400", "call FSatControlPrefab.callTrySelectSat vg155", "frames 100", "screen"));
+            string[] screens = StartRun.Screens(output);
+            Assert.Contains("window: Fenetre_satcontrol\n", screens[0]);
+            Assert.Equal(2, Regex.Matches(screens[0], "- procedure indispo").Count);
+            Assert.DoesNotContain("sat selection", screens[0]);
+            Assert.Contains("- sat selection : VG155", screens[1]);
+            Assert.Contains("window: Fenetre_satplanif\n", screens[1]);
         }
 
         // The energy statistics switch to their other display: the consumers and the costs.
