@@ -138,6 +138,7 @@ public static class Program
 	static readonly (string field, string path)[] SharedObjects =
 	{
 		("Fenetre.dragP", ""),
+		("ElevatorLockMap2D.miniBox", "/elevatorLock2D/miniBox"),
 		("RealWorldStage.realPlayer_fpsController", "/realPlayer"),
 		("RealWorldStage.playerControls", "/realPlayer"),
 		("RealPlayerParameters.charaController", "/realPlayer"),
