@@ -131,7 +131,8 @@ public static class Program
 
 	// The fields that the scenes pointed at one object, by its path ("/a/b" from the scene's root, "a/b" under
 	// the field's object): the real world's player holds the walking controller, the control parameters, the
-	// character controller and the model's animation, its camera on it; an info screen's button holds its text.
+	// character controller and the model's animation, its camera on it; an info screen's button holds its text;
+	// the 3D view's camera sits on the pivot that its camera control turns.
 	static readonly (string field, string path)[] SharedObjects =
 	{
 		("RealWorldStage.realPlayer_fpsController", "/realPlayer"),
@@ -140,6 +141,8 @@ public static class Program
 		("RealPlayerParameters.playerControl", "/realPlayer"),
 		("RealWorldStage.playerCamera", "/realPlayer/playerCamera"),
 		("CameraPupitreSwitch.playerCamera", "/realPlayer/playerCamera"),
+		("GameScene.camPivotVisuelLOAD", "camPivotVisuelLOAD"),
+		("GameScene.camVisuelLOAD", "camPivotVisuelLOAD/camVisuelLOAD"),
 		("RealInfoScreen.Btn0_txt", "Btn0/Btn0_txt"),
 		("RealInfoScreen.Btn1_txt", "Btn1/Btn1_txt"),
 		("RealInfoScreen.Btn0", "Btn0"),
@@ -336,17 +339,20 @@ public static class Program
 		return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 	}
 
-	// The stand-in for looking at the screen: the open windows, the active camera's place, then each active Text.
+	// The stand-in for looking at the screen: the open windows, the places of the active camera and of the open
+	// windows' own cameras (a 3D view's), then each active Text.
 	static void Screen()
 	{
 		Console.WriteLine("screen: scene " + SceneManager.GetActiveScene().name);
 		Type window = Game.GetType("Fenetre");
+		List<Camera> cameras = new List<Camera> { Camera.main };
 		foreach (Component open in window == null ? new UnityEngine.Object[0] : UnityEngine.Object.FindObjectsOfType(window))
 		{
 			Console.WriteLine("window: " + open.name);
+			object content = window.GetField("content").GetValue(open);
+			cameras.AddRange(content == null ? new Camera[0] : content.GetType().GetFields().Where(f => f.FieldType == typeof(Camera)).Select(f => (Camera)f.GetValue(content)));
 		}
-		Camera camera = Camera.main;
-		if (camera != null)
+		foreach (Camera camera in cameras.Where(c => c != null && c.enabled && c.gameObject.activeInHierarchy).Distinct())
 		{
 			Console.WriteLine("camera: " + PathOf(camera.transform) + " at " + camera.transform.position + " rotation " + camera.transform.eulerAngles);
 		}
