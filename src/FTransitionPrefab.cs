@@ -72,4 +72,21 @@ public class FTransitionPrefab : FContentPrefab
 	public Animator frontiereBlocTXT1;
 	public Animator frontiereBlocTXT2;
 	public Animator frontiereBlocTXT3;
+
+	// The window's buttons: the scan of a transferred warrior, the destination on a warrior already
+	// on Lyoko, the virtualisation of the scanned ones.
+	public void callScanButton(string nom)
+	{
+		ActionsF.transition.scannexecut(nom);
+	}
+
+	public void callVirtOnLGButton(string nom)
+	{
+		ActionsF.transition.setVirtCRD_lyokoguerrier(nom);
+	}
+
+	public void callVirtButton()
+	{
+		ActionsF.transition.virtualiser();
+	}
 }

@@ -19,7 +19,7 @@ public static class Program
 		("IntroScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "IntroScene" }),
 		("MenuScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Newsfeed", "MenuBase" }),
 		("GameScene", new[] { "VarG", "FiltresSystem", "BanqueSonore", "AstarPath", "TowerInterior3D", "CityMapObjects",
-			"ElevatorLockMap2D", "CameraPupitreSwitch", "ReloadLwAnmScript", "RealWorldStage", "GameScene" }),
+			"ElevatorLockMap2D", "CameraPupitreSwitch", "ReloadLwAnmScript", "RealWorldStage", "AnimationEvents", "GameScene" }),
 		("Results", new[] { "VarG", "FiltresSystem", "BanqueSonore", "Results" }),
 		("ReadmeScene", new[] { "ReadmeOverlay" }),
 		("DbgScene", new[] { "DbgOverlay" }),
@@ -30,9 +30,10 @@ public static class Program
 	// the scene gave their component ("field=value").
 	static readonly (string scene, string name, string component, string[] values)[] SceneObjects =
 	{
-		("GameScene", "obj_scanners", "RealObjectif", new string[0]),
+		("GameScene", "obj_scanners", "RealObjectif", new[] { "inUsine=True", "sousGroupe=scanners" }),
 		("GameScene", "obj_Factory", "RealObjectif", new string[0]),
 		("GameScene", "obj_cathedrale_arrivee", "RealObjectif", new string[0]),
+		("GameScene", "obj_cathedrale", "RealObjectif", new[] { "inUsine=True", "sousGroupe=cathedrale" }),
 		("GameScene", "tunnelMontagne", "CarthageTunnelElement", new[] { "elementType=TunnelMontagne" }),
 		("GameScene", "tunnelForet", "CarthageTunnelElement", new[] { "elementType=TunnelForet" }),
 		("GameScene", "tunnelDesert", "CarthageTunnelElement", new[] { "elementType=TunnelDesert" }),
@@ -70,6 +71,8 @@ public static class Program
 		("FScannersPrefab.scannersListe", 3, "scanner"),
 		("FTransitionPrefab.transfcases", 9, "case"),
 		("FTransitionPrefab.scanJaugesListe", 3, "jauge"),
+		("FTransitionPrefab.camListe", 3, "cam"),
+		("TableauTransJauges.tableauListe", 1, "tableau"),
 		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
 		("FTelephonePrefab.buttonList", 21, "key"),
 		("ModificateurColors.couleurs", 11, null),
@@ -219,7 +222,7 @@ public static class Program
 	}
 
 	// `call Type.Method args`: a UI event wired in the inspector, on the live instance of Type (or static);
-	// `call Type.Method@NAME args` picks the live instance on the object of that name.
+	// `call Type.Method@NAME args` picks the live instance on the object of that name (or whose path ends so).
 	static void Call(string text)
 	{
 		string[] parts = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -236,7 +239,7 @@ public static class Program
 			return;
 		}
 		object instance = method.IsStatic ? null : UnityEngine.Object.FindObjectsOfType(type)
-			.FirstOrDefault(o => target.Length == 1 || o.name == target[1]);
+			.FirstOrDefault(o => target.Length == 1 || o.name == target[1] || PathOf(((Component)o).transform).EndsWith("/" + target[1]));
 		if (!method.IsStatic && instance == null)
 		{
 			Console.WriteLine("start: no live " + type.Name);

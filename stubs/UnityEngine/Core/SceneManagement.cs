@@ -78,7 +78,7 @@ namespace UnityEngine.SceneManagement
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
         // The name of a root object adds the component to that object, as a second component of it;
         // "Parent/name" makes it a child of the object registered before it under that name; each
-        // "field=value" is the value the scene gave an enum field of the component.
+        // "field=value" is the value the scene gave an enum, number or text field of the component.
         static readonly Dictionary<string, List<(string name, Type type, string[] values)>> s_Named = new Dictionary<string, List<(string, Type, string[])>>();
         public static void RegisterSceneObject(string scene, string objectName, Type component, params string[] fieldValues)
         {
@@ -172,7 +172,8 @@ namespace UnityEngine.SceneManagement
                             {
                                 var field = o.type.GetField(value.Substring(0, value.IndexOf('=')));
                                 var text = value.Substring(value.IndexOf('=') + 1);
-                                field.SetValue(component, Enum.Parse(field.FieldType, text));
+                                field.SetValue(component, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text)
+                                    : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
                             }
                         }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
