@@ -97,6 +97,12 @@ public static class Program
 		"LyokoGuide.closestJump", "LyokoGuide.mazeTarget",
 	};
 
+	// The int fields that the scenes set, on each element of a list above, to its index (a tile's number).
+	static readonly string[] IndexFields =
+	{
+		"TransfCase.num",
+	};
+
 	// The cameras to which the scenes gave a render texture (the graphics presets' cameras).
 	static readonly string[] TargetTextures =
 	{
@@ -131,6 +137,10 @@ public static class Program
 		foreach (string field in TargetTextures)
 		{
 			SceneManager.RegisterTargetTexture(field);
+		}
+		foreach (string field in IndexFields)
+		{
+			SceneManager.RegisterIndexField(field);
 		}
 		foreach (var (scene, name, component, values) in SceneObjects)
 		{

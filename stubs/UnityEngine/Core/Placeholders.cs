@@ -66,6 +66,8 @@ namespace UnityEngine
         internal static readonly HashSet<string> UnsetFields = new HashSet<string>();
         // "Type.field" of the fields whose camera renders into a render texture the scene gave it (SceneManager.RegisterTargetTexture).
         internal static readonly HashSet<string> TargetTextures = new HashSet<string>();
+        // "Type.field" of the int fields that hold a list element's index (SceneManager.RegisterIndexField).
+        internal static readonly HashSet<string> IndexFields = new HashSet<string>();
         // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
         // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
@@ -95,6 +97,9 @@ namespace UnityEngine
             {
                 var blank = element.IsValueType ? Activator.CreateInstance(element)
                     : Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
+                if (blank is Component)
+                    foreach (var field in blank.GetType().GetFields())
+                        if (IndexFields.Contains(field.DeclaringType.Name + "." + field.Name)) field.SetValue(blank, i);
                 if (ft.IsArray) list[i] = blank; else list.Add(blank);
             }
         }

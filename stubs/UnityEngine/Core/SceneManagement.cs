@@ -67,6 +67,13 @@ namespace UnityEngine.SceneManagement
             Placeholders.TargetTextures.Add(typeAndField);
         }
 
+        // Stand-in only: an int field "Type.field" that the scene set, on each element of a list registered
+        // with RegisterListSize, to the element's index in that list (a tile's number).
+        public static void RegisterIndexField(string typeAndField)
+        {
+            Placeholders.IndexFields.Add(typeAndField);
+        }
+
         // Stand-in only: the names the scene gave the objects of a field "Type.field": one object, or the
         // elements of a list that the code finds by their names (blanks, see Placeholders).
         public static void RegisterListNames(string typeAndField, params string[] names)
