@@ -249,7 +249,7 @@ public static class Program
 			return;
 		}
 		object instance = method.IsStatic ? null : UnityEngine.Object.FindObjectsOfType(type)
-			.FirstOrDefault(o => target.Length == 1 || o.name == target[1] || PathOf(((Component)o).transform).EndsWith("/" + target[1]));
+			.FirstOrDefault(o => target.Length == 1 || o.name == target[1] || o is Component c && PathOf(c.transform).EndsWith("/" + target[1]));
 		if (!method.IsStatic && instance == null)
 		{
 			Console.WriteLine("start: no live " + type.Name);
