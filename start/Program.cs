@@ -30,9 +30,10 @@ public static class Program
 	// second component), with the values the scene gave their component ("field=value").
 	static readonly (string scene, string name, string component, string[] values)[] SceneObjects =
 	{
-		("GameScene", "obj_scanners", "RealObjectif", new string[0]),
+		("GameScene", "obj_scanners", "RealObjectif", new[] { "inUsine=True", "sousGroupe=scanners" }),
 		("GameScene", "obj_Factory", "RealObjectif", new string[0]),
 		("GameScene", "obj_cathedrale_arrivee", "RealObjectif", new string[0]),
+		("GameScene", "obj_cathedrale", "RealObjectif", new[] { "inUsine=True", "sousGroupe=cathedrale" }),
 		("GameScene", "tunnelMontagne", "CarthageTunnelElement", new[] { "elementType=TunnelMontagne" }),
 		("GameScene", "tunnelForet", "CarthageTunnelElement", new[] { "elementType=TunnelForet" }),
 		("GameScene", "tunnelDesert", "CarthageTunnelElement", new[] { "elementType=TunnelDesert" }),
@@ -105,6 +106,8 @@ public static class Program
 		("FScannersPrefab.scannersListe", 3, "scanner"),
 		("FTransitionPrefab.transfcases", 9, "case"),
 		("FTransitionPrefab.scanJaugesListe", 3, "jauge"),
+		("FTransitionPrefab.camListe", 3, "cam"),
+		("TableauTransJauges.tableauListe", 1, "tableau"),
 		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
 		("FTelephonePrefab.buttonList", 21, "key"),
 		("ModificateurColors.couleurs", 11, null),
@@ -165,6 +168,12 @@ public static class Program
 		"RealPlayerParameters.hoveringObject", "InteractiveElement.audioSource",
 	};
 
+	// The int fields that the scenes set, on each element of a list above, to its index (a tile's number).
+	static readonly string[] IndexFields =
+	{
+		"TransfCase.num",
+	};
+
 	// The cameras to which the scenes gave a render texture (the graphics presets' cameras).
 	static readonly string[] TargetTextures =
 	{
@@ -204,6 +213,10 @@ public static class Program
 		foreach (string field in TargetTextures)
 		{
 			SceneManager.RegisterTargetTexture(field);
+		}
+		foreach (string field in IndexFields)
+		{
+			SceneManager.RegisterIndexField(field);
 		}
 		foreach (var (scene, name, component, values) in SceneObjects)
 		{
@@ -295,7 +308,7 @@ public static class Program
 	}
 
 	// `call Type.Method args`: a UI event wired in the inspector, on the live instance of Type (or static);
-	// `call Type.Method@NAME args` picks the live instance on the object of that name.
+	// `call Type.Method@NAME args` picks the live instance on the object of that name (or whose path ends so).
 	static void Call(string text)
 	{
 		string[] parts = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -312,7 +325,7 @@ public static class Program
 			return;
 		}
 		object instance = method.IsStatic ? null : UnityEngine.Object.FindObjectsOfType(type)
-			.FirstOrDefault(o => target.Length == 1 || o.name == target[1]);
+			.FirstOrDefault(o => target.Length == 1 || o.name == target[1] || o is Component c && PathOf(c.transform).EndsWith("/" + target[1]));
 		if (!method.IsStatic && instance == null)
 		{
 			Console.WriteLine("start: no live " + type.Name);
