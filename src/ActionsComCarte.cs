@@ -279,6 +279,7 @@ public class ActionsComCarte : ActionsF
 			if (!lg.recyclable && lg.nom == nom)
 			{
 				guideCible = lg;
+				guideCible.maj_NumeroCAudio();
 				if (guideCible.isConducteur())
 				{
 					guideCibleOrVehicle = guideCible._currentVehicule;

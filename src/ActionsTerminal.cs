@@ -16,7 +16,8 @@ public partial class ActionsTerminal : ActionsF
 
     /// <summary>
     /// Runs one command: it goes into the history, then the easter eggs get it, then a card's
-    /// shortcut, else the window whose translated name is the part before any "." is opened.
+    /// shortcut, else the window whose translated name is the part before any "." is opened (a
+    /// vehicle's for the warrior named after it).
     /// </summary>
     public void clavierCMD(string cmd)
     {
@@ -40,7 +41,12 @@ public partial class ActionsTerminal : ActionsF
             return;
         }
         ActionsF actionsF = ActionsF.GetByCommand(parts[0]);
-        if (actionsF != null)
+        // A vehicle's window opens for the warrior named after the ".": "<vehicle>.<name>".
+        if (actionsF is ActionsOvervehicule && parts.Length == 2)
+        {
+            ((ActionsOvervehicule)actionsF).Execution(parts[1]);
+        }
+        else if (actionsF != null)
         {
             actionsF.Execution(true);
         }

@@ -1,5 +1,6 @@
 public enum CarthagePos
 {
-	inMaze, onDomeBridge, inDomeVoid, inCoreRoom, inDomeElevatorRoom, inGarageElevatorRoom,
-	inGarageSkid, inArena, inKeyRoom, nothing, inTowerRoom, inLyoko
+	// nothing first: a guide starts outside Carthage's places (the field's default).
+	nothing, inMaze, onDomeBridge, inDomeVoid, inCoreRoom, inDomeElevatorRoom, inGarageElevatorRoom,
+	inGarageSkid, inArena, inKeyRoom, inTowerRoom, inLyoko
 }

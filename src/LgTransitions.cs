@@ -1,6 +1,7 @@
 public enum LgTransitions
 {
-	waitInElevator, vehicule, tour, tourUp, territoire, nothing, maze, groupe, inOutElevator, surface,
+	// nothing first: a guide starts with no transition (the field's default).
+	nothing, waitInElevator, vehicule, tour, tourUp, territoire, maze, groupe, inOutElevator, surface,
 	toArena, toTowerRoom, toElevatorGarageRoom, toElevatorDomeRoom, toSouthPole, coreRoom, toTunnel,
 	carthageInterface, toTowerRoomProper, toArenaProper, toElevatorGarageRoomProper,
 	toElevatorDomeRoomProper, enterCoreInFenetre, stayOutHereInFenetre, toKeyRoomProper, toGarageProper,

@@ -1,5 +1,8 @@
 public enum LgTypes
 {
-	LyokoGuerrier, Overv, Incarne, Monstre, lyokoGuerrier, Clone, Skid, Seav, Tarentule, Vehicule,
-	Aelita, LG, Principal, Lyoko, Normal
+	LyokoGuerrier, Overv, Incarne, Monstre, Clone, Skid, Seav, Tarentule, Vehicule,
+	// The code names a Lyoko warrior's guide under these names too (it reads each as a warrior, by
+	// LyokoGuerrier.getByName, and as the type 0 elsewhere).
+	lyokoGuerrier = LyokoGuerrier, Aelita = LyokoGuerrier, LG = LyokoGuerrier, Principal = LyokoGuerrier,
+	Lyoko = LyokoGuerrier, Normal = LyokoGuerrier
 }

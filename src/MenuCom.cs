@@ -606,7 +606,7 @@ public class MenuCom : MonoBehaviour
 					}
 					// The destination menu in a resolved Carthage shows fixed places; otherwise it
 					// lists the territory's locations in order.
-					if(typeM == TypeMenu.secondaireD && acc.chosenSMenu == SecondaryMenu.nothing){
+					if(typeM == TypeMenu.secondaireD && acc.chosenSMenu == SecondaryMenu.emplacement){
 						if(acc.guideCibleOrVehicle.GetTerritoire() == VarG.carthage && acc.guideCibleOrVehicle.territoire.GetMaze().status == MazeStatus.resolved){
 							if(!btnList[i].gameObject.activeSelf){
 								btnList[i].gameObject.SetActive(true);

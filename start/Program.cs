@@ -44,6 +44,7 @@ public static class Program
 		("GameScene", "garageSkid", "CarthageElement", new[] { "elementType=GarageSkid" }),
 		("GameScene", "domeBridge", "CarthageElement", new[] { "elementType=DomeBridge" }),
 		("GameScene", "domeVoid", "CarthageElement", new[] { "elementType=DomeVoid" }),
+		("GameScene", "towerInterface", "AnimationEvents", new string[0]),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
 	};
@@ -71,16 +72,37 @@ public static class Program
 		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
 		("FTelephonePrefab.buttonList", 21, "key"),
 		("ModificateurColors.couleurs", 11, null),
-		("MenuCom.btnList", 6, "btn"),
+		("MenuCom.btnList", 14, "btn"),
 	};
 
-	// The names of the objects of a field that the code reads by their names (a menu line its id).
+	// The names of the objects of a field that the code reads by their names (a menu line its id); "a/b" is
+	// an object b that the scene nested in the owner's object a.
 	static readonly (string field, string[] names)[] NamedLists =
 	{
 		("Menu_AudioLayout.buttonLine50", new[] { "line50" }),
 		("InterfaceBoutonsHaut.buttons", new[] { "menu", "fullscreen", "screen", "terminal", "search",
 			"shortcut1", "shortcut2", "shortcut3", "shortcut4", "shortcut5", "shortcut6", "shortcut7", "shortcut8" }),
+		("FComCartePrefab.blocTXT", new[] { "bloc/blocTXT" }),
+		("Territoire.listeEmplacements", new[] { "tour0", "tour1", "tour2", "tour3", "tour4", "tour5", "tour6", "tour7", "tour8", "tour9" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
+	};
+
+	// The values that the scenes and prefabs gave the component of a field ("field=value"; a reference to
+	// the component holding that field is the name of its type); a list's element is "field[i]" (each com
+	// card button its index).
+	static readonly (string field, string[] values)[] FieldValues = new (string, string[])[]
+	{
+		("FComCartePrefab.menuPrincipal", new[] { "typeM=principal" }),
+		("FComCartePrefab.menuSecondaire", new[] { "typeM=secondaire" }),
+		("FComCartePrefab.menuSecondaireD", new[] { "typeM=secondaireD" }),
+		("FComCartePrefab.menuCarthage", new[] { "typeM=maze" }),
+		("LyokoGuide.Mcarte", new[] { "linkedPoint=LyokoGuide" }),
+	}.Concat(Enumerable.Range(0, 14).Select(i => ("MenuCom.btnList[" + i + "]", new[] { "index=" + i }))).ToArray();
+
+	// The fields whose component the prefabs put on the object holding the field, not on a child of it.
+	static readonly string[] OwnObjectFields =
+	{
+		"LyokoGuide.AI", "LyokoGuide.rvoController",
 	};
 
 	// The fields that the scenes leave empty: the code sets them while it runs.
@@ -109,6 +131,14 @@ public static class Program
 		foreach (var (field, names) in NamedLists)
 		{
 			SceneManager.RegisterListNames(field, names);
+		}
+		foreach (var (field, values) in FieldValues)
+		{
+			SceneManager.RegisterFieldValues(field, values);
+		}
+		foreach (string field in OwnObjectFields)
+		{
+			SceneManager.RegisterOwnObjectField(field);
 		}
 		foreach (string field in UnsetFields)
 		{

@@ -1,7 +1,7 @@
 // Stand-in for the project's customized copy of A* Pathfinding Project's RVOController
 // (Pathfinding.RVO namespace). The project fields are written from their callers: velocity is the
 // movement of the transform over the last frame, lastPosition is the local position it is measured
-// from, distanceSol is the height above the ground below. The ten obfuscated methods are the
+// from, distanceSol is the height above its territory's ground below. The ten obfuscated methods are the
 // obfuscated build's copies of Teleport, as src's callers use them.
 using UnityEngine;
 
@@ -16,13 +16,22 @@ namespace Pathfinding.RVO {
 		public Vector3 lastPosition;
 		/// <summary>The unit this controller moves (set by that unit).</summary>
 		public MonoBehaviour lgLink;
-		// The height above the ground: what a ray straight down meets; with none below, the unit stands
-		// on the walkable surface that its straight-line path runs on.
+		// The height above the ground: what a ray straight down meets of the unit's territory (the colliders
+		// under the unit's parent, not its own, with a size: a blank one's shape is art, no surface); with
+		// none below, the unit stands on the walkable surface that its straight-line path runs on.
 		public float distanceSol {
 			get {
 				RaycastHit hit;
-				return Physics.Raycast(transform.position, Vector3.down, out hit, Mathf.Infinity) ? hit.distance : 0f;
+				Transform ground = transform.parent;
+				return Physics.Raycast(new Ray(transform.position, Vector3.down), out hit, Mathf.Infinity, Physics.DefaultRaycastLayers,
+					c => c.bounds.size != Vector3.zero && Under(c.transform, ground) && !Under(c.transform, transform)) ? hit.distance : 0f;
 			}
+		}
+
+		static bool Under(Transform t, Transform parent) {
+			if (parent == null) return true;
+			for (; t != null; t = t.parent) if (t == parent) return true;
+			return false;
 		}
 		public float distanceSolDoubleCheck { get { return distanceSol; } }
 

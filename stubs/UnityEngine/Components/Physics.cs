@@ -44,12 +44,18 @@ namespace UnityEngine
 
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
         {
+            return Raycast(ray, out hitInfo, maxDistance, layerMask, null);
+        }
+
+        // Stand-in only: the same ray, meeting only the colliders that pass the filter.
+        internal static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, Func<Collider, bool> only)
+        {
             hitInfo = new RaycastHit();
             if (ray.direction.sqrMagnitude == 0f) return false;
             bool found = false;
             foreach (Collider c in Collider.Live())
             {
-                if (!c.enabled || !c.gameObject.activeInHierarchy) continue;
+                if (!c.enabled || !c.gameObject.activeInHierarchy || only != null && !only(c)) continue;
                 if ((layerMask & (1 << c.gameObject.layer)) == 0 || !c.MayHit(ray, maxDistance)) continue;
                 float d; int axis; bool inside;
                 if (!c.bounds.Slab(ray, out d, out axis, out inside) || inside || d > maxDistance) continue;

@@ -4,7 +4,9 @@
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
 // after the field. Arrays and lists are empty (not null), but for a list the start gave a size (FillCollection).
-// A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank.
+// A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank;
+// a field the start gave values (RegisterFieldValues) gets them on its blank's component; a field whose
+// component the scene put on the object holding it (RegisterOwnObjectField) gets that object's component.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -48,9 +50,14 @@ namespace UnityEngine
                         if ((Object)f.GetValue(c) != null || UnsetFields.Contains(key)) continue;
                         string[] names;
                         Object blank = null;
-                        try { blank = Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1); }
+                        try
+                        {
+                            blank = OwnObjectFields.Contains(key) ? c.gameObject.GetComponent(f.FieldType) ?? c.gameObject.AddComponent(f.FieldType)
+                                : Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1);
+                        }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
+                        SetValues(blank, key, c);
                     }
             }
             finally { s_Chain.RemoveAt(s_Chain.Count - 1); }
@@ -61,13 +68,18 @@ namespace UnityEngine
         internal static readonly Dictionary<string, (int count, string name)> ListSizes = new Dictionary<string, (int, string)>();
         // "Type.field" of the fields the scene left empty, for the code to set (SceneManager.RegisterUnsetField).
         internal static readonly HashSet<string> UnsetFields = new HashSet<string>();
+        // "Type.field" of the fields whose component sits on the object holding the field (SceneManager.RegisterOwnObjectField).
+        internal static readonly HashSet<string> OwnObjectFields = new HashSet<string>();
         // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
         // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
+        // "Type.field" (or a list's element "Type.field[i]") -> the values ("field=value") the scene gave the
+        // component of that field (SceneManager.RegisterFieldValues).
+        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
 
         // A list or array of components or GameObjects that the start registered a size for gets that many
         // blank elements (of values: default values, such as blank colours), each named with the registered name and its index (or with the registered names,
-        // RegisterListNames); other arrays and lists stay empty. A null list or array of serializable
+        // RegisterListNames, the element that an object of that name already is); other arrays and lists stay empty. A null list or array of serializable
         // elements is made empty, as Unity's deserialization leaves it.
         static void FillCollection(Component c, FieldInfo f, int depth)
         {
@@ -89,8 +101,37 @@ namespace UnityEngine
             for (int i = 0; i < size.count; i++)
             {
                 var blank = element.IsValueType ? Activator.CreateInstance(element)
-                    : Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
+                    : (names != null ? Existing(c.gameObject, names[i], element) : null) ?? Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
                 if (ft.IsArray) list[i] = blank; else list.Add(blank);
+                SetValues(blank as Object, key + "[" + i + "]", c);
+            }
+        }
+
+        // A list's element named like an object the scene already made under the same owner (the element of
+        // another list) is that object, as a scene's lists point at its objects.
+        static Object Existing(GameObject owner, string name, Type type)
+        {
+            var t = owner.transform.m_Children.Find(x => x.name == name);
+            if (t == null) return null;
+            if (type == typeof(GameObject)) return t.gameObject;
+            foreach (var comp in t.gameObject.m_Components)
+                if (type.IsInstanceOfType(comp)) return comp;
+            return null;
+        }
+
+        // The values the start gave the blank component of a field "Type.field" or a list's element "Type.field[i]":
+        // an enum's name, a number, or for a reference the type's name of the component holding that field
+        // (a prefab's object pointing back at its owner).
+        static void SetValues(Object blank, string key, Component owner)
+        {
+            string[] values;
+            if (!(blank is Component c) || !FieldValues.TryGetValue(key, out values)) return;
+            foreach (var value in values)
+            {
+                var field = c.GetType().GetField(value.Substring(0, value.IndexOf('=')));
+                var text = value.Substring(value.IndexOf('=') + 1);
+                field.SetValue(c, typeof(Object).IsAssignableFrom(field.FieldType) ? (owner.GetType().Name == text ? owner : null)
+                    : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text) : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 
@@ -113,9 +154,12 @@ namespace UnityEngine
             return a;
         }
 
+        // A name "parent/name" puts the blank under the owner's child of that name (one the scene nests).
         static GameObject Child(GameObject owner, string name, int depth)
         {
-            return new GameObject(name, owner.transform, true, true, depth);
+            int slash = name.IndexOf('/');
+            var parent = slash < 0 ? null : owner.transform.m_Children.Find(t => t.name == name.Substring(0, slash));
+            return parent != null ? new GameObject(name.Substring(slash + 1), parent, true, true, depth) : new GameObject(name, owner.transform, true, true, depth);
         }
 
         // A GameObject.Find that finds nothing: the missing scene objects along the path, as placeholders.

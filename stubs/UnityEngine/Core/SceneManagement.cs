@@ -67,6 +67,20 @@ namespace UnityEngine.SceneManagement
             Placeholders.ListNames[typeAndField] = names;
         }
 
+        // Stand-in only: a field "Type.field" whose component the scene put on the object holding the field
+        // itself, not on a child (its blank, see Placeholders).
+        public static void RegisterOwnObjectField(string typeAndField)
+        {
+            Placeholders.OwnObjectFields.Add(typeAndField);
+        }
+
+        // Stand-in only: the values ("field=value") the scene gave the component of a field "Type.field" or
+        // of a list's element "Type.field[i]" (its blank, see Placeholders).
+        public static void RegisterFieldValues(string typeAndField, params string[] fieldValues)
+        {
+            Placeholders.FieldValues[typeAndField] = fieldValues;
+        }
+
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
         // "Parent/name" makes it a child of the object registered before it under that name; each
