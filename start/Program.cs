@@ -46,6 +46,7 @@ public static class Program
 		("GameScene", "garageSkid", "CarthageElement", new[] { "elementType=GarageSkid" }),
 		("GameScene", "domeBridge", "CarthageElement", new[] { "elementType=DomeBridge" }),
 		("GameScene", "domeVoid", "CarthageElement", new[] { "elementType=DomeVoid" }),
+		("GameScene", "towerInterface", "AnimationEvents", new string[0]),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
 		("GameScene", "GameScene", "OptimizationManager", new string[0]),
@@ -111,14 +112,15 @@ public static class Program
 		("PhoneDestinations.quickPhoneButtons_List", 5, "quickPhone"),
 		("FTelephonePrefab.buttonList", 21, "key"),
 		("ModificateurColors.couleurs", 11, null),
-		("MenuCom.btnList", 6, "btn"),
+		("MenuCom.btnList", 14, "btn"),
 		("FSatControlPrefab.CrdSats", 9, "sat"),
 		("CarreauxSept.listeAnimsCarreaux", 7, "carreau"),
 		("FCryptoSmasherPrefab.listeChiffres", 5, "chiffre"),
 		("ElevatorLockMap2D.doors2D", 5, "door2D"),
 	};
 
-	// The names of the objects of a field that the code reads by their names (a menu line its id).
+	// The names of the objects of a field that the code reads by their names (a menu line its id); "a/b" is
+	// an object b that the scene nested in the owner's object a.
 	static readonly (string field, string[] names)[] NamedLists =
 	{
 		("Menu_AudioLayout.buttonLine50", new[] { "line50" }),
@@ -131,6 +133,8 @@ public static class Program
 		("FJournalFranzPrefab.listeFichiers4", new[] { "file4" }),
 		("FJournalFranzPrefab.listeFichiers5", new[] { "file5" }),
 		("FJournalFranzPrefab.listeFichiers6", new[] { "file6", "file7" }),
+		("FComCartePrefab.blocTXT", new[] { "bloc/blocTXT" }),
+		("Territoire.listeEmplacements", new[] { "tour0", "tour1", "tour2", "tour3", "tour4", "tour5", "tour6", "tour7", "tour8", "tour9" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
 		("Elevator3D.elevatorBox", new[] { "elevatorlockbox" }),
 	};
@@ -138,10 +142,13 @@ public static class Program
 	// The fields that the scenes pointed at one object, by its path ("/a/b" from the scene's root, "a/b" under
 	// the field's object): the real world's player holds the walking controller, the control parameters, the
 	// character controller and the model's animation, its camera on it; an info screen's button holds its text;
-	// the 3D view's camera sits on the pivot that its camera control turns.
+	// the 3D view's camera sits on the pivot that its camera control turns; a window's drag panel and a unit's
+	// path follower and RVO controller are on their own object.
 	static readonly (string field, string path)[] SharedObjects =
 	{
 		("Fenetre.dragP", ""),
+		("LyokoGuide.AI", ""),
+		("LyokoGuide.rvoController", ""),
 		("ElevatorLockMap2D.miniBox", "/elevatorLock2D/miniBox"),
 		("RealWorldStage.realPlayer_fpsController", "/realPlayer"),
 		("RealWorldStage.playerControls", "/realPlayer"),
@@ -157,6 +164,17 @@ public static class Program
 		("RealInfoScreen.Btn1", "Btn1"),
 	};
 
+	// The values that the scenes and prefabs gave the component of a field ("field=value"; a reference to
+	// the component holding that field is the name of its type).
+	static readonly (string field, string[] values)[] FieldValues =
+	{
+		("FComCartePrefab.menuPrincipal", new[] { "typeM=principal" }),
+		("FComCartePrefab.menuSecondaire", new[] { "typeM=secondaire" }),
+		("FComCartePrefab.menuSecondaireD", new[] { "typeM=secondaireD" }),
+		("FComCartePrefab.menuCarthage", new[] { "typeM=maze" }),
+		("LyokoGuide.Mcarte", new[] { "linkedPoint=LyokoGuide" }),
+	};
+
 	// The fields that the scenes leave empty: the code sets them while it runs, or does without them (a room
 	// object's sound: one that plays on awake takes its object out).
 	static readonly string[] UnsetFields =
@@ -168,10 +186,11 @@ public static class Program
 		"RealPlayerParameters.hoveringObject", "InteractiveElement.audioSource",
 	};
 
-	// The int fields that the scenes set, on each element of a list above, to its index (a tile's number).
+	// The int fields that the scenes set, on each element of a list above, to its index (a tile's number, a com
+	// card button's).
 	static readonly string[] IndexFields =
 	{
-		"TransfCase.num",
+		"TransfCase.num", "BtnCom.index",
 	};
 
 	// The cameras to which the scenes gave a render texture (the graphics presets' cameras).
@@ -205,6 +224,10 @@ public static class Program
 		foreach (var (field, path) in SharedObjects)
 		{
 			SceneManager.RegisterSharedObject(field, path);
+		}
+		foreach (var (field, values) in FieldValues)
+		{
+			SceneManager.RegisterFieldValues(field, values);
 		}
 		foreach (string field in UnsetFields)
 		{

@@ -9,6 +9,7 @@
 // Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
 // type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
 // owner ("" the owner itself); placeholders where missing.
+// A field the start gave values (RegisterFieldValues) gets them on its blank's component.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -62,6 +63,7 @@ namespace UnityEngine
                         if ((object)blank != null) f.SetValue(c, blank);
                         if ((object)blank != null && TargetTextures.Contains(key))
                             (blank as GameObject ?? ((Component)blank).gameObject).GetComponent<Camera>().targetTexture = (RenderTexture)Asset(typeof(RenderTexture), f.Name);
+                        SetValues(blank, key, c);
                     }
             }
             finally { s_Chain.RemoveAt(s_Chain.Count - 1); }
@@ -91,12 +93,15 @@ namespace UnityEngine
                     var next = go.transform.m_Children.Find(t => t.name == part);
                     go = next != null ? next.gameObject : Child(go, part, depth);
                 }
-            return type == typeof(GameObject) ? go : go.GetComponent(type);
+            return type == typeof(GameObject) ? go : go.GetComponent(type) ?? go.AddComponent(type);
         }
+        // "Type.field" -> the values ("field=value") the scene gave the component of that field
+        // (SceneManager.RegisterFieldValues).
+        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
 
         // A list or array of components or GameObjects that the start registered a size for gets that many
         // blank elements (of values: default values, such as blank colours), each named with the registered name and its index (or with the registered names,
-        // RegisterListNames); other arrays and lists stay empty. A null list or array of serializable
+        // RegisterListNames, the element that an object of that name already is); other arrays and lists stay empty. A null list or array of serializable
         // elements is made empty, as Unity's deserialization leaves it.
         static void FillCollection(Component c, FieldInfo f, int depth)
         {
@@ -119,11 +124,39 @@ namespace UnityEngine
             for (int i = 0; i < size.count; i++)
             {
                 var blank = element.IsValueType ? Activator.CreateInstance(element)
-                    : Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
+                    : (names != null ? Existing(c.gameObject, names[i], element) : null) ?? Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
                 if (blank is Component)
                     foreach (var field in blank.GetType().GetFields())
                         if (IndexFields.Contains(field.DeclaringType.Name + "." + field.Name)) field.SetValue(blank, i);
                 if (ft.IsArray) list[i] = blank; else list.Add(blank);
+            }
+        }
+
+        // A list's element named like an object the scene already made under the same owner (the element of
+        // another list) is that object, as a scene's lists point at its objects.
+        static Object Existing(GameObject owner, string name, Type type)
+        {
+            var t = owner.transform.m_Children.Find(x => x.name == name);
+            if (t == null) return null;
+            if (type == typeof(GameObject)) return t.gameObject;
+            foreach (var comp in t.gameObject.m_Components)
+                if (type.IsInstanceOfType(comp)) return comp;
+            return null;
+        }
+
+        // The values the start gave the blank component of a field "Type.field":
+        // an enum's name, a number, or for a reference the type's name of the component holding that field
+        // (a prefab's object pointing back at its owner).
+        static void SetValues(Object blank, string key, Component owner)
+        {
+            string[] values;
+            if (!(blank is Component c) || !FieldValues.TryGetValue(key, out values)) return;
+            foreach (var value in values)
+            {
+                var field = c.GetType().GetField(value.Substring(0, value.IndexOf('=')));
+                var text = value.Substring(value.IndexOf('=') + 1);
+                field.SetValue(c, typeof(Object).IsAssignableFrom(field.FieldType) ? (owner.GetType().Name == text ? owner : null)
+                    : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text) : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 
@@ -146,9 +179,12 @@ namespace UnityEngine
             return a;
         }
 
+        // A name "parent/name" puts the blank under the owner's child of that name (one the scene nests).
         static GameObject Child(GameObject owner, string name, int depth)
         {
-            return new GameObject(name, owner.transform, true, true, depth);
+            int slash = name.IndexOf('/');
+            var parent = slash < 0 ? null : owner.transform.m_Children.Find(t => t.name == name.Substring(0, slash));
+            return parent != null ? new GameObject(name.Substring(slash + 1), parent, true, true, depth) : new GameObject(name, owner.transform, true, true, depth);
         }
 
         // A GameObject.Find that finds nothing: the missing scene objects along the path, as placeholders.

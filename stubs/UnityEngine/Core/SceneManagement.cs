@@ -88,6 +88,13 @@ namespace UnityEngine.SceneManagement
             Placeholders.SharedPaths[typeAndField] = path;
         }
 
+        // Stand-in only: the values ("field=value") the scene gave the component of a field "Type.field"
+        // (its blank, see Placeholders).
+        public static void RegisterFieldValues(string typeAndField, params string[] fieldValues)
+        {
+            Placeholders.FieldValues[typeAndField] = fieldValues;
+        }
+
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
         // The name of a root object adds the component to that object, as a second component of it;
