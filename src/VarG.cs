@@ -5,10 +5,10 @@ public partial class VarG : MonoBehaviour
 {
     public static class l
     {
-        public const string Camp_1 = "Camp_1";
-        public const string Camp_2 = "Camp_2";
-        public const string Camp_3 = "Camp_3";
-        public const string Camp_4 = "Camp_4";
+        public const string Camp_1 = "xana";
+        public const string Camp_2 = "lorrizo";
+        public const string Camp_3 = "lyoko";
+        public const string Camp_4 = "franz";
         public const string SuperCalculateur_France = "SuperCalculateur_France";
         public const string SuperCalculateur_Amazonie = "SuperCalculateur_Amazonie";
         public const string SuperCalculateur_NouveauMexique = "SuperCalculateur_NouveauMexique";
@@ -24,8 +24,8 @@ public partial class VarG : MonoBehaviour
         public const string Passagers_3 = "Passagers_3";
         public const string Passagers_4 = "Passagers_4";
         public const string Passagers_5 = "Passagers_5";
-        public const string Langues_1 = "Langues_1";
-        public const string Langues_2 = "Langues_2";
+        public const string Langues_1 = "en";
+        public const string Langues_2 = "fr";
         public const string Langues_3 = "Langues_3";
         public const string Langues_4 = "Langues_4";
         public const string Langues_5 = "Langues_5";

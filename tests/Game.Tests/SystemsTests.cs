@@ -86,7 +86,7 @@ namespace Game.Tests
             File.WriteAllText(saved, File.ReadAllText(saved).Replace("<tutoOnboardingFinished>0", "<tutoOnboardingFinished>1")
                 .Replace("<tutoCommandsFinished>0", "<tutoCommandsFinished>1"));
             string[] screens = StartRun.Screens(run.Run(StartRun.OnDesktop("screen", "frames 1200", "screen")));
-            Assert.Contains("activée par Camp_1", run.Output);
+            Assert.Contains("activée par xana", run.Output);
             Assert.Contains("window: Fenetre_horloge", screens[0]);
             Assert.Contains("FHorlogePrefab(Clone)/danger0/doAttackTxt:  ! ATTACKINPROGRESS ! ", screens[1]);
             Assert.Equal(20, (ClockSeconds(screens[1]) - ClockSeconds(screens[0]) + 86400) % 86400);

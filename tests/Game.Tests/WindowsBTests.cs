@@ -157,7 +157,7 @@ namespace Game.Tests
             Assert.DoesNotContain("Fenetre_satweb", closed);
         }
 
-        // XANA's code: closing its window launches an attack (a tower activates).
+        // XANA's code: closing its window launches an attack (the attack of the tower XANA took at the start grows).
         [Fact]
         public void ClosingXanasCodeStartsAnAttack()
         {
@@ -166,7 +166,7 @@ namespace Game.Tests
             int shown = output.IndexOf("screen: scene");
             Assert.Contains("window: Fenetre_xanac\n", output.Substring(shown));
             string afterClose = output.Substring(output.IndexOf("\n", output.IndexOf("Fenetre_xanac/txtf", shown)));
-            Assert.Contains("activée par Camp_1", afterClose);
+            Assert.Contains("tentative Renforcement de la tour", afterClose);
             Assert.DoesNotContain("Fenetre_xanac", LastScreen(output));
         }
     }
