@@ -1,6 +1,7 @@
 // Stand-in for Unity's UnityEngine.Physics and RaycastHit: a ray hits the nearest enabled Collider
 // on an active object whose world bounds it crosses (a ray that starts inside a collider does not
-// hit it, as in Unity), within maxDistance and the layer mask. No physics simulation.
+// hit it, as in Unity), within maxDistance and the layer mask. The colliders' places are taken once
+// a frame (Collider.Placed). No physics simulation.
 using System;
 
 namespace UnityEngine
@@ -47,12 +48,12 @@ namespace UnityEngine
             hitInfo = new RaycastHit();
             if (ray.direction.sqrMagnitude == 0f) return false;
             bool found = false;
-            foreach (Collider c in Collider.Live())
+            foreach (Collider c in Collider.Placed())
             {
-                if (!c.enabled || !c.gameObject.activeInHierarchy) continue;
+                if (!c.enabled) continue;
                 if ((layerMask & (1 << c.gameObject.layer)) == 0 || !c.MayHit(ray, maxDistance)) continue;
                 float d; int axis; bool inside;
-                if (!c.bounds.Slab(ray, out d, out axis, out inside) || inside || d > maxDistance) continue;
+                if (!c.m_PlacedBounds.Slab(ray, out d, out axis, out inside) || inside || d > maxDistance) continue;
                 if (found && d >= hitInfo.m_Distance) continue;
                 found = true;
                 hitInfo.m_Collider = c;
