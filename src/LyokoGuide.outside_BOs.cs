@@ -312,11 +312,12 @@ public partial class LyokoGuide : LyokoElement
     }
 
     /// <summary>
-    /// True while the guide's command card number is a real card (maj_NumeroCAudio keeps it;
-    /// -1 is the reset value and 999 the not-found value).
+    /// True while a command card is bound to the guide; the card number is read again first, since
+    /// a card is bound and unbound by name (-1 is the reset value and 999 the not-found value).
     /// </summary>
     public bool hasComCarte()
     {
+        maj_NumeroCAudio();
         return numero_Ca != -1 && numero_Ca != 999;
     }
 

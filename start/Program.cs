@@ -146,6 +146,15 @@ public static class Program
 		("RealInfoScreen.Btn1", "Btn1"),
 	};
 
+	// The values that the prefabs gave the component of a field's object: the com card's four menus their type.
+	static readonly (string field, string[] values)[] FieldValues =
+	{
+		("FComCartePrefab.menuPrincipal", new[] { "typeM=principal" }),
+		("FComCartePrefab.menuSecondaire", new[] { "typeM=secondaire" }),
+		("FComCartePrefab.menuSecondaireD", new[] { "typeM=secondaireD" }),
+		("FComCartePrefab.menuCarthage", new[] { "typeM=maze" }),
+	};
+
 	// The fields that the scenes leave empty: the code sets them while it runs, or does without them (a room
 	// object's sound: one that plays on awake takes its object out).
 	static readonly string[] UnsetFields =
@@ -187,6 +196,10 @@ public static class Program
 		foreach (var (field, path) in SharedObjects)
 		{
 			SceneManager.RegisterSharedObject(field, path);
+		}
+		foreach (var (field, values) in FieldValues)
+		{
+			SceneManager.RegisterFieldValues(field, values);
 		}
 		foreach (string field in UnsetFields)
 		{

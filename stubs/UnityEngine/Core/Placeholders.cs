@@ -8,7 +8,8 @@
 // one it names as a render texture camera (RegisterTargetTexture) gets a Camera with a blank render texture.
 // Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
 // type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
-// owner; placeholders where missing.
+// owner; placeholders where missing. A field the start gives values (RegisterFieldValues) has them set on its blank's
+// component, as the prefab gave that object's enum, number or text fields.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -60,6 +61,7 @@ namespace UnityEngine
                         }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
+                        if (blank is Component && FieldValues.TryGetValue(key, out names)) SetValues((Component)blank, names);
                         if ((object)blank != null && TargetTextures.Contains(key))
                             (blank as GameObject ?? ((Component)blank).gameObject).GetComponent<Camera>().targetTexture = (RenderTexture)Asset(typeof(RenderTexture), f.Name);
                     }
@@ -79,6 +81,20 @@ namespace UnityEngine
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
         // "Type.field" -> the path of the scene object that the field shares with others (SceneManager.RegisterSharedObject).
         internal static readonly Dictionary<string, string> SharedPaths = new Dictionary<string, string>();
+
+        // "Type.field" -> "member=value" of the component of the field's object (SceneManager.RegisterFieldValues).
+        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
+
+        static void SetValues(Component component, string[] values)
+        {
+            foreach (var value in values)
+            {
+                var field = component.GetType().GetField(value.Substring(0, value.IndexOf('=')));
+                var text = value.Substring(value.IndexOf('=') + 1);
+                field.SetValue(component, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text)
+                    : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+            }
+        }
 
         static Object Shared(Type type, string path, GameObject owner, int depth)
         {

@@ -81,6 +81,13 @@ namespace UnityEngine.SceneManagement
             Placeholders.SharedPaths[typeAndField] = path;
         }
 
+        // Stand-in only: the values ("member=value") that the scene or prefab gave the component of the object
+        // of a field "Type.field" (an enum, number or text field the inspector set).
+        public static void RegisterFieldValues(string typeAndField, params string[] values)
+        {
+            Placeholders.FieldValues[typeAndField] = values;
+        }
+
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
         // The name of a root object adds the component to that object, as a second component of it;
