@@ -130,8 +130,9 @@ public static class Program
 	};
 
 	// The fields that the scenes pointed at one object, by its path ("/a/b" from the scene's root, "a/b" under
-	// the field's object): the real world's player holds the walking controller, the control parameters, the
-	// character controller and the model's animation, its camera on it; an info screen's button holds its text.
+	// the field's object, ".." its parent): the real world's player holds the walking controller, the control
+	// parameters, the character controller and the model's animation, its camera on it; an info screen's button
+	// holds its text; a map card points at the unit or tower that holds it.
 	static readonly (string field, string path)[] SharedObjects =
 	{
 		("RealWorldStage.realPlayer_fpsController", "/realPlayer"),
@@ -144,6 +145,7 @@ public static class Program
 		("RealInfoScreen.Btn1_txt", "Btn1/Btn1_txt"),
 		("RealInfoScreen.Btn0", "Btn0"),
 		("RealInfoScreen.Btn1", "Btn1"),
+		("MiniCarte.linkedPoint", ".."),
 	};
 
 	// The values that the prefabs gave the component of a field's object: the com card's four menus their type.
@@ -159,7 +161,7 @@ public static class Program
 	// object's sound: one that plays on awake takes its object out).
 	static readonly string[] UnsetFields =
 	{
-		"LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
+		"LyokoElement.territoire", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
 		"LyokoGuide.carthageObjective", "LyokoGuide.objectif", "LyokoGuide.objectifAlternatif", "LyokoGuide.nestedIN",
 		"LyokoGuide._currentVehicule", "LyokoGuide.insideTunnel", "LyokoGuide.waitForElevator", "LyokoGuide.currentCombatScene",
 		"LyokoGuide.closestJump", "LyokoGuide.mazeTarget",

@@ -16,12 +16,13 @@ namespace Pathfinding.RVO {
 		public Vector3 lastPosition;
 		/// <summary>The unit this controller moves (set by that unit).</summary>
 		public MonoBehaviour lgLink;
-		// The height above the ground: what a ray straight down meets; with none below, the unit stands
-		// on the walkable surface that its straight-line path runs on.
+		// The height above the ground: what a ray straight down meets on the terrain layers (those the
+		// game's own ground rays use); with none below, the unit stands on the walkable surface that its
+		// straight-line path runs on.
 		public float distanceSol {
 			get {
 				RaycastHit hit;
-				return Physics.Raycast(transform.position, Vector3.down, out hit, Mathf.Infinity) ? hit.distance : 0f;
+				return Physics.Raycast(transform.position, Vector3.down, out hit, Mathf.Infinity, LayerMask.GetMask("territoireVmap", "terrainSurvol")) ? hit.distance : 0f;
 			}
 		}
 		public float distanceSolDoubleCheck { get { return distanceSol; } }

@@ -8,7 +8,7 @@
 // one it names as a render texture camera (RegisterTargetTexture) gets a Camera with a blank render texture.
 // Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
 // type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
-// owner; placeholders where missing. A field the start gives values (RegisterFieldValues) has them set on its blank's
+// owner (".." its parent); placeholders where missing. A field the start gives values (RegisterFieldValues) has them set on its blank's
 // component, as the prefab gave that object's enum, number or text fields.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
@@ -102,6 +102,7 @@ namespace UnityEngine
             if (!path.StartsWith("/"))
                 foreach (var part in path.Split('/'))
                 {
+                    if (part == "..") { go = go.transform.m_Parent.gameObject; continue; }
                     var next = go.transform.m_Children.Find(t => t.name == part);
                     go = next != null ? next.gameObject : Child(go, part, depth);
                 }
