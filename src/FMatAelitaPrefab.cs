@@ -11,4 +11,12 @@ public class FMatAelitaPrefab : FContentPrefab
 	public Animator MainAnim;
 	public Image IconResult;
 	public CarreauxSept carreauxSept;
+
+	/// <summary>
+	/// The end-of-test button: materialises the heroine through the tower she stands in.
+	/// </summary>
+	public void callTerminer()
+	{
+		ActionsF.matAelita.terminer();
+	}
 }

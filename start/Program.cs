@@ -81,6 +81,7 @@ public static class Program
 		("GameScene", "BarreTransfert/barreTransfert_btn1", "BtnTransf", new string[0]),
 		("GameScene", "BarreTransfert/barreTransfert_btn2", "BtnTransf", new string[0]),
 		("GameScene", "BarreTransfert/barreTransfert_btn3", "BtnTransf", new string[0]),
+		("GameScene", "AnimationEvents", "AnimationEvents", new string[0]),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
