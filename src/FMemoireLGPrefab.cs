@@ -15,4 +15,12 @@ public class FMemoireLGPrefab : FContentPrefab
 	public GameObject xanaLogo;
 	public Text blueTextField;
 	public Text memoryTextField;
+
+	/// <summary>
+	/// A warrior's button: his memory is shown, by his name.
+	/// </summary>
+	public void callExecuteFor(string nom)
+	{
+		ActionsF.memoireLG.ExecuteFor(LyokoGuerrier.getByName(nom));
+	}
 }

@@ -7,14 +7,14 @@ namespace Game.Tests
     public class LyokoUnitsTests
     {
         // A returning player who has done the commands tutorial: the game starts with Aelita on Lyoko.
-        static StartRun Veteran()
+        internal static StartRun Veteran()
         {
             return StartRun.WithSettings("<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>",
                 "<tutoCommandsFinished>1</tutoCommandsFinished>");
         }
 
         // Reference data: every unit the game makes finds its record; Aelita is virtualised at the start
-        // and her card's shortcut opens her com card on its main menu.
+        // and her card's shortcut opens her com card on her actions in the tower.
         [Fact]
         public void AelitaStandsOnLyokoAndHerComCardOpens()
         {
@@ -24,7 +24,7 @@ namespace Game.Tests
             Assert.Contains("--LGuide--aelita:aelita entre dans la tour", output);
             string screen = StartRun.Screens(output).Last();
             Assert.Contains("window: FComCard_aelita", screen);
-            Assert.Contains("FComCard_aelita/FComCartePrefab(Clone)/menuSecondaire/btn5/txt: actions", screen);
+            Assert.Contains("FComCard_aelita/FComCartePrefab(Clone)/menuSecondaire/btn0/txt: sortirT", screen);
         }
     }
 }
