@@ -140,10 +140,11 @@ public static class Program
 	};
 
 	// The fields that the scenes pointed at one object, by its path ("/a/b" from the scene's root, "a/b" under
-	// the field's object): the real world's player holds the walking controller, the control parameters, the
-	// character controller and the model's animation, its camera on it; an info screen's button holds its text;
-	// the 3D view's camera sits on the pivot that its camera control turns; a window's drag panel and a unit's
-	// path follower and RVO controller are on their own object.
+	// the field's object, ".." its parent): the real world's player holds the walking controller, the control
+	// parameters, the character controller and the model's animation, its camera on it; an info screen's button
+	// holds its text; the 3D view's camera sits on the pivot that its camera control turns; a window's drag panel
+	// and a unit's path follower and RVO controller are on their own object; a map card points at the unit or
+	// tower that holds it.
 	static readonly (string field, string path)[] SharedObjects =
 	{
 		("Fenetre.dragP", ""),
@@ -162,24 +163,23 @@ public static class Program
 		("RealInfoScreen.Btn1_txt", "Btn1/Btn1_txt"),
 		("RealInfoScreen.Btn0", "Btn0"),
 		("RealInfoScreen.Btn1", "Btn1"),
+		("MiniCarte.linkedPoint", ".."),
 	};
 
-	// The values that the scenes and prefabs gave the component of a field ("field=value"; a reference to
-	// the component holding that field is the name of its type).
+	// The values that the prefabs gave the component of a field's object: the com card's four menus their type.
 	static readonly (string field, string[] values)[] FieldValues =
 	{
 		("FComCartePrefab.menuPrincipal", new[] { "typeM=principal" }),
 		("FComCartePrefab.menuSecondaire", new[] { "typeM=secondaire" }),
 		("FComCartePrefab.menuSecondaireD", new[] { "typeM=secondaireD" }),
 		("FComCartePrefab.menuCarthage", new[] { "typeM=maze" }),
-		("LyokoGuide.Mcarte", new[] { "linkedPoint=LyokoGuide" }),
 	};
 
 	// The fields that the scenes leave empty: the code sets them while it runs, or does without them (a room
 	// object's sound: one that plays on awake takes its object out).
 	static readonly string[] UnsetFields =
 	{
-		"LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
+		"LyokoElement.territoire", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
 		"LyokoGuide.carthageObjective", "LyokoGuide.objectif", "LyokoGuide.objectifAlternatif", "LyokoGuide.nestedIN",
 		"LyokoGuide._currentVehicule", "LyokoGuide.insideTunnel", "LyokoGuide.waitForElevator", "LyokoGuide.currentCombatScene",
 		"LyokoGuide.closestJump", "LyokoGuide.mazeTarget",

@@ -16,23 +16,16 @@ namespace Pathfinding.RVO {
 		public Vector3 lastPosition;
 		/// <summary>The unit this controller moves (set by that unit).</summary>
 		public MonoBehaviour lgLink;
-		// The height above the ground: what a ray straight down meets of the unit's territory (the colliders
-		// under the unit's parent, not its own, with a size: a blank one's shape is art, no surface); with
-		// none below, the unit stands on the walkable surface that its straight-line path runs on.
+		// The height above the ground: what a ray straight down meets on the terrain layers (those the
+		// game's own ground rays use); with none below, the unit stands on the walkable surface that its
+		// straight-line path runs on.
 		public float distanceSol {
 			get {
 				RaycastHit hit;
-				Transform ground = transform.parent;
-				return Physics.Raycast(new Ray(transform.position, Vector3.down), out hit, Mathf.Infinity, Physics.DefaultRaycastLayers,
-					c => c.bounds.size != Vector3.zero && Under(c.transform, ground) && !Under(c.transform, transform)) ? hit.distance : 0f;
+				return Physics.Raycast(transform.position, Vector3.down, out hit, Mathf.Infinity, LayerMask.GetMask("territoireVmap", "terrainSurvol")) ? hit.distance : 0f;
 			}
 		}
 
-		static bool Under(Transform t, Transform parent) {
-			if (parent == null) return true;
-			for (; t != null; t = t.parent) if (t == parent) return true;
-			return false;
-		}
 		public float distanceSolDoubleCheck { get { return distanceSol; } }
 
 		public Vector3 velocity { get; private set; }

@@ -8,8 +8,9 @@
 // one it names as a render texture camera (RegisterTargetTexture) gets a Camera with a blank render texture.
 // Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
 // type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
-// owner ("" the owner itself); placeholders where missing.
-// A field the start gave values (RegisterFieldValues) gets them on its blank's component.
+// owner ("" the owner itself, ".." its parent); placeholders where missing. A field the start gives values
+// (RegisterFieldValues) has them set on its blank's component, as the prefab gave that object's enum, number
+// or text fields.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -61,9 +62,9 @@ namespace UnityEngine
                         }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
+                        if (blank is Component && FieldValues.TryGetValue(key, out names)) SetValues((Component)blank, names);
                         if ((object)blank != null && TargetTextures.Contains(key))
                             (blank as GameObject ?? ((Component)blank).gameObject).GetComponent<Camera>().targetTexture = (RenderTexture)Asset(typeof(RenderTexture), f.Name);
-                        SetValues(blank, key, c);
                     }
             }
             finally { s_Chain.RemoveAt(s_Chain.Count - 1); }
@@ -84,20 +85,32 @@ namespace UnityEngine
         // "Type.field" -> the path of the scene object that the field shares with others (SceneManager.RegisterSharedObject).
         internal static readonly Dictionary<string, string> SharedPaths = new Dictionary<string, string>();
 
+        // "Type.field" -> "member=value" of the component of the field's object (SceneManager.RegisterFieldValues).
+        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
+
+        static void SetValues(Component component, string[] values)
+        {
+            foreach (var value in values)
+            {
+                var field = component.GetType().GetField(value.Substring(0, value.IndexOf('=')));
+                var text = value.Substring(value.IndexOf('=') + 1);
+                field.SetValue(component, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text)
+                    : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+            }
+        }
+
         static Object Shared(Type type, string path, GameObject owner, int depth)
         {
             var go = path.StartsWith("/") ? GameObject.Find(path) : owner;
             if (!path.StartsWith("/") && path.Length > 0)
                 foreach (var part in path.Split('/'))
                 {
+                    if (part == "..") { go = go.transform.m_Parent.gameObject; continue; }
                     var next = go.transform.m_Children.Find(t => t.name == part);
                     go = next != null ? next.gameObject : Child(go, part, depth);
                 }
             return type == typeof(GameObject) ? go : go.GetComponent(type) ?? go.AddComponent(type);
         }
-        // "Type.field" -> the values ("field=value") the scene gave the component of that field
-        // (SceneManager.RegisterFieldValues).
-        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
 
         // A list or array of components or GameObjects that the start registered a size for gets that many
         // blank elements (of values: default values, such as blank colours), each named with the registered name and its index (or with the registered names,
@@ -142,22 +155,6 @@ namespace UnityEngine
             foreach (var comp in t.gameObject.m_Components)
                 if (type.IsInstanceOfType(comp)) return comp;
             return null;
-        }
-
-        // The values the start gave the blank component of a field "Type.field":
-        // an enum's name, a number, or for a reference the type's name of the component holding that field
-        // (a prefab's object pointing back at its owner).
-        static void SetValues(Object blank, string key, Component owner)
-        {
-            string[] values;
-            if (!(blank is Component c) || !FieldValues.TryGetValue(key, out values)) return;
-            foreach (var value in values)
-            {
-                var field = c.GetType().GetField(value.Substring(0, value.IndexOf('=')));
-                var text = value.Substring(value.IndexOf('=') + 1);
-                field.SetValue(c, typeof(Object).IsAssignableFrom(field.FieldType) ? (owner.GetType().Name == text ? owner : null)
-                    : field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text) : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
-            }
         }
 
         static Object Make(Type type, string name, GameObject owner, int depth)

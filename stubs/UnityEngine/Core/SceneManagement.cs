@@ -88,11 +88,11 @@ namespace UnityEngine.SceneManagement
             Placeholders.SharedPaths[typeAndField] = path;
         }
 
-        // Stand-in only: the values ("field=value") the scene gave the component of a field "Type.field"
-        // (its blank, see Placeholders).
-        public static void RegisterFieldValues(string typeAndField, params string[] fieldValues)
+        // Stand-in only: the values ("member=value") that the scene or prefab gave the component of the object
+        // of a field "Type.field" (an enum, number or text field the inspector set).
+        public static void RegisterFieldValues(string typeAndField, params string[] values)
         {
-            Placeholders.FieldValues[typeAndField] = fieldValues;
+            Placeholders.FieldValues[typeAndField] = values;
         }
 
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
