@@ -10,7 +10,7 @@ public partial class LyokoGuide : LyokoElement
     // Declarations
 
     public LgTypes lgType;
-    public LgTransitions lgTransition;
+    public LgTransitions lgTransition = LgTransitions.nothing;
 
     public string pposition;
     public bool enDeplacement;
@@ -32,7 +32,7 @@ public partial class LyokoGuide : LyokoElement
     public bool en_combatEnCours;
     public bool isRunningAway;
 
-    public CarthagePos carthagePos;
+    public CarthagePos carthagePos = CarthagePos.nothing;
     public CarthageTunnelElement insideTunnel;
     public CarthageAscenseur waitForElevator;
 

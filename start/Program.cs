@@ -72,6 +72,11 @@ public static class Program
 		("FTelephonePrefab.buttonList", 21, "key"),
 		("ModificateurColors.couleurs", 11, null),
 		("MenuCom.btnList", 6, "btn"),
+		("GameScene.targetTextureBattleCamLOAD", 5, "battleCam"),
+		("GameScene.targetTextureBattleCARDSCamLOAD", 5, "battleCardsCam"),
+		("CombatScene.CartesPosLorrizo", 6, "posLorrizo"),
+		("CombatScene.CartesPosXana", 6, "posXana"),
+		("CombatScene.CartesPosOverV", 6, "posOverV"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
@@ -83,6 +88,22 @@ public static class Program
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
 	};
 
+	// The values that the prefabs gave the component of a field ("field=value" for an enum, "field=owner" for a
+	// link back to the component holding the field).
+	static readonly (string field, string[] values)[] FieldValues =
+	{
+		("FComCartePrefab.menuSecondaire", new[] { "typeM=secondaire" }),
+		("FComCartePrefab.menuSecondaireD", new[] { "typeM=secondaireD" }),
+		("FComCartePrefab.menuCarthage", new[] { "typeM=maze" }),
+		("LyokoGuide.Mcarte", new[] { "linkedPoint=owner" }),
+	};
+
+	// The component fields whose component sat on the holder's own object (a unit's movement scripts).
+	static readonly string[] OwnObjectFields =
+	{
+		"LyokoGuide.AI", "LyokoGuide.rvoController", "LyokoGuide.simpleSmoothModifier",
+	};
+
 	// The fields that the scenes leave empty: the code sets them while it runs.
 	static readonly string[] UnsetFields =
 	{
@@ -90,6 +111,7 @@ public static class Program
 		"LyokoGuide.carthageObjective", "LyokoGuide.objectif", "LyokoGuide.objectifAlternatif", "LyokoGuide.nestedIN",
 		"LyokoGuide._currentVehicule", "LyokoGuide.insideTunnel", "LyokoGuide.waitForElevator", "LyokoGuide.currentCombatScene",
 		"LyokoGuide.closestJump", "LyokoGuide.mazeTarget",
+		"FCombatPrefab.combatScene", "FCombatPrefab.battleZone",
 	};
 
 	static readonly Assembly Game = Assembly.Load("Game");
@@ -109,6 +131,14 @@ public static class Program
 		foreach (var (field, names) in NamedLists)
 		{
 			SceneManager.RegisterListNames(field, names);
+		}
+		foreach (var (field, values) in FieldValues)
+		{
+			SceneManager.RegisterFieldValues(field, values);
+		}
+		foreach (string field in OwnObjectFields)
+		{
+			SceneManager.RegisterOwnObjectField(field);
 		}
 		foreach (string field in UnsetFields)
 		{

@@ -4,6 +4,8 @@
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
 // after the field. Arrays and lists are empty (not null), but for a list the start gave a size (FillCollection).
+// A field the start gives values (RegisterFieldValues) gets them on the blank's component; a component field
+// the start names as on the holder's own object (RegisterOwnObjectField) gets that object's component.
 // A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank.
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
@@ -48,9 +50,15 @@ namespace UnityEngine
                         if ((Object)f.GetValue(c) != null || UnsetFields.Contains(key)) continue;
                         string[] names;
                         Object blank = null;
-                        try { blank = Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1); }
+                        try
+                        {
+                            blank = OwnObjectFields.Contains(key) ? c.gameObject.GetComponent(f.FieldType)
+                                : Make(f.FieldType, ListNames.TryGetValue(key, out names) ? names[0] : f.Name, c.gameObject, depth + 1);
+                        }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
+                        string[] values;
+                        if (blank is Component made && FieldValues.TryGetValue(key, out values)) SetValues(made, values, c);
                     }
             }
             finally { s_Chain.RemoveAt(s_Chain.Count - 1); }
@@ -64,6 +72,22 @@ namespace UnityEngine
         // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
         // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
+        // "Type.field" -> the values the scene gave the component of that field's object: "field=value" for an
+        // enum field, "field=owner" for a field that points back to the component holding it
+        // (SceneManager.RegisterFieldValues).
+        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
+        // "Type.field" of the components that sat on the holder's own object (SceneManager.RegisterOwnObjectField).
+        internal static readonly HashSet<string> OwnObjectFields = new HashSet<string>();
+
+        static void SetValues(Component c, string[] values, Component owner)
+        {
+            foreach (var value in values)
+            {
+                var field = c.GetType().GetField(value.Substring(0, value.IndexOf('=')));
+                var text = value.Substring(value.IndexOf('=') + 1);
+                field.SetValue(c, text == "owner" ? owner : Enum.Parse(field.FieldType, text));
+            }
+        }
 
         // A list or array of components or GameObjects that the start registered a size for gets that many
         // blank elements (of values: default values, such as blank colours), each named with the registered name and its index (or with the registered names,

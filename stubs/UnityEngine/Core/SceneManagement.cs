@@ -67,6 +67,20 @@ namespace UnityEngine.SceneManagement
             Placeholders.ListNames[typeAndField] = names;
         }
 
+        // Stand-in only: the values the scene gave the component of a field "Type.field" (its blank, see
+        // Placeholders): "field=value" for an enum field, "field=owner" for a field pointing back to the holder.
+        public static void RegisterFieldValues(string typeAndField, params string[] fieldValues)
+        {
+            Placeholders.FieldValues[typeAndField] = fieldValues;
+        }
+
+        // Stand-in only: a component field "Type.field" whose component sat on the holder's own object (not on a
+        // child of it), as a movement script moves the object holding it.
+        public static void RegisterOwnObjectField(string typeAndField)
+        {
+            Placeholders.OwnObjectFields.Add(typeAndField);
+        }
+
         // Stand-in only: an object of the scene that the scripts reach by its name rather than through a
         // field (e.g. a marker that registers itself in Awake), holding that component with its blanks.
         // "Parent/name" makes it a child of the object registered before it under that name; each
