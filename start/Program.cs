@@ -77,6 +77,16 @@ public static class Program
 		("CombatScene.CartesPosLorrizo", 6, "posLorrizo"),
 		("CombatScene.CartesPosXana", 6, "posXana"),
 		("CombatScene.CartesPosOverV", 6, "posOverV"),
+		("PhoneDestinations.button_menuP_List", 8, "destinationP"),
+		("PhoneDestinations.button_menuS_List", 4, "destinationS"),
+	};
+
+	// The int field of each element of a list that holds its position in the list (a button's index).
+	static readonly (string field, string index)[] ListIndexFields =
+	{
+		("MenuCom.btnList", "index"),
+		("PhoneDestinations.button_menuP_List", "index"),
+		("PhoneDestinations.button_menuS_List", "index"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id).
@@ -127,6 +137,10 @@ public static class Program
 		foreach (var (field, count, name) in Lists)
 		{
 			SceneManager.RegisterListSize(field, count, name);
+		}
+		foreach (var (field, index) in ListIndexFields)
+		{
+			SceneManager.RegisterListIndexField(field, index);
 		}
 		foreach (var (field, names) in NamedLists)
 		{

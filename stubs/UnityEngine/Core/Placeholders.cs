@@ -4,6 +4,7 @@
 // after the field holding that component (itself filled in turn, MaxDepth levels deep, no cycles); a
 // GameObject -> a new child GameObject named after the field; any other asset -> a blank instance named
 // after the field. Arrays and lists are empty (not null), but for a list the start gave a size (FillCollection).
+// A list's elements get their position in the int field the start names (RegisterListIndexField).
 // A field the start gives values (RegisterFieldValues) gets them on the blank's component; a component field
 // the start names as on the holder's own object (RegisterOwnObjectField) gets that object's component.
 // A field the start names as left unset (RegisterUnsetField: the code sets it while it runs) gets no blank.
@@ -76,6 +77,9 @@ namespace UnityEngine
         // enum field, "field=owner" for a field that points back to the component holding it
         // (SceneManager.RegisterFieldValues).
         internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
+        // "Type.field" of a list -> the int field of each element that holds the element's position
+        // (SceneManager.RegisterListIndexField).
+        internal static readonly Dictionary<string, string> ListIndexFields = new Dictionary<string, string>();
         // "Type.field" of the components that sat on the holder's own object (SceneManager.RegisterOwnObjectField).
         internal static readonly HashSet<string> OwnObjectFields = new HashSet<string>();
 
@@ -114,6 +118,9 @@ namespace UnityEngine
             {
                 var blank = element.IsValueType ? Activator.CreateInstance(element)
                     : Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
+                string indexField;
+                if (blank is Component numbered && ListIndexFields.TryGetValue(key, out indexField))
+                    numbered.GetType().GetField(indexField).SetValue(numbered, i);
                 if (ft.IsArray) list[i] = blank; else list.Add(blank);
             }
         }

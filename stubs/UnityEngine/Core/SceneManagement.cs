@@ -74,6 +74,13 @@ namespace UnityEngine.SceneManagement
             Placeholders.FieldValues[typeAndField] = fieldValues;
         }
 
+        // Stand-in only: the int field of each element of a list "Type.field" that holds the element's
+        // position in the list, as the scene numbered them (a button's index).
+        public static void RegisterListIndexField(string typeAndField, string indexField)
+        {
+            Placeholders.ListIndexFields[typeAndField] = indexField;
+        }
+
         // Stand-in only: a component field "Type.field" whose component sat on the holder's own object (not on a
         // child of it), as a movement script moves the object holding it.
         public static void RegisterOwnObjectField(string typeAndField)
