@@ -53,5 +53,22 @@ namespace Game.Tests
             Assert.Contains("aelita a fini son combat", output);
             Assert.DoesNotContain("Fenetre_combat", screens[2]);
         }
+
+        // In a call, the phone lists the called warrior's teammates under his destinations; one's button
+        // makes him follow that teammate, and the places are listed plainly again.
+        [Fact]
+        public void TheCalledWarriorFollowsATeammateFromThePhone()
+        {
+            string[] odd = "0155321258".Select(d => "call FTelephonePrefab.telephone_boutonNum " + d)
+                .Concat(new[] { "call FTelephonePrefab.telephone_boutonNum 12", "frames 160" }).ToArray();
+            string output = Veteran().Run(StartRun.OnDesktop("type telephone\\n", "frames 200").Concat(odd)
+                .Concat(new[] { "screen", "call BtnComPhone.Btn@destinationP5", "frames 200", "screen" }).ToArray());
+            string[] screens = StartRun.Screens(output);
+            Assert.Contains("phoneDestinationSystem/destinationP4/txt: aelita", screens[0]);
+            Assert.Contains("phoneDestinationSystem/destinationP5/txt: ulrich", screens[0]);
+            Assert.Contains("phoneDestinationSystem/destinationP6/txt: yumi", screens[0]);
+            Assert.Contains("DO FOLLOW 5", output);
+            Assert.Contains("phoneDestinationSystem/destinationP0/txt: obj_kadic", screens[1]);
+        }
     }
 }
