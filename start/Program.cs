@@ -117,6 +117,13 @@ public static class Program
 		("CarreauxSept.listeAnimsCarreaux", 7, "carreau"),
 		("FCryptoSmasherPrefab.listeChiffres", 5, "chiffre"),
 		("ElevatorLockMap2D.doors2D", 5, "door2D"),
+		("GameScene.targetTextureBattleCamLOAD", 5, "battleCam"),
+		("GameScene.targetTextureBattleCARDSCamLOAD", 5, "battleCardsCam"),
+		("CombatScene.CartesPosLorrizo", 6, "posLorrizo"),
+		("CombatScene.CartesPosXana", 6, "posXana"),
+		("CombatScene.CartesPosOverV", 6, "posOverV"),
+		("PhoneDestinations.button_menuP_List", 8, "destinationP"),
+		("PhoneDestinations.button_menuS_List", 4, "destinationS"),
 	};
 
 	// The names of the objects of a field that the code reads by their names (a menu line its id); "a/b" is
@@ -143,13 +150,14 @@ public static class Program
 	// the field's object, ".." its parent): the real world's player holds the walking controller, the control
 	// parameters, the character controller and the model's animation, its camera on it; an info screen's button
 	// holds its text; the 3D view's camera sits on the pivot that its camera control turns; a window's drag panel
-	// and a unit's path follower and RVO controller are on their own object; a map card points at the unit or
+	// and a unit's movement scripts are on their own object; a map card points at the unit or
 	// tower that holds it.
 	static readonly (string field, string path)[] SharedObjects =
 	{
 		("Fenetre.dragP", ""),
 		("LyokoGuide.AI", ""),
 		("LyokoGuide.rvoController", ""),
+		("LyokoGuide.simpleSmoothModifier", ""),
 		("ElevatorLockMap2D.miniBox", "/elevatorLock2D/miniBox"),
 		("RealWorldStage.realPlayer_fpsController", "/realPlayer"),
 		("RealWorldStage.playerControls", "/realPlayer"),
@@ -184,13 +192,14 @@ public static class Program
 		"LyokoGuide._currentVehicule", "LyokoGuide.insideTunnel", "LyokoGuide.waitForElevator", "LyokoGuide.currentCombatScene",
 		"LyokoGuide.closestJump", "LyokoGuide.mazeTarget",
 		"RealPlayerParameters.hoveringObject", "InteractiveElement.audioSource",
+		"FCombatPrefab.combatScene", "FCombatPrefab.battleZone",
 	};
 
 	// The int fields that the scenes set, on each element of a list above, to its index (a tile's number, a com
 	// card button's).
 	static readonly string[] IndexFields =
 	{
-		"TransfCase.num", "BtnCom.index",
+		"TransfCase.num", "BtnCom.index", "BtnComPhone.index",
 	};
 
 	// The cameras to which the scenes gave a render texture (the graphics presets' cameras).
