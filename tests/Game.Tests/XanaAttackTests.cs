@@ -8,14 +8,20 @@ namespace Game.Tests
     // A returning player (the tutorials done), in a quick game or in a custom game with one chosen attack.
     public class XanaAttackTests
     {
-        const string TutorialsDone = "<tutoOnboardingFinished>1</tutoOnboardingFinished><tutoCommandsFinished>1</tutoCommandsFinished>";
+        internal const string TutorialsDone = "<tutoOnboardingFinished>1</tutoOnboardingFinished><tutoCommandsFinished>1</tutoCommandsFinished>";
 
         // A custom game whose one Earth attack is the setting named, XANA attacking at the start or not, the
         // Lyoko link made at the start; then the commands.
         static string CustomGame(string attack, bool attackOnStartup, params string[] commands)
         {
-            return StartRun.WithSettings(TutorialsDone, "<" + attack + ">1</" + attack + ">",
-                    "<xanaAttackOnStartup>" + (attackOnStartup ? 1 : 0) + "</xanaAttackOnStartup>", "<autoConnexionLyoko>1</autoConnexionLyoko>")
+            return CustomGame(new[] { TutorialsDone, "<" + attack + ">1</" + attack + ">",
+                    "<xanaAttackOnStartup>" + (attackOnStartup ? 1 : 0) + "</xanaAttackOnStartup>", "<autoConnexionLyoko>1</autoConnexionLyoko>" }, commands);
+        }
+
+        // A custom game with these settings, then the commands.
+        internal static string CustomGame(string[] settings, params string[] commands)
+        {
+            return StartRun.WithSettings(settings)
                 .Run(StartRun.ToMenu.Concat(new[] { "call MenuButton.OnPointerClick@line1", "frames 30", "call MenuButton.OnPointerClick@line27" })
                     .Concat(StartRun.ToDesktop.Skip(1)).Concat(commands).ToArray());
         }
