@@ -35,14 +35,22 @@ namespace Game.Tests
             Assert.Contains("window: Fenetre_combat\n", StartRun.Screens(output).Last());
         }
 
-        // XANA's check (every ten minutes of game time) sends a monster beside Aelita; from her com card
+        // XANA's check (every ten minutes of game time, sooner with the clock's wait) sends a monster beside
+        // Aelita (a game that starts her in Carthage, where it sends none, is played again); from her com card
         // she leaves her tower and goes for it: the battle opens, turns alternate, and she wins it.
         [Fact]
         public void AelitaFightsXanasMonsterAndWins()
         {
-            string output = Veteran().Run(StartRun.OnDesktop("frames 36000", "type cartev.aelita\\n", "frames 200",
-                "call BtnCom.Btn@btn0", "frames 300", "call BtnCom.Btn@btn2", "frames 100", "call BtnCom.Btn@btn0", "frames 600", "screen")
-                .Concat(Banner).Concat(Turn).Concat(Turn).Concat(Turn).Append("screen").Concat(Banner).Append("screen").ToArray());
+            string output = null;
+            for (int i = 0; i < 8 && (output == null || output.Contains("virtDirecteAuPifcarthage")); i++)
+            {
+                output = XanaAttackTests.CustomGame(new[] { XanaAttackTests.TutorialsDone, "<xanaHumanXanatif>1</xanaHumanXanatif>",
+                        "<xanaAttackOnStartup>0</xanaAttackOnStartup>", "<autoConnexionLyoko>1</autoConnexionLyoko>", "<aelitaOnLyoko>1</aelitaOnLyoko>",
+                        "<xanaRandomMonster>1</xanaRandomMonster>" },
+                    new[] { "call FHorlogePrefab.TempWaitButtonClick", "frames 2000", "type cartev.aelita\\n", "frames 200",
+                        "call BtnCom.Btn@btn0", "frames 300", "call BtnCom.Btn@btn2", "frames 100", "call BtnCom.Btn@btn0", "frames 600", "screen" }
+                    .Concat(Banner).Concat(Turn).Concat(Turn).Concat(Turn).Append("screen").Concat(Banner).Append("screen").ToArray());
+            }
             string[] screens = StartRun.Screens(output);
             Assert.Contains("BATTLECOLLIDE / executant:aelita", output);
             Assert.Contains("window: Fenetre_combat\n", screens[0]);
