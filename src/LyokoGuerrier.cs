@@ -925,7 +925,7 @@ public class LyokoGuerrier
 
     public bool isOnTerritoireDeSurface()
     {
-        if (isVirt() && lyokoGuide.GetTerritoire().tType == TerritoireType.terre)
+        if (isVirt() && lyokoGuide.GetTerritoire().tType == TerritoireType.surface)
         {
             return true;
         }

@@ -159,6 +159,7 @@ public class Territoire : MonoBehaviour {
         NiveauMer = -300;
         Nom = a;
         Id = newID;
+        this.tType = tType;
         rebootWave = Instantiate(Resources.Load("Autres/RebootWavePrefab"), Vector3.zero, Quaternion.identity) as GameObject;
         rebootWave.SetActive(false);
         rebootWave.transform.SetParent(gameObject.transform);

@@ -127,6 +127,7 @@ public static class Program
 		("FJournalFranzPrefab.listeFichiers6", new[] { "file6", "file7" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
 		("Elevator3D.elevatorBox", new[] { "elevatorlockbox" }),
+		("Territoire.listeEmplacements", new[] { "limite" }),
 	};
 
 	// The fields that the scenes pointed at one object, by its path ("/a/b" from the scene's root, "a/b" under

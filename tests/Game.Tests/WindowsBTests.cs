@@ -57,11 +57,12 @@ namespace Game.Tests
             // With the link, the superscan shows the tower XANA has activated.
             Assert.Contains("window: Fenetre_superscan\n", screen);
             foreach (string window in new[] { "marabounta", "memoirelg", "overbike", "overboard", "overwing", "scannerindiv",
-                "transition", "transporter", "carthageSensors", "carthageCoreStatus", "virtualBuilder",
+                "transition", "carthageSensors", "carthageCoreStatus", "virtualBuilder",
                 "digitalSeaSensors", "translationMap", "replikaMap", "replikaFactory", "xanac", "xanat" })
             {
                 Assert.Contains("window: Fenetre_" + window + "\n", screen);
             }
+            // The transporter takes Aelita to Carthage and closes once its run ends (CarthageTests).
             // The data flux needs a warrior at Carthage's interface: with none it is interrupted (a warning
             // pops up) and closes.
             Assert.Contains("ouvertureAnomalie interruptionInterface", output);
