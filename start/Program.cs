@@ -145,13 +145,23 @@ public static class Program
 		("RealInfoScreen.Btn1_txt", "Btn1/Btn1_txt"),
 		("RealInfoScreen.Btn0", "Btn0"),
 		("RealInfoScreen.Btn1", "Btn1"),
+		("MiniCarte.linkedPoint", ".."),
+	};
+
+	// The values that the scenes gave a field of the component that a field holds ("field=value"): the com
+	// card's menus, each of its own type.
+	static readonly (string field, string[] values)[] FieldValues =
+	{
+		("FComCartePrefab.menuSecondaire", new[] { "typeM=secondaire" }),
+		("FComCartePrefab.menuSecondaireD", new[] { "typeM=secondaireD" }),
+		("FComCartePrefab.menuCarthage", new[] { "typeM=maze" }),
 	};
 
 	// The fields that the scenes leave empty: the code sets them while it runs, or does without them (a room
 	// object's sound: one that plays on awake takes its object out).
 	static readonly string[] UnsetFields =
 	{
-		"LyokoElement.territoire", "MiniCarte.linkedPoint", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
+		"LyokoElement.territoire", "CityMapObjects.locOnPhone", "CarthageTunnelElement.relatedSector",
 		"LyokoGuide.carthageObjective", "LyokoGuide.objectif", "LyokoGuide.objectifAlternatif", "LyokoGuide.nestedIN",
 		"LyokoGuide._currentVehicule", "LyokoGuide.insideTunnel", "LyokoGuide.waitForElevator", "LyokoGuide.currentCombatScene",
 		"LyokoGuide.closestJump", "LyokoGuide.mazeTarget",
@@ -188,6 +198,10 @@ public static class Program
 		foreach (var (field, path) in SharedObjects)
 		{
 			SceneManager.RegisterSharedObject(field, path);
+		}
+		foreach (var (field, values) in FieldValues)
+		{
+			SceneManager.RegisterFieldValues(field, values);
 		}
 		foreach (string field in UnsetFields)
 		{

@@ -1,8 +1,8 @@
 // Stand-in for the project's customized copy of A* Pathfinding Project's RVOController
 // (Pathfinding.RVO namespace). The project fields are written from their callers: velocity is the
 // movement of the transform over the last frame, lastPosition is the local position it is measured
-// from, distanceSol is the height above the ground below. The ten obfuscated methods are the
-// obfuscated build's copies of Teleport, as src's callers use them.
+// from, distanceSol is the height above the ground below, onto which gravity drops the unit. The ten
+// obfuscated methods are the obfuscated build's copies of Teleport, as src's callers use them.
 using UnityEngine;
 
 namespace Pathfinding.RVO {
@@ -27,11 +27,19 @@ namespace Pathfinding.RVO {
 		public float distanceSolDoubleCheck { get { return distanceSol; } }
 
 		public Vector3 velocity { get; private set; }
+		Vector3 m_Grounded = new Vector3(float.NaN, 0f, 0f);
 
 		void Update () {
 			if (resetLastPosAfterTransition) {
 				lastPosition = transform.localPosition;
 				resetLastPosAfterTransition = false;
+			}
+			// With gravity on and not flying, the unit falls onto the ground below at gravity's pace (the
+			// ground is looked for again once the unit has moved from where it last stood).
+			if (gravity && !vol && transform.position != m_Grounded) {
+				float height = distanceSol;
+				if (height > 0f) transform.position += Vector3.down * Mathf.Min(height, 9.81f * Time.deltaTime);
+				else m_Grounded = transform.position;
 			}
 			velocity = Time.deltaTime > 0f ? (transform.localPosition - lastPosition) / Time.deltaTime : Vector3.zero;
 			lastPosition = transform.localPosition;

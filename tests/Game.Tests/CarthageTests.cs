@@ -26,5 +26,19 @@ namespace Game.Tests
             Assert.DoesNotContain("Exception", output.Substring(output.IndexOf("ARRIVAGE")));
             Assert.DoesNotContain("window: Fenetre_transporter", StartRun.Screens(output).Last());
         }
+
+        // From her com card Aelita leaves her tower, lands on the sector, and sends her live view: the window
+        // opens on her (alone on her sector, not moving).
+        [Fact]
+        public void AelitaSendsHerLiveViewFromHerCard()
+        {
+            string output = Veteran().Run(StartRun.OnDesktop("type cartev.aelita\\n", "frames 200",
+                "call BtnCom.clicAlternatif@btn0", "frames 200", "call BtnCom.clicAlternatif@btn1", "frames 100", "screen",
+                "call BtnCom.clicAlternatif@btn1", "frames 100", "screen"));
+            string[] screens = StartRun.Screens(output);
+            Assert.Contains("FComCard_aelita/FComCartePrefab(Clone)/menuSecondaire/btn1/txt: envoyerVisuel", screens[0]);
+            Assert.Contains("window: Fenetre_visuelAelita", screens[1]);
+            Assert.DoesNotContain("visuelAelitaImpo", output);
+        }
     }
 }

@@ -14,7 +14,7 @@ namespace Game.Tests
         }
 
         // Reference data: every unit the game makes finds its record; Aelita is virtualised at the start
-        // and her card's shortcut opens her com card on its main menu.
+        // in a tower, and her card's shortcut opens her com card on the tower's actions.
         [Fact]
         public void AelitaStandsOnLyokoAndHerComCardOpens()
         {
@@ -24,7 +24,7 @@ namespace Game.Tests
             Assert.Contains("--LGuide--aelita:aelita entre dans la tour", output);
             string screen = StartRun.Screens(output).Last();
             Assert.Contains("window: FComCard_aelita", screen);
-            Assert.Contains("FComCard_aelita/FComCartePrefab(Clone)/menuSecondaire/btn5/txt: actions", screen);
+            Assert.Contains("FComCard_aelita/FComCartePrefab(Clone)/menuSecondaire/btn0/txt: sortirT", screen);
         }
     }
 }

@@ -8,7 +8,8 @@
 // one it names as a render texture camera (RegisterTargetTexture) gets a Camera with a blank render texture.
 // Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
 // type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
-// owner; placeholders where missing.
+// owner; placeholders where missing. A field's blank component gets the values the start gives that field
+// (RegisterFieldValues: an enum, number or text field, as the scene set it).
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -60,6 +61,7 @@ namespace UnityEngine
                         }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
                         if ((object)blank != null) f.SetValue(c, blank);
+                        if (blank is Component && FieldValues.TryGetValue(key, out names)) SetValues((Component)blank, names);
                         if ((object)blank != null && TargetTextures.Contains(key))
                             (blank as GameObject ?? ((Component)blank).gameObject).GetComponent<Camera>().targetTexture = (RenderTexture)Asset(typeof(RenderTexture), f.Name);
                     }
@@ -77,6 +79,9 @@ namespace UnityEngine
         // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
         // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
+        // "Type.field" -> the values ("field=value") the scene gave the component of the field's object
+        // (SceneManager.RegisterFieldValues).
+        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
         // "Type.field" -> the path of the scene object that the field shares with others (SceneManager.RegisterSharedObject).
         internal static readonly Dictionary<string, string> SharedPaths = new Dictionary<string, string>();
 
@@ -86,6 +91,7 @@ namespace UnityEngine
             if (!path.StartsWith("/"))
                 foreach (var part in path.Split('/'))
                 {
+                    if (part == "..") { go = go.transform.parent.gameObject; continue; }
                     var next = go.transform.m_Children.Find(t => t.name == part);
                     go = next != null ? next.gameObject : Child(go, part, depth);
                 }
@@ -119,6 +125,18 @@ namespace UnityEngine
                 var blank = element.IsValueType ? Activator.CreateInstance(element)
                     : Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
                 if (ft.IsArray) list[i] = blank; else list.Add(blank);
+            }
+        }
+
+        // Each "field=value": an enum, number or text field of the component, as the scene set it.
+        static void SetValues(Component component, string[] values)
+        {
+            foreach (var value in values)
+            {
+                var field = component.GetType().GetField(value.Substring(0, value.IndexOf('=')));
+                var text = value.Substring(value.IndexOf('=') + 1);
+                field.SetValue(component, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text)
+                    : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 

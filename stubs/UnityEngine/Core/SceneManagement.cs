@@ -74,6 +74,13 @@ namespace UnityEngine.SceneManagement
             Placeholders.ListNames[typeAndField] = names;
         }
 
+        // Stand-in only: the values ("field=value") the scene gave an enum, number or text field of the
+        // component held by a field "Type.field" (its blank, see Placeholders).
+        public static void RegisterFieldValues(string typeAndField, params string[] values)
+        {
+            Placeholders.FieldValues[typeAndField] = values;
+        }
+
         // Stand-in only: a field "Type.field" that the scene pointed at the object at that path, which other
         // fields given the same path share (the object itself or its component of the field's type).
         public static void RegisterSharedObject(string typeAndField, string path)
