@@ -27,6 +27,16 @@ public class FCarthageTunnelPrefab : FContentPrefab
 
 	public Animator barrettesBox2;
 
+	public void callSelectTunnel(string sector)
+	{
+		ActionsF.carthageTunnel.SelectTunnel(Territoire.getByName(sector));
+	}
+
+	public void callOpenSelectedTunnel()
+	{
+		ActionsF.carthageTunnel.OpenSelectedTunnel();
+	}
+
 	public void CloseFinishedAlt1()
 	{
 		ActionsF.carthageTunnel.OnCloseAnimFinished();

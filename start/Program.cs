@@ -149,9 +149,10 @@ public static class Program
 	};
 
 	// The values that the scenes gave a field of the component that a field holds ("field=value"): the com
-	// card's menus, each of its own type.
+	// card's menus, each of its own type; a territory's limit, where the transporter takes and sets down.
 	static readonly (string field, string[] values)[] FieldValues =
 	{
+		("Territoire.listeEmplacements", new[] { "elementType=Limite", "nom=limite" }),
 		("FComCartePrefab.menuSecondaire", new[] { "typeM=secondaire" }),
 		("FComCartePrefab.menuSecondaireD", new[] { "typeM=secondaireD" }),
 		("FComCartePrefab.menuCarthage", new[] { "typeM=maze" }),

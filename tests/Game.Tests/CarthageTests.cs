@@ -40,5 +40,23 @@ namespace Game.Tests
             Assert.Contains("window: Fenetre_visuelAelita", screens[1]);
             Assert.DoesNotContain("visuelAelitaImpo", output);
         }
+
+        // With the virtual heart's code given, the tunnel window opens the tunnel to a chosen sector with
+        // Lorrizo's energy for a minute's countdown, then closes it and gives the energy back.
+        [Fact]
+        public void TunnelWindowOpensTheChosenSectorsTunnelForItsCountdown()
+        {
+            string output = Veteran().Run(StartRun.OnDesktop("type virtualheart\\n", "frames 160", "type scipio", "frames 5",
+                "key Return", "frames 60", "call FVirtualHeartPrefab.EndConfirm", "frames 120", "call FVirtualHeartPrefab.OnBigAnimDone",
+                "frames 60", "type carthagetunnel\\n", "frames 100", "call FCarthageTunnelPrefab.callSelectTunnel montagne", "frames 30",
+                "call FCarthageTunnelPrefab.callOpenSelectedTunnel", "frames 60", "call FCarthageTunnelPrefab.OnOpenAnimFinshed",
+                "frames 120", "screen", "frames 3700", "screen"));
+            string[] screens = StartRun.Screens(output);
+            Assert.Contains("- tunneldef montagne", screens[0]);
+            Assert.Contains("FCarthageTunnelPrefab(Clone)/countdown/timerField: 00:58", screens[0]);
+            Assert.Contains("energieRestante : 800", screens[0]);
+            Assert.Contains("- gestion tunnel : procedure terminer", screens[1]);
+            Assert.Contains("energieRestante : 850", screens[1]);
+        }
     }
 }
