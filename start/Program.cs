@@ -45,6 +45,7 @@ public static class Program
 		("GameScene", "garageSkid", "CarthageElement", new[] { "elementType=GarageSkid" }),
 		("GameScene", "domeBridge", "CarthageElement", new[] { "elementType=DomeBridge" }),
 		("GameScene", "domeVoid", "CarthageElement", new[] { "elementType=DomeVoid" }),
+		("GameScene", "carthageInterface", "CarthageElement", new[] { "elementType=InterfaceCarthage" }),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
 		("GameScene", "GameScene", "OptimizationManager", new string[0]),
