@@ -132,8 +132,9 @@ public static class Program
 	};
 
 	// The fields that the scenes pointed at one object, by its path ("/a/b" from the scene's root, "a/b" under
-	// the field's object): the real world's player holds the walking controller, the control parameters, the
-	// character controller and the model's animation, its camera on it; an info screen's button holds its text.
+	// the field's object, ".." its parent): the real world's player holds the walking controller, the control
+	// parameters, the character controller and the model's animation, its camera on it; an info screen's button
+	// holds its text; a map card points at the unit or tower that holds it.
 	static readonly (string field, string path)[] SharedObjects =
 	{
 		("RealWorldStage.realPlayer_fpsController", "/realPlayer"),

@@ -8,7 +8,7 @@
 // one it names as a render texture camera (RegisterTargetTexture) gets a Camera with a blank render texture.
 // Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
 // type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
-// owner; placeholders where missing. A field's blank component (or each of a list's) gets the values the start
+// owner (".." its parent); placeholders where missing. A field's blank component (or each of a list's) gets the values the start
 // gives that field (RegisterFieldValues: an enum, number or text field, as the scene set it).
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
