@@ -46,7 +46,7 @@ public static class Program
 		("GameScene", "garageSkid", "CarthageElement", new[] { "elementType=GarageSkid" }),
 		("GameScene", "domeBridge", "CarthageElement", new[] { "elementType=DomeBridge" }),
 		("GameScene", "domeVoid", "CarthageElement", new[] { "elementType=DomeVoid" }),
-		("GameScene", "towerInterface", "AnimationEvents", new string[0]),
+		("GameScene", "carthageInterface", "CarthageElement", new[] { "elementType=InterfaceCarthage" }),
 		("GameScene", "MazeGenerator", "MazeGenerator", new string[0]),
 		("GameScene", "MazeGenerator/tile0", "BoxCollider", new string[0]),
 		("GameScene", "GameScene", "OptimizationManager", new string[0]),
@@ -141,7 +141,7 @@ public static class Program
 		("FJournalFranzPrefab.listeFichiers5", new[] { "file5" }),
 		("FJournalFranzPrefab.listeFichiers6", new[] { "file6", "file7" }),
 		("FComCartePrefab.blocTXT", new[] { "bloc/blocTXT" }),
-		("Territoire.listeEmplacements", new[] { "tour0", "tour1", "tour2", "tour3", "tour4", "tour5", "tour6", "tour7", "tour8", "tour9" }),
+		("Territoire.listeEmplacements", new[] { "tour0", "tour1", "tour2", "tour3", "tour4", "tour5", "tour6", "tour7", "tour8", "tour9", "limite" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
 		("Elevator3D.elevatorBox", new[] { "elevatorlockbox" }),
 	};
@@ -174,10 +174,13 @@ public static class Program
 		("MiniCarte.linkedPoint", ".."),
 	};
 
-	// The values that the prefabs gave the component of a field's object: the com card's four menus their type.
+	// The values that the prefabs gave the component of a field's object: the com card's four menus their type;
+	// a territory's limit (the element of its places that the scene made besides its towers), where the
+	// transporter takes and sets down.
 	static readonly (string field, string[] values)[] FieldValues =
 	{
 		("FComCartePrefab.menuPrincipal", new[] { "typeM=principal" }),
+		("Territoire.listeEmplacements", new[] { "elementType=Limite", "nom=limite" }),
 		("FComCartePrefab.menuSecondaire", new[] { "typeM=secondaire" }),
 		("FComCartePrefab.menuSecondaireD", new[] { "typeM=secondaireD" }),
 		("FComCartePrefab.menuCarthage", new[] { "typeM=maze" }),

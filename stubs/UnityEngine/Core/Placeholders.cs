@@ -8,9 +8,9 @@
 // one it names as a render texture camera (RegisterTargetTexture) gets a Camera with a blank render texture.
 // Fields the start gives one path (RegisterSharedObject) hold the same object, or its component of the field's
 // type: "/a/b" is the scene's object at that path (as GameObject.Find finds it), "a/b" a child of the field's
-// owner ("" the owner itself, ".." its parent); placeholders where missing. A field the start gives values
-// (RegisterFieldValues) has them set on its blank's component, as the prefab gave that object's enum, number
-// or text fields.
+// owner ("" the owner itself, ".." its parent); placeholders where missing. A field's blank component (or
+// each new blank of a list's) gets the values the start gives that field (RegisterFieldValues: an enum,
+// number or text field, as the scene set it).
 // Only the scripts' own fields are filled: the stand-in components (this assembly) keep their defaults.
 // Placeholder GameObjects get a RectTransform from the start (it is a Transform too): scene content asked
 // for one later would otherwise swap its Transform and leave references to the old one dead.
@@ -82,22 +82,11 @@ namespace UnityEngine
         // "Type.field" -> the name the scene gave the field's object, or each element of a list whose
         // elements the code finds by name.
         internal static readonly Dictionary<string, string[]> ListNames = new Dictionary<string, string[]>();
+        // "Type.field" -> the values ("field=value") the scene gave the component of the field's object
+        // (SceneManager.RegisterFieldValues).
+        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
         // "Type.field" -> the path of the scene object that the field shares with others (SceneManager.RegisterSharedObject).
         internal static readonly Dictionary<string, string> SharedPaths = new Dictionary<string, string>();
-
-        // "Type.field" -> "member=value" of the component of the field's object (SceneManager.RegisterFieldValues).
-        internal static readonly Dictionary<string, string[]> FieldValues = new Dictionary<string, string[]>();
-
-        static void SetValues(Component component, string[] values)
-        {
-            foreach (var value in values)
-            {
-                var field = component.GetType().GetField(value.Substring(0, value.IndexOf('=')));
-                var text = value.Substring(value.IndexOf('=') + 1);
-                field.SetValue(component, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text)
-                    : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
-            }
-        }
 
         static Object Shared(Type type, string path, GameObject owner, int depth)
         {
@@ -136,12 +125,26 @@ namespace UnityEngine
             if (ft.IsArray) f.SetValue(c, list = Array.CreateInstance(element, size.count));
             for (int i = 0; i < size.count; i++)
             {
+                var existing = element.IsValueType || names == null ? null : Existing(c.gameObject, names[i], element);
                 var blank = element.IsValueType ? Activator.CreateInstance(element)
-                    : (names != null ? Existing(c.gameObject, names[i], element) : null) ?? Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
+                    : existing ?? Make(element, names != null ? names[i] : size.name + i, c.gameObject, depth + 1);
                 if (blank is Component)
                     foreach (var field in blank.GetType().GetFields())
                         if (IndexFields.Contains(field.DeclaringType.Name + "." + field.Name)) field.SetValue(blank, i);
                 if (ft.IsArray) list[i] = blank; else list.Add(blank);
+                if (existing == null && blank is Component && FieldValues.TryGetValue(key, out string[] values)) SetValues((Component)blank, values);
+            }
+        }
+
+        // Each "field=value": an enum, number or text field of the component, as the scene set it.
+        static void SetValues(Component component, string[] values)
+        {
+            foreach (var value in values)
+            {
+                var field = component.GetType().GetField(value.Substring(0, value.IndexOf('=')));
+                var text = value.Substring(value.IndexOf('=') + 1);
+                field.SetValue(component, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text)
+                    : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 
