@@ -7,19 +7,11 @@ namespace Game.Tests
     // view, the tunnels and the core's status.
     public class CarthageTests
     {
-        // A returning player who has done the commands tutorial: the game starts with Aelita in a tower of a
-        // surface sector.
-        static StartRun Veteran()
-        {
-            return StartRun.WithSettings("<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>",
-                "<tutoCommandsFinished>1</tutoCommandsFinished>");
-        }
-
         // The transporter fetches Aelita at her sector's limit, sets her down in Carthage's arena, and closes.
         [Fact]
         public void TransporterTakesAelitaFromHerSectorToCarthage()
         {
-            string output = Veteran().Run(StartRun.OnDesktop("type transporter\\n", "frames 900", "screen"));
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type transporter\\n", "frames 900", "screen"));
             Assert.Contains("lgToCarthage.count 1", output);
             Assert.Contains("to carthage\n", output);
             Assert.Contains("ARRIVAGE at carthage / is fakeDepart: False", output);
@@ -32,7 +24,7 @@ namespace Game.Tests
         [Fact]
         public void AelitaSendsHerLiveViewFromHerCard()
         {
-            string output = Veteran().Run(StartRun.OnDesktop("type cartev.aelita\\n", "frames 200",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type cartev.aelita\\n", "frames 200",
                 "call BtnCom.Btn@btn0", "frames 200", "call BtnCom.Btn@btn5", "frames 100", "screen",
                 "call BtnCom.Btn@btn1", "frames 100", "screen"));
             string[] screens = StartRun.Screens(output);
@@ -46,7 +38,7 @@ namespace Game.Tests
         [Fact]
         public void TunnelWindowOpensTheChosenSectorsTunnelForItsCountdown()
         {
-            string output = Veteran().Run(StartRun.OnDesktop("type virtualheart\\n", "frames 160", "type scipio", "frames 5",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type virtualheart\\n", "frames 160", "type scipio", "frames 5",
                 "key Return", "frames 60", "call FVirtualHeartPrefab.EndConfirm", "frames 120", "call FVirtualHeartPrefab.OnBigAnimDone",
                 "frames 60", "type carthagetunnel\\n", "frames 100", "call FCarthageTunnelPrefab.callSelectTunnel montagne", "frames 30",
                 "call FCarthageTunnelPrefab.callOpenSelectedTunnel", "frames 60", "call FCarthageTunnelPrefab.OnOpenAnimFinshed",

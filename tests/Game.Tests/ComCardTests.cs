@@ -14,7 +14,7 @@ namespace Game.Tests
             string output = null;
             for (int i = 0; i < 8 && (output == null || offCarthage && output.Contains("virtDirecteAuPifcarthage")); i++)
             {
-                output = LyokoUnitsTests.Veteran().Run(StartRun.OnDesktop(new[] { "type cartev.aelita\\n", "frames 200" }.Concat(commands).ToArray()));
+                output = StartRun.Veteran().Run(StartRun.OnDesktop(new[] { "type cartev.aelita\\n", "frames 200" }.Concat(commands).ToArray()));
             }
             return output;
         }

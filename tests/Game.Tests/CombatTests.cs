@@ -6,13 +6,6 @@ namespace Game.Tests
     // Battles on Lyoko between the warriors and XANA's monsters.
     public class CombatTests
     {
-        // A returning player who has done the commands tutorial: the game starts with Aelita on Lyoko.
-        static StartRun Veteran()
-        {
-            return StartRun.WithSettings("<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>",
-                "<tutoCommandsFinished>1</tutoCommandsFinished>");
-        }
-
         // One turn: the player's turn timer runs out (the card plays it), then the versus banner's clip events.
         static readonly string[] Turn =
         {
@@ -30,7 +23,7 @@ namespace Game.Tests
         [Fact]
         public void TypedCombatOpensTheBattleWindow()
         {
-            string output = Veteran().Run(StartRun.OnDesktop("type combat\\n", "frames 100", "screen"));
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type combat\\n", "frames 100", "screen"));
             Assert.DoesNotContain("Exception", output.Substring(output.IndexOf("loaded LG REF LIFES")));
             Assert.Contains("window: Fenetre_combat\n", StartRun.Screens(output).Last());
         }
@@ -69,7 +62,7 @@ namespace Game.Tests
         {
             string[] odd = "0155321258".Select(d => "call FTelephonePrefab.telephone_boutonNum " + d)
                 .Concat(new[] { "call FTelephonePrefab.telephone_boutonNum 12", "frames 160" }).ToArray();
-            string output = Veteran().Run(StartRun.OnDesktop("type telephone\\n", "frames 200").Concat(odd)
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type telephone\\n", "frames 200").Concat(odd)
                 .Concat(new[] { "screen", "call BtnComPhone.Btn@destinationP5", "frames 200", "screen" }).ToArray());
             string[] screens = StartRun.Screens(output);
             Assert.Contains("phoneDestinationSystem/destinationP4/txt: aelita", screens[0]);

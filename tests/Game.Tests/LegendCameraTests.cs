@@ -6,18 +6,11 @@ namespace Game.Tests
     // The legend window's list of the units on the map, and the 3D view's camera turned with the mouse.
     public class LegendCameraTests
     {
-        // A returning player who has done the commands tutorial: the game starts with Aelita on Lyoko.
-        static StartRun Veteran()
-        {
-            return StartRun.WithSettings("<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>",
-                "<tutoCommandsFinished>1</tutoCommandsFinished>");
-        }
-
         // Opening the legend lists each unit on the virtual map: Aelita.
         [Fact]
         public void TheLegendListsTheUnitsOnTheMap()
         {
-            string output = Veteran().Run(StartRun.OnDesktop("type legend\\n", "frames 120", "screen"));
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type legend\\n", "frames 120", "screen"));
             Assert.Contains("Fenetre_legend/FLegendPrefab(Clone)/contentToScroll/LegendBlocPrefab(Clone)/txt: aelita",
                 StartRun.Screens(output).Last());
         }
@@ -27,7 +20,7 @@ namespace Game.Tests
         [Fact]
         public void ARightDragTurnsTheThreeDViewsCamera()
         {
-            string output = Veteran().Run(StartRun.OnDesktop("type visuelAelita\\n", "frames 200", "screen",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type visuelAelita\\n", "frames 200", "screen",
                 "hold Mouse1", "mouse 100 100", "frames 2", "mouse 300 150", "frames 30", "release Mouse1", "frames 30", "screen",
                 "mouse 500 500", "frames 30", "screen"));
             string[] views = StartRun.Screens(output).Select(screen => screen.Split('\n')

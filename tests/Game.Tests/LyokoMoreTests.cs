@@ -27,7 +27,7 @@ namespace Game.Tests
         [Fact]
         public void OddReloadsHisArrowsOncePerMission()
         {
-            string output = LyokoUnitsTests.Veteran().Run(StartRun.OnDesktop(OddOnLyoko.Concat(new[]
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop(OddOnLyoko.Concat(new[]
             {
                 "call BtnCom.Btn@" + Odd + "menuPrincipal/btn5", "frames 60", "screen",
                 "call BtnCom.Btn@" + Odd + "menuSecondaire/btn1", "frames 60",
@@ -53,7 +53,7 @@ namespace Game.Tests
             string output = null;
             for (int i = 0; i < 4 && (output == null || output.Contains("dnaExchangeLimit")); i++)
             {
-                output = LyokoUnitsTests.Veteran().Run(StartRun.OnDesktop(OddOnLyoko.Concat(new[]
+                output = StartRun.Veteran().Run(StartRun.OnDesktop(OddOnLyoko.Concat(new[]
                 {
                     "type cartev.aelita\\n", "frames 200", "call BtnCom.Btn@" + Aelita + "menuSecondaire/btn0", "frames 300",
                     "call BtnCom.Btn@" + Aelita + "menuPrincipal/btn5", "frames 60", "call BtnCom.Btn@" + Aelita + "menuSecondaire/btn0", "frames 300",

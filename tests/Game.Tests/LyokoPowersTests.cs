@@ -13,7 +13,7 @@ namespace Game.Tests
         {
             for (int i = 0; ; i++)
             {
-                string output = LyokoUnitsTests.Veteran().Run(StartRun.OnDesktop(commands));
+                string output = StartRun.Veteran().Run(StartRun.OnDesktop(commands));
                 if (!output.Contains("virtDirecteAuPifcarthage") || i == 9) return StartRun.Screens(output);
             }
         }

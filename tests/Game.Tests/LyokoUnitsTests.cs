@@ -6,19 +6,12 @@ namespace Game.Tests
     // The units on Lyoko: the reference data they are made from, and what a player does with them.
     public class LyokoUnitsTests
     {
-        // A returning player who has done the commands tutorial: the game starts with Aelita on Lyoko.
-        internal static StartRun Veteran()
-        {
-            return StartRun.WithSettings("<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>",
-                "<tutoCommandsFinished>1</tutoCommandsFinished>");
-        }
-
         // Reference data: every unit the game makes finds its record; Aelita is virtualised at the start
         // and her card's shortcut opens her com card on the tower's actions.
         [Fact]
         public void AelitaStandsOnLyokoAndHerComCardOpens()
         {
-            string output = Veteran().Run(StartRun.OnDesktop("type cartev.aelita\\n", "frames 200", "screen"));
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type cartev.aelita\\n", "frames 200", "screen"));
             Assert.Contains("loaded LG REF LIFES : 25", output);
             Assert.DoesNotContain("non trouvée", output);
             Assert.Contains("--LGuide--aelita:aelita entre dans la tour", output);

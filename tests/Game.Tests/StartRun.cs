@@ -51,6 +51,14 @@ namespace Game.Tests
             return run;
         }
 
+        // A returning player (the onboarding and the commands tutorial done, as the game saves them: a quick game
+        // then starts with Aelita on Lyoko), with these settings too.
+        public static StartRun Veteran(params string[] settings)
+        {
+            return WithSettings(new[] { "<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>",
+                "<tutoCommandsFinished>1</tutoCommandsFinished>" }.Concat(settings).ToArray());
+        }
+
         // From the launcher to the desktop of a quick game, then these commands.
         public static string[] OnDesktop(params string[] commands)
         {

@@ -6,20 +6,12 @@ namespace Game.Tests
     // A warrior goes to Lyoko through the factory's scanners and the transfer window, and comes back.
     public class VirtualisationTests
     {
-        // A returning player who has done the commands tutorial: a quick game starts with Aelita on Lyoko
-        // and the others at the factory's scanners (Carthage's codes obtained, wherever Aelita starts).
-        static StartRun Veteran()
-        {
-            return StartRun.WithSettings("<firstlaunchFinished>1</firstlaunchFinished><tutoOnboardingFinished>1</tutoOnboardingFinished>",
-                "<tutoCommandsFinished>1</tutoCommandsFinished><matercodeCarthage>1</matercodeCarthage>");
-        }
-
         // Odd is transferred from the transfer bar, shows on a tile of the transfer window, is scanned and
         // virtualised where Aelita stands: his com card, which only a virtualised warrior has, opens.
         [Fact]
         public void ScannedWarriorIsVirtualised()
         {
-            string output = Veteran().Run(StartRun.OnDesktop(
+            string output = StartRun.Veteran("<matercodeCarthage>1</matercodeCarthage>").Run(StartRun.OnDesktop(
                 "call BarreTransfert.transfbtn1", "frames 100", "call BarreTransfert.transferer odd", "frames 300",
                 "call BarreTransfert.transfbtn1", "frames 100", "type transition\\n", "frames 200",
                 "call TransfCase.caseNumberVirt@case1", "frames 30", "screen",
@@ -38,7 +30,7 @@ namespace Game.Tests
         [Fact]
         public void DevirtualisedWarriorComesBackToTheFactory()
         {
-            string output = Veteran().Run(StartRun.OnDesktop(
+            string output = StartRun.Veteran("<matercodeCarthage>1</matercodeCarthage>").Run(StartRun.OnDesktop(
                 "call GameScene.FastKill", "frames 200", "screen",
                 "call FCarteScannPrefab.onEndDevirt@Fenetre_devirt/FCarteScannPrefab(Clone)", "frames 30",
                 "call FCarteScannPrefab.onEndDisappear@Fenetre_devirt/FCarteScannPrefab(Clone)", "frames 300",
@@ -57,7 +49,7 @@ namespace Game.Tests
         [Fact]
         public void DelayedVirtualisationSendsTheWarriorAfterTheCountdown()
         {
-            string output = Veteran().Run(StartRun.OnDesktop(
+            string output = StartRun.Veteran("<matercodeCarthage>1</matercodeCarthage>").Run(StartRun.OnDesktop(
                 "call DiffVirtManager.call", "frames 200", "call DiffVirtManager.setTimer 10", "call DiffVirtManager.addLG ulrich", "frames 100",
                 "call DiffVirtManager.executer", "frames 800", "screen",
                 "call FCarteScannPrefab.onScanEnded@Fenetre_diffvirt/FCarteScannPrefab(Clone)", "frames 100",
