@@ -214,7 +214,6 @@ public static class Program
 		"OptimizationManager.RTCam_Confusion", "OptimizationManager.RTCam_Echange", "OptimizationManager.RTCam_Fusion",
 	};
 
-	// The fields that the scenes and prefabs point at a component of the object itself.
 	static readonly Assembly Game = Assembly.Load("Game");
 
 	public static int Main()

@@ -137,7 +137,7 @@ namespace UnityEngine
         }
 
         // Each "field=value": an enum, number or text field of the component, as the scene set it.
-        static void SetValues(Component component, string[] values)
+        internal static void SetValues(Component component, string[] values)
         {
             foreach (var value in values)
             {

@@ -191,14 +191,7 @@ namespace UnityEngine.SceneManagement
                                 go = new GameObject(o.name.Substring(slash + 1), parent == null ? null
                                     : (made.ContainsKey(parent) ? made[parent] : GameObject.Find(parent)).transform, true, true, 0);
                             made[o.name] = go;
-                            var component = go.AddComponent(o.type);
-                            foreach (var value in o.values)
-                            {
-                                var field = o.type.GetField(value.Substring(0, value.IndexOf('=')));
-                                var text = value.Substring(value.IndexOf('=') + 1);
-                                field.SetValue(component, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text)
-                                    : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
-                            }
+                            Placeholders.SetValues(go.AddComponent(o.type), o.values);
                         }
                         catch (Exception e) { Debug.LogException(e.InnerException ?? e); }
             }
