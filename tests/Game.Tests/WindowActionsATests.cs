@@ -12,8 +12,7 @@ namespace Game.Tests
         // with one Earth attack on, as a custom game needs.
         static StartRun Returning()
         {
-            return StartRun.WithSettings("<xanaMeteore>1</xanaMeteore>", "<tutoOnboardingFinished>1</tutoOnboardingFinished>",
-                "<tutoCommandsFinished>1</tutoCommandsFinished>");
+            return StartRun.Veteran("<xanaMeteore>1</xanaMeteore>");
         }
 
         // A quick game (linked to Lyoko at the start), then the commands; the output.

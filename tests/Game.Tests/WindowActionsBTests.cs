@@ -10,8 +10,6 @@ namespace Game.Tests
     // clicks its buttons.
     public class WindowActionsBTests
     {
-        static readonly string[] Returning = { "<tutoOnboardingFinished>1</tutoOnboardingFinished>", "<tutoCommandsFinished>1</tutoCommandsFinished>" };
-
         static int Energy(string screen)
         {
             return int.Parse(Regex.Match(screen, "energieRestante : (-?[0-9]+)").Groups[1].Value);
@@ -21,7 +19,7 @@ namespace Game.Tests
         [Fact]
         public void TheScannersWindowSwitchesOffTheSelectedScanner()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("type scanners\\n", "frames 120",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type scanners\\n", "frames 120",
                 "call FScannersPrefab.callSelect 2", "frames 30", "call FScannersPrefab.callPower false", "frames 60", "screen"));
             string screen = StartRun.Screens(output).Last();
             Assert.Contains("- scanner 2 selected", screen);
@@ -34,7 +32,7 @@ namespace Game.Tests
         [Fact]
         public void TheCoolingSwitchesOffAndOnWithItsEnergyBonus()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("type climsc\\n", "frames 120", "screen",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type climsc\\n", "frames 120", "screen",
                 "call FClimScPrefab.callDesactiver", "frames 60", "screen",
                 "call FClimScPrefab.animEnd", "call FClimScPrefab.callActiver", "frames 60", "screen"));
             string[] screens = StartRun.Screens(output);
@@ -47,7 +45,7 @@ namespace Game.Tests
         [Fact]
         public void TheCityMapZoomsOntoThePowerPlantAndOpensThePowerGrid()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("type citymap\\n", "frames 120",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type citymap\\n", "frames 120",
                 "call FCarteVillePrefab.callPowerplant", "frames 120", "screen"));
             string screen = StartRun.Screens(output).Last();
             Assert.Contains("window: Fenetre_reseauelec\n", screen);
@@ -58,7 +56,7 @@ namespace Game.Tests
         [Fact]
         public void TheElevatorsDoorOpensOnlyOnceItIsUnlocked()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("type elevatorlock\\n", "frames 120",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type elevatorlock\\n", "frames 120",
                 "call FElevatorPrefab.callLock", "frames 60", "call FElevatorPrefab.callOpen", "frames 60", "screen",
                 "call FElevatorPrefab.callUnlock", "frames 60", "call FElevatorPrefab.callOpen", "frames 60"));
             string[] screens = StartRun.Screens(output);
@@ -72,7 +70,7 @@ namespace Game.Tests
         [Fact]
         public void TheSatelliteControlSelectsOnlyOnceUnlocked()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("type satcontrol\\n", "frames 120",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type satcontrol\\n", "frames 120",
                 "call FSatControlPrefab.callClicBTN 0", "frames 60", "call FSatControlPrefab.callTrySelectSat vg155", "frames 60", "screen",
                 "type cryptosmasher\\n", "frames 100", "call FCryptoSmasherPrefab.callConfigurer 1", "frames 5",
                 "call FCryptoSmasherPrefab.callTryValidateDirect 12345", "frames 400", "call FSatControlPrefab.callTrySelectSat vg155", "frames 100", "screen"));
@@ -88,7 +86,7 @@ namespace Game.Tests
         [Fact]
         public void TheEnergyStatisticsSwitchToTheConsumersAndCosts()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("type statsenergy\\n", "frames 120", "screen",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type statsenergy\\n", "frames 120", "screen",
                 "call FEnergieStatPrefab.SwitchDisplayValues", "frames 30", "screen"));
             string[] screens = StartRun.Screens(output);
             Assert.DoesNotContain("overblock/nomsLISTEtxt", screens[0]);
@@ -101,7 +99,7 @@ namespace Game.Tests
         [Fact]
         public void TheSuperscansSearchEndsOnItsAnimationsLastEvent()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("screen",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("screen",
                 "call AnimationEvents.superscanFin", "frames 120", "screen"));
             string[] screens = StartRun.Screens(output);
             Assert.Contains("window: Fenetre_superscan\n", screens[0]);
@@ -121,7 +119,7 @@ namespace Game.Tests
         [Fact]
         public void AShrunkWindowGrowsBack()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop(
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop(
                 "call Fenetre.bhg_btn02@Fenetre_kadikeon", "frames 60", "call Fenetre.bhg_btn02@Fenetre_kadikeon", "frames 60",
                 "call Fenetre.bhg_btn02@Fenetre_kadikeon", "frames 60", "call Fenetre.ReduireTaille@Fenetre_kadikeon true", "frames 30", "screen"));
             string screen = StartRun.Screens(output).Last();
@@ -134,7 +132,7 @@ namespace Game.Tests
         [Fact]
         public void DraggingAWindowBringsItToTheFront()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("screen",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("screen",
                 "mouse 500 200", "hold Mouse0", "mouse 520 210", "mouse 540 220", "release Mouse0", "frames 10", "screen"));
             string[] screens = StartRun.Screens(output);
             Assert.NotEqual("window: Fenetre_console", screens[0].Split('\n')[1]);
@@ -145,7 +143,7 @@ namespace Game.Tests
         [Fact]
         public void TheVirtualMapCloses()
         {
-            string output = StartRun.WithSettings(Returning).Run(StartRun.OnDesktop("type virtualmap\\n", "frames 120", "screen",
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type virtualmap\\n", "frames 120", "screen",
                 "call Fenetre.bhd_btn02@Fenetre_virtualmap", "frames 120", "screen"));
             string[] screens = StartRun.Screens(output);
             Assert.Contains("window: Fenetre_virtualmap\n", screens[0]);

@@ -11,7 +11,7 @@ namespace Game.Tests
         // automatic link connects Lyoko. Then the commands.
         static string QuickGame(params string[] commands)
         {
-            return StartRun.WithSettings("<tutoOnboardingFinished>1</tutoOnboardingFinished>", "<tutoCommandsFinished>1</tutoCommandsFinished>")
+            return StartRun.Veteran()
                 .Run(StartRun.OnDesktop(commands.Append("screen").ToArray()));
         }
 
