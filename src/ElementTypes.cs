@@ -1,6 +1,7 @@
 public enum ElementTypes
 {
-	Tour, LyokoGuide, Interface, NoVirtZone, BattleZone, JumpPoint, Limite, nothing, AscenseurDome,
+	// nothing first: an element made in code keeps the field's default until it is given a type.
+	nothing, Tour, LyokoGuide, Interface, NoVirtZone, BattleZone, JumpPoint, Limite, AscenseurDome,
 	DomeKolossBoss, Tower, CarthageElevatorDome, CarthageElevatorGarage, CarteLyoko, Fight,
 	DomeInterfaceIcon, TurboBooster, AscenseurGarage, DomeDown, RoomSpawnerGateCollider, CrawlerRoom,
 	DiagonalGate, Generic, UpInvestigItem, CaliraCore, TunnelMontagne, CoreDown, MemoryFactory,

@@ -149,5 +149,22 @@ namespace Game.Tests
             Assert.Contains("window: Fenetre_virtualmap\n", screens[0]);
             Assert.DoesNotContain("Fenetre_virtualmap", screens[1]);
         }
+
+        // The virtual map's locate: the one the game starts with, on Aelita, ends when the locator's clip ends,
+        // with her sector on the map and the end message; an unknown name ends in the anomaly.
+        [Fact]
+        public void TheVirtualMapLocatesAelitaAndNotAnUnknownName()
+        {
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("screen", "call RawLocator.locEnded", "frames 60", "screen",
+                "type vmap.zork\\n", "frames 200", "call RawLocator.locEnded", "frames 60", "screen"));
+            string[] screens = StartRun.Screens(output);
+            Assert.Contains("rawLocator/nomTarget: aelita\n", screens[0]);
+            Assert.DoesNotContain("rawLocator/nomTarget", screens[1]);
+            Assert.Matches("Fenetre_virtualmap/txtf: virtualmap [a-z]+\n", screens[1]);
+            Assert.Contains("- localTerm\n", screens[1]);
+            Assert.DoesNotContain("[error]", output);
+            Assert.Contains("window: Fenetre_anomaly\n", screens[2]);
+            Assert.Contains("FAnomaliePrefab(Clone)/descriptionTXT: localImpo\n", screens[2]);
+        }
     }
 }
