@@ -84,6 +84,7 @@ public static class Program
 		("GameScene", "BarreTransfert/barreTransfert_btn2", "BtnTransf", new string[0]),
 		("GameScene", "BarreTransfert/barreTransfert_btn3", "BtnTransf", new string[0]),
 		("GameScene", "Marabounta", "Marabounta", new string[0]),
+		("GameScene", "SubtitleManager", "SubtitleManager", new string[0]),
 	};
 
 	// The lists that the missing scenes filled in the inspector: their number of elements, and the name
@@ -102,6 +103,7 @@ public static class Program
 		("RealWorldStage.factoryDoorsList", 5, "door"),
 		("Territoire.listeTours", 10, "tour"),
 		("FFichiersLorrizoPrefab.listeFilesButtons", 10, "file"),
+		("SubtitleManager.bannersOnLoad", 1, "banner"),
 		("GameScene.scanographes3D_LOAD", 3, "scanographe"),
 		("FTelevisionPrefab.ImagesInfo", 1, "tvImgInfo_"),
 		("FScannersPrefab.scannersListe", 3, "scanner"),
@@ -140,6 +142,9 @@ public static class Program
 		("FJournalFranzPrefab.listeFichiers4", new[] { "file4" }),
 		("FJournalFranzPrefab.listeFichiers5", new[] { "file5" }),
 		("FJournalFranzPrefab.listeFichiers6", new[] { "file6", "file7" }),
+		("PlayVoice.AudioClipList", new[] { "franz_day35_EN", "franz_day35_FR", "franz_day35_p2_EN", "franz_day35_p2_FR",
+			"franz_day522_EN", "franz_day522_FR", "franz_day522_p2_EN", "franz_day522_p2_FR", "franz_day2546_EN", "franz_day2546_FR",
+			"franz_day2546_p2_EN", "franz_day2546_p2_FR", "franz_weAreGoing_EN", "franz_weAreGoing_FR" }),
 		("FComCartePrefab.blocTXT", new[] { "bloc/blocTXT" }),
 		("Territoire.listeEmplacements", new[] { "tour0", "tour1", "tour2", "tour3", "tour4", "tour5", "tour6", "tour7", "tour8", "tour9", "limite" }),
 		("ElevatorLockMap2D.lifeFormLOAD", new[] { "lifeForm_player", "lifeForm_aelita", "lifeForm_odd", "lifeForm_ulrich", "lifeForm_yumi", "lifeForm_william" }),
