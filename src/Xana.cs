@@ -7,8 +7,9 @@ using UnityEngine;
 /// each check (every checkInterval of fictional time) and, when its next attack time has come and
 /// it has the energy, activates a tower; the tower's activation then starts an Earth attack of a
 /// type enabled in the game settings (SavedPreferences). The higher xanaInitiativeLevel, the
-/// sooner the next attack. Its monsters' orders tell what it is doing on Lyoko. The RAZ routines
-/// reset it under several names, which all run raz.
+/// sooner the next attack. At each check it also brings what its Lyoko settings allow (its unique
+/// creatures, its polymorphic clone, an attack on Carthage's core). Its monsters' orders tell what
+/// it is doing on Lyoko. The RAZ routines reset it under several names, which all run raz.
 /// </summary>
 public class Xana : Camps
 {
@@ -311,6 +312,27 @@ public class Xana : Camps
 		{
 			responsePresenceLG();
 		}
+		utiliserCreatures();
+	}
+
+	/// <summary>
+	/// The guide of the first virtualised hero outside Carthage, near whom XANA's units appear.
+	/// </summary>
+	private LyokoGuide GetGuideProche()
+	{
+		foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+		{
+			if (lg.isVirt() && lg.GetGuide() != null && lg.GetGuide().GetTerritoire() != VarG.carthage)
+			{
+				return lg.GetGuide();
+			}
+		}
+		return null;
+	}
+
+	private LyokoGuide creerPres(LyokoGuide guide, string nomRef)
+	{
+		return LyokoGuide.create(nomRef, CRDManager.c(guide.GetTerritoire(), guide.transform.localPosition + new Vector3(20f, 0f, 20f)), 0, true);
 	}
 
 	/// <summary>
@@ -318,14 +340,39 @@ public class Xana : Camps
 	/// </summary>
 	public void responsePresenceLG()
 	{
-		foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
+		LyokoGuide guide = GetGuideProche();
+		if (guide != null)
 		{
-			if (lg.isVirt() && lg.GetGuide() != null && lg.GetGuide().GetTerritoire() != VarG.carthage)
+			creerPres(guide, monstres[UnityEngine.Random.Range(0, monstres.Count)]);
+		}
+	}
+
+	/// <summary>
+	/// What the XANA Lyoko settings allow: near a virtualised hero, the meduse and the guardian while
+	/// not created, and the polymorphic clone under that hero's form while there is none; a monster
+	/// in Carthage's arena sent against the core while no unit attacks it.
+	/// </summary>
+	private void utiliserCreatures()
+	{
+		LyokoGuide guide = GetGuideProche();
+		if (guide != null)
+		{
+			if (SavedPreferences.xanaScyphozoaSteal.currentValue > 0 && !VarG.meduseFonction.uniqueCree)
 			{
-				LyokoGuide guide = lg.GetGuide();
-				LyokoGuide.create(monstres[UnityEngine.Random.Range(0, monstres.Count)], CRDManager.c(guide.GetTerritoire(), guide.transform.localPosition + new Vector3(20f, 0f, 20f)), 0, true);
-				return;
+				creerPres(guide, "meduse");
 			}
+			if (SavedPreferences.xanaGuardianUse.currentValue > 0 && !VarG.gardienFonction.uniqueCree)
+			{
+				creerPres(guide, "gardien");
+			}
+			if (SavedPreferences.xanaPolymorphUse.currentValue > 0 && LyokoGuide.identifierGuide("clone_polymorphe") == 999)
+			{
+				creerPres(guide, "clone_polymorphe").polymorpher(guide.nom);
+			}
+		}
+		if (SavedPreferences.xanaCoreAttacks.currentValue > 0 && LyokoGuideUtilities.getTotalLG_AttaquantCoeur() == 0)
+		{
+			LyokoGuide.create(monstres[UnityEngine.Random.Range(0, monstres.Count)], CRDManager.c(VarG.carthage, LyokoElement.unique_arena.transform.localPosition), 0, true).GiveCarthageOrder(Order.attackCore);
 		}
 	}
 

@@ -27,7 +27,7 @@ namespace Game.Tests
         }
 
         // The number a window's text shows after its label ("label: 0042").
-        static int Shown(string screen, string pattern)
+        internal static int Shown(string screen, string pattern)
         {
             Match m = Regex.Match(screen, pattern);
             Assert.True(m.Success, pattern);
