@@ -21,13 +21,19 @@ namespace Game.Tests
 
         static string Game(string setting, params string[] commands)
         {
+            return AelitaOnLyoko("<" + setting + ">2</" + setting + ">",
+                new[] { "call FHorlogePrefab.TempWaitButtonClick", "frames 2000" }.Concat(commands).ToArray());
+        }
+
+        // A custom game where XANA doesn't attack at the start, Aelita on Lyoko (off Carthage), with this setting too.
+        internal static string AelitaOnLyoko(string setting, params string[] commands)
+        {
             string output = null;
             for (int i = 0; i < 8 && (output == null || output.Contains("virtDirecteAuPifcarthage")); i++)
             {
                 output = XanaAttackTests.CustomGame(new[] { XanaAttackTests.TutorialsDone, "<xanaHumanXanatif>1</xanaHumanXanatif>",
                         "<xanaAttackOnStartup>0</xanaAttackOnStartup>", "<autoConnexionLyoko>1</autoConnexionLyoko>",
-                        "<aelitaOnLyoko>1</aelitaOnLyoko>", "<" + setting + ">2</" + setting + ">" },
-                    new[] { "call FHorlogePrefab.TempWaitButtonClick", "frames 2000" }.Concat(commands).ToArray());
+                        "<aelitaOnLyoko>1</aelitaOnLyoko>", setting }, commands);
             }
             return output;
         }

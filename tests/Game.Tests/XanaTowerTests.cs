@@ -14,15 +14,9 @@ namespace Game.Tests
         [Fact]
         public void XanasCheckMakesAMonsterNearAelita()
         {
-            string output = null;
-            for (int i = 0; i < 8 && (output == null || output.Contains("virtDirecteAuPifcarthage")); i++)
-            {
-                output = XanaAttackTests.CustomGame(new[] { XanaAttackTests.TutorialsDone, "<xanaHumanXanatif>1</xanaHumanXanatif>",
-                        "<xanaAttackOnStartup>0</xanaAttackOnStartup>", "<autoConnexionLyoko>1</autoConnexionLyoko>",
-                        "<aelitaOnLyoko>1</aelitaOnLyoko>", "<xanaRandomMonster>1</xanaRandomMonster>" },
-                    "type legend\\n", "frames 120", "screen", "call Fenetre.bhd_btn02@Fenetre_legend", "frames 60",
-                    "call FHorlogePrefab.TempWaitButtonClick", "frames 2000", "type legend\\n", "frames 120", "screen");
-            }
+            string output = XanaLyokoTests.AelitaOnLyoko("<xanaRandomMonster>1</xanaRandomMonster>",
+                "type legend\\n", "frames 120", "screen", "call Fenetre.bhd_btn02@Fenetre_legend", "frames 60",
+                "call FHorlogePrefab.TempWaitButtonClick", "frames 2000", "type legend\\n", "frames 120", "screen");
             string[] screens = StartRun.Screens(output);
             string unit = "Fenetre_legend/FLegendPrefab(Clone)/contentToScroll/LegendBlocPrefab(Clone)/txt: ";
             string monster = Regex.Escape(unit) + "NOTFOUND : (kankrelat|krabe|block|frolion|tarentule|manta|megatank|rampant)\n";
