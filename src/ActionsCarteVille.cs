@@ -350,8 +350,8 @@ public class ActionsCarteVille : ActionsF
                 GameObject portrait = UnityEngine.Object.Instantiate(Resources.Load("Autres/PortraitPhonePrefab")) as GameObject;
                 portrait.transform.SetParent(graph.phoneBar, false);
                 graph.portraits_GraphListe.Add(portrait);
-                portrait.GetComponent<PortraitPhoneLoc>().setPortrait(locateLISTE[currentPortraitID], currentPortraitID);
             }
+            graph.portraits_GraphListe[currentPortraitID].GetComponent<PortraitPhoneLoc>().setPortrait(locateLISTE[currentPortraitID], currentPortraitID);
             LyokoGuerrier.getByName(locateLISTE[currentPortraitID].nom).phoneGuide.gameObject.SetActive(true);
             graph.portraits_GraphListe[currentPortraitID].SetActive(true);
         }
