@@ -249,6 +249,10 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 		else
 		{
+			if (!secondary)
+			{
+				CRDLOC_Extract = null;
+			}
 			GameScene.gProcedures.msg_pas_init_sansNom();
 		}
 	}
@@ -692,6 +696,7 @@ public class ActionsCarteVirtuelle : ActionsF
 		}
 		else if (secteurAff != secteur)
 		{
+			secteurAff.affichageMer(false);
 			secteurAff = null;
 		}
 		if (secteurAff == null)

@@ -166,5 +166,18 @@ namespace Game.Tests
             Assert.Contains("window: Fenetre_anomaly\n", screens[2]);
             Assert.Contains("FAnomaliePrefab(Clone)/descriptionTXT: localImpo\n", screens[2]);
         }
+
+        // A locate asked while the virtual map is closed is refused; once the map is open again, a locate
+        // on Aelita starts.
+        [Fact]
+        public void TheVirtualMapLocatesAfterALocateRefusedWhileClosed()
+        {
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("call RawLocator.locEnded", "frames 60",
+                "call Fenetre.bhd_btn02@Fenetre_virtualmap", "frames 120", "type vmap.aelita\\n", "frames 60", "screen",
+                "type virtualmap\\n", "frames 120", "type vmap.aelita\\n", "frames 60", "screen"));
+            string[] screens = StartRun.Screens(output);
+            Assert.DoesNotContain("window: Fenetre_virtualmap", screens[0]);
+            Assert.Contains("rawLocator/nomTarget: aelita\n", screens[1]);
+        }
     }
 }
