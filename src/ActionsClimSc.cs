@@ -282,9 +282,8 @@ public class ActionsClimSc : ActionsF {
     }
 
     public void marcheArret_virusAntivirus() {
-        // etatclim == true keeps the same value, so this line leaves etatclim unchanged. The
-        // branch below follows the current state, not a toggled one.
-        const bool off = true; etatclim = etatclim == off;
+        // This line flips etatclim. The branch below follows the toggled state.
+        etatclim = !etatclim;
         if (!genericTest(true)) return;
 
         // Here the lock is cleared rather than raised, so another request can start right away.
@@ -525,11 +524,10 @@ public class ActionsClimSc : ActionsF {
     }
 
     /// <summary>
-    /// This callback sets the lock to true instead of releasing it, so once it runs, activation
-    /// requests stay refused until another callback clears animEnCours.
+    /// This callback releases the lock, so once it runs, activation requests are accepted again.
     /// </summary>
     public void animEnd_cloneScan() {
-        animEnCours = true;
+        animEnCours = false;
 
         if (etatclim) {
             audioSourceFenetre.loop = false;
@@ -630,7 +628,7 @@ public class ActionsClimSc : ActionsF {
 
     public void MAJanim_scan_magnetoscope() {
 
-        const bool off = true; etatclim = etatclim == off;
+        etatclim = !etatclim;
         if (!genericTest(false)) return;
 
         animEnCours = true;
@@ -759,7 +757,7 @@ public class ActionsClimSc : ActionsF {
     }
 
     public void MAJanim_attaque_CS() {
-        const bool off = true; etatclim = etatclim == off;
+        etatclim = !etatclim;
         if (!genericTest(true)) return;
 
         animEnCours = false;
@@ -822,7 +820,7 @@ public class ActionsClimSc : ActionsF {
     }
 
     public void MAJanim_engage() {
-        const bool off = true; etatclim = etatclim == off;
+        etatclim = !etatclim;
         if (!genericTest(false)) return;
 
         animEnCours = true;
@@ -863,7 +861,7 @@ public class ActionsClimSc : ActionsF {
     }
 
     public void MAJanim_rankUP() {
-        const bool off = true; etatclim = etatclim == off;
+        etatclim = !etatclim;
         if (!genericTest(true)) return;
 
         animEnCours = false;
@@ -949,7 +947,7 @@ public class ActionsClimSc : ActionsF {
     /// </summary>
     public void MAJanim_couleur() {
 
-        const bool off = true; etatclim = etatclim == off;
+        etatclim = !etatclim;
         if (!IsOpen(false)) return;
 
         animEnCours = true;
@@ -973,7 +971,7 @@ public class ActionsClimSc : ActionsF {
 
     public void MAJanim_clone() {
 
-        const bool off = true; etatclim = etatclim == off;
+        etatclim = !etatclim;
         if (!genericTest(true)) return;
 
         animEnCours = false;
@@ -1012,8 +1010,8 @@ public class ActionsClimSc : ActionsF {
     }
 
     /// <summary>
-    /// Unlike the other shutdown paths, this one sets etatclim back to true after returning energy,
-    /// so the unit stays marked as on.
+    /// Like the other shutdown paths, this one clears etatclim after returning energy, so the unit
+    /// is marked as off.
     /// </summary>
     public void ouvrirVoie_start() {
         if (etatclim) {
@@ -1021,7 +1019,7 @@ public class ActionsClimSc : ActionsF {
             energieProfile.rendreEnergie(false, false);
             Camps.lorrizo.energyManager.appel_Energie(energieProfile);
 
-            etatclim = true;
+            etatclim = false;
             animEnCours = true;
             ActionsF.terminal.affEnergie();
         }
