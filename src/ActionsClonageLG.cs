@@ -117,8 +117,11 @@ public class ActionsClonageLG : ActionsF
 
     public override void raz()
     {
-        // Returns early when no clone was ever started, so closing an unused window leaves its
-        // state and animations untouched.
+        // The camera and any queued request are always cleared; after that it returns early when
+        // no clone was ever started, so closing an unused window leaves its animations untouched.
+        camera.enabled = false;
+        DoCloneOnOpened = null;
+        analysisAfterVirt = false;
         if (cloneStatus == 0) { return; }
 
         cloneStatus = 0;
