@@ -21,6 +21,17 @@ public class ActionsConnexionLyoko : ActionsF
 
 	public EnergieNeeder energieProfile;
 
+	private bool connexionEnCours;
+
+	private void rendreEnergieConnexionEnCours()
+	{
+		if (this.connexionEnCours && !this.etatConnexion)
+		{
+			this.energieProfile.rendreEnergie(true, true);
+		}
+		this.connexionEnCours = false;
+	}
+
 	public override void initialisation(FContentPrefab fenetreGameObject)
 	{
 		base.initialisation(fenetreGameObject);
@@ -65,6 +76,7 @@ public class ActionsConnexionLyoko : ActionsF
 		// index restarts at 0 on every close, so the next link starts its count fresh.
 		this.index = 0;
 		this.graph.StopCoroutine("coroutineTimer");
+		this.rendreEnergieConnexionEnCours();
 	}
 
 	public void connexion(bool onOFF = false)
@@ -84,6 +96,7 @@ public class ActionsConnexionLyoko : ActionsF
 					// Energy is held as soon as the animation starts, not when it ends, and only
 					// after AskForEnergy has confirmed the maintien amount is available.
 					Camps.lorrizo.energyManager.SendTo(this.energieProfile, DepensesEnergy.connexionLyoko.maintien, false);
+					this.connexionEnCours = true;
 				}
 				else
 				{
@@ -101,8 +114,9 @@ public class ActionsConnexionLyoko : ActionsF
 					this.graph.toile.Raz(true);
 					this.graph.grille.GetComponent<Animator>().Play("grillesConnexionAnimReverse", -1, 0f);
 				}
-				// Energy is returned only when a link was established, so cancelling an unfinished
-				// link gives nothing back here.
+				// Energy held by an unfinished link is returned here; an established link returns
+				// it below.
+				this.rendreEnergieConnexionEnCours();
 				if (this.etatConnexion)
 				{
 					this.energieProfile.rendreEnergie(true, true);
@@ -154,6 +168,7 @@ public class ActionsConnexionLyoko : ActionsF
 	/// </summary>
 	public void animConnexionFinished()
 	{
+		this.connexionEnCours = false;
 		this.etatConnexion = true;
 		ActionsF.superscan.autoSuperscanOnConnect();
 		MSG.affMultiple(MSG.getWord("connexionLyoko") + " " + MSG.getWord("terminer"), MSGcolor.blue);
@@ -197,6 +212,7 @@ public class ActionsConnexionLyoko : ActionsF
 		}
 		ActionsF.closeAllByReboot();
 		this.etatConnexion = false;
+		this.connexionEnCours = false;
 		this.index = 0;
 		RealWorldStage.instance.holoManager.DesactiverHolomap(false);
 	}

@@ -56,6 +56,20 @@ namespace Game.Tests
             NoFault(output);
         }
 
+        // Link: cancelled while its squares still fill, the link gives back the energy it held.
+        [Fact]
+        public void CancellingALinkInProgressGivesItsEnergyBack()
+        {
+            string[] customGame = { "call MenuButton.OnPointerClick@line1", "frames 30", "call MenuButton.OnPointerClick@line27" };
+            string output = Returning().Run(StartRun.ToMenu.Concat(customGame).Concat(StartRun.ToDesktop.Skip(1)).Concat(new[] {
+                Type("lyokoconnect"), "frames 60", "screen", "call FConnexionLyokoPrefab.callConnexionButton true", "frames 30", "screen",
+                "call FConnexionLyokoPrefab.callConnexionButton false", "frames 150", "screen" }).ToArray());
+            int[] energy = StartRun.Screens(output).Select(s => int.Parse(Regex.Match(s, "energieRestante : (-?[0-9]+)").Groups[1].Value)).ToArray();
+            Assert.True(energy[1] < energy[0]);
+            Assert.Equal(energy[0], energy[2]);
+            NoFault(output);
+        }
+
         // Code console: the return-to-the-past procedure typed step by step opens its countdown, which
         // takes the clock twelve hours back; run again at once, its last step is refused while the
         // program is not compiled again (six hours).
