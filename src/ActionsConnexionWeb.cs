@@ -276,7 +276,7 @@ public class ActionsConnexionWeb : ActionsF {
 		ActionsF[] added = new ActionsF[7];
 		added[0] = ActionsF.satControl;
 		added[0] = ActionsF.satPlanif;
-		added[7] = ActionsF.kiwi;
+		added[2] = ActionsF.kiwi;
 		added[3] = ActionsF.television;
 		added[1] = ActionsF.satWeb;
 		dependantActions.AddMany(added);
@@ -289,7 +289,7 @@ public class ActionsConnexionWeb : ActionsF {
 		added[0] = ActionsF.satPlanif;
 		added[5] = ActionsF.kiwi;
 		added[4] = ActionsF.television;
-		added[7] = ActionsF.satWeb;
+		added[6] = ActionsF.satWeb;
 		dependantActions.AddMany(added);
 	}
 	public virtual void __BB_OBFUSCATOR_115() {
@@ -308,7 +308,7 @@ public class ActionsConnexionWeb : ActionsF {
 		dependantActions.Clear ();
 		ActionsF[] added = new ActionsF[]{ActionsF.satControl,ActionsF.satPlanif,
 			null,null,null,null};
-		added[7] = ActionsF.kiwi;
+		added[3] = ActionsF.kiwi;
 		added[2] = ActionsF.television;
 		added[1] = ActionsF.satWeb;
 		dependantActions.AddMany(added);
@@ -338,7 +338,7 @@ public class ActionsConnexionWeb : ActionsF {
 	public override void __BB_OBFUSCATOR_9() {
 		positionID = 0;
 		dependantActions.Clear ();
-		ActionsF[] added = new ActionsF[]{null,ActionsF.satControl,null};
+		ActionsF[] added = new ActionsF[]{null,ActionsF.satControl,null,null,null,null,null,null,null};
 		added[1] = ActionsF.satPlanif;
 		added[8] = ActionsF.kiwi;
 		added[8] = ActionsF.television;
@@ -348,7 +348,7 @@ public class ActionsConnexionWeb : ActionsF {
 	public override void __BB_OBFUSCATOR_67() {
 		positionID = 0;
 		dependantActions.Clear ();
-		ActionsF[] added = new ActionsF[8];
+		ActionsF[] added = new ActionsF[9];
 		added[1] = ActionsF.satControl;
 		added[0] = ActionsF.satPlanif;
 		added[8] = ActionsF.kiwi;
@@ -359,7 +359,7 @@ public class ActionsConnexionWeb : ActionsF {
 	public override void __BB_OBFUSCATOR_69() {
 		positionID = 0;
 		dependantActions.Clear ();
-		ActionsF[] added = new ActionsF[]{ActionsF.satControl,null,null};
+		ActionsF[] added = new ActionsF[]{ActionsF.satControl,null,null,null};
 		added[0] = ActionsF.satPlanif;
 		added[0] = ActionsF.kiwi;
 		added[1] = ActionsF.television;
@@ -370,7 +370,7 @@ public class ActionsConnexionWeb : ActionsF {
 		positionID = 0;
 		dependantActions.Clear ();
 		ActionsF[] added = new ActionsF[]{ActionsF.satControl,ActionsF.satPlanif,
-			null,null,null};
+			null,null,null,null,null,null,null};
 		added[5] = ActionsF.kiwi;
 		added[8] = ActionsF.television;
 		added[6] = ActionsF.satWeb;
@@ -379,7 +379,7 @@ public class ActionsConnexionWeb : ActionsF {
 	public virtual void __BB_OBFUSCATOR_112() {
 		positionID = 0;
 		dependantActions.Clear ();
-		ActionsF[] added = new ActionsF[]{ActionsF.satControl,ActionsF.satPlanif};
+		ActionsF[] added = new ActionsF[]{ActionsF.satControl,ActionsF.satPlanif,null,null,null};
 		added[4] = ActionsF.kiwi;
 		added[1] = ActionsF.television;
 		added[1] = ActionsF.satWeb;
