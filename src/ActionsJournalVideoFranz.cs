@@ -64,7 +64,7 @@ public class ActionsJournalVideoFranz : ActionsF
         // does not wipe it.
         if (nextVideo != string.Empty)
         {
-            callVideo(nextVideo);
+            callVideo(nextVideo, false, currentVideoZoomValue);
         }
     }
     public void queueVideo(string _a, int _basePos, float _zoomValue)
@@ -75,6 +75,10 @@ public class ActionsJournalVideoFranz : ActionsF
         }
         nextVideo = _a;
         lastVideoBasePos = _basePos;
+        if (_zoomValue != 0)
+        {
+            currentVideoZoomValue = _zoomValue;
+        }
         
         // When the window is closed, the clip stays in nextVideo and is loaded by onOpenStarted
         // once the window opens.
