@@ -117,6 +117,7 @@ public class ActionsSatWeb : ActionsF {
     /// </summary>
     public override void onOpenStarted()
     {
+        graph.contentToScroll.DOKill();
         graph.contentToScroll.DOSizeDelta(new Vector2(0f, 0f), 0f);
         positionID = 0;
     }
