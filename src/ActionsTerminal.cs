@@ -498,7 +498,7 @@ public partial class ActionsTerminal : ActionsF
         }
         else
         {
-            graph.inputMobile.SetActive(true);
+            graph.inputMobile.SetActive(false);
         }
     }
 
@@ -745,13 +745,13 @@ public partial class ActionsTerminal : ActionsF
         {
             rectTransform.SetAsLastSibling();
         }
-        if (Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.WindowsEditor)
+        if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
         {
             graph.inputMobile.SetActive(true);
         }
         else
         {
-            graph.inputMobile.SetActive(true);
+            graph.inputMobile.SetActive(false);
         }
     }
 }
