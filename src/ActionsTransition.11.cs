@@ -258,7 +258,7 @@ public partial class ActionsTransition : ActionsF
             this.graph.virtFond.nomCRD.text = MSG.getWord("odd") + "OuverturePorteCoulissante";
             this.graph.virtFond.nomCRD2.text = MSG.__BB_OBFUSCATOR_12(" ");
         }
-        if (this.caseAffichee == 2 || this.caseAffichee == 2)
+        if (this.caseAffichee == 1)
         {
             this.graph.virtFond.nomCRD.text = MSG.__BB_OBFUSCATOR_13("cmdList_") + "infront";
             // The destination is picked in priority order: territory first, then character, then
