@@ -283,7 +283,7 @@ public partial class ActionsTransition : ActionsF
 	{
 		int idint=0;
 		// on teste si on a bien une valeurs correcte
-		if(id == null || id == "" || ( int.TryParse(id, out idint) && idint < Tour.liste.Count ))
+		if(id == null || id == "" || ( int.TryParse(id, out idint) && idint < Tour.liste.Count && (GameScene.gVirtData.territoire == VarG.carthage || (idint >= 0 && idint < GameScene.gVirtData.territoire.listeTours.Count)) ))
 		{
 			//si virtCam, on vise direct carthage
 			if(GameScene.gVirtData.territoire == VarG.carthage)
@@ -301,11 +301,10 @@ public partial class ActionsTransition : ActionsF
 			//si sectorCam, on choisis la tour
 			else
 			{
-				// A null id is accepted by the check above but reaches int.Parse here.
-				if(id != "")
+				// A null id is accepted by the check above and is treated like an empty one here.
+				if(id != "" && id != null)
 				{
-					// The index is checked against Tour.liste.Count, not against the current
-					// territory's listeTours.
+					// The index has been checked against the current territory's listeTours.
 					GameScene.gVirtData.tour = (GameScene.gVirtData.territoire.listeTours[int.Parse (id)]);
 					
 					audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
