@@ -717,8 +717,10 @@ public class ActionsTransition : ActionsF {
                         || lG.locked_on_scan()
 						) {
 
-						// Slot j is written instead of i, so it can be a fixed-label slot that has
-						// already been processed, or even the current one.
+						// Slot j is written instead of i; fixed-label slots are skipped, so j is
+						// an earlier free slot or the current one.
+						while (j == 2 || j == 4 || j == 6 || j == 8)
+							j++;
 						this.graph.transfcases [j].txtC.text = lG.nom;
                         if(lG.isScann())
                             this.graph.transfcases[j].carreauScann();
