@@ -401,7 +401,7 @@ public partial class ActionsTransition : ActionsF
 						if (GameScene.gVirtData.overv.isMater())
 						{					
 							EndGameStats.nbVirt++;
-							LyokoGuide.create(nom, CRDManager.c(GameScene.gVirtData.lg), 0, true);
+							LyokoGuide.create(nom, CRDManager.c(GameScene.gVirtData.territoire, GameScene.gVirtData.getCrdLocal()), 0, true);
 						}
 						else
 						{	
