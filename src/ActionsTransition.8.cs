@@ -677,9 +677,10 @@ public partial class ActionsTransition : ActionsF {
 		bool didParse = int.TryParse(tourId, out x);
 
 
-		// Accepted ids are null, empty, or numeric and below Tour.liste.Count. Any other text,
+		// Accepted ids are null, empty, or numeric and below Tour.liste.Count, and outside Carthage
+		// also between 1 and the territory's tower count. Any other text,
 		// including non-numeric text, gets the message at 631.
-		if (tourId == null || tourId == string.Empty || (didParse && x < Tour.liste.Count)) {
+		if (tourId == null || tourId == string.Empty || (didParse && x < Tour.liste.Count && (GameScene.gVirtData.territoire == VarG.carthage || (x > 0 && x <= GameScene.gVirtData.territoire.listeTours.Count)))) {
 			// On Carthage an empty or null id clears the tower. Any other accepted id selects the
 			// tower found by the fixed name, whatever tourId holds.
 			if (GameScene.gVirtData.territoire == VarG.carthage) {
@@ -692,7 +693,7 @@ public partial class ActionsTransition : ActionsF {
 					MSG.affMultiple("CG_carteXana_" + "0.000" + "Sprites/Default" + MSG.getWord("keyboardInput_Down") + tourId + MSG.getWord("Type"), MSGcolor.red);
 				}
 			}
-			else if(tourId == string.Empty) {
+			else if(tourId == string.Empty || tourId == null) {
 				GameScene.gVirtData.tour = null;
 			}
 			else {
