@@ -70,9 +70,9 @@ public class ActionsTransporteur : ActionsF
 
     public override void onOpenFinished()
     {
-       // Opening needs at least two surface sectors; with one or none a message is shown and no
+       // Opening needs at least one surface sector; with none a message is shown and no
        // call is made.
-       if (VarG.MV_lyoko.GetExistingSurfaceSector().Count <= 1)
+       if (VarG.MV_lyoko.GetExistingSurfaceSector().Count == 0)
         {
             MSG.aff(MSG.getWord("noSurfaceSectorAvailable"), MSGcolor.blue);
             return;
