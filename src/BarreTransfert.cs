@@ -235,8 +235,8 @@ public class BarreTransfert : object
 	
 	/// <summary>
 	/// Entry point for choosing a character. Checks run in order and the first failure shows its
-	/// message and stops; setInTransf is attempted before the time check, so it has already taken
-	/// effect when the 6-hour refusal is shown.
+	/// message and stops; the time check runs before setInTransf, so a 6-hour refusal leaves the
+	/// transfer state untouched.
 	/// </summary>
 	public static void transferer(string nomperso)
 	{
@@ -259,13 +259,13 @@ public class BarreTransfert : object
 					{
 						MSG.affMultiple(MSG.getWord("transfimpo") + " : " + BarreTransfert.LGrecherche.nom + " " + MSG.getWord("bloqueEntreMonde"), MSGcolor.grey);
 					}
+					else if (BarreTransfert.LGrecherche.GetSpanTime_TillNextVirt().TotalHours >= 6)
+					{
+						ActionsAnomalie.executionMultiple(BarreTransfert.LGrecherche.nom + " : " + MSG.getWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, BarreTransfert.LGrecherche.GetSpanTime_TillNextVirt());
+					}
 					else if (!BarreTransfert.LGrecherche.setInTransf())
 					{
 						MSG.affMultiple(MSG.getWord("scanner") + " " + MSG.getWord("indispo"), MSGcolor.grey);
-					}
-					else if (BarreTransfert.LGrecherche.GetSpanTime_TillNextVirt().Hours >= 6)
-					{
-						ActionsAnomalie.executionMultiple(BarreTransfert.LGrecherche.nom + " : " + MSG.getWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, BarreTransfert.LGrecherche.GetSpanTime_TillNextVirt());
 					}
 					else
 					{
@@ -346,15 +346,14 @@ public class BarreTransfert : object
 
 	
 	/// <summary>
-	/// Chains the card deal: each finished card asks for the next. The test uses index + 2, so with
-	/// five cards the wrap back to card 0 happens after index 3; the card at index 4 is never dealt
-	/// by this method. Stops as soon as looping is false.
+	/// Chains the card deal: each finished card asks for the next. The test uses index + 1, so with
+	/// five cards the wrap back to card 0 happens after index 4. Stops as soon as looping is false.
 	/// </summary>
 	public static void callNextCard(int previousCardIndex)
 	{
 		if (BarreTransfert.looping)
 		{
-			if (BarreTransfert.cartes.Count > previousCardIndex + 2)
+			if (BarreTransfert.cartes.Count > previousCardIndex + 1)
 			{
 				BarreTransfert.cartes[previousCardIndex + 1].GetComponent<CanvasGroup>().alpha = 0f;
 				BarreTransfert.cartes[previousCardIndex + 1].gameObject.SetActive(true);

@@ -44,6 +44,21 @@ namespace Game.Tests
             Assert.DoesNotContain("window: FComCard_aelita", screens[1]);
         }
 
+        // Aelita, back in the factory from a devirtualisation, can't be virtualised again for twelve hours:
+        // chosen on the transfer bar, she is refused and not put into the transfer.
+        [Fact]
+        public void WarriorBackFromLyokoIsRefusedOnTheTransferBar()
+        {
+            string output = StartRun.Veteran("<matercodeCarthage>1</matercodeCarthage>").Run(StartRun.OnDesktop(
+                "call GameScene.FastKill", "frames 200",
+                "call FCarteScannPrefab.onEndDevirt@Fenetre_devirt/FCarteScannPrefab(Clone)", "frames 30",
+                "call FCarteScannPrefab.onEndDisappear@Fenetre_devirt/FCarteScannPrefab(Clone)", "frames 300",
+                "call BarreTransfert.transfbtn1", "frames 100", "call BarreTransfert.transferer aelita", "frames 300", "screen"));
+            string[] screens = StartRun.Screens(output);
+            Assert.Contains("descriptionTXT: NOTFOUND : aelita : cannotRevirtYet", screens[0]);
+            Assert.DoesNotContain("saveTransf aelita", output);
+        }
+
         // Delayed virtualisation: Ulrich, put on a card from the scanners, is scanned when the ten-second
         // countdown ends and virtualised beside the last warrior virtualised (Aelita).
         [Fact]
