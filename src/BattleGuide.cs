@@ -660,14 +660,15 @@ public class BattleGuide
 
 
     /// <summary>
-    /// carteDevoilee becomes true only when the tween ends; the immediate path never sets it, so a
-    /// later tournerCarte() will not flip that card back.
+    /// carteDevoilee becomes true when the tween ends, or at once on the immediate path, so a
+    /// later tournerCarte() can flip that card back.
     /// </summary>
     public void devoilerCarte(bool immediat = false)
     {
         if (immediat)
         {
-            cg.transform.localRotation = new Quaternion(0, 0, 0, 0);
+            cg.transform.localRotation = Quaternion.identity;
+            carteDevoilee = true;
         }
         else
         {
