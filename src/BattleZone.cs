@@ -1235,10 +1235,11 @@ public class BattleZone : LyokoElement
                         // Callers must place it under the territory transform.
                         positionReel = GetTerritoire().transform.InverseTransformPoint(hit.point);
 
-                        // The loop does not stop at the first free spot. Every accepted offset is
-                        // recorded as used, and the last accepted one is returned. One call can
-                        // therefore use up several entries of VirtTargetConfig.offsetList.
+                        // The loop stops at the first free spot. That offset is recorded as used
+                        // and returned, so one call uses up one entry of
+                        // VirtTargetConfig.offsetList.
                         this.removedLocations.Add(new Vector2(offsetPosition.x, offsetPosition.z));
+                        break;
                     }
 
                     // Any offset whose ray hit ground skips the grey debug line below, whether or
