@@ -211,10 +211,10 @@ public class BtnCom : MonoBehaviour
 			jaugeChargement.gameObject.SetActive ( false );
 		}
 
-		// setNameEnd activates the whole object whenever txt is set, so the button ends up visible
-		// in that case.
-		setName ( nom, false );
-		if ( !gameObject.activeSelf )
+		// setNameEnd activates the whole object whenever txt is set, so the button is hidden
+		// again afterwards.
+		setName ( nom, withCross );
+		if ( gameObject.activeSelf )
 		{
 			gameObject.SetActive ( false );
 		}
