@@ -37,6 +37,7 @@ public class BtnComPhone : MonoBehaviour
 		// An empty nom hides the button again inside setNameEnd, so the activation below can bring
 		// it back.
 		this.setName(nom, false, false, string.Empty);
+		this.typeParentMenu = typeM;
 		if (!base.gameObject.activeSelf)
 		{
 			base.gameObject.SetActive(true);
