@@ -75,7 +75,7 @@ public class CRDManager
 	public static CRDManager FromTourNumber ( Territoire t, int tourNum)
 	{
 		CRDManager guide = new CRDManager();
-		return guide.create( tourNum, t, null, null, null, null, null, null);
+		return guide.create( t, tourNum, null, null, null, null, null, null);
 	}
 
 	public Territoire  GetTr  (){
@@ -304,7 +304,7 @@ public class CRDManager
 	public static CRDManager FromEmplacementName ( Territoire t, string nomEmplacement)
 	{
 		CRDManager guide = new CRDManager();
-		return guide.create( nomEmplacement, null, null, null, null, null, null);
+		return guide.create( t, nomEmplacement, null, null, null, null, null, null);
 	}
 
 	public Overvehicule  GetOverVehicule  (){
@@ -355,7 +355,7 @@ public class CRDManager
 	public static CRDManager FromTourIndex ( Territoire t, int tourNum)
 	{
 		CRDManager guide = new CRDManager();
-		return guide.create( tourNum, null, null, null, null, null);
+		return guide.create( t, tourNum, null, null, null, null, null);
 	}
 
 	public static CRDManager c( string territoire_Lguerrier_Vehicle, Vector3 v3)
