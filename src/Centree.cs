@@ -9,10 +9,9 @@ public class Centree : MonoBehaviour
 	/// </summary>
 	public static List<GameObject> liste=new List<GameObject>();
 	/// <summary>
-	/// Field initializer runs on every instantiation, creating a fresh empty GameObject in the
-	/// scene even when the inspector assigns another.
+	/// Assigned in the inspector; no GameObject is created when the component is instantiated.
 	/// </summary>
-	public GameObject mcCentre=new GameObject();
+	public GameObject mcCentre;
 	
 
 	/// <summary>
