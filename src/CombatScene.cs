@@ -680,12 +680,12 @@ public class CombatScene : MonoBehaviour
 
             // Franz alone against a lone meduse cannot finish the fight, so the meduse is removed
             // and the fight is reset.
-            if (this.battleG_potentialEnemyTarget.Count == 1 && this.battleG_potentialAllyTarget.Count == 0 &&     this.currentBattleGuide.nom == "franz" && this.battleG_Opposants[0].nom == "meduse")
+            if (this.battleG_potentialEnemyTarget.Count == 1 && this.battleG_potentialAllyTarget.Count == 0 &&     this.currentBattleGuide.nom == "franz" && this.battleG_potentialEnemyTarget[0].nom == "meduse")
             {
                 //if there is only one enemy and no ally remaining => attacker is franz, only enemy is meduse => meduse is dead
                 Debug.Log("combat annulé, franz contre meduse, seul, la méduse est donc détruite");
                 tourTrouve = false;
-                battleG_Opposants[0].eliminer(false);
+                battleG_potentialEnemyTarget[0].eliminer(false);
                 razDuCombat();
                 return;
             }
@@ -1080,10 +1080,7 @@ public class CombatScene : MonoBehaviour
             }
         }
 
-        if (debugCombatV)
-        {
-            this.ciblageAmi = true;
-        }
+        this.ciblageAmi = true;
     }
 
     void targetEnemies()
