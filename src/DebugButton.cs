@@ -14,11 +14,12 @@ public class DebugButton : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Copies the label into the Text on nomTXT and stores the action number.
+	/// Copies the label into the Text on nomTXT when it is assigned, and stores the action number.
 	/// </summary>
 	public DebugButton(string nom, int numAction)
 	{
-		nomTXT.GetComponent<Text>().text = nom;
+		if (nomTXT != null)
+			nomTXT.GetComponent<Text>().text = nom;
 		this.actionID = numAction;
 	}
 
