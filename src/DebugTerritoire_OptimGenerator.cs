@@ -127,7 +127,6 @@ public class DebugTerritoire_OptimGenerator : MonoBehaviour
 					nomTerritoire = hit.point + Vector3.down * 0.5f;
 					Debug.Log("replacement " + tour.name + " " + nomTerritoire);
 					tour.transform.position = nomTerritoire;
-					break;
 				}
 				else
 				{
