@@ -6,8 +6,8 @@ public class DragUI : MonoBehaviour {
 	CursorLockMode wantedMode;
 	
 	void OnMouseDown(){
-		// Distance is measured only in x and y, since both positions are converted to Vector2.
-		distance = Vector2.Distance(transform.position, Camera.main.transform.position);
+		// Distance is measured in 3D, from the camera to the panel.
+		distance = Vector3.Distance(transform.position, Camera.main.transform.position);
 		dragging = true;
 		SetCursorState();
 		GetComponent<Fenetre>().startDragging();
@@ -42,7 +42,7 @@ public class DragUI : MonoBehaviour {
 			Ray mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition);
 			// The camera distance is captured at press time and reused each frame, so the panel
 			// stays on that depth while following the mouse.
-			Vector2 rayPoint = mouseRay.GetPoint(distance);
+			Vector3 rayPoint = mouseRay.GetPoint(distance);
 			transform.position = rayPoint;
 		}
 	}
