@@ -260,16 +260,16 @@ public class Elevator3D : MonoBehaviour
             if (closeIf_OpenAndAlreadyThere && dc.currentStatus == DoorStatus.Open)
             {
                 // If a guide is inside during a freight transition, the door stays open. Otherwise
-                // the door is closed once per guide in the list.
+                // the door is closed.
                 foreach (FactoryGuide fg in FactoryGuide.liste)
                 {
                     if (fg.transition == TransitionFG.monteCharge && fg.isInsideElevator)
                     {
                         return;
                     }
-                    TryCloseDoor();
-                    Debug.Log("tryCloseDoor");
                 }
+                TryCloseDoor();
+                Debug.Log("tryCloseDoor");
             }
             else
             {
@@ -479,11 +479,11 @@ public class Elevator3D : MonoBehaviour
         else
         {
             //On ferme les portes
-            if (porteCoulissante_hasbeenCalled || dc.hasbeenCalled || delayedOpenDoor)
+            if (porteCoulissante_hasbeenCalled || (dc != null && dc.hasbeenCalled) || delayedOpenDoor)
             {
                 return;
             }
-            if (dc.currentStatus == DoorStatus.Closed)
+            if (dc == null || dc.currentStatus == DoorStatus.Closed)
             {
                 StartMove();
             }
@@ -499,7 +499,7 @@ public class Elevator3D : MonoBehaviour
     {
         // Runs the same gate as FixedUpdate again, because StartMove is public and can be called
         // directly.
-        if (dc.currentStatus != DoorStatus.Closed || delayedOpenDoor || dc.hasbeenCalled || porteCoulissante_hasbeenCalled)
+        if ((dc != null && (dc.currentStatus != DoorStatus.Closed || dc.hasbeenCalled)) || delayedOpenDoor || porteCoulissante_hasbeenCalled)
         {
             return;
         }
@@ -556,8 +556,8 @@ public class Elevator3D : MonoBehaviour
         }
         if (RealWorldStage.instance.playerControls.isInsideElevator)
         {
-            // The direction follows the button only while the door is closed.
-            if (dc != null && dc.currentStatus == DoorStatus.Closed)
+            // The direction follows the button only while the door is closed and the cabin is still.
+            if (dc != null && dc.currentStatus == DoorStatus.Closed && !isMoving)
             {
                 goingDown = btnDown;
             }
