@@ -185,17 +185,17 @@ public class FHorlogePrefab : FContentPrefab {
 			alarmTimeAnimator.Play ("crbTXT_idle");
 			isAlarmRed = false;
 		} else {
-			// The red state ends as soon as the alarm minute no longer equals the value from
-			// GetFictionalTime_TotalMinutesOver24. Only the alarm minute is compared, not its hour
-			// or second.
-			if (isAlarmRed && alarmTime.Minute != GameScene.GetFictionalTime_TotalMinutesOver24 ()) {
+			// The red state ends as soon as the alarm time in minutes since midnight no longer equals
+			// the value from GetFictionalTime_TotalMinutesOver24. Only the alarm hour and minute are
+			// compared, not its second.
+			if (isAlarmRed && alarmTime.Hour * 60 + alarmTime.Minute != GameScene.GetFictionalTime_TotalMinutesOver24 ()) {
 				alarmTimeAnimator.Play ("crbTXT_idle");
 				isAlarmRed = false;
 			}
 
 			// The isAlarmRed flag makes the end animation start once per match instead of
 			// restarting every frame.
-			if (!isAlarmRed && alarmTime.Minute == GameScene.GetFictionalTime_TotalMinutesOver24 ()) {
+			if (!isAlarmRed && alarmTime.Hour * 60 + alarmTime.Minute == GameScene.GetFictionalTime_TotalMinutesOver24 ()) {
 				alarmTimeAnimator.Play ("crbTXT_end");
 				isAlarmRed = true;
 			}
