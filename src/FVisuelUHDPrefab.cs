@@ -201,7 +201,7 @@ public class FVisuelUHDPrefab : FContentPrefab
                // mode differs from the branch taken.
                if(!lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = false;
+                    lightUHD_forestMode = true;
                     lightUHD.transform.localEulerAngles = new Vector3(557, 867, 1770);
                 }
             }
@@ -209,7 +209,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = true;
+                    lightUHD_forestMode = false;
                     lightUHD.transform.localEulerAngles = new Vector3(1282, 1176, 430);
                 }
             }
@@ -231,7 +231,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(!lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = false;
+                    lightUHD_forestMode = true;
                     lightUHD.transform.localEulerAngles = new Vector3(26, 291, 538);
                 }
             }
@@ -239,7 +239,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = true;
+                    lightUHD_forestMode = false;
                     lightUHD.transform.localEulerAngles = new Vector3(843, 1342, 1648);
                 }
             }
@@ -260,7 +260,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(!lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = false;
+                    lightUHD_forestMode = true;
                     lightUHD.transform.localEulerAngles = new Vector3(42, 1664, 407);
                 }
             }
@@ -348,7 +348,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = true;
+                    lightUHD_forestMode = false;
                     lightUHD.transform.localEulerAngles = new Vector3(1012, 1363, 711);
                 }
             }
@@ -362,7 +362,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(!lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = false;
+                    lightUHD_forestMode = true;
                     lightUHD.transform.localEulerAngles = new Vector3(661, 1550, 786);
                 }
             }
@@ -414,7 +414,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = true;
+                    lightUHD_forestMode = false;
                     lightUHD.transform.localEulerAngles = new Vector3(1339, 1290, 1569);
                 }
             }
@@ -428,7 +428,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(!lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = false;
+                    lightUHD_forestMode = true;
                     lightUHD.transform.localEulerAngles = new Vector3(294, 1963, 97);
                 }
             }
@@ -450,7 +450,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(!lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = false;
+                    lightUHD_forestMode = true;
                     lightUHD.transform.localEulerAngles = new Vector3(962, 1268, 1154);
                 }
             }
@@ -526,7 +526,7 @@ public class FVisuelUHDPrefab : FContentPrefab
             {
                if(lightUHD_forestMode)
                 {
-                    lightUHD_forestMode = true;
+                    lightUHD_forestMode = false;
                     lightUHD.transform.localEulerAngles = new Vector3(69, 1446, 442);
                 }
             }
