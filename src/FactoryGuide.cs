@@ -260,7 +260,7 @@ public class FactoryGuide : MonoBehaviour
         transition = TransitionFG.monteCharge;
         AI.enabled = false;
         rvoController.enabled = false;
-        this.DOKill(false);
+        transform.DOKill(false);
         transform.DORotate(RealObjectif.getByName("obj_ascenseur_" + sousGroupe.ToString()).transform.eulerAngles,
             0.3f);
         transform.DOMove(RealObjectif.getByName("obj_ascenseur_" + sousGroupe.ToString()).transform.position, 0.4f)
@@ -285,7 +285,7 @@ public class FactoryGuide : MonoBehaviour
         sousGroupe = GetSousGroupeFromLevel(Elevator3D.Instance.positionIndex);
         AI.enabled = false;
         rvoController.enabled = false;
-        this.DOKill(false);
+        transform.DOKill(false);
         transform.DORotate(RealObjectif.getByName("obj_ElevatorPos0").transform.eulerAngles, 0.3f);
         StartCoroutine("moveForward");
         elevator2D_lifeForm.LeaveElevator(false);
@@ -1554,7 +1554,7 @@ public class FactoryGuide : MonoBehaviour
         // every method below that sends the elevator.
         foreach (FactoryGuide fg in FactoryGuide.liste) {
             if (fg != this && fg.gameObject.activeSelf && fg.isInsideElevator == false &&
-                fg.sousGroupe == this.sousGroupe && fg.lg.objectif.sousGroupe != this.sousGroupe) {
+                fg.sousGroupe == this.sousGroupe && fg.lg.objectif != null && fg.lg.objectif.sousGroupe != this.sousGroupe) {
                 return;
             }
         }
