@@ -162,11 +162,6 @@ public partial class Fenetre : MonoBehaviour
 		if (actionLink.etat != 0U && actionLink.etat != 0U)
 		{
 			actionLink.etat = 6U;
-			if (minimized)
-			{
-				// When minimized, suite() runs twice: once here and once unconditionally below.
-				suite();
-			}
 			if (nf == "arena")
 			{
 				deactivateFollowMAJ = false;
