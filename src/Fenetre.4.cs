@@ -58,7 +58,7 @@ public partial class Fenetre : MonoBehaviour
 			}
 			else
 			{
-				RestaurerTaille(true);
+				ReduireTaille(true);
 			}
 		}
 	}
