@@ -254,8 +254,8 @@ public partial class Fenetre : MonoBehaviour
             acc.graph.annexe.transform.SetAsLastSibling();
         }
 
-        // Every content audio source, including the window's own, starts muted. maximiser and
-        // desactiver unmute them.
+        // Every content audio source, including the window's own, starts muted. maximiser
+        // unmutes them.
         foreach (AudioSource aSource in content.audioSources)
         {
             aSource.mute = true;
@@ -301,11 +301,6 @@ public partial class Fenetre : MonoBehaviour
         {
             actionLink.etat = 3;
             
-            if (minimized)
-            {
-                suite();
-            }
-
             if (nf == "coeur virtuel")
             {
                 deactivateFollowMAJ = true;
@@ -555,7 +550,7 @@ public partial class Fenetre : MonoBehaviour
     {
         foreach (AudioSource aSource in content.audioSources)
         {
-            aSource.mute = false;
+            aSource.mute = true;
         }
 
         if (actionLink.etat != 0)
@@ -817,7 +812,7 @@ public partial class Fenetre : MonoBehaviour
             acc.graph.annexe.transform.SetAsLastSibling();
         }
 
-        // Content audio stays muted until the window is maximised or deactivated.
+        // Content audio stays muted until the window is maximised.
         foreach (AudioSource aSource in content.audioSources)
         {
             aSource.mute = true;

@@ -128,6 +128,17 @@ namespace Game.Tests
             Assert.DoesNotContain("MainButton", screen);
         }
 
+        // A minimised window closes with a single closing step: the window's close hooks run once.
+        [Fact]
+        public void AMinimisedWindowClosesOnce()
+        {
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type cloneae\\n", "frames 100",
+                "call Fenetre.bhg_btn01@Fenetre_cloneae", "frames 60", "call Fenetre.bhd_btn02@Fenetre_cloneae", "frames 120", "screen"));
+            Assert.Contains("suite minimisation de la fenetrecloneae", output);
+            Assert.Single(output.Split('\n'), line => line.StartsWith("rendreEnergie//////clone"));
+            Assert.DoesNotContain("Fenetre_cloneae", StartRun.Screens(output).Last());
+        }
+
         // Dragging a window (the mouse moves with its button held) brings it to the front.
         [Fact]
         public void DraggingAWindowBringsItToTheFront()
