@@ -155,7 +155,7 @@ public partial class Fenetre : MonoBehaviour
     {
         foreach (AudioSource source in content.audioSources)
         {
-            source.mute = false;
+            source.mute = true;
         }
         if (actionLink.etat != 0)
         {
@@ -165,8 +165,8 @@ public partial class Fenetre : MonoBehaviour
             }
             this.actionLink.onCloseFinished();
             content.fermerSansEffet();
-            gameObject.SetActive(true);
-            surbrillance.SetActive(true);
+            gameObject.SetActive(false);
+            surbrillance.SetActive(false);
             augmenterFenetre();
             if (nf == "commence effacement")
             {
@@ -278,7 +278,7 @@ public partial class Fenetre : MonoBehaviour
             VarG.totalFenetresOuvertes += 1;
             foreach (AudioSource source in content.audioSources)
             {
-                source.mute = true;
+                source.mute = false;
             }
             if ((actionLink is ActionsXanaTerrestre) || (actionLink is ActionsScannerIndiv))
             {
