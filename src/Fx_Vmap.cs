@@ -147,7 +147,9 @@ public class Fx_Vmap : MonoBehaviour {
 	public static void razAll()
 	{
 		foreach(Fx_Vmap _fr in liste){
-			_fr.EndAnim();
+			if(_fr != null){
+				_fr.EndAnim();
+			}
 		}
 	}
 
