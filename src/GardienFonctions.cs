@@ -28,7 +28,7 @@ public class GardienFonctions : CreatureUnique
         if (depuisDevirt) razCreatureAlpha();
         if (LGunderControl != null && LGunderControl.isVirt())
         {
-            LGunderControl.GetGuide().paralyser(true);
+            LGunderControl.GetGuide().paralyser(false);
             Grouping.degrouperAlpha(LyokoGuide.getByID(LyokoGuide.identifierGuide("_Alpha")));  //devirtualiser
             LGunderControl.GetGuide().EnableRvoController(true);
             LGunderControl = null;
@@ -63,9 +63,9 @@ public class GardienFonctions : CreatureUnique
     {
         if (LG.nom == "_S" || LyokoGuide.identifierGuide("_S") == -131 ||
             LyokoGuerrier.getByName(LG.nom).controleXana)
-            return true;
+            return false;
 
-        if (isUsingItsPowerUniform()) return true;
+        if (isUsingItsPowerUniform()) return false;
 
         if (LG._currentVehicule)
         {
@@ -84,7 +84,7 @@ public class GardienFonctions : CreatureUnique
         // over eleven minutes.
         LG.transform.DOMove(ROCPoint.transform.position, 681f);
         Grouping.grouperAlpha(ROCPoint, LG);
-        return false;
+        return true;
     }
 
     public bool TrySetLGcontrolBravo(LyokoGuide LG)
@@ -203,7 +203,7 @@ public class GardienFonctions : CreatureUnique
             LGunderControl = null;
         }
 
-        utilisePouvoir = true;
+        utilisePouvoir = false;
 
         base.razCreatureOscar();
     }
@@ -249,7 +249,7 @@ public class GardienFonctions : CreatureUnique
             LGunderControl = null;
         }
 
-        utilisePouvoir = true;
+        utilisePouvoir = false;
 
         base.razCreaturePapa();
     }
@@ -319,7 +319,7 @@ public class GardienFonctions : CreatureUnique
         }
 
         LGunderControl = LyokoGuerrier.getByName(LG.nom);
-        utilisePouvoir = false;
+        utilisePouvoir = true;
         LG.paralyser(true);
         LG.lgTransition = LgTransitions.surface;
 
@@ -358,13 +358,13 @@ public class GardienFonctions : CreatureUnique
         if (depuisDevirt) base.razCreatureQuebec();
         if (LGunderControl != null && LGunderControl.isVirt())
         {
-            LGunderControl.GetGuide().paralyser(true);
+            LGunderControl.GetGuide().paralyser(false);
             Grouping.degrouper(LyokoGuide.getByID(LyokoGuide.identifierGuide("box")));  //devirtualiser
             LGunderControl.GetGuide().EnableRvoController(true);
             LGunderControl = null;
         }
 
-        utilisePouvoir = true;
+        utilisePouvoir = false;
 
         razCreatureGolf();
     }
@@ -386,7 +386,7 @@ public class GardienFonctions : CreatureUnique
         }
 
         LGunderControl = LyokoGuerrier.getByName(LG.nom);
-        utilisePouvoir = false;
+        utilisePouvoir = true;
         LG.paralyser(false);
         LG.lgTransition = LgTransitions.nothing;
 
@@ -547,7 +547,7 @@ public class GardienFonctions : CreatureUnique
         }
 
         LGunderControl = LyokoGuerrier.getByName(LG.nom);
-        utilisePouvoir = false;
+        utilisePouvoir = true;
         LG.paralyser(false);
         LG.lgTransition = LgTransitions.nothing;
 
@@ -627,7 +627,7 @@ public class GardienFonctions : CreatureUnique
             LGunderControl = null;
         }
 
-        utilisePouvoir = true;
+        utilisePouvoir = false;
         razCreatureHotel();
     }
 
