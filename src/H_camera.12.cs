@@ -244,22 +244,22 @@ public class H_camera : MonoBehaviour {
                 PaningZ = Pan_As_Align_To_Object.position.z;
             }
 
-            if (Pan_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1]) {
+            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) {
+                if (Pan_2D) {
+                    PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                } else {
+                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin;
+                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[0].y * Pan_Speed * sin;
+                }
+            }
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1]) {
                 if (Pan_2D) {
                     PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
                     PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                 } else {
-                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[0].y * Pan_Speed * sin;
-                }
-            }
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0]) {
-                if (Pan_2D) {
-                    PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-                    PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
-                } else {
-                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * cos + H_input.Frame_delta[0].x * Pan_Speed * sin;
-                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * cos - H_input.Frame_delta[1].y * Pan_Speed * sin;
+                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * cos + H_input.Frame_delta[1].x * Pan_Speed * sin;
+                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * cos - H_input.Frame_delta[1].y * Pan_Speed * sin;
                 }
             }
 
@@ -358,7 +358,7 @@ public class H_camera : MonoBehaviour {
         if (!LockCameraControl) {
             if (Rot_By_MouseMove) {
                 if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked) {
-                    Cursor.lockState = CursorLockMode.None;
+                    Cursor.lockState = CursorLockMode.Locked;
                 }
 
                 // Both axis names must be defined in the Input Manager; otherwise GetAxis throws.
@@ -378,9 +378,9 @@ public class H_camera : MonoBehaviour {
                 }
             }
 
-            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0]) {
+            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) {
                 if (H_input.Invert_Y_axis) {
-                    Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+                    Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                 } else {
                     Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
                 }
@@ -388,14 +388,14 @@ public class H_camera : MonoBehaviour {
                 if (H_input.Invert_X_axis) {
                     Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                 } else {
-                    Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+                    Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
                 }
             }
-            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[0]) {
+            if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1]) {
                 if (H_input.Invert_Y_axis) {
                     Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
                 } else {
-                    Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                    Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                 }
 
                 if (H_input.Invert_X_axis) {
