@@ -16,8 +16,8 @@ public class H_camera : MonoBehaviour
     public float InHand_Amplituda = 0.3f;
 
     /// <summary>
-    /// Disables the controller script of the outgoing camera and gives control to the named one;
-    /// the new controller is also left disabled, so its Update does not run. Nothing changes for
+    /// Disables the outgoing camera, its controller script and listener, and gives control to the
+    /// named one, whose controller, Camera and listener are enabled. Nothing changes for
     /// the new camera if no object with a Camera has that name.
     /// </summary>
     public static void SetCurCamera(string CameraName)
@@ -27,7 +27,7 @@ public class H_camera : MonoBehaviour
             CurCamera.enabled = false;
             CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
         }
         GameObject newcam = GameObject.Find(CameraName);
         if (newcam != null && newcam.GetComponent<Camera>() != null)
@@ -35,14 +35,14 @@ public class H_camera : MonoBehaviour
             // Assumes the named object carries an H_camera; otherwise the following lines
             // dereference null.
             CurCamera = newcam.GetComponent<H_camera>();
-            CurCamera.enabled = false;
+            CurCamera.enabled = true;
             CurCamera.GetComponent<Camera>().enabled = true;
             if (CurCamera.GetComponent<AudioListener>() != null)
                 CurCamera.GetComponent<AudioListener>().enabled = true;
 
             if (CurCamera.Rot_By_MouseMove_lock_cursor)
             {
-                Cursor.lockState = CursorLockMode.None;
+                Cursor.lockState = CursorLockMode.Locked;
                 H_input.SetFreeCursor_mode();
             }
             else
@@ -55,15 +55,14 @@ public class H_camera : MonoBehaviour
         }
     }
     /// <summary>
-    /// Counterpart of SetCurCamera that re-enables the outgoing controller and camera, turns its
-    /// audio listener off, and locks the cursor.
+    /// Same switch as SetCurCamera, with the default sort mode and cursor calls.
     /// </summary>
     public static void SetCurCamera_to_default(string CameraName)
     {
         if (CurCamera != null)
         {
-            CurCamera.enabled = true;
-            CurCamera.GetComponent<Camera>().enabled = true;
+            CurCamera.enabled = false;
+            CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
                 CurCamera.GetComponent<AudioListener>().enabled = false;
         }
@@ -71,7 +70,7 @@ public class H_camera : MonoBehaviour
         if (newcam != null && newcam.GetComponent<Camera>() != null)
         {
             CurCamera = newcam.GetComponent<H_camera>();
-            CurCamera.enabled = false;
+            CurCamera.enabled = true;
             CurCamera.GetComponent<Camera>().enabled = true;
             if (CurCamera.GetComponent<AudioListener>() != null)
                 CurCamera.GetComponent<AudioListener>().enabled = true;
@@ -84,7 +83,7 @@ public class H_camera : MonoBehaviour
             else
             {
                 H_input.SetOld_default_mode();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             newcam.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Default;
             Camera.SetupCurrent(newcam.GetComponent<Camera>());
@@ -223,9 +222,9 @@ public class H_camera : MonoBehaviour
             if (CamShk > 0.0001f)
             {
                 CamShk -= ShakingFalloffSpeed * Time.deltaTime;
-                // Once accumulated shake decays below 0.01 it jumps back to 0.08 and keeps
-                // decaying, so with a nonzero falloff it never settles at zero by itself.
-                if (CamShk < 0.01f) CamShk = 0.08f;
+                // Once accumulated shake decays below 0.01 it is cleared to zero, so with a
+                // nonzero falloff it settles at zero by itself.
+                if (CamShk < 0.01f) CamShk = 0;
             }
             // The counter drops 25 units per second, so a frequency range of 1 to 5 picks a new
             // random direction every 0.04 to 0.2 seconds.
@@ -279,28 +278,28 @@ public class H_camera : MonoBehaviour
                 {
                     if (Pan_2D)
                     {
-                        PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+                        PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
                         PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
                     }
                     else
                     {
-                        PaningX += H_input.Frame_delta[0].y * Pan_Speed * ZrotSin + H_input.Frame_delta[1].x * Pan_Speed * ZrotCos;
-                        PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * ZrotSin - H_input.Frame_delta[1].y * Pan_Speed * ZrotCos;
+                        PaningX += H_input.Frame_delta[0].y * Pan_Speed * ZrotSin + H_input.Frame_delta[0].x * Pan_Speed * ZrotCos;
+                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * ZrotSin - H_input.Frame_delta[0].y * Pan_Speed * ZrotCos;
                     }
                 }
             }
             if (Pan_By_RMB_or_TwoFingers)
             {
-                if (H_input.Moving[0])
+                if (H_input.Moving[1])
                 {
                     if (Pan_2D)
                     {
-                        PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                        PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
                         PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                     }
                     else
                     {
-                        PaningX += H_input.Frame_delta[0].y * Pan_Speed * ZrotSin + H_input.Frame_delta[0].x * Pan_Speed * ZrotCos;
+                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * ZrotSin + H_input.Frame_delta[1].x * Pan_Speed * ZrotCos;
                         PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * ZrotSin - H_input.Frame_delta[1].y * Pan_Speed * ZrotCos;
                     }
                 }
@@ -426,7 +425,7 @@ public class H_camera : MonoBehaviour
         {
             if (Rot_By_MouseMove)
             {
-                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
+                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
                     Cursor.lockState = CursorLockMode.Locked;
                 Vector2 SdvigMouse = new Vector2(Input.GetAxis("Mouse X") * H_input.DivMultiplayer, Input.GetAxis("Mouse Y") * H_input.DivMultiplayer);
                 if (H_input.Invert_Y_axis) Rot_X += SdvigMouse.y * Rot_Speed;
@@ -440,7 +439,7 @@ public class H_camera : MonoBehaviour
                 {
                     if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                     else Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
-                    if (H_input.Invert_X_axis) Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+                    if (H_input.Invert_X_axis) Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                     else Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
                 }
             }
@@ -448,9 +447,9 @@ public class H_camera : MonoBehaviour
             {
                 if (H_input.Moving[1])
                 {
-                    if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+                    if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
                     else Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
-                    if (H_input.Invert_X_axis) Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+                    if (H_input.Invert_X_axis) Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
                     else Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
                 }
             }
@@ -483,7 +482,7 @@ public class H_camera : MonoBehaviour
 
                 if (H_Gamepad.L_Up_KeyDowned) l_v1 = 0.55f;
                 if (H_Gamepad.L_Down_KeyDowned) l_v1 = -0.6f;
-                if (H_Gamepad.L_Left_KeyDowned) l_h1 = -0.35f;
+                if (H_Gamepad.L_Left_KeyDowned) l_h1 = -1.45f;
                 if (H_Gamepad.L_Right_KeyDowned) l_h1 = 1.45f;
                 if (l_h1 != 0 && l_v1 != 0)
                 {
