@@ -272,20 +272,20 @@ public class H_camera : MonoBehaviour {
 		if (Pan_By_LMB_or_Finger==true && H_input.Moving[0]==true && H_input.Moving[1]==false)
 			{
 			  if (Pan_2D==false) {
-					PaningX += H_input.Frame_delta[0].y*Pan_Speed *  cosRotZ_forRotMove +  H_input.Frame_delta[1].x*Pan_Speed *  sinRotZ_forRotMove;
-					PaningZ -= H_input.Frame_delta[1].x*Pan_Speed *  cosRotZ_forRotMove -  H_input.Frame_delta[0].y*Pan_Speed *  sinRotZ_forRotMove;
+					PaningX += H_input.Frame_delta[0].y*Pan_Speed *  cosRotZ_forRotMove +  H_input.Frame_delta[0].x*Pan_Speed *  sinRotZ_forRotMove;
+					PaningZ -= H_input.Frame_delta[0].x*Pan_Speed *  cosRotZ_forRotMove -  H_input.Frame_delta[0].y*Pan_Speed *  sinRotZ_forRotMove;
 				  } else {
 					PaningX -= H_input.Frame_delta[0].x*Pan_Speed ;
-					PaningY -= H_input.Frame_delta[1].y*Pan_Speed ;
+					PaningY -= H_input.Frame_delta[0].y*Pan_Speed ;
 				  }
 			}
 		if (Pan_By_RMB_or_TwoFingers==true &&  H_input.Moving[1]==true)
 			{
 			  if (Pan_2D==false) {
-				  PaningX += H_input.Frame_delta[0].y*Pan_Speed *  cosRotZ_forRotMove +  H_input.Frame_delta[0].x*Pan_Speed *  sinRotZ_forRotMove;
+				  PaningX += H_input.Frame_delta[1].y*Pan_Speed *  cosRotZ_forRotMove +  H_input.Frame_delta[1].x*Pan_Speed *  sinRotZ_forRotMove;
 				  PaningZ -= H_input.Frame_delta[1].x*Pan_Speed *  cosRotZ_forRotMove -  H_input.Frame_delta[1].y*Pan_Speed *  sinRotZ_forRotMove;
 				  } else {
-				  PaningX -= H_input.Frame_delta[0].x*Pan_Speed ;
+				  PaningX -= H_input.Frame_delta[1].x*Pan_Speed ;
 				  PaningY -= H_input.Frame_delta[1].y*Pan_Speed ;
 				  }
 			}
@@ -436,14 +436,14 @@ public class H_camera : MonoBehaviour {
 		// Rule for pointer input: index 0 only means one-button or one-finger input, and index 1
 		// means the second button or a two-finger gesture. Pan and rotate use the same tests, so
 		// turning on both for one input makes them act together.
-		if (Rot_By_LMB_or_Finger==true && H_input.Moving[1]==true && H_input.Moving[0]==false)
+		if (Rot_By_LMB_or_Finger==true && H_input.Moving[0]==true && H_input.Moving[1]==false)
 			{
-			if (H_input.Invert_Y_axis==true) {Rot_X += H_input.Frame_delta[1].y*Rot_Speed;} else {Rot_X -= H_input.Frame_delta[0].y*Rot_Speed;}
+			if (H_input.Invert_Y_axis==true) {Rot_X += H_input.Frame_delta[0].y*Rot_Speed;} else {Rot_X -= H_input.Frame_delta[0].y*Rot_Speed;}
 			if (H_input.Invert_X_axis==true) {Rot_Z -= H_input.Frame_delta[0].x*Rot_Speed;} else {Rot_Z += H_input.Frame_delta[0].x*Rot_Speed;}
 			}
 		if (Rot_By_RMB_or_TwoFingers==true &&  H_input.Moving[1]==true)
 			{
-			if (H_input.Invert_Y_axis==true) {Rot_X += H_input.Frame_delta[1].y*Rot_Speed;} else {Rot_X -= H_input.Frame_delta[0].y*Rot_Speed;}
+			if (H_input.Invert_Y_axis==true) {Rot_X += H_input.Frame_delta[1].y*Rot_Speed;} else {Rot_X -= H_input.Frame_delta[1].y*Rot_Speed;}
 			if (H_input.Invert_X_axis==true) {Rot_Z -= H_input.Frame_delta[1].x*Rot_Speed;} else {Rot_Z += H_input.Frame_delta[1].x*Rot_Speed;}
 			}
 		float deltaX = 1897;
