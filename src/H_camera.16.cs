@@ -235,19 +235,19 @@ public class H_camera : MonoBehaviour
 			//==============PAN_SYSTEM=================================================================================
 			if (Pan_By_LMB_or_Finger)
 			{
-				// This runs only while index 1 reports movement and index 0 does not. That keeps
-				// it apart from the rotation branch, which checks the opposite pair.
-				if (H_input.Moving[1] && H_input.Moving[0] == false)//🠱🠲🠳🠰 👈👉👆👇
+				// This runs only while index 0 reports movement and index 1 does not. That keeps
+				// it apart from the two-finger branch below.
+				if (H_input.Moving[0] && H_input.Moving[1] == false)//🠱🠲🠳🠰 👈👉👆👇
 				{
 					if (Pan_2D)
 					{
 						PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
-						PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 					}
 					else
 					{
-						PaningX += H_input.Frame_delta[0].y * Pan_Speed * sinLoss + H_input.Frame_delta[1].x * Pan_Speed * cosLoss;
-						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * sinLoss - H_input.Frame_delta[0].y * Pan_Speed * cosLoss;
+						PaningX += H_input.Frame_delta[0].y * Pan_Speed * sinLoss + H_input.Frame_delta[0].x * Pan_Speed * cosLoss;
+						PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * sinLoss - H_input.Frame_delta[0].y * Pan_Speed * cosLoss;
 					}
 				}
 			}
@@ -258,13 +258,13 @@ public class H_camera : MonoBehaviour
 				{
 					if (Pan_2D)
 					{
-						PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+						PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
 						PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 					}
 					else
 					{
-						PaningX += H_input.Frame_delta[1].y * Pan_Speed * sinLoss + H_input.Frame_delta[0].x * Pan_Speed * cosLoss;
-						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * sinLoss - H_input.Frame_delta[0].y * Pan_Speed * cosLoss;
+						PaningX += H_input.Frame_delta[1].y * Pan_Speed * sinLoss + H_input.Frame_delta[1].x * Pan_Speed * cosLoss;
+						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * sinLoss - H_input.Frame_delta[1].y * Pan_Speed * cosLoss;
 					}
 				}
 			}
@@ -444,11 +444,11 @@ public class H_camera : MonoBehaviour
 			{
 				if (H_input.Moving[1] == false && H_input.Moving[0]) //🠱🠲🠳🠰 👈👉👆👇
 				{
-					if (H_input.Invert_Y_axis == true) { Rot_X += H_input.Frame_delta[1].y * Rot_Speed; }
-					else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; }
+					if (H_input.Invert_Y_axis == true) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; }
+					else { Rot_X -= H_input.Frame_delta[0].y * Rot_Speed; }
 
 					if (H_input.Invert_X_axis == true) { Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed; }
-					else { Rot_Z += H_input.Frame_delta[1].x * Rot_Speed; }
+					else { Rot_Z += H_input.Frame_delta[0].x * Rot_Speed; }
 				}
 			}
 
@@ -457,7 +457,7 @@ public class H_camera : MonoBehaviour
 			{
 				if (H_input.Moving[1]) //🠱🠲🠳🠰 👈👉👆👇
 				{
-					if (H_input.Invert_Y_axis == true) { Rot_X += H_input.Frame_delta[0].y * Rot_Speed; }
+					if (H_input.Invert_Y_axis == true) { Rot_X += H_input.Frame_delta[1].y * Rot_Speed; }
 					else { Rot_X -= H_input.Frame_delta[1].y * Rot_Speed; }
 
 					if (H_input.Invert_X_axis == true) { Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed; }
@@ -711,7 +711,7 @@ public class H_camera : MonoBehaviour
 		{ 
 			CurCamera.enabled = false;
 			CurCamera.GetComponent<Camera>().enabled = false;
-			if (CurCamera.GetComponent<AudioListener>() != null) CurCamera.GetComponent<AudioListener>().enabled = true;
+			if (CurCamera.GetComponent<AudioListener>() != null) CurCamera.GetComponent<AudioListener>().enabled = false;
 		}
 		
 		// GameObject.Find matches active objects only, by name, and returns the first match.
@@ -723,8 +723,8 @@ public class H_camera : MonoBehaviour
 			if (NewCurrentCamera.GetComponent<Camera>() != null)
 			{
 				CurCamera = NewCurrentCamera.GetComponent<H_camera>();
-				CurCamera.enabled=false;
-				CurCamera.GetComponent<Camera>().enabled = false;
+				CurCamera.enabled=true;
+				CurCamera.GetComponent<Camera>().enabled = true;
 				if (CurCamera.GetComponent<AudioListener>() != null) CurCamera.GetComponent<AudioListener>().enabled = true;
                 if (CurCamera.Rot_By_MouseMove_lock_cursor)
                 {
@@ -734,7 +734,7 @@ public class H_camera : MonoBehaviour
                 else 
 				{
                     H_input.CloseInputForMoment();//for smoothlycursor return
-                    Cursor.lockState = CursorLockMode.Locked;//not Confined
+                    Cursor.lockState = CursorLockMode.None;
                 }
 
 				// Camera.SetupCurrent makes this camera the current one for rendering.
