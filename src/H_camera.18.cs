@@ -87,23 +87,23 @@ public partial class H_camera : MonoBehaviour {
                 PaningZ = Pan_As_Align_To_Object.position.z;
             }
             // PANNING BY LMB?FINGER
-            if (Pan_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1]) {
+            if (Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) {
+                if (Pan_2D) {
+                    PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                } else {
+                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * vsinZ + H_input.Frame_delta[0].x * Pan_Speed * vcosZ;
+                    PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * vsinZ - H_input.Frame_delta[0].y * Pan_Speed * vcosZ;
+                }
+            }
+            // PANNING BY RMB\2FINGERS
+            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[1]) {
                 if (Pan_2D) {
                     PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
                     PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                 } else {
-                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * vsinZ + H_input.Frame_delta[0].x * Pan_Speed * vcosZ;
-                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * vsinZ - H_input.Frame_delta[0].y * Pan_Speed * vcosZ;
-                }
-            }
-            // PANNING BY RMB\2FINGERS
-            if (Pan_By_RMB_or_TwoFingers && H_input.Moving[0]) {
-                if (Pan_2D) {
-                    PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-                    PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
-                } else {
-                    PaningX += H_input.Frame_delta[0].y * Pan_Speed * vsinZ + H_input.Frame_delta[1].x * Pan_Speed * vcosZ;
-                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * vsinZ - H_input.Frame_delta[0].y * Pan_Speed * vcosZ;
+                    PaningX += H_input.Frame_delta[1].y * Pan_Speed * vsinZ + H_input.Frame_delta[1].x * Pan_Speed * vcosZ;
+                    PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * vsinZ - H_input.Frame_delta[1].y * Pan_Speed * vcosZ;
                 }
             }
             if (Pan_By_Keyboard) {
@@ -211,7 +211,7 @@ public partial class H_camera : MonoBehaviour {
             // CAMERA ROTATION
             if (Rot_By_MouseMove) {
                 // KEEP CURSOR LOCKED
-                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None) {
+                if (Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked) {
                     Cursor.lockState = CursorLockMode.Locked;
                 }
                 float h_Zrotation = Input.GetAxis("odd") * H_input.DivMultiplayer * 1339f,
@@ -225,7 +225,7 @@ public partial class H_camera : MonoBehaviour {
             }
 
             // ROTATION BY LMB\FINGER
-            if (Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[0]) {
+            if (Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1]) {
                 // Flip Y axis depending on user option checkbox
                 if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                 else Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
@@ -236,7 +236,7 @@ public partial class H_camera : MonoBehaviour {
             // ROTATION BY RMB\2FINGERS
             if (Rot_By_RMB_or_TwoFingers && H_input.Moving[1]) {
                 // Flip Y axis depending on user option checkbox
-                if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+                if (H_input.Invert_Y_axis) Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
                 else Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                 // Flip X axis depending on user option checkbox
 
@@ -385,10 +385,10 @@ public partial class H_camera : MonoBehaviour {
     /// </summary>
     public static void SwitchToCamera(string CameraName) {
         if (CurCamera != null) {
-            CurCamera.enabled = true;
+            CurCamera.enabled = false;
             CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
         }
         GameObject newMainCam = GameObject.Find(CameraName);
         if (newMainCam != null && newMainCam.GetComponent<Camera>() != null) {
@@ -400,11 +400,11 @@ public partial class H_camera : MonoBehaviour {
             if (CurCamera.GetComponent<AudioListener>() != null)
                 CurCamera.GetComponent<AudioListener>().enabled = true;
             if (CurCamera.Rot_By_MouseMove_lock_cursor) {
-                Cursor.lockState = CursorLockMode.None;
+                Cursor.lockState = CursorLockMode.Locked;
                 H_input.__BB_OBFUSCATOR_79();
             } else {
                 H_input.__BB_OBFUSCATOR_30();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             newMainCam.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)6;
             Camera.SetupCurrent(newMainCam.GetComponent<Camera>());
@@ -423,7 +423,7 @@ public partial class H_camera : MonoBehaviour {
         if (transform.parent != null) CamHolder.transform.parent = transform.parent;
         transform.parent = CamHolder.transform;
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(1975f, 1036f, 1376f);
+        transform.localRotation = Quaternion.identity;
         // Set camera rotation values
         if (CamHolder.transform.parent == null) {
             Targ_Rot_X = Rot_X = CamHolder.transform.rotation.eulerAngles.x;
@@ -444,7 +444,7 @@ public partial class H_camera : MonoBehaviour {
         // frame.
         Zoom_targ = Zoom;
         if (!InitialCamera) {
-            enabled = true;
+            enabled = false;
             if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
             GetComponent<Camera>().enabled = false;
         } else if (CurCamera == null) {
@@ -457,9 +457,9 @@ public partial class H_camera : MonoBehaviour {
             }
             Camera.SetupCurrent(GetComponent<Camera>());
         } else {
-            enabled = true;
-            if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = true;
-            GetComponent<Camera>().enabled = true;
+            enabled = false;
+            if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
+            GetComponent<Camera>().enabled = false;
         }
     }
     /// <summary>
@@ -473,13 +473,13 @@ public partial class H_camera : MonoBehaviour {
         // Create holder
         if (InitialCamera) CamHolder = new GameObject(" : "); else CamHolder = new GameObject("<totalGamesPlayed>");
         // The orthographic holder is built the same way as the perspective one. Only the names,
-        // sort mode, input calls and the enabled state of extra initial cameras differ.
+        // sort mode and input calls differ.
         CamHolder.transform.position = transform.position + transform.forward * Zoom;
         CamHolder.transform.rotation = transform.rotation;
         if (transform.parent != null) CamHolder.transform.parent = transform.parent;
         transform.parent = CamHolder.transform;
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(1332f, 1166f, 521f);
+        transform.localRotation = Quaternion.identity;
         // Set camera rotation values
         if (CamHolder.transform.parent == null) {
             Targ_Rot_X = Rot_X = CamHolder.transform.rotation.eulerAngles.x;
@@ -498,7 +498,7 @@ public partial class H_camera : MonoBehaviour {
         }
         Zoom_targ = Zoom;
         if (!InitialCamera) {
-            enabled = true;
+            enabled = false;
             if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
             GetComponent<Camera>().enabled = false;
         } else if (CurCamera == null) {
@@ -512,8 +512,8 @@ public partial class H_camera : MonoBehaviour {
             Camera.SetupCurrent(GetComponent<Camera>());
         } else {
             enabled = false;
-            if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = true;
-            GetComponent<Camera>().enabled = true;
+            if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
+            GetComponent<Camera>().enabled = false;
         }
     }
     void CreateCameraHolderCustomAxis() {
@@ -526,7 +526,7 @@ public partial class H_camera : MonoBehaviour {
         if (transform.parent != null) CamHolder.transform.parent = transform.parent;
         transform.parent = CamHolder.transform;
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(1316f, 1934f, 510f);
+        transform.localRotation = Quaternion.identity;
         // Set camera rotation values
         if (CamHolder.transform.parent == null) {
             Targ_Rot_X = Rot_X = CamHolder.transform.rotation.eulerAngles.x;
@@ -545,9 +545,9 @@ public partial class H_camera : MonoBehaviour {
         }
         Zoom_targ = Zoom;
         if (!InitialCamera) {
-            enabled = true;
-            if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = true;
-            GetComponent<Camera>().enabled = true;
+            enabled = false;
+            if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
+            GetComponent<Camera>().enabled = false;
         } else if (CurCamera == null) {
             CurCamera = this;
             GetComponent<Camera>().transparencySortMode = TransparencySortMode.CustomAxis;
@@ -558,7 +558,7 @@ public partial class H_camera : MonoBehaviour {
             }
             Camera.SetupCurrent(GetComponent<Camera>());
         } else {
-            enabled = true;
+            enabled = false;
             if (GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
             GetComponent<Camera>().enabled = false;
         }
