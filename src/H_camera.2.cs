@@ -341,13 +341,13 @@ public class H_camera : MonoBehaviour
                {
                    if (Pan_2D)
                    {
-                       PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-                       PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+                       PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
+                       PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
                    }
                    else
                    {
-                       PaningX += H_input.Frame_delta[1].y * Pan_Speed * ss + H_input.Frame_delta[0].x * Pan_Speed * ccos;
-                       PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * ss - H_input.Frame_delta[1].y * Pan_Speed * ccos;
+                       PaningX += H_input.Frame_delta[0].y * Pan_Speed * ss + H_input.Frame_delta[0].x * Pan_Speed * ccos;
+                       PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * ss - H_input.Frame_delta[0].y * Pan_Speed * ccos;
                    }
                }
            }
@@ -360,11 +360,11 @@ public class H_camera : MonoBehaviour
                    if (Pan_2D)
                    {
                        PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-                       PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                       PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                    }
                    else {
                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * ss + H_input.Frame_delta[1].x * Pan_Speed * ccos;
-                       PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * ss - H_input.Frame_delta[1].y * Pan_Speed * ccos;
+                       PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * ss - H_input.Frame_delta[1].y * Pan_Speed * ccos;
                    }
                }
            }
@@ -601,7 +601,7 @@ public class H_camera : MonoBehaviour
 
                     if (H_input.Invert_X_axis)
                     {
-                        Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+                        Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
                     }
                     else
                     {
@@ -613,11 +613,11 @@ public class H_camera : MonoBehaviour
             //RMB
             if (Rot_By_RMB_or_TwoFingers)
             {
-                if (H_input.Moving[0])
+                if (H_input.Moving[1])
                 {
                     if (H_input.Invert_Y_axis)
                     {
-                        Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+                        Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
                     }
                     else
                     {
@@ -626,11 +626,11 @@ public class H_camera : MonoBehaviour
 
                     if (H_input.Invert_X_axis)
                     {
-                        Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+                        Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
                     }
                     else
                     {
-                        Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+                        Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
                     }
                 }
             }
@@ -978,7 +978,7 @@ public class H_camera : MonoBehaviour
             CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
             }
         }
         // Finds the object by name. If no object has this name, or it has no Camera, CurCamera
@@ -989,17 +989,17 @@ public class H_camera : MonoBehaviour
             if (cml.GetComponent<Camera>() != null)
             {
                 CurCamera = cml.GetComponent<H_camera>();
-                CurCamera.enabled = false;
-                CurCamera.GetComponent<Camera>().enabled = false;
+                CurCamera.enabled = true;
+                CurCamera.GetComponent<Camera>().enabled = true;
                 if (CurCamera.GetComponent<AudioListener>() != null)
                 {
                     CurCamera.GetComponent<AudioListener>().enabled = true;
                 }
-                // Either branch leaves the cursor unlocked. Only the cursor-lock variant resets
-                // the stored mouse camera position; the other calls H_input.NULL instead.
+                // The cursor-lock variant locks the cursor and resets the stored mouse camera
+                // position; the other calls H_input.NULL and unlocks it.
                 if (CurCamera.Rot_By_MouseMove_lock_cursor)
                 {
-                    Cursor.lockState = CursorLockMode.None;
+                    Cursor.lockState = CursorLockMode.Locked;
                     H_input.ResetMouseCamPosition();
                 }
                 else
