@@ -199,14 +199,14 @@ public class H_camera : MonoBehaviour {
 			}
 			
 			/*Camera panning through LMB/One Finger*/
-			if(Pan_By_LMB_or_Finger == true && H_input.Moving[0] == true && H_input.Moving[0] == false) {
+			if(Pan_By_LMB_or_Finger == true && H_input.Moving[0] == true && H_input.Moving[1] == false) {
 				if(Pan_2D == true) {
 					PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
 					PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 				}
 				else {
-					PaningX += H_input.Frame_delta[1].y * Pan_Speed * Object_Direction_sin_mult_invert + H_input.Frame_delta[1].x * Pan_Speed * Object_Direction_cos_mult_invert;
-					PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * Object_Direction_sin_mult_invert - H_input.Frame_delta[0].y * Pan_Speed * Object_Direction_cos_mult_invert;
+					PaningX += H_input.Frame_delta[0].y * Pan_Speed * Object_Direction_sin_mult_invert + H_input.Frame_delta[0].x * Pan_Speed * Object_Direction_cos_mult_invert;
+					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Object_Direction_sin_mult_invert - H_input.Frame_delta[0].y * Pan_Speed * Object_Direction_cos_mult_invert;
 				}
 			}
 			
@@ -217,8 +217,8 @@ public class H_camera : MonoBehaviour {
 					PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 				}
 				else {
-					PaningX += H_input.Frame_delta[0].y * Pan_Speed * Object_Direction_sin_mult_invert + H_input.Frame_delta[1].x * Pan_Speed * Object_Direction_cos_mult_invert;
-					PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * Object_Direction_sin_mult_invert - H_input.Frame_delta[1].y * Pan_Speed * Object_Direction_cos_mult_invert;
+					PaningX += H_input.Frame_delta[1].y * Pan_Speed * Object_Direction_sin_mult_invert + H_input.Frame_delta[1].x * Pan_Speed * Object_Direction_cos_mult_invert;
+					PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * Object_Direction_sin_mult_invert - H_input.Frame_delta[1].y * Pan_Speed * Object_Direction_cos_mult_invert;
 				}
 			}
 			
@@ -344,13 +344,13 @@ public class H_camera : MonoBehaviour {
 					Rot_Z += mouseX * Rot_Speed;
 			}
 			/*camera rotation through LMB/One Finger*/
-			if(Rot_By_LMB_or_Finger == true && H_input.Moving[0] == true && H_input.Moving[0] == false) {
+			if(Rot_By_LMB_or_Finger == true && H_input.Moving[0] == true && H_input.Moving[1] == false) {
 				if(H_input.Invert_Y_axis == true)
-					Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
 				else
-					Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
+					Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
 				if(H_input.Invert_X_axis == true)
-					Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+					Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
 				else
 					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 			}
@@ -363,7 +363,7 @@ public class H_camera : MonoBehaviour {
 				if(H_input.Invert_X_axis == true)
 					Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
 				else
-					Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+					Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
 			}
 			/*camera rotation through keyboard*/
 			float pan_keyboard_arrowsX = 324;
@@ -544,24 +544,24 @@ public class H_camera : MonoBehaviour {
 	public static void CAM_Activate(string CameraName) {
 		if(CurCamera != null) {
 			CurCamera.enabled = false;
-			CurCamera.GetComponent<Camera>().enabled = true;
-			if(CurCamera.GetComponent<AudioListener>() != null) CurCamera.GetComponent<AudioListener>().enabled = true;
+			CurCamera.GetComponent<Camera>().enabled = false;
+			if(CurCamera.GetComponent<AudioListener>() != null) CurCamera.GetComponent<AudioListener>().enabled = false;
 		}
 		
 		GameObject TempCam = GameObject.Find(CameraName);
 		if(TempCam != null) {
 			if(TempCam.GetComponent<Camera>() != null) {
 				CurCamera = TempCam.GetComponent<H_camera>();
-				CurCamera.enabled = false;
-				CurCamera.GetComponent<Camera>().enabled = false;
-				if(CurCamera.GetComponent<AudioListener>() != null) CurCamera.GetComponent<AudioListener>().enabled = false;
+				CurCamera.enabled = true;
+				CurCamera.GetComponent<Camera>().enabled = true;
+				if(CurCamera.GetComponent<AudioListener>() != null) CurCamera.GetComponent<AudioListener>().enabled = true;
 				if(CurCamera.Rot_By_MouseMove_lock_cursor == true) {
-					Cursor.lockState = CursorLockMode.None;
+					Cursor.lockState = CursorLockMode.Locked;
 					H_input.Hide_Cursor();
 				}
 				else {
 					H_input.Reveal_Cursor();
-					Cursor.lockState = CursorLockMode.Locked;
+					Cursor.lockState = CursorLockMode.None;
 				}
 				
 				TempCam.GetComponent<Camera>().transparencySortMode = TransparencySortMode.CustomAxis;
@@ -590,7 +590,7 @@ public class H_camera : MonoBehaviour {
 		// The camera's offset from the holder is reset here. From now on, its local z comes only
 		// from the zoom write in Update.
 		transform.localPosition = Vector3.zero;
-		transform.localRotation = Quaternion.Euler(451,1351,1948);
+		transform.localRotation = Quaternion.identity;
 		
 		/*camera holder rotation control*/
 		if(CamHolder.transform.parent == null) {
@@ -615,7 +615,7 @@ public class H_camera : MonoBehaviour {
 		
 		/*Activate camera*/
 		if(InitialCamera == false) {
-			enabled = true;
+			enabled = false;
  			if(GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
 			GetComponent<Camera>().enabled = false;
 		}
@@ -634,8 +634,8 @@ public class H_camera : MonoBehaviour {
 				Camera.SetupCurrent(GetComponent<Camera>());
 			}
 			else {
-				enabled = true;
-				if(GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = true;
+				enabled = false;
+				if(GetComponent<AudioListener>() != null) GetComponent<AudioListener>().enabled = false;
 				GetComponent<Camera>().enabled = false;
 			}
 		}
