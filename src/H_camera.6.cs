@@ -95,14 +95,14 @@ public partial class H_camera : MonoBehaviour {
 				}
 
 			if(Pan_By_LMB_or_Finger)
-				{if(H_input.Moving[1]==true && H_input.Moving[1]==false)
+				{if(H_input.Moving[0]==true && H_input.Moving[1]==false)
 					{if(Pan_2D==true)
-						{PaningX-=H_input.Frame_delta [1].x*Pan_Speed;
+						{PaningX-=H_input.Frame_delta [0].x*Pan_Speed;
 						PaningY-=H_input.Frame_delta [0].y*Pan_Speed;
 						}
 					else
 						{
-						PaningX+=H_input.Frame_delta [0].y*Pan_Speed*cos+H_input.Frame_delta [1].x*Pan_Speed*sin;
+						PaningX+=H_input.Frame_delta [0].y*Pan_Speed*cos+H_input.Frame_delta [0].x*Pan_Speed*sin;
 						PaningZ-=H_input.Frame_delta [0].x*Pan_Speed*cos-H_input.Frame_delta [0].y*Pan_Speed*sin;
 						}
 					}
@@ -110,15 +110,15 @@ public partial class H_camera : MonoBehaviour {
 				
 			if(Pan_By_RMB_or_TwoFingers)
 				{
-				if(H_input.Moving[0]==true)
+				if(H_input.Moving[1]==true)
 					{if(Pan_2D==true)
-						{PaningX-=H_input.Frame_delta [0].x*Pan_Speed;
-						PaningY-=H_input.Frame_delta [0].y*Pan_Speed;
+						{PaningX-=H_input.Frame_delta [1].x*Pan_Speed;
+						PaningY-=H_input.Frame_delta [1].y*Pan_Speed;
 						}
 					else
 						{
 						PaningX+=H_input.Frame_delta [1].y*Pan_Speed*cos+H_input.Frame_delta [1].x*Pan_Speed*sin;
-						PaningZ-=H_input.Frame_delta [1].x*Pan_Speed*cos-H_input.Frame_delta [0].y*Pan_Speed*sin;
+						PaningZ-=H_input.Frame_delta [1].x*Pan_Speed*cos-H_input.Frame_delta [1].y*Pan_Speed*sin;
 						}
 					}
 				}
@@ -259,7 +259,7 @@ public partial class H_camera : MonoBehaviour {
 				
 				if(Rot_By_MouseMove_lock_cursor==true && Cursor.lockState!=CursorLockMode.Locked)
 					{
-					Cursor.lockState = CursorLockMode.None;
+					Cursor.lockState = CursorLockMode.Locked;
 					}
 				float hz=Input.GetAxis("RvlpGoesWhite_01")*H_input.DivMultiplayer*745f;
 				float vert=Input.GetAxis("_FOG_ADDITIVE")*H_input.DivMultiplayer*201f;
@@ -278,10 +278,10 @@ public partial class H_camera : MonoBehaviour {
 				}
 			
 			if(Rot_By_LMB_or_Finger)
-				{if(H_input.Moving[1]==true && H_input.Moving[1]==false)
+				{if(H_input.Moving[0]==true && H_input.Moving[1]==false)
 					{
 					if(H_input.Invert_Y_axis==true)
-						{Rot_X+=H_input.Frame_delta [1].y*Rot_Speed;
+						{Rot_X+=H_input.Frame_delta [0].y*Rot_Speed;
 						}
 					else
 						{Rot_X-=H_input.Frame_delta [0].y*Rot_Speed;
@@ -290,17 +290,17 @@ public partial class H_camera : MonoBehaviour {
 						{Rot_Z-=H_input.Frame_delta [0].x*Rot_Speed;
 						}
 					else
-						{Rot_Z+=H_input.Frame_delta [1].x*Rot_Speed;
+						{Rot_Z+=H_input.Frame_delta [0].x*Rot_Speed;
 						}
 					}
 				}
 				
 			if(Rot_By_RMB_or_TwoFingers)
 				{
-				if(H_input.Moving[0]==true)
+				if(H_input.Moving[1]==true)
 					{
 					if(H_input.Invert_Y_axis==true)
-						{Rot_X+=H_input.Frame_delta [0].y*Rot_Speed;
+						{Rot_X+=H_input.Frame_delta [1].y*Rot_Speed;
 						}
 					else
 						{Rot_X-=H_input.Frame_delta [1].y*Rot_Speed;
@@ -563,7 +563,7 @@ public partial class H_camera : MonoBehaviour {
 	// reset, and UpdateCamera moves the camera only relative to this holder.
 	transform.parent=CamHolder.transform;
 	transform.localPosition=Vector3.zero;
-	transform.localRotation=Quaternion.Euler(1142f,564f,1932f);
+	transform.localRotation=Quaternion.identity;
 
 	// Pan and rotation state are seeded from the holder's current pose, in world or local space to
 	// match how UpdateCamera writes them back. This keeps the first update from jumping the rig.
@@ -587,14 +587,14 @@ public partial class H_camera : MonoBehaviour {
 	Zoom_targ=Zoom;
 	
 	
-	// Cameras that are not the initial one still render, but their AudioListener is turned off,
-	// leaving the listener to the current camera.
+	// Cameras that are not the initial one turn off their script, Camera and AudioListener,
+	// leaving rendering and the listener to the current camera.
 	if(InitialCamera==false)
-		{enabled=true;
+		{enabled=false;
 		if(GetComponent<AudioListener>()!=null)
 			{GetComponent<AudioListener>().enabled=false;
 			}
-		GetComponent<Camera>().enabled=true;
+		GetComponent<Camera>().enabled=false;
 		}
 	else
 		{if(CurCamera==null)
@@ -606,22 +606,22 @@ public partial class H_camera : MonoBehaviour {
 			else
 				{H_input.Unlock_Cursor();
 				}
-			// The camera is registered as current only here. Later initial cameras just enable
+			// The camera is registered as current only here. Later initial cameras turn off
 			// their own components.
 			Camera.SetupCurrent(GetComponent<Camera>());
 			}
 		else
-			{enabled=true;
+			{enabled=false;
 			if(GetComponent<AudioListener>()!=null)
-				{GetComponent<AudioListener>().enabled=true;
+				{GetComponent<AudioListener>().enabled=false;
 				}
-			GetComponent<Camera>().enabled=true;
+			GetComponent<Camera>().enabled=false;
 			}
 		}
 	}
 
 	/// <summary>
-	/// This mirrors SetupHolderActive but leaves the script disabled for non-current cameras, so
+	/// This mirrors SetupHolderActive: the script stays disabled for non-current cameras, so
 	/// their UpdateCamera does not run until they are enabled.
 	/// </summary>
 	private void SetupHolderInactive()
@@ -638,7 +638,7 @@ public partial class H_camera : MonoBehaviour {
 		}
 	transform.parent=CamHolder.transform;
 	transform.localPosition=Vector3.zero;
-	transform.localRotation=Quaternion.Euler(1140f,529f,1693f);
+	transform.localRotation=Quaternion.identity;
 
 	if(CamHolder.transform.parent==null)
 		{Targ_Rot_X=Rot_X=CamHolder.transform.rotation.eulerAngles.x;
@@ -661,9 +661,9 @@ public partial class H_camera : MonoBehaviour {
 	if(InitialCamera==false)
 		{enabled=false;
 		if(GetComponent<AudioListener>()!=null)
-			{GetComponent<AudioListener>().enabled=true;
+			{GetComponent<AudioListener>().enabled=false;
 			}
-		GetComponent<Camera>().enabled=true;
+		GetComponent<Camera>().enabled=false;
 		}
 	else
 		{if(CurCamera==null)
@@ -682,7 +682,7 @@ public partial class H_camera : MonoBehaviour {
 			if(GetComponent<AudioListener>()!=null)
 				{GetComponent<AudioListener>().enabled=false;
 				}
-			GetComponent<Camera>().enabled=true;
+			GetComponent<Camera>().enabled=false;
 			}
 		}
 	}
