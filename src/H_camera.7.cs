@@ -99,7 +99,7 @@ public partial class H_camera : MonoBehaviour
 				this.PaningY = this.Pan_As_Align_To_Object.position.y;
 				this.PaningZ = this.Pan_As_Align_To_Object.position.z;
 			}
-			if (this.Pan_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1])
+			if (this.Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if (this.Pan_2D)
 				{
@@ -108,11 +108,11 @@ public partial class H_camera : MonoBehaviour
 				}
 				else
 				{
-					this.PaningX += H_input.Frame_delta[1].y * this.Pan_Speed * sinZ + H_input.Frame_delta[1].x * this.Pan_Speed * cosZ;
-					this.PaningZ -= H_input.Frame_delta[0].x * this.Pan_Speed * sinZ - H_input.Frame_delta[1].y * this.Pan_Speed * cosZ;
+					this.PaningX += H_input.Frame_delta[0].y * this.Pan_Speed * sinZ + H_input.Frame_delta[0].x * this.Pan_Speed * cosZ;
+					this.PaningZ -= H_input.Frame_delta[0].x * this.Pan_Speed * sinZ - H_input.Frame_delta[0].y * this.Pan_Speed * cosZ;
 				}
 			}
-			if (this.Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+			if (this.Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
 			{
 				if (this.Pan_2D)
 				{
@@ -122,7 +122,7 @@ public partial class H_camera : MonoBehaviour
 				else
 				{
 					this.PaningX += H_input.Frame_delta[1].y * this.Pan_Speed * sinZ + H_input.Frame_delta[1].x * this.Pan_Speed * cosZ;
-					this.PaningZ -= H_input.Frame_delta[0].x * this.Pan_Speed * sinZ - H_input.Frame_delta[1].y * this.Pan_Speed * cosZ;
+					this.PaningZ -= H_input.Frame_delta[1].x * this.Pan_Speed * sinZ - H_input.Frame_delta[1].y * this.Pan_Speed * cosZ;
 				}
 			}
 			if (this.Pan_By_Keyboard)
@@ -287,11 +287,30 @@ public partial class H_camera : MonoBehaviour
 					this.Rot_Z += mouseX * this.Rot_Speed;
 				}
 			}
-			if (this.Rot_By_LMB_or_Finger && H_input.Moving[1] && !H_input.Moving[1])
+			if (this.Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if (H_input.Invert_Y_axis)
 				{
 					this.Rot_X += H_input.Frame_delta[0].y * this.Rot_Speed;
+				}
+				else
+				{
+					this.Rot_X -= H_input.Frame_delta[0].y * this.Rot_Speed;
+				}
+				if (H_input.Invert_X_axis)
+				{
+					this.Rot_Z -= H_input.Frame_delta[0].x * this.Rot_Speed;
+				}
+				else
+				{
+					this.Rot_Z += H_input.Frame_delta[0].x * this.Rot_Speed;
+				}
+			}
+			if (this.Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
+			{
+				if (H_input.Invert_Y_axis)
+				{
+					this.Rot_X += H_input.Frame_delta[1].y * this.Rot_Speed;
 				}
 				else
 				{
@@ -303,26 +322,7 @@ public partial class H_camera : MonoBehaviour
 				}
 				else
 				{
-					this.Rot_Z += H_input.Frame_delta[0].x * this.Rot_Speed;
-				}
-			}
-			if (this.Rot_By_RMB_or_TwoFingers && H_input.Moving[0])
-			{
-				if (H_input.Invert_Y_axis)
-				{
-					this.Rot_X += H_input.Frame_delta[0].y * this.Rot_Speed;
-				}
-				else
-				{
-					this.Rot_X -= H_input.Frame_delta[1].y * this.Rot_Speed;
-				}
-				if (H_input.Invert_X_axis)
-				{
-					this.Rot_Z -= H_input.Frame_delta[0].x * this.Rot_Speed;
-				}
-				else
-				{
-					this.Rot_Z += H_input.Frame_delta[0].x * this.Rot_Speed;
+					this.Rot_Z += H_input.Frame_delta[1].x * this.Rot_Speed;
 				}
 			}
 			float rotInX = 671f;
@@ -618,7 +618,7 @@ public partial class H_camera : MonoBehaviour
 		// sway, shake and zoom move only the camera inside it.
 		base.transform.parent = this.CamHolder.transform;
 		base.transform.localPosition = Vector3.zero;
-		base.transform.localRotation = Quaternion.Euler(853f, 1310f, 747f);
+		base.transform.localRotation = Quaternion.identity;
 		// State is read in world space for a root holder and in local space otherwise. Update
 		// writes position and rotation back in the same space, so the two must stay matched.
 		if (this.CamHolder.transform.parent == null)
@@ -642,17 +642,17 @@ public partial class H_camera : MonoBehaviour
 			this.PaningZ_targ = (this.PaningZ = this.CamHolder.transform.localPosition.z);
 		}
 		this.Zoom_targ = this.Zoom;
-		// A camera that is not initial keeps its script and Camera enabled but has its
-		// AudioListener turned off. Only the first initial camera to start becomes CurCamera. Any
-		// later initial camera disables this script and keeps rendering.
+		// A camera that is not initial turns off its script, Camera and AudioListener. Only the
+		// first initial camera to start becomes CurCamera. Any later initial camera turns them off
+		// too.
 		if (!this.InitialCamera)
 		{
-			base.enabled = true;
+			base.enabled = false;
 			if (base.GetComponent<AudioListener>() != null)
 			{
 				base.GetComponent<AudioListener>().enabled = false;
 			}
-			base.GetComponent<Camera>().enabled = true;
+			base.GetComponent<Camera>().enabled = false;
 		}
 		else if (H_camera.CurCamera == null)
 		{
@@ -677,12 +677,12 @@ public partial class H_camera : MonoBehaviour
 			{
 				base.GetComponent<AudioListener>().enabled = false;
 			}
-			base.GetComponent<Camera>().enabled = true;
+			base.GetComponent<Camera>().enabled = false;
 		}
 	}
 
 	/// <summary>
-	/// This repeats Start's holder setup and state seeding, with different enable states for the
+	/// This repeats Start's holder setup, state seeding and enable states for the
 	/// script, Camera and AudioListener in each role.
 	/// </summary>
 	private void StayStill()
@@ -703,7 +703,7 @@ public partial class H_camera : MonoBehaviour
 		}
 		base.transform.parent = this.CamHolder.transform;
 		base.transform.localPosition = Vector3.zero;
-		base.transform.localRotation = Quaternion.Euler(986f, 1343f, 344f);
+		base.transform.localRotation = Quaternion.identity;
 		if (this.CamHolder.transform.parent == null)
 		{
 			this.Targ_Rot_X = (this.Rot_X = this.CamHolder.transform.rotation.eulerAngles.x);
@@ -748,12 +748,12 @@ public partial class H_camera : MonoBehaviour
 		}
 		else
 		{
-			base.enabled = true;
+			base.enabled = false;
 			if (base.GetComponent<AudioListener>() != null)
 			{
 				base.GetComponent<AudioListener>().enabled = false;
 			}
-			base.GetComponent<Camera>().enabled = true;
+			base.GetComponent<Camera>().enabled = false;
 		}
 	}
 
@@ -778,7 +778,7 @@ public partial class H_camera : MonoBehaviour
 		}
 		base.transform.parent = this.CamHolder.transform;
 		base.transform.localPosition = Vector3.zero;
-		base.transform.localRotation = Quaternion.Euler(1709f, 1441f, 271f);
+		base.transform.localRotation = Quaternion.identity;
 		if (this.CamHolder.transform.parent == null)
 		{
 			this.Targ_Rot_X = (this.Rot_X = this.CamHolder.transform.rotation.eulerAngles.x);
@@ -805,7 +805,7 @@ public partial class H_camera : MonoBehaviour
 			{
 				base.GetComponent<AudioListener>().enabled = false;
 			}
-			base.GetComponent<Camera>().enabled = true;
+			base.GetComponent<Camera>().enabled = false;
 		}
 		else if (H_camera.CurCamera == null)
 		{
@@ -823,18 +823,17 @@ public partial class H_camera : MonoBehaviour
 		}
 		else
 		{
-			base.enabled = true;
+			base.enabled = false;
 			if (base.GetComponent<AudioListener>() != null)
 			{
 				base.GetComponent<AudioListener>().enabled = false;
 			}
-			base.GetComponent<Camera>().enabled = true;
+			base.GetComponent<Camera>().enabled = false;
 		}
 	}
 
 	/// <summary>
-	/// Same holder setup as Start. In the non-current roles it enables the AudioListener where
-	/// Start disables it.
+	/// Same holder setup and enable states as Start.
 	/// </summary>
 	private void ResetHolderWithListener()
 	{
@@ -854,7 +853,7 @@ public partial class H_camera : MonoBehaviour
 		}
 		base.transform.parent = this.CamHolder.transform;
 		base.transform.localPosition = Vector3.zero;
-		base.transform.localRotation = Quaternion.Euler(1235f, 1875f, 1467f);
+		base.transform.localRotation = Quaternion.identity;
 		if (this.CamHolder.transform.parent == null)
 		{
 			this.Targ_Rot_X = (this.Rot_X = this.CamHolder.transform.rotation.eulerAngles.x);
@@ -879,7 +878,7 @@ public partial class H_camera : MonoBehaviour
 			base.enabled = false;
 			if (base.GetComponent<AudioListener>() != null)
 			{
-				base.GetComponent<AudioListener>().enabled = true;
+				base.GetComponent<AudioListener>().enabled = false;
 			}
 			base.GetComponent<Camera>().enabled = false;
 		}
@@ -899,12 +898,12 @@ public partial class H_camera : MonoBehaviour
 		}
 		else
 		{
-			base.enabled = true;
+			base.enabled = false;
 			if (base.GetComponent<AudioListener>() != null)
 			{
-				base.GetComponent<AudioListener>().enabled = true;
+				base.GetComponent<AudioListener>().enabled = false;
 			}
-			base.GetComponent<Camera>().enabled = true;
+			base.GetComponent<Camera>().enabled = false;
 		}
 	}
 }
