@@ -3,19 +3,19 @@ using UnityEngine;
 public partial class H_camera : MonoBehaviour
 {
     /// <summary>
-    /// Makes the named object the active camera. The previous current camera keeps its script
-    /// enabled but stops rendering, so only one Camera component draws at a time.
+    /// Makes the named object the active camera. The previous current camera stops updating,
+    /// rendering and listening, so only one camera is active at a time.
     /// </summary>
     public static void SetupCurrentCamera(string CameraName)
     {
         // With no current camera yet, this step is skipped and only the new camera is set up.
         if (CurCamera != null)
         {
-            CurCamera.enabled = true;
+            CurCamera.enabled = false;
             CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
             }
         }
         // GameObject.Find matches by name and returns null when nothing matches. In that case
@@ -43,7 +43,7 @@ public partial class H_camera : MonoBehaviour
             else
             {
                 H_input.SetupInput();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             //update rend. queue
             NewCam.GetComponent<Camera>().transparencySortMode = TransparencySortMode.CustomAxis;
@@ -104,7 +104,7 @@ public partial class H_camera : MonoBehaviour
         }
         transform.parent = CamHolder.transform;
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(1187, 891, 233);
+        transform.localRotation = Quaternion.identity;
         // Angles and pan values are read in world space when the pivot has no parent, and in local
         // space otherwise. Update writes them back under the same rule, so the first frame does
         // not jump.
@@ -161,15 +161,14 @@ public partial class H_camera : MonoBehaviour
             this.enabled = false;
             if (GetComponent<AudioListener>() != null)
             {
-                GetComponent<AudioListener>().enabled = true;
+                GetComponent<AudioListener>().enabled = false;
             }
-            GetComponent<Camera>().enabled = true;
+            GetComponent<Camera>().enabled = false;
         }
     }
 
     /// <summary>
-    /// Mirrors SetupCurrentCamera, but the named camera is left with its script and Camera
-    /// disabled, and the cursor is unlocked when that camera uses cursor locking.
+    /// Mirrors SetupCurrentCamera.
     /// </summary>
     public static void RemovalCurrentCamera(string CameraName)
     {
@@ -179,7 +178,7 @@ public partial class H_camera : MonoBehaviour
             CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
             }
         }
         // A name that matches nothing leaves CurCamera unchanged.
@@ -187,8 +186,8 @@ public partial class H_camera : MonoBehaviour
         if ((NewCam != null) && (NewCam.GetComponent<Camera>() != null))
         {
             CurCamera = NewCam.GetComponent<H_camera>();
-            CurCamera.enabled = false;
-            CurCamera.GetComponent<Camera>().enabled = false;
+            CurCamera.enabled = true;
+            CurCamera.GetComponent<Camera>().enabled = true;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
                 CurCamera.GetComponent<AudioListener>().enabled = true;
@@ -196,13 +195,13 @@ public partial class H_camera : MonoBehaviour
             //UpdateCurrectInput
             if (CurCamera.Rot_By_MouseMove_lock_cursor)
             {
-                Cursor.lockState = CursorLockMode.None;
-                H_input.SetupInput_UnlockCursor();
+                Cursor.lockState = CursorLockMode.Locked;
+                H_input.SetupInput_LockCursor();
             }
             else
             {
                 H_input.SetupInput();
-                Cursor.lockState = CursorLockMode.Locked;
+                Cursor.lockState = CursorLockMode.None;
             }
             //reset render queue
             NewCam.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
@@ -336,24 +335,24 @@ public partial class H_camera : MonoBehaviour
                     }
                     else
                     {
-                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * tempx + H_input.Frame_delta[1].x * Pan_Speed * tempy;
-                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * tempx - H_input.Frame_delta[1].y * Pan_Speed * tempy;
+                        PaningX += H_input.Frame_delta[0].y * Pan_Speed * tempx + H_input.Frame_delta[0].x * Pan_Speed * tempy;
+                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * tempx - H_input.Frame_delta[0].y * Pan_Speed * tempy;
                     }
                 }
             }
             if (Pan_By_RMB_or_TwoFingers)
             {
-                if (H_input.Moving[0] == true)
+                if (H_input.Moving[1] == true)
                 {
                     if (Pan_2D)
                     {
                         PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-                        PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+                        PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
                     }
                     else
                     {
-                        PaningX += H_input.Frame_delta[0].y * Pan_Speed * tempx + H_input.Frame_delta[0].x * Pan_Speed * tempy;
-                        PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * tempx - H_input.Frame_delta[1].y * Pan_Speed * tempy;
+                        PaningX += H_input.Frame_delta[1].y * Pan_Speed * tempx + H_input.Frame_delta[1].x * Pan_Speed * tempy;
+                        PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * tempx - H_input.Frame_delta[1].y * Pan_Speed * tempy;
                     }
                 }
             }
@@ -508,11 +507,11 @@ public partial class H_camera : MonoBehaviour
             //rot mouse
             if (Rot_By_MouseMove)
             {
-                // With cursor locking on, the code only ever sets the cursor to None here. Locking
-                // itself happens in SetupCurrentCamera.
+                // With cursor locking on, the cursor is locked here whenever it is not
+                // already locked.
                 if ((Rot_By_MouseMove_lock_cursor) && (Cursor.lockState != CursorLockMode.Locked))
                 {
-                    Cursor.lockState = CursorLockMode.None;
+                    Cursor.lockState = CursorLockMode.Locked;
                 }
                 // Raw mouse axes are scaled by H_input.DivMultiplayer before Rot_Speed is applied.
                 float tempX0 = Input.GetAxis("Mouse X") * H_input.DivMultiplayer * 1561;
@@ -541,7 +540,7 @@ public partial class H_camera : MonoBehaviour
                 {
                     if (H_input.Invert_Y_axis)
                     {
-                        Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+                        Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
                     }
                     else
                     {
@@ -554,7 +553,7 @@ public partial class H_camera : MonoBehaviour
                     }
                     else
                     {
-                        Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+                        Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
                     }
                 }
             }
@@ -570,16 +569,16 @@ public partial class H_camera : MonoBehaviour
                     }
                     else
                     {
-                        Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+                        Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
                     }
                     //
                     if (H_input.Invert_X_axis)
                     {
-                        Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
+                        Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
                     }
                     else
                     {
-                        Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+                        Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
                     }
                 }
             }
