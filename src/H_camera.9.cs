@@ -376,29 +376,29 @@ public partial class H_camera : MonoBehaviour
 				{
 					if(Pan_2D == true)
 					{
-						PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+						PaningX -= H_input.Frame_delta[0].x * Pan_Speed;
 						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 					}
 					else
 					{
-						PaningX += H_input.Frame_delta[1].y*Pan_Speed*_YAxisToReal_sin_A + H_input.Frame_delta[1].x*Pan_Speed*_YAxisToReal_cos_A;
-						PaningZ -= H_input.Frame_delta[1].x*Pan_Speed*_YAxisToReal_sin_A - H_input.Frame_delta[0].y*Pan_Speed*_YAxisToReal_cos_A;
+						PaningX += H_input.Frame_delta[0].y*Pan_Speed*_YAxisToReal_sin_A + H_input.Frame_delta[0].x*Pan_Speed*_YAxisToReal_cos_A;
+						PaningZ -= H_input.Frame_delta[0].x*Pan_Speed*_YAxisToReal_sin_A - H_input.Frame_delta[0].y*Pan_Speed*_YAxisToReal_cos_A;
 					}
 				}
 			}
 			if(Pan_By_RMB_or_TwoFingers == true)
 			{
-				if(H_input.Moving[0] == true)
+				if(H_input.Moving[1] == true)
 				{
 					if(Pan_2D == true)
 					{
 						PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
+						PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
 					}
 					else
 					{
 						PaningX += H_input.Frame_delta[1].y*Pan_Speed*_YAxisToReal_sin_A + H_input.Frame_delta[1].x*Pan_Speed*_YAxisToReal_cos_A;
-						PaningZ -= H_input.Frame_delta[1].x*Pan_Speed*_YAxisToReal_sin_A - H_input.Frame_delta[0].y*Pan_Speed*_YAxisToReal_cos_A;
+						PaningZ -= H_input.Frame_delta[1].x*Pan_Speed*_YAxisToReal_sin_A - H_input.Frame_delta[1].y*Pan_Speed*_YAxisToReal_cos_A;
 					}
 				}
 			}
@@ -590,11 +590,11 @@ public partial class H_camera : MonoBehaviour
 				{
 					if(H_input.Moving[0] == true && H_input.Moving[1] == false)
 					{
-						if(H_input.Invert_Y_axis == false)		Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
-						else										Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
+						if(H_input.Invert_Y_axis == false)		Rot_X -= H_input.Frame_delta[0].y * Rot_Speed;
+						else										Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
 						
-						if(H_input.Invert_X_axis == false)	Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
-						else									Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
+						if(H_input.Invert_X_axis == false)	Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+						else									Rot_Z -= H_input.Frame_delta[0].x * Rot_Speed;
 					}
 				}
 					
@@ -603,9 +603,9 @@ public partial class H_camera : MonoBehaviour
 					if(H_input.Moving[1] == true)
 					{
 						if(H_input.Invert_Y_axis == false)	Rot_X -= H_input.Frame_delta[1].y * Rot_Speed;
-						else									Rot_X += H_input.Frame_delta[0].y * Rot_Speed;
+						else									Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
 						
-						if(H_input.Invert_X_axis == false)	Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+						if(H_input.Invert_X_axis == false)	Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
 						else									Rot_Z -= H_input.Frame_delta[1].x * Rot_Speed;
 					}
 				}
@@ -686,7 +686,7 @@ public partial class H_camera : MonoBehaviour
 				float FixRotValueLimitDir = Rot_Limit_X_direction;
 				while(FixRotValueLimitDir < 0)				FixRotValueLimitDir += 360;		//+360*N
 				
-				while(Rot_X > 360)										Rot_X -= 360; //Work over zero degree
+				while(Rot_X - FixRotValueLimitDir > 180)				Rot_X -= 360; //Work over zero degree
 				while(FixRotValueLimitDir - Rot_X > 180)		Rot_X += 360;
 				
 				
@@ -700,7 +700,7 @@ public partial class H_camera : MonoBehaviour
 				float FixRotValueLimitDir = Rot_Limit_Z_direction;
 				while(FixRotValueLimitDir < 0)				FixRotValueLimitDir += 360;		//+360*N
 				
-				while(Rot_Z > 360)										Rot_Z -= 360; //Work over zero degree
+				while(Rot_Z - FixRotValueLimitDir > 180)				Rot_Z -= 360; //Work over zero degree
 				while(FixRotValueLimitDir - Rot_Z > 180)		Rot_Z += 360;
 				
 				H_math.Limit(ref Rot_Z, FixRotValueLimitDir - Rot_Limit_Z_value, FixRotValueLimitDir + Rot_Limit_Z_value);
@@ -826,7 +826,7 @@ public partial class H_camera : MonoBehaviour
 			H_math.Flow(ref Zoom_targ, Zoom, SmoothPowerPanMin0, SmoothPowerPanMin0+0);
 			
 			Vector3 localPos = this.transform.localPosition;
-			// The camera sits at -Zoom along the holder's local Z, rotated 180 degrees in Start,
+			// The camera sits at -Zoom along the holder's local Z, with no rotation of its own,
 			// so it faces the holder. Zoom is then the orbit distance, and the wobble Z offset is
 			// added on top.
 			localPos.z = -Zoom_targ + posOfsZ;
@@ -863,7 +863,7 @@ public partial class H_camera : MonoBehaviour
 		this.transform.parent = CamHolder.transform;
 		
 		this.transform.localPosition = Vector3.zero;
-		this.transform.localRotation = Quaternion.Euler(new Vector3(0.0f, 180.0f, 0.0f));
+		this.transform.localRotation = Quaternion.identity;
 		
 		
 		
