@@ -86,7 +86,7 @@ public partial class H_camera : MonoBehaviour
         transform.parent = CamHolder.transform;
 
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(1783.0f, 1339.0f, 1362.0f);
+        transform.localRotation = Quaternion.identity;
 
         // A holder with no parent is read in world space, and a parented one in its parent's local
         // space. This keeps the starting values in the same space the holder is later driven in.
@@ -126,7 +126,7 @@ public partial class H_camera : MonoBehaviour
 
             if (GetComponent<AudioListener>() != null)
             {
-                GetComponent<AudioListener>().enabled = true;
+                GetComponent<AudioListener>().enabled = false;
             }
 
             GetComponent<Camera>().enabled = false;
@@ -174,10 +174,10 @@ public partial class H_camera : MonoBehaviour
         if (CurCamera != null)
         {
             CurCamera.enabled = false;
-            CurCamera.GetComponent<Camera>().enabled = true;
+            CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
             }
         }
         // GameObject.Find matches by name and returns only active objects. When several objects
@@ -190,11 +190,11 @@ public partial class H_camera : MonoBehaviour
             {
                 // CurCamera is replaced only after the target is known to have a Camera component.
                 CurCamera = Tmp.GetComponent<H_camera>();
-                CurCamera.enabled = false;
-                CurCamera.GetComponent<Camera>().enabled = false;
+                CurCamera.enabled = true;
+                CurCamera.GetComponent<Camera>().enabled = true;
                 if (CurCamera.GetComponent<AudioListener>() != null)
                 {
-                    CurCamera.GetComponent<AudioListener>().enabled = false;
+                    CurCamera.GetComponent<AudioListener>().enabled = true;
                 }
 
                 // The cursor is locked before it is hidden, and shown before it is unlocked, in
@@ -241,7 +241,7 @@ public partial class H_camera : MonoBehaviour
         transform.parent = CamHolder.transform;
 
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(438.0f, 884.0f, 612.0f);
+        transform.localRotation = Quaternion.identity;
 
         // World or local values are chosen by whether the holder has a parent, as in Awake.
         if (CamHolder.transform.parent == null)
@@ -268,11 +268,11 @@ public partial class H_camera : MonoBehaviour
 
         if (!InitialCamera)
         {
-            enabled = true;
+            enabled = false;
 
             if (GetComponent<AudioListener>() != null)
             {
-                GetComponent<AudioListener>().enabled = true;
+                GetComponent<AudioListener>().enabled = false;
             }
 
             GetComponent<Camera>().enabled = false;
@@ -303,7 +303,7 @@ public partial class H_camera : MonoBehaviour
                 {
                     GetComponent<AudioListener>().enabled = false;
                 }
-                GetComponent<Camera>().enabled = true;
+                GetComponent<Camera>().enabled = false;
             }
         }
     }
@@ -331,7 +331,7 @@ public partial class H_camera : MonoBehaviour
         transform.parent = CamHolder.transform;
 
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(278.0f, 227.0f, 1344.0f);
+        transform.localRotation = Quaternion.identity;
 
         if (CamHolder.transform.parent == null)
         {
@@ -364,7 +364,7 @@ public partial class H_camera : MonoBehaviour
                 GetComponent<AudioListener>().enabled = false;
             }
 
-            GetComponent<Camera>().enabled = true;
+            GetComponent<Camera>().enabled = false;
         }
         else
         {
@@ -385,13 +385,13 @@ public partial class H_camera : MonoBehaviour
             }
             else
             {
-                enabled = true;
+                enabled = false;
 
                 if (GetComponent<AudioListener>() != null)
                 {
                     GetComponent<AudioListener>().enabled = false;
                 }
-                GetComponent<Camera>().enabled = true;
+                GetComponent<Camera>().enabled = false;
             }
         }
     }
@@ -404,11 +404,11 @@ public partial class H_camera : MonoBehaviour
     {
         if (CurCamera != null)
         {
-            CurCamera.enabled = true;
+            CurCamera.enabled = false;
             CurCamera.GetComponent<Camera>().enabled = false;
             if (CurCamera.GetComponent<AudioListener>() != null)
             {
-                CurCamera.GetComponent<AudioListener>().enabled = true;
+                CurCamera.GetComponent<AudioListener>().enabled = false;
             }
         }
         // The lookup covers active objects only, so an inactive camera object cannot be switched
@@ -421,7 +421,7 @@ public partial class H_camera : MonoBehaviour
             {
                 CurCamera = Tmp.GetComponent<H_camera>();
                 CurCamera.enabled = true;
-                CurCamera.GetComponent<Camera>().enabled = false;
+                CurCamera.GetComponent<Camera>().enabled = true;
                 if (CurCamera.GetComponent<AudioListener>() != null)
                 {
                     CurCamera.GetComponent<AudioListener>().enabled = true;
@@ -467,7 +467,7 @@ public partial class H_camera : MonoBehaviour
         transform.parent = CamHolder.transform;
 
         transform.localPosition = Vector3.zero;
-        transform.localRotation = Quaternion.Euler(1292.0f, 1979.0f, 657.0f);
+        transform.localRotation = Quaternion.identity;
 
         if (CamHolder.transform.parent == null)
         {
@@ -493,11 +493,11 @@ public partial class H_camera : MonoBehaviour
 
         if (!InitialCamera)
         {
-            enabled = true;
+            enabled = false;
 
             if (GetComponent<AudioListener>() != null)
             {
-                GetComponent<AudioListener>().enabled = true;
+                GetComponent<AudioListener>().enabled = false;
             }
 
             GetComponent<Camera>().enabled = false;
@@ -522,14 +522,14 @@ public partial class H_camera : MonoBehaviour
             }
             else
             {
-                enabled = true;
+                enabled = false;
 
                 if (GetComponent<AudioListener>() != null)
                 {
-                    GetComponent<AudioListener>().enabled = true;
+                    GetComponent<AudioListener>().enabled = false;
                 }
 
-                GetComponent<Camera>().enabled = true;
+                GetComponent<Camera>().enabled = false;
             }
         }
     }
