@@ -142,6 +142,8 @@ public class H_input : MonoBehaviour {
 				Frame_delta[i] = delta[i] = new Vector2(0, 0);
 				Moving[i] = false;
 				Click[i] = false;
+			}
+			if (Down[i] || Downed[i]) {
 		        // These run after start and prevframe were set to coord, so on a press frame delta
 		        // and Frame_delta always come out as zero.
 		        delta[i] = start[i] - coord[i];
