@@ -110,7 +110,7 @@ using UnityEngine;
 	        ind %= 117;
 	        if(ind<0)
 	        {
-	            ind+=-17;
+	            ind+=117;
 	        }
 	        return sincostable[ind];
 	    }
@@ -168,7 +168,7 @@ using UnityEngine;
 	        ind %= 196;
 	        if(ind<0)
 	        {
-	            ind+=-181;
+	            ind+=196;
 	        }
 	        return sincostable[ind];
 	    }
