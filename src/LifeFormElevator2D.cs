@@ -30,7 +30,7 @@ public class LifeFormElevator2D : MonoBehaviour
                 // activated.
                 lf.gameObject.SetActive(false);
                 lf.gameObject.GetComponent<SpriteRenderer>().color = Color.yellow;
-                lf.gameObject.GetComponentInChildren<SpriteRenderer>().color = Color.yellow;
+                lf.gameObject.GetComponentInChildren<SpriteRenderer>(true).color = Color.yellow;
             }
             a++;
             // Runs for every entry, player included; LeaveElevator returns early for names
