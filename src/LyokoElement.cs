@@ -277,6 +277,6 @@ public class LyokoElement : MonoBehaviour
         unique_TunnelMontagne.raz();
         unique_TunnelForet.raz();
         unique_TunnelBanquise.raz();
-        unique_TunnelMontagne.raz();
+        unique_TunnelDesert.raz();
     }
 }
