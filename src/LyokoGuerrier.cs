@@ -332,17 +332,17 @@ public class LyokoGuerrier
     }
     public void dna_endExchange(bool withMessage = true) {
 
-        // The counterpart's fusion amount is copied before the states change hands, so an
+        // The counterpart's fusion amount is copied once the states have changed hands, so an
         // inherited fusion keeps its progress instead of restarting at zero.
-        DnaModes dnaExchangeMode_savedType2 = dnaCounterpart.adnState;
-        if(dnaExchangeMode_savedType2==DnaModes.fusion) {
-            fusionDNA_quantity = dnaCounterpart.fusionDNA_quantity;
-        }
+        DnaModes dnaExchangeMode_savedType2 = dnaCounterpart.exchangeDNA_savedType;
 
         Debug.Log("endExchange : dnaCounterpart.exchangeDNA_savedType " + dnaCounterpart.exchangeDNA_savedType.ToString());
         // The hero takes on the state the counterpart had saved before the exchange; that is how
         // the two faults are swapped.
         dna_setState(dnaCounterpart.exchangeDNA_savedType);
+        if(dnaExchangeMode_savedType2==DnaModes.fusion) {
+            fusionDNA_quantity = dnaCounterpart.fusionDNA_quantity;
+        }
         // Only this side's link is cleared here; the counterpart runs its own dna_endExchange when
         // its own quantity reaches 100.
         dnaCounterpart = null;
@@ -777,9 +777,9 @@ public class LyokoGuerrier
                 attendsDevirt_mission = false;
             }
         }
-        else
+        else if (!b || forceLost)
         {
-            return false;
+            return b;
         }
 
         // forceLost runs after the checks, so the hero still leaves Lyoko but ends up on the lost
@@ -1343,12 +1343,13 @@ public class LyokoGuerrier
         VarG.scannliste.Sort();
         for (int d = 0; d < VarG.transfertliste.Count; d++)
         {
-            // Removing inside a loop going up skips the entry that shifts into index d, so two
-            // matching entries in a row may not both be removed.
+            // After each removal and re-sort the scan starts again from the first entry, so no
+            // matching entry is skipped.
             if (VarG.transfertliste[d] == nom || VarG.transfertliste[d] == string.Empty)
             {
                 VarG.transfertliste.RemoveAt(d);
                 VarG.transfertliste.Sort();
+                d = -1;
             }
         }
         int id = ActionsF.scanners.return_scannerid(nom);
