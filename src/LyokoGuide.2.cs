@@ -915,14 +915,14 @@ public partial class LyokoGuide : LyokoElement
         }
 
         // If the spawn point lies inside a tower, it is moved to the sector after that tower,
-        // which is ID_de_secteur + 1. The error log for a missing territory does not stop the loop
-        // that follows.
+        // which is ID_de_secteur + 1. A missing territory is logged and creation is cancelled.
         if (CRD_Extract.getTour() == null) //TO CORRECT TELEPORTED MONST/COPY BETWEEN EVENEL UNDERCIRCLE OR OUTER VOSTOK
         {
             //try to recover if naughty location is in a tower
             if (CRD_Extract.GetTerritoire() == null)
             {
                 Debug.LogError("create " + REF_string + ": erreur de territoire, peut être que la référence à été supprimée entre temps (ex: aelita crève -> rttp -> hopper arrive) - creation du lyokoguide supprimé");
+                return null;
             }
             foreach (Tour tour in CRD_Extract.GetTerritoire().listeTours)
             {
