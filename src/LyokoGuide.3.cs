@@ -261,7 +261,7 @@ public partial class LyokoGuide : LyokoElement {
 
 			if(T_AttaquerCoeur.incrementReach()) {
 
-				if(savedOrderType == Order.attackCore && ActionsF.carthageCoreStatus.graph.getTotal() <= 0) {
+				if(savedOrderType != Order.attackCore || ActionsF.carthageCoreStatus.graph.getTotal() <= 0) {
 					stopAttaqueCoeur();
 				} else {
 					// Core damage is plain ATT, applied within 15 of the core and only when not
@@ -367,16 +367,16 @@ public partial class LyokoGuide : LyokoElement {
 								canBattle = true;
 							}
 
-							canBattle = nom != "gardien";
+							canBattle = canBattle && nom != "gardien";
 
 							if(canBattle) {
 								foreach(ActionsCombat ac in ActionsCombat.liste) {
 									if(!ac.recyclable) {
 										if(Vector3.Distance(transform.position, ac.graph.battleZone.transform.position) < ac.graph.battleZone.transform.localScale.x) {
 											ac.graph.combatScene.addBattleGuide(this, true);
+											break;
 										}
 									}
-									break;
 								}
 							}
 						}
