@@ -910,8 +910,8 @@ public partial class LyokoGuide : LyokoElement
         if (en_combatEnCours == false)
         {
             T_SuperVitesse.Stop();
-            // Already false when this branch runs, so this assignment changes nothing.
-            en_combatEnCours = false;
+            // The unit is flagged as fighting from this point on.
+            en_combatEnCours = true;
             debugLyokoGuide("invokeBattle", en_combatEnCours, idUnique);
             currentCombatScene = CS;
             stopMove(true);
