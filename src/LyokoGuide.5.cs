@@ -56,7 +56,7 @@ public partial class LyokoGuide : LyokoElement {
 			RaycastHit hitInfo;
 			// Backing into a tile whose surface name contains "arena" hands off to mazeToArena
 			// instead of stepping; only the back move is checked for this.
-			if (currentMazeMoveAction == MazeMoveAction.back && Physics.Raycast(origin + mazeDirection * (float)tileDistance, Vector3.down, out hitInfo, LayerMask.GetMask("terrainSurvol", "cryptoCube", "territoireVmap")) && hitInfo.collider.gameObject.name.ToLower().Contains("arena"))
+			if (currentMazeMoveAction == MazeMoveAction.back && Physics.Raycast(origin + mazeDirection * (float)tileDistance, Vector3.down, out hitInfo, 15f, LayerMask.GetMask("terrainSurvol", "cryptoCube", "territoireVmap")) && hitInfo.collider.gameObject.name.ToLower().Contains("arena"))
 			{
 				currentMazeMoveAction = MazeMoveAction.stop;
 				mazeToArena();
