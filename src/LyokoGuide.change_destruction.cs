@@ -258,7 +258,7 @@ using Pathfinding;
         {
             LyokoGuerrier guerrier = LyokoGuerrier.getByName(REF_string);
 
-            if (guerrier.GetSpanTime_TillNextVirt().Hours < 6)
+            if (guerrier.GetSpanTime_TillNextVirt().TotalHours < 6)
             {
                 if ( guerrier.GetSpanTime_TillNextVirt().TotalSeconds > 0)
                 {
