@@ -58,8 +58,8 @@ public class LyokoGuideUtilities
                 {
                     // Leaves out the leader of thisLGuide's group and the other members that share
                     // that leader. When thisLGuide is itself the leader, its nestedIN is null, so
-                    // every other leader, whose nestedIN is also null, is dropped here too.
-                    if (thisLGuide.nestedIN != item && thisLGuide.nestedIN != item.nestedIN)
+                    // only its own nested units are dropped, below.
+                    if (thisLGuide.nestedIN != item && (thisLGuide.nestedIN == null || thisLGuide.nestedIN != item.nestedIN))
                     {
                         bool flag = false;
                         // Also leaves out the units nested under thisLGuide.
@@ -230,7 +230,7 @@ public class LyokoGuideUtilities
             {
                 if ((bool)thisLGuide.nestedIN || thisLGuide.nestedLG.Count > 0)
                 {
-                    if (thisLGuide.nestedIN != item && thisLGuide.nestedIN != item.nestedIN)
+                    if (thisLGuide.nestedIN != item && (thisLGuide.nestedIN == null || thisLGuide.nestedIN != item.nestedIN))
                     {
                         bool flag = false;
                         foreach (LyokoGuide item2 in thisLGuide.nestedLG)
@@ -373,7 +373,7 @@ public class LyokoGuideUtilities
             {
                 if ((bool)thisLGuide.nestedIN || thisLGuide.nestedLG.Count > 0)
                 {
-                    if (thisLGuide.nestedIN != item && thisLGuide.nestedIN != item.nestedIN)
+                    if (thisLGuide.nestedIN != item && (thisLGuide.nestedIN == null || thisLGuide.nestedIN != item.nestedIN))
                     {
                         bool flag = false;
                         foreach (LyokoGuide item2 in thisLGuide.nestedLG)
