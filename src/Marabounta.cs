@@ -79,7 +79,7 @@ public class Marabounta : MonoBehaviour {
                     if (Physics.Raycast(forwardDir + currentParticule.transform.position + offsetRay, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap"))
                         )
                     {
-                        if (!Physics.Raycast(forwardDir + currentParticule.transform.position + offsetRay, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(forwardDir + currentParticule.transform.position + offsetRay, Vector3.down, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             // Blue means a new piece is placed here and red means the spot is
                             // taken. The lines are for debugging only.
@@ -96,7 +96,7 @@ public class Marabounta : MonoBehaviour {
                     if (Physics.Raycast(backDir + currentParticule.transform.position + offsetRay, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap"))
 )
                     {
-                        if (!Physics.Raycast(backDir + currentParticule.transform.position + offsetRay, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(backDir + currentParticule.transform.position + offsetRay, Vector3.down, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(backDir + currentParticule.transform.position + offsetRay, backDir + currentParticule.transform.position + offsetRay + Vector3.down * 100, Color.blue);
                             Instantiate(g, backDir + currentParticule.transform.position + offsetRay + Vector3.down * hit.distance, Quaternion.identity);
@@ -109,7 +109,7 @@ public class Marabounta : MonoBehaviour {
                     if (Physics.Raycast(leftDir + currentParticule.transform.position + offsetRay, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap"))
 )
                     {
-                        if (!Physics.Raycast(leftDir + currentParticule.transform.position + offsetRay, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(leftDir + currentParticule.transform.position + offsetRay, Vector3.down, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(leftDir + currentParticule.transform.position + offsetRay, leftDir + currentParticule.transform.position + offsetRay + Vector3.down * 100, Color.blue);
                             Instantiate(g, leftDir + currentParticule.transform.position + offsetRay + Vector3.down * hit.distance, Quaternion.identity);
@@ -122,7 +122,7 @@ public class Marabounta : MonoBehaviour {
                     if (Physics.Raycast(rightDir + currentParticule.transform.position + offsetRay, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("territoireVmap"))
 )
                     {
-                        if (!Physics.Raycast(rightDir + currentParticule.transform.position + offsetRay, Vector3.down, out hit, lengthRayTest, LayerMask.GetMask("marabounta")))
+                        if (!Physics.Raycast(rightDir + currentParticule.transform.position + offsetRay, Vector3.down, lengthRayTest, LayerMask.GetMask("marabounta")))
                         {
                             Debug.DrawLine(rightDir + currentParticule.transform.position + offsetRay, rightDir+ currentParticule.transform.position + offsetRay + Vector3.down * 100, Color.blue);
                             Instantiate(g, rightDir + currentParticule.transform.position + offsetRay + Vector3.down * hit.distance, Quaternion.identity);
