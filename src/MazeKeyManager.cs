@@ -96,9 +96,9 @@ public class MazeKeyManager:ActionsF{
     ClearMaze();
 
 		// Unity's integer Random.Range excludes the upper bound, so the key goes on an index from
-		// 0 to Count - 2; e.g. with 5 tiles it lands on 0 to 3. With one tile the result is 0;
+		// 0 to Count - 1; e.g. with 5 tiles it lands on 0 to 4. With one tile the result is 0;
 		// with none, the loop never runs and keyTile keeps its previous value.
-		int randomIndex = Random.Range(0, mazeSpecialTiles.Count - 1);
+		int randomIndex = Random.Range(0, mazeSpecialTiles.Count);
 
     for (int i = 0; i < mazeSpecialTiles.Count; i++) {
       GameObject blip;
