@@ -111,12 +111,13 @@ public class MazeSpecialTile : MonoBehaviour {
             // where it actually stopped.
             transform.DOKill(false);
             Debug.Log("CallAction for SpecialTile");
+            bool wasMonsterCalled = isMonsterCalled;
             isMonsterCalled = true;
             // Spawn height is fixed at -1.5 in local space; only X and Z follow the tile.
             Vector3 spawnPos = new Vector3(transform.localPosition.x, -1.5f, transform.localPosition.z);
-            // isMonsterCalled was set true just above, so this test reduces to isKey: a key tile
-            // never spawns monsters here, any other tile always does.
-            if (isKey && isMonsterCalled) {
+            // A key tile spawns monsters on its first call and afterwards checks for remaining
+            // enemies; any other tile always spawns.
+            if (isKey && wasMonsterCalled) {
                 bool noEnemyLeft = true;
                 foreach (LyokoGuide guide in LyokoGuide.liste) {
                     if (!guide.recyclable && !guide.enDestruction && guide.camp == Camps.xana && guide.carthagePos == CarthagePos.inKeyRoom) {
