@@ -95,13 +95,13 @@ public class MeduseFonctions : CreatureUnique
         }
         else
         {
-            if (SavedPreferences.xanaScyphozoaSteal.currentValue > 1)
+            if (SavedPreferences.xanaScyphozoaSteal.currentValue > 0)
             {
                 modePouvoir = MedusePower.volMemoire;
             }
             else
             {
-                if (SavedPreferences.xanaScyphozoaXanafie.currentValue > 1)
+                if (SavedPreferences.xanaScyphozoaXanafie.currentValue > 0)
                 {
                     Debug.LogError("setXanafie but shouldn't");
 
