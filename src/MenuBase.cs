@@ -1487,7 +1487,14 @@ public class MenuBase : MonoBehaviour
                             }
                             if (SavedPreferences.aelitaOnLyoko.currentValue == 1)
                             {
-                                MenuBase.aelitaBL.actionB(blAction, SavedPreferences.aelitaOnLyoko, true, true, false);
+                                if (MenuBase.aelitaBL != null)
+                                {
+                                    MenuBase.aelitaBL.actionB(blAction, SavedPreferences.aelitaOnLyoko, true, true, false);
+                                }
+                                else
+                                {
+                                    SavedPreferences.aelitaOnLyoko.currentValue = 0;
+                                }
                             }
                         }
                         break;

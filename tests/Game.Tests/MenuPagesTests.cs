@@ -60,6 +60,19 @@ namespace Game.Tests
             Assert.Contains("MenuBase/line0: configurationGenerale_", screens[0]);
         }
 
+        // Config general: switching Lyoko at startup off also switches Aelita on Lyoko off, though the team
+        // page was not visited this session.
+        [Fact]
+        public void LyokoOffAtStartupTurnsAelitaOnLyokoOffWithoutTheTeamPage()
+        {
+            StartRun run = StartRun.WithSettings("<lyokoOnStartup>1</lyokoOnStartup><aelitaOnLyoko>1</aelitaOnLyoko>");
+            run.Run(FromMenu(Click(1), Click(0), "call ButtonBloc.OnPointerClick@bloc5", "key Escape"));
+            Assert.DoesNotContain("NullReferenceException", run.Output);
+            string saved = File.ReadAllText(Directory.GetFiles(run.Folder, "xml_sauvegarde", SearchOption.AllDirectories).Single());
+            Assert.Contains("<lyokoOnStartup>0</lyokoOnStartup>", saved);
+            Assert.Contains("<aelitaOnLyoko>0</aelitaOnLyoko>", saved);
+        }
+
         // Options: difficulty steps easy, normal, hard and wraps back to easy; fullscreen turns off and on.
         [Fact]
         public void OptionsDifficultyWrapsAndFullscreenFlipsBack()
