@@ -28,6 +28,8 @@ public class MenuCom : MonoBehaviour
 		// Only principal and maze menus count as primary; any other type marks the graph as being
 		// in a secondary menu, which OnMouseExit and OnMouseUp rely on to close it.
 		if(typeM == TypeMenu.principal || typeM == TypeMenu.maze){acc.graph.inSecondaryMenu = false;}else{acc.graph.inSecondaryMenu = true;}
+		GetComponent<RectTransform>().DOKill();
+		GetComponent<Image>().DOKill();
 		if (withAnim) {
 			GetComponent<RectTransform>().anchoredPosition = baseCRD;
 			GetComponent<Image>().DOFillAmount(1f, ActionsComCarte.menuAnimSpeed).SetEase(Ease.InOutSine);
@@ -664,18 +666,19 @@ public class MenuCom : MonoBehaviour
 							btnList[i].setGrey(!(acc.guideCibleOrVehicle.carthagePos == CarthagePos.inCoreRoom));
 							i++;
 							// The last button is kept as "actions" and the others in between are
-							// cleared. The actions button is written at index i, which is the last
-							// index only when i equals btnList.Count - 1.
+							// cleared. The actions button is written at the last index.
 							for(int y = i; y < btnList.Count; y++){
 								if(btnList.Count - y == 1){
-									btnList[i].gameObject.SetActive(true);
-									btnList[i].setName(MSG.getWord("actions"),false);
+									btnList[y].gameObject.SetActive(true);
+									btnList[y].buttonAction = TypeButtonAction.actions;
+									btnList[y].setName(MSG.getWord("actions"),false);
 								}else{
 									btnList[y].buttonAction = TypeButtonAction.nothing;
 									btnList[y].setName(string.Empty,false);
 									btnList[y].gameObject.SetActive(false);
 								}
 							}
+							i = btnList.Count;
 						}else{
 							i = 0;
 							for(; i < btnList.Count; i++){

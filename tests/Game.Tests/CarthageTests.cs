@@ -19,6 +19,18 @@ namespace Game.Tests
             Assert.DoesNotContain("window: Fenetre_transporter", StartRun.Screens(output).Last());
         }
 
+        // At Carthage, out of the tower, the destinations menu of Aelita's com card lists Carthage's places and
+        // keeps its last button for the actions.
+        [Fact]
+        public void AtCarthageAelitasDestinationsEndWithTheActionsButton()
+        {
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type transporter\\n", "frames 900", "type cartev.aelita\\n",
+                "frames 200", "call BtnCom.Btn@btn0", "frames 300", "call BtnCom.Btn@btn0", "frames 100", "screen"));
+            string screen = StartRun.Screens(output).Last();
+            Assert.Contains("/txt: domeBridge\n", screen);
+            Assert.Contains("FComCard_aelita/FComCartePrefab(Clone)/menuSecondaireD/btn13/txt: actions\n", screen);
+        }
+
         // From her com card Aelita leaves her tower, lands on the sector, and sends her live view: the window
         // opens on her (alone on her sector, not moving).
         [Fact]
