@@ -110,9 +110,9 @@ public class Meteore
                 if (m.comptereboursseconde <= 0)//verifier si il est a 0
                 {
                     m.comptereboursseconde = 0;
-                    // This is an exact float comparison. It holds because the minute counter only
-                    // ever moves by whole steps of 1 from an integer start or from raz.
-                    if (m.comptereboursminute == 0)
+                    // The minute counter only ever moves by whole steps of 1 from an integer start
+                    // or from raz, so it reaches zero exactly or already starts below zero.
+                    if (m.comptereboursminute <= 0)
                     {
                         // finir resets the counters to 90 and 90 through raz, so the same meteor
                         // starts a new long countdown on the next frame instead of firing again.
@@ -885,14 +885,15 @@ public class Meteore
         m1.raz();
         m1.cibleID = 0;
         m1.ended = false;
-        // noAdd is true so m1 is not appended a second time. Its idM becomes the current
-        // liste.Count instead of staying at its slot.
+        // noAdd is true so m1 is not appended a second time. Its idM is kept at its slot.
+        int idM1 = m1.idM;
         m1.set("VG747", 15, 30, 0, true);
+        m1.idM = idM1;
         Debug.Log("confirmAttack" + m1.cibleID);
         // The satellite list is refreshed so it shows the new target and timer for m1.
         ActionsF.satControl.updateList();
-        // The planning screen is closed only if it is open on the meteor with id 1, which is m1's
-        // id after initialiserSystemeMeteores.
+        // The planning screen is closed only if it is open on m1. selectMeteoreID is an index into
+        // liste, where m1 sits at 1 after initialiserSystemeMeteores.
         if (ActionsF.satPlanif.IsOpen(false) && ActionsF.satPlanif.selectMeteoreID == 1)
         {
             ActionsF.satPlanif.fermer();
