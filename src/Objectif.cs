@@ -27,7 +27,7 @@ public class Objectif
 		{
 			return MSG.getMessage(">>>>>>>>>>>>>>attendre encore un peu avant d'envoyer des monstres sur la tour") + "virt" + this.nom;
 		}
-		if (this.type == 0)
+		if (this.type == 1)
 		{
 			return MSG.getLabel("2D_doorShutterLock");
 		}
