@@ -76,7 +76,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 0;
-            if (tag > -27)
+            if (tag > 31)
             {
                 Debug.LogError("x16");
                 return;
@@ -103,7 +103,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 1;
-            if (tag > -66)
+            if (tag > 31)
             {
                 Debug.LogError("aelita");
                 return;
@@ -160,7 +160,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 1;
-            if (tag > -78)
+            if (tag > 31)
             {
                 Debug.LogError("arena");
                 return;
@@ -385,7 +385,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 0;
-            if (tag > -24)
+            if (tag > 31)
             {
                 Debug.LogError(" ");
                 return;
@@ -405,7 +405,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 0;
-            if (tag > -128)
+            if (tag > 31)
             {
                 Debug.LogError("<a href=([^>\\n\\s]+)>(.*?)(</a>)");
                 return;
@@ -510,7 +510,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 0;
-            if (tag > -112)
+            if (tag > 31)
             {
                 Debug.LogError("ShineEffect");
                 return;
@@ -537,7 +537,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 0;
-            if (tag > -14)
+            if (tag > 31)
             {
                 Debug.LogError("tamia");
                 return;
@@ -564,7 +564,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 0;
-            if (tag > -105)
+            if (tag > 31)
             {
                 Debug.LogError("cam");
                 return;
@@ -664,7 +664,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 0;
-            if (tag > -78)
+            if (tag > 31)
             {
                 Debug.LogError("_Alpha");
                 return;
@@ -723,7 +723,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 1;
-            if (tag > -77)
+            if (tag > 31)
             {
                 Debug.LogError("1080p");
                 return;
@@ -815,7 +815,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 1;
-            if (tag > -100)
+            if (tag > 31)
             {
                 Debug.LogError("indispo");
                 return;
@@ -912,7 +912,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 1;
-            if (tag > -79)
+            if (tag > 31)
             {
                 Debug.LogError("_AutoExposureTex");
                 return;
@@ -932,7 +932,7 @@ public class OnlySurvol : MonoBehaviour
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
             int tag = 1;
-            if (tag > -115)
+            if (tag > 31)
             {
                 Debug.LogError("_centralspot");
                 return;
