@@ -32,14 +32,14 @@ public partial class OptimizationManager : MonoBehaviour {
             cmb.noiseTexture = noiseTexture;
             cmb.enabled = false;
         }
-        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0) {
+        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1) {
             if (!RTCamVmap.GetComponent<CameraMotionBlur>().enabled) {
-                RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+                RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
             }
         }
         if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0) {
             if (RTCamVmap.GetComponent<CameraMotionBlur>().enabled) {
-                RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+                RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
             }
         }
     }
@@ -228,12 +228,12 @@ public partial class OptimizationManager : MonoBehaviour {
         }
         if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1) {
             if (!RTCamVmap.GetComponent<CameraMotionBlur>().enabled) {
-                RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+                RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
             }
         }
         if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0) {
             if (RTCamVmap.GetComponent<CameraMotionBlur>().enabled) {
-                RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+                RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
             }
         }
     }
