@@ -251,13 +251,13 @@ public partial class OptimizationManager : MonoBehaviour
 			component.velocityDownsample = 1;
 			component.jitter = 1175f;
 			component.noiseTexture = this.noiseTexture;
-			// The blur is added disabled here, and the following check only ever sets enabled to
-			// false, so nothing in this method turns it on.
+			// The blur is added disabled here, and the following check turns it on while the
+			// preference is on.
 			component.enabled = false;
 		}
 		if (this.RTCamVmap && this.RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !this.RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 		{
-			this.RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+			this.RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
 		}
 		// Turning the preference off disables an existing blur but leaves the component on the
 		// camera, so the add branch is not repeated later.
@@ -292,7 +292,7 @@ public partial class OptimizationManager : MonoBehaviour
 		}
 		if (this.RTCamVmap && this.RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !this.RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 		{
-			this.RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+			this.RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
 		}
 		if (this.RTCamVmap && this.RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && this.RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 		{
