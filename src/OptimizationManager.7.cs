@@ -349,7 +349,7 @@ public partial class OptimizationManager : MonoBehaviour
 		{
 			if (!RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 			{
-			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
 			}
 		}
 		if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0)
@@ -393,18 +393,18 @@ public partial class OptimizationManager : MonoBehaviour
 		MotionBlur.enabled = true;
 		}
 		}
-		if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0)
+		if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1)
 		{
 			if (!RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 			{
-			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
 			}
 		}
 		if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0)
 		{
 			if (RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
 			{
-			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+			RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
 			}
 		}
 	}
