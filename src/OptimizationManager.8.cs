@@ -5,8 +5,8 @@ using UnityStandardAssets.ImageEffects;
 public partial class OptimizationManager : MonoBehaviour
 {
     /// <summary>
-    /// Calls RefreshRenderTargets before touching the effects; colour correction and vignette end
-    /// up off, while ambient occlusion on CamPlayerFactory is switched on.
+    /// Calls RefreshRenderTargets before touching the effects; colour correction, vignette and
+    /// ambient occlusion on CamPlayerFactory end up off.
     /// </summary>
     public void DisableNonEssentialEffects()
     {
@@ -14,7 +14,7 @@ public partial class OptimizationManager : MonoBehaviour
         colorCorrection.enabled = false;
         vignette.enabled = false;
         CamVisual.GetComponent<VignetteAndChromaticAberration>().enabled = false;
-        CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = true;
+        CamPlayerFactory.GetComponent<ScreenSpaceAmbientOcclusion>().enabled = false;
     }
 
     /// <summary>
@@ -60,10 +60,10 @@ public partial class OptimizationManager : MonoBehaviour
             cmb.enabled = false;
         }
 
-        // With the preference at 0 and a component already present, both branches below end with
-        // it enabled.
+        // With a component already present, the branches below enable it at preference 1 and
+        // disable it at preference 0.
         if (RTCamVmap &&
-            RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 &&
+            RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 &&
             !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
             RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
@@ -73,7 +73,7 @@ public partial class OptimizationManager : MonoBehaviour
             RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 &&
             RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
         }
     }
 
@@ -151,7 +151,7 @@ public partial class OptimizationManager : MonoBehaviour
         }
 
         if (RTCamVmap &&
-            RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 &&
+            RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 &&
             !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
             RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
@@ -161,7 +161,7 @@ public partial class OptimizationManager : MonoBehaviour
             RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 &&
             RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
         }
     }
 }
