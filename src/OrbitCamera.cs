@@ -19,8 +19,8 @@ public class OrbitCamera : MonoBehaviour {
 		cameraRotSide = transform.eulerAngles.y;
 		cameraRotSideCur = transform.eulerAngles.y;
 
-		cameraRotUp = transform.eulerAngles.x;
-		cameraRotUpCur = transform.eulerAngles.x;
+		cameraRotUp = Mathf.DeltaAngle(0f, transform.eulerAngles.x);
+		cameraRotUpCur = cameraRotUp;
 		
 		// The cam sits on local -Z, so its depth is negated to get a positive distance.
 		distance = -cam.localPosition.z;
@@ -31,18 +31,19 @@ public class OrbitCamera : MonoBehaviour {
 		if(Input.GetMouseButton(0)) {
 			cameraRotSide += Input.GetAxis("Mouse X")*5.0f;
 			cameraRotUp -= Input.GetAxis("Mouse Y")*5.0f;
+			cameraRotUp = Mathf.Clamp(cameraRotUp, -90f, 90f);
 		}
 		cameraRotSideCur = Mathf.LerpAngle(cameraRotSideCur,cameraRotSide,Time.deltaTime*5.0f);
-		// Pitch uses plain Lerp, not LerpAngle, so it is never wrapped and has no clamp; dragging
-		// keeps pushing it past 90 degrees.
+		// Pitch uses plain Lerp, not LerpAngle, so it is never wrapped; the target pitch is
+		// clamped to +-90 degrees while dragging.
 		cameraRotUpCur = Mathf.Lerp(cameraRotUpCur,cameraRotUp,Time.deltaTime*5.0f);
 		
 		if(Input.GetMouseButton(1)) {
-			distance*= 1.0f-Input.GetAxis("Mouse Y")*0.1f;
+			distance*= Mathf.Exp(-Input.GetAxis("Mouse Y")*0.1f);
 		}
-		// Zoom is multiplicative: a scroll of 0.1 shrinks distance by 10%, so it never crosses
-		// zero unless one step reaches 1.
-		distance *= 1.0f-Input.GetAxis("Mouse ScrollWheel")*1.0f;
+		// Zoom is multiplicative and exponential: a scroll of 0.1 shrinks distance by about 10%, and
+		// distance always stays positive.
+		distance *= Mathf.Exp(-Input.GetAxis("Mouse ScrollWheel")*1.0f);
 
 		Vector3 p = target.position;
 		
