@@ -939,9 +939,9 @@ public class OverCheck : MonoBehaviour
 		}
 
 		dragBordersOfUHDVisual = false;
-		// The test is inverted compared with the map view. An inactive high-resolution view gets
-		// its camera unlocked, and an active one stays locked.
-		if(!ActionsF.visuelUHD.actif){
+		// As with the map view, an active high-resolution view gets its camera unlocked, and an
+		// inactive one stays locked.
+		if(ActionsF.visuelUHD.actif){
 			ActionsF.visuelUHD.lockCamControl(false);
 		}else{	
 			ActionsF.visuelUHD.lockCamControl(true);

@@ -29,5 +29,17 @@ namespace Game.Tests
             Assert.EndsWith("rotation (300.0, 180.0, 0.0)", views[1]);
             Assert.EndsWith("rotation (300.0, 180.0, 0.0)", views[2]);
         }
+
+        // Once a drag of the 3D view's window ends while the view is open, a right-button drag turns its camera again.
+        [Fact]
+        public void ARightDragTurnsTheThreeDViewsCameraAfterItsWindowIsDragged()
+        {
+            string output = StartRun.Veteran().Run(StartRun.OnDesktop("type visuelAelita\\n", "frames 200",
+                "call OverCheck.OnBeginDrag@Fenetre_visuelAelita", "frames 2", "call OverCheck.OnEndDrag@Fenetre_visuelAelita", "frames 2",
+                "hold Mouse1", "mouse 100 100", "frames 2", "mouse 300 150", "frames 30", "release Mouse1", "frames 30", "screen"));
+            string view = StartRun.Screens(output).Last().Split('\n')
+                .First(line => line.StartsWith("camera: ") && line.Contains("lyokoGuide_aelita/camPivotVisuelLOAD/camVisuelLOAD at"));
+            Assert.EndsWith("rotation (300.0, 180.0, 0.0)", view);
+        }
     }
 }
