@@ -101,9 +101,16 @@ public class PhoneFollowerButton : MonoBehaviour
 		Debug.Log("DO FOLLOW");
 		if (stopButton || selected)
 		{
-			// The stop button and a selected portrait both end the caller's own follow rather than
-			// this member's.
-			ActionsF.telephone.appelLG.realFollow = null;
+			// The stop button ends the caller's own follow; a selected portrait ends this member's.
+			if (stopButton)
+			{
+				ActionsF.telephone.appelLG.realFollow = null;
+			}
+			else
+			{
+				currentPortrait.realFollow = null;
+				maj();
+			}
 			ActionsF.telephone.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonPhoneStopFollow);
 		}
 		else
