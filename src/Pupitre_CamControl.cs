@@ -31,6 +31,6 @@ public class Pupitre_CamControl : MonoBehaviour
     targetRotation = transformTarget.rotation;
     // Start angles come from localRotation, but Update writes world rotation.
     targetRotationY = transformTarget.localRotation.eulerAngles.y;
-    targetRotationX = transformTarget.localRotation.eulerAngles.x;
+    targetRotationX = Mathf.DeltaAngle(0, transformTarget.localRotation.eulerAngles.x);
 }
 }
