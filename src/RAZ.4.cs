@@ -34,8 +34,8 @@ public partial class RAZ : MonoBehaviour
         // false).
         ActionsF.superscan.autoSuperscanner( false, true );
 
-        // The fast path leaves the DNA fusion trigger set; every other variant clears it.
-        VarG.fusionDnaTriggered = true;
+        // The fast path clears the DNA fusion trigger, like every other variant.
+        VarG.fusionDnaTriggered = false;
 
         VarG.meduseFonction.razFast( true );
         VarG.gardienFonction.razFast( true );
@@ -269,8 +269,8 @@ public partial class RAZ : MonoBehaviour
 
         Tour.desactiverAll();
         MissionGestion.deleteAll();
-        // Mission mode is left on here, while every other variant turns it off.
-        VarG.ModeMission = true;
+        // Mission mode is turned off here, as in every other variant.
+        VarG.ModeMission = false;
         ActionsComCarte.deleteAll();
         Meteore.razALL();
         ActionsF.liaison.razPause();
@@ -492,9 +492,8 @@ public partial class RAZ : MonoBehaviour
         // The devirtualisation queue is emptied before any entity is devirtualised.
         VarG.devirtliste.Clear();
 
-        // Index 0 is never visited, and the loop does nothing when the list holds one element or
-        // none.
-        for( int i = 1; i < LyokoGuide.listeFMD.Count; i++ )
+        // Every index is visited, and the loop does nothing when the list is empty.
+        for( int i = 0; i < LyokoGuide.listeFMD.Count; i++ )
         {
             var fmd = LyokoGuide.listeFMD[i];
 
@@ -795,8 +794,8 @@ public partial class RAZ : MonoBehaviour
 
 
     /// <summary>
-    /// Soft stopped reset: restarting starts false and is set to true on the last line, so the game
-    /// is left flagged as restarting.
+    /// Soft stopped reset: restarting starts false and is set to false again on the last line, so the
+    /// game is not left flagged as restarting.
     /// </summary>
     public static void by_fastRestartStopped( bool razNoFlashback = true, bool razKeepInventory = false )
     {
@@ -972,8 +971,8 @@ public partial class RAZ : MonoBehaviour
 
         Debug.Log("CRDManager_TargetOverV ");
         OptimizationManager.raz();
-        // Left true when this method returns, the opposite of every other variant.
-        restarting = true;
+        // Left false when this method returns, like every other variant.
+        restarting = false;
     }
 
     public static void frontiere_reset()
