@@ -138,7 +138,7 @@ public int totalDevirt;
                     break;
                 }
 
-                refListe[i].comboListe.AddMany(comboTemp1,comboTemp2, comboTemp3,comboTemp4);
+                refListe[i].comboListe.AddMany(comboTemp1,comboTemp2, comboTemp3,comboTemp4,comboTemp5);
             }
         }
     }
