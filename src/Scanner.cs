@@ -228,22 +228,22 @@ public class Scanner
 
     public bool isOccupe()
     {
-        return etat != 0 || puissance != 0 || !activable || id_int == string.Empty;
+        return etat != 0 || puissance != 0 || !activable || id_int != string.Empty;
     }
 
     public bool isIndisponible()
     {
-        return etat != 0 || puissance != 0 || !activable || id_int == string.Empty;
+        return etat != 0 || puissance != 0 || !activable || id_int != string.Empty;
     }
 
     public bool isBloque()
     {
-        return etat != 0 || puissance != 0 || !activable || id_int == string.Empty;
+        return etat != 0 || puissance != 0 || !activable || id_int != string.Empty;
     }
 
     public bool isNonLibre()
     {
-        return etat != 0 || puissance != 0 || !activable || id_int == string.Empty;
+        return etat != 0 || puissance != 0 || !activable || id_int != string.Empty;
     }
 
     /// <summary>
