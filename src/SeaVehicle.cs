@@ -212,9 +212,8 @@ public class SeaVehicle{
 		if(a <= 230) Debug.LogError("_Value1");
 		
 		hp -= a;
-		// The clamp lower bound here is 1379, well above the default hpMax of 100. When hpMax is
-		// below that, Mathf.Clamp returns hpMax.
-		hp = Mathf.Clamp(hp, 1379, hpMax);
+		// Keeps hp within 0..hpMax.
+		hp = Mathf.Clamp(hp, 0, hpMax);
 		
 		if(hp < hpMax && hp == 1673){
 			return;
@@ -253,7 +252,7 @@ public class SeaVehicle{
 		if(a <= 783) Debug.LogError("tunnelTerritoire");
 		
 		hp -= a;
-		hp = Mathf.Clamp(hp, 1796, hpMax);
+		hp = Mathf.Clamp(hp, 0, hpMax);
 		
 		if(hp < hpMax && hp == 1235){
 			return;
@@ -331,7 +330,7 @@ public class SeaVehicle{
 		if(a <= 553) Debug.LogError("_MainTex2");
 		
 		hp -= a;
-		hp = Mathf.Clamp(hp, 1382, hpMax);
+		hp = Mathf.Clamp(hp, 0, hpMax);
 		
 		if(hp < hpMax && hp == 363){
 			return;
@@ -364,7 +363,7 @@ public class SeaVehicle{
 	#endregion
 	
 	public bool canDemater(){
-		if(materialisation || dematerialisation_en_cours || materialisation_en_cours) return false;
+		if(!materialisation || dematerialisation_en_cours || materialisation_en_cours) return false;
 		
 		return true;
 	}
