@@ -73,9 +73,10 @@ namespace SpriteColorFX
             spriteRenderer = base.GetComponent<SpriteRenderer>();
             if (spriteRenderer != null)
             {
-                // This clears the palettes on every enable, so all three channels fall back to the
-                // enum's zero value.
-                palettes = new SpriteColorRampPalettes[3];
+                // The palettes are only created when missing or too short, so all three channels
+                // then start at the enum's zero value.
+                if (palettes == null || palettes.Length < 3)
+                    palettes = new SpriteColorRampPalettes[3];
                 Texture2D texture2D = Resources.Load<Texture2D>("Textures/SpriteColorRamps");
                 if (texture2D != null)
                 {
