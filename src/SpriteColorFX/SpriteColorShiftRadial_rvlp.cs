@@ -87,7 +87,7 @@ namespace SpriteColorFX
 				if (imageUI.material != null && imageUI.material.name == "Sprite/SpriteColorShiftRadial_rvlp")
 				{
 					// Set the default material
-					imageUI.material = new Material (Shader.Find ("Sprite/Default"));
+					imageUI.material = new Material (Shader.Find ("Sprites/Default"));
 				}
 			}
 		}
