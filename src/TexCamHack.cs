@@ -20,12 +20,14 @@ public class TexCamHack : MonoBehaviour
 			ray = camTexture.ViewportPointToRay(new Vector3(hit.textureCoord.x, hit.textureCoord.y, 0));
 			Debug.DrawRay(ray.origin, ray.direction * 1000, Color.white, 1);
 			// Hiding the first hit before the second cast keeps the second ray from striking it.
-			hit.transform.gameObject.SetActive(false);
+			GameObject firstHit = hit.transform.gameObject;
+			firstHit.SetActive(false);
 			if( Physics.Raycast(ray, out hit))
 			{
 				Debug.Log("hit " + hit.collider);
 				hit.transform.gameObject.SetActive(false);
 			}
+			firstHit.SetActive(true);
 		}
 	}
 }
