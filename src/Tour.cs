@@ -160,7 +160,7 @@ public class Tour : LyokoElement
                 // Only the first hit that reaches 0 hp runs the knock-out: the tower goes back to
                 // Lyoko, its guides are ejected and regeneration starts. regenFromKo stops later
                 // hits at 0 hp from repeating this.
-                if (!isRegenerating && !regenFromKo) {
+                if (!regenFromKo) {
                     desactiver("lyoko");
                     regenFromKo = true;
 
@@ -704,6 +704,7 @@ public class Tour : LyokoElement
         // all boundary conditions of the other camps.
         if (acteur == "lorrizo" && attaqueTour != null) {
             attaqueTour.raz();
+            attaqueTour = null;
         }
         if (ActionsF.journalDecrypt.tourDecryptage == this && acteur == "xana") {
             ActionsF.journalDecrypt.raz();
