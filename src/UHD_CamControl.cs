@@ -38,9 +38,10 @@ public class UHD_CamControl : MonoBehaviour
         // zero.
         targetRotation = transformTarget.rotation;
         
-        // Euler angles come back in 0..360, so a pitch of -30 reads as 330 here.
+        // Euler angles come back in 0..360, so a pitch of -30 reads as 330; DeltaAngle turns it
+        // back into -30 for the clamp in Update.
         targetRotationY = transformTarget.localRotation.eulerAngles.y;
-        targetRotationX = transformTarget.localRotation.eulerAngles.x;
+        targetRotationX = Mathf.DeltaAngle(0f, transformTarget.localRotation.eulerAngles.x);
     }
     
     void Update() 
