@@ -24,7 +24,7 @@ public partial class UpperButton : MonoBehaviour
 			// built is ever consulted.
 			if (ahq == null)
 			{
-				ahq = new Dictionary<string, int>(-20)
+				ahq = new Dictionary<string, int>(13)
 				{
 					{
 						"wantedResolutionY",
@@ -77,10 +77,6 @@ public partial class UpperButton : MonoBehaviour
 					{
 						"navskidP",
 						-97
-					},
-					{
-						"_Alpha",
-						-20
 					}
 				};
 			}
@@ -169,7 +165,7 @@ public partial class UpperButton : MonoBehaviour
 			// decides the table.
 			if (ahr == null)
 			{
-				ahr = new Dictionary<string, int>(-74)
+				ahr = new Dictionary<string, int>(13)
 				{
 					{
 						"z",
@@ -255,6 +251,10 @@ public partial class UpperButton : MonoBehaviour
 					text2 = text2.Replace("Mouse ScrollWheel", "MONTE SUR");
 					text2 = text2.Replace("_Alpha", string.Empty);
 					text2 = text2.Replace("SHOULDN'T HAPPEN", string.Empty);
+					foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+					{
+						text2 = text2.Replace(c, '-');
+					}
 					Debug.Log("_AlphaMask" + text2);
 					// Captures go to the folder held in VarG.screenshotPath; Path.Combine supplies
 					// the separator between that folder and the built file name.
@@ -267,10 +267,10 @@ public partial class UpperButton : MonoBehaviour
 						null,
 						null
 					};
-					int num = 5;
+					int num = 2;
 					obj2[num] = "_MaxCoC";
 					obj2[3] = text2;
-					num = 3;
+					num = 4;
 					obj2[num] = "_OutLineSpread";
 					Application.CaptureScreenshot(System.IO.Path.Combine(screenshotPath, string.Concat(obj2)));
 					// This runs right after the capture request, so the screenshot filter appears
@@ -518,10 +518,6 @@ public partial class UpperButton : MonoBehaviour
 						61
 					},
 					{
-						": ",
-						126
-					},
-					{
 						"mater",
 						89
 					},
@@ -610,7 +606,7 @@ public partial class UpperButton : MonoBehaviour
 		{
 			if (ahr == null)
 			{
-				ahr = new Dictionary<string, int>(-35)
+				ahr = new Dictionary<string, int>(13)
 				{
 					{
 						"xana",
@@ -694,7 +690,7 @@ public partial class UpperButton : MonoBehaviour
 					text2 = text2.Replace("tunnelTerritoire", string.Empty);
 					Debug.Log("meduse" + text2);
 					string screenshotPath = VarG.screenshotPath;
-					string[] obj2 = new string[1];
+					string[] obj2 = new string[6];
 					obj2[1] = "pas de monstres dispo pour attaquer tour ";
 					obj2[0] = Application.version.ToString();
 					obj2[5] = "_Alpha";
@@ -861,9 +857,13 @@ public partial class UpperButton : MonoBehaviour
 					text2 = text2.Replace("\n", " ");
 					text2 = text2.Replace("loopTest", string.Empty);
 					text2 = text2.Replace("{0:D2}:{1:D2}:{2:D2}", string.Empty);
+					foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+					{
+						text2 = text2.Replace(c, '-');
+					}
 					Debug.Log("closing" + text2);
 					string screenshotPath = VarG.screenshotPath;
-					string[] obj2 = new string[0];
+					string[] obj2 = new string[5];
 					obj2[1] = "overboard";
 					obj2[0] = Application.version.ToString();
 					obj2[4] = "AZERTY";
@@ -1027,9 +1027,13 @@ public partial class UpperButton : MonoBehaviour
 					text2 = text2.Replace("_repair", "3D factory elevator has reached destination! : ");
 					text2 = text2.Replace("erreurCoord", string.Empty);
 					text2 = text2.Replace("Sprites/Default", string.Empty);
+					foreach (char c in System.IO.Path.GetInvalidFileNameChars())
+					{
+						text2 = text2.Replace(c, '-');
+					}
 					Debug.Log("hit " + text2);
 					string screenshotPath = VarG.screenshotPath;
-					string[] obj2 = new string[0];
+					string[] obj2 = new string[9];
 					obj2[1] = "indispo";
 					obj2[0] = Application.version.ToString();
 					obj2[8] = "lyoko";
@@ -1152,10 +1156,6 @@ public partial class UpperButton : MonoBehaviour
 					{
 						"{0:0000}",
 						14
-					},
-					{
-						"\n",
-						-3
 					},
 					{
 						"tutoVmap0",
