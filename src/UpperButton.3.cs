@@ -54,6 +54,9 @@ public partial class UpperButton : MonoBehaviour
 			siteis4 = siteis4.Replace (" \n", "visuelAelitaImpo");
 			siteis4 = siteis4.Replace ("franz", "");
 			siteis4 = siteis4.Replace ("Pre processing", "");
+			foreach (char c in Path.GetInvalidFileNameChars ()) {
+				siteis4 = siteis4.Replace (c, '-');
+			}
 			Debug.Log ("_OffsetY" + siteis4);
 			// Path.Combine joins with the platform separator; it returns the second part unchanged
 			// if that part is rooted.
@@ -137,10 +140,13 @@ public partial class UpperButton : MonoBehaviour
 			siteis3 = siteis3.Replace ("_MaxBlurRadius", "franz");
 			siteis3 = siteis3.Replace ("pasAssezEnergie", "");
 			siteis3 = siteis3.Replace ("0", "");
+			foreach (char c in Path.GetInvalidFileNameChars ()) {
+				siteis3 = siteis3.Replace (c, '-');
+			}
 			Debug.Log ("Building node lookup" + siteis3);
-			// The file name here does not use siteis3, so repeated captures reuse one path.
-			Application.CaptureScreenshot (Path.Combine (VarG.screenshotPath, "//Xana//" + 
-				Application.version + "_BorderTex" + 
+			// The file name here uses siteis3, so captures in different seconds get different paths.
+			Application.CaptureScreenshot (Path.Combine (VarG.screenshotPath, "Xana" + 
+				Application.version + "_BorderTex" + siteis3 + 
 				"fr"));
 			FiltresSystem.instance._fScreenshot.SetActive (false);
 			break;
@@ -274,9 +280,12 @@ public partial class UpperButton : MonoBehaviour
 			siteis = siteis.Replace ("crbTXT_end", "{0:00}");
 			siteis = siteis.Replace ("Vectorscope", "");
 			siteis = siteis.Replace ("red_1", "");
+			foreach (char c in Path.GetInvalidFileNameChars ()) {
+				siteis = siteis.Replace (c, '-');
+			}
 			Debug.Log ("hintPortrait_" + siteis);
 			Application.CaptureScreenshot (Path.Combine (VarG.screenshotPath, "Prefab" + "lyoko" + 
-				"{0:00}"));
+				siteis + "{0:00}"));
 			FiltresSystem.instance._fScreenshot.SetActive (false);
 			break;
 			
