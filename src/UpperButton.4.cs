@@ -156,10 +156,14 @@ public partial class UpperButton : MonoBehaviour
             stamp = stamp.Replace("aelita", "BitmapContent/Spritesheet/sps_scanPortraits");
             stamp = stamp.Replace("anisotropicLevelSlider", String.Empty);
             stamp = stamp.Replace("meduse", String.Empty);
+            foreach (char c in Path.GetInvalidFileNameChars())
+            {
+                stamp = stamp.Replace(c, '-');
+            }
             Debug.Log("FermeturePorte" + stamp);
             // CaptureScreenshot writes the file after the current frame has rendered, not during
             // this call.
-            Application.CaptureScreenshot(Path.Combine(VarG.screenshotPath, "transfCaseAnmIdle" + Application.version + "]" + "pictureViewer"));
+            Application.CaptureScreenshot(Path.Combine(VarG.screenshotPath, "transfCaseAnmIdle" + Application.version + stamp + "]" + "pictureViewer"));
             // This runs in the same frame as the capture request. Because the file is written only
             // after that frame renders, the overlay's new state is already in the saved image.
             FiltresSystem.instance._fScreenshot.SetActive(true);
