@@ -360,10 +360,11 @@ public partial class UpperButton : MonoBehaviour
                 // come from the current culture, the result differs between machines.
                 string screenshotName = (DateTime.Now.ToShortDateString() + "elevator2D_unlocking" + DateTime.Now.ToShortTimeString() + DateTime.Now.Second.ToString()).Replace("terrainSurvol", "annexeCarteOpen").Replace(" : ", "DESCR").Replace("F6command", ">").Replace("Items", string.Empty).Replace("sissi", string.Empty);
                 Debug.Log("<i><color=#ABCEE7FF><size=16>" + screenshotName);
-                // The file path combines VarG.screenshotPath with fixed parts, so every capture
-                // from this button writes to the same file name and overwrites the last one.
+                // The file path combines VarG.screenshotPath with the time-based name and fixed
+                // parts, so captures in different seconds write to different files.
                 Application.CaptureScreenshot(Path.Combine(VarG.screenshotPath, string.Concat(new[]
                 {
+                    screenshotName,
                     "<color=orange>RAZ_STEP_4</color>",
                     " "
                 })));
