@@ -36,7 +36,7 @@ namespace ZenFulcrum.Portal {
 			str = Regex.Replace(str, @"(?m)^[ \t]+", string.Empty);
 
 			//double newlines define paragraphs
-			str = Regex.Replace(str, @"\n\n", "\n  ");
+			str = Regex.Replace(str, @"\n\n", "\n\t");
 
 			//single new lines don't
 			str = Regex.Replace(str, @"\n(?!\t)", " ");
