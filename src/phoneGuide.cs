@@ -211,7 +211,7 @@ public class PhoneGuide : MonoBehaviour
 					// replaces it.
 					if (lg.objectif.inUsine)
 					{
-						if (lg.objectifLastReached.nom == "obj_bridge" && lg.objectifAlternatif.nom != "obj_factory")
+						if (lg.objectifLastReached.nom == "obj_bridge" && (lg.objectifAlternatif == null || lg.objectifAlternatif.nom != "obj_factory"))
 						{
 							lg.setObjectif(RealObjectif.getByName("obj_factory"), true);
 						}
@@ -298,6 +298,7 @@ public class PhoneGuide : MonoBehaviour
 	void OnEnable()
 	{
 		changeHue._HueShift = 330f;
+		changeHue._Saturation = 1f;
 		cardImage.color = GameScene.colorParameters.portraitPhoneBlue;
 		lineR.material.color = GameScene.colorParameters.portraitPhoneBlue;
 		currentColor = phoneColors.normal;
