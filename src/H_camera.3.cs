@@ -206,7 +206,7 @@ public class H_camera : MonoBehaviour
 				this.PaningY = this.Pan_As_Align_To_Object.position.y;
 				this.PaningZ = this.Pan_As_Align_To_Object.position.z;
 			}
-			if (this.Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+			if (this.Pan_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if (this.Pan_2D)
 				{
@@ -215,21 +215,21 @@ public class H_camera : MonoBehaviour
 				}
 				else
 				{
-					this.PaningX += H_input.Frame_delta[1].y * this.Pan_Speed * a7 + H_input.Frame_delta[1].x * this.Pan_Speed * a8;
+					this.PaningX += H_input.Frame_delta[0].y * this.Pan_Speed * a7 + H_input.Frame_delta[0].x * this.Pan_Speed * a8;
 					this.PaningZ -= H_input.Frame_delta[0].x * this.Pan_Speed * a7 - H_input.Frame_delta[0].y * this.Pan_Speed * a8;
 				}
 			}
-			if (this.Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
+			if (this.Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
 			{
 				if (this.Pan_2D)
 				{
-					this.PaningX -= H_input.Frame_delta[0].x * this.Pan_Speed;
-					this.PaningY -= H_input.Frame_delta[0].y * this.Pan_Speed;
+					this.PaningX -= H_input.Frame_delta[1].x * this.Pan_Speed;
+					this.PaningY -= H_input.Frame_delta[1].y * this.Pan_Speed;
 				}
 				else
 				{
 					this.PaningX += H_input.Frame_delta[1].y * this.Pan_Speed * a7 + H_input.Frame_delta[1].x * this.Pan_Speed * a8;
-					this.PaningZ -= H_input.Frame_delta[0].x * this.Pan_Speed * a7 - H_input.Frame_delta[1].y * this.Pan_Speed * a8;
+					this.PaningZ -= H_input.Frame_delta[1].x * this.Pan_Speed * a7 - H_input.Frame_delta[1].y * this.Pan_Speed * a8;
 				}
 			}
 			if (this.Pan_By_Keyboard)
@@ -355,7 +355,7 @@ public class H_camera : MonoBehaviour
 		{
 			if (this.Rot_By_MouseMove)
 			{
-				if (this.Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.None)
+				if (this.Rot_By_MouseMove_lock_cursor && Cursor.lockState != CursorLockMode.Locked)
 					Cursor.lockState = CursorLockMode.Locked;
 				// Mouse movement is scaled by H_input.DivMultiplayer before Rot_Speed is applied.
 				float a7 = Input.GetAxis("Sprites/Default") * H_input.DivMultiplayer * 1611f;
@@ -369,21 +369,21 @@ public class H_camera : MonoBehaviour
 				else
 					this.Rot_Z += a7 * this.Rot_Speed;
 			}
-			if (this.Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[0])
+			if (this.Rot_By_LMB_or_Finger && H_input.Moving[0] && !H_input.Moving[1])
 			{
 				if (H_input.Invert_Y_axis)
-					this.Rot_X += H_input.Frame_delta[1].y * this.Rot_Speed;
+					this.Rot_X += H_input.Frame_delta[0].y * this.Rot_Speed;
 				else
-					this.Rot_X -= H_input.Frame_delta[1].y * this.Rot_Speed;
+					this.Rot_X -= H_input.Frame_delta[0].y * this.Rot_Speed;
 				if (H_input.Invert_X_axis)
-					this.Rot_Z -= H_input.Frame_delta[1].x * this.Rot_Speed;
+					this.Rot_Z -= H_input.Frame_delta[0].x * this.Rot_Speed;
 				else
 					this.Rot_Z += H_input.Frame_delta[0].x * this.Rot_Speed;
 			}
 			if (this.Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
 			{
 				if (H_input.Invert_Y_axis)
-					this.Rot_X += H_input.Frame_delta[0].y * this.Rot_Speed;
+					this.Rot_X += H_input.Frame_delta[1].y * this.Rot_Speed;
 				else
 					this.Rot_X -= H_input.Frame_delta[1].y * this.Rot_Speed;
 				if (H_input.Invert_X_axis)
@@ -589,16 +589,16 @@ public class H_camera : MonoBehaviour
 	{
 		if (CurCamera != null)
 		{
-			CurCamera.enabled = true;
+			CurCamera.enabled = false;
 			CurCamera.GetComponent<Camera>().enabled = false;
 			if (CurCamera.GetComponent<AudioListener>() != null)
-				CurCamera.GetComponent<AudioListener>().enabled = true;
+				CurCamera.GetComponent<AudioListener>().enabled = false;
 		}
 		GameObject gameObject = GameObject.Find(CameraName);
 		if (gameObject != null && gameObject.GetComponent<Camera>() != null)
 		{
 			CurCamera = gameObject.GetComponent<H_camera>();
-			CurCamera.enabled = false;
+			CurCamera.enabled = true;
 			CurCamera.GetComponent<Camera>().enabled = true;
 			if (CurCamera.GetComponent<AudioListener>() != null)
 				CurCamera.GetComponent<AudioListener>().enabled = true;
@@ -640,7 +640,7 @@ public class H_camera : MonoBehaviour
 		// under it and is reset to local zero.
 		this.transform.parent = this.CamHolder.transform;
 		this.transform.localPosition = Vector3.zero;
-		this.transform.localRotation = Quaternion.Euler(1626f, 767f, 882f);
+		this.transform.localRotation = Quaternion.identity;
 		if (this.CamHolder.transform.parent == null)
 		{
 			this.Targ_Rot_X = this.Rot_X = this.CamHolder.transform.rotation.eulerAngles.x;
@@ -665,9 +665,9 @@ public class H_camera : MonoBehaviour
 		// Camera component disabled until ChangeCurrentCamera selects it.
 		if (!this.InitialCamera)
 		{
-			this.enabled = true;
+			this.enabled = false;
 			if (this.GetComponent<AudioListener>() != null)
-				this.GetComponent<AudioListener>().enabled = true;
+				this.GetComponent<AudioListener>().enabled = false;
 			this.GetComponent<Camera>().enabled = false;
 		}
 		else if (CurCamera == null)
@@ -682,9 +682,9 @@ public class H_camera : MonoBehaviour
 		}
 		else
 		{
-			this.enabled = true;
+			this.enabled = false;
 			if (this.GetComponent<AudioListener>() != null)
-				this.GetComponent<AudioListener>().enabled = true;
+				this.GetComponent<AudioListener>().enabled = false;
 			this.GetComponent<Camera>().enabled = false;
 		}
 	}
