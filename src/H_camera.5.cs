@@ -128,25 +128,7 @@ public partial class H_camera : MonoBehaviour
 			{
 				// The left button pans only while the right one is up, so a right-drag or
 				// two-finger gesture never pans twice.
-				if(H_input.Moving[1] && !H_input.Moving[0]) // [0]=Mouse2 R.Button, [1]=Mouse1 L.Button, [2]=MouseM,
-				{			
-			
-					if(Pan_2D)
-					{
-						PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
-						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
-					}else
-					{
-						PaningX += H_input.Frame_delta[1].y * Pan_Speed * nX + H_input.Frame_delta[1].x * Pan_Speed * nZ; 
-						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * nX - H_input.Frame_delta[0].y * Pan_Speed * nZ; 				  				
-					}
-				}
-			}
-
-			if(Pan_By_RMB_or_TwoFingers == true)
-			{
-			
-				if(H_input.Moving[0]) // [0]=Mouse2 R.Button, [1]=Mouse1 L.Button, [2]=MouseM,
+				if(H_input.Moving[0] && !H_input.Moving[1]) // [0]=Mouse1 L.Button, [1]=Mouse2 R.Button, [2]=MouseM,
 				{			
 			
 					if(Pan_2D)
@@ -155,7 +137,25 @@ public partial class H_camera : MonoBehaviour
 						PaningY -= H_input.Frame_delta[0].y * Pan_Speed;
 					}else
 					{
-						PaningX += H_input.Frame_delta[0].y * Pan_Speed * nX + H_input.Frame_delta[0].x * Pan_Speed * nZ;
+						PaningX += H_input.Frame_delta[0].y * Pan_Speed * nX + H_input.Frame_delta[0].x * Pan_Speed * nZ; 
+						PaningZ -= H_input.Frame_delta[0].x * Pan_Speed * nX - H_input.Frame_delta[0].y * Pan_Speed * nZ; 				  				
+					}
+				}
+			}
+
+			if(Pan_By_RMB_or_TwoFingers == true)
+			{
+			
+				if(H_input.Moving[1]) // [0]=Mouse1 L.Button, [1]=Mouse2 R.Button, [2]=MouseM,
+				{			
+			
+					if(Pan_2D)
+					{
+						PaningX -= H_input.Frame_delta[1].x * Pan_Speed;
+						PaningY -= H_input.Frame_delta[1].y * Pan_Speed;
+					}else
+					{
+						PaningX += H_input.Frame_delta[1].y * Pan_Speed * nX + H_input.Frame_delta[1].x * Pan_Speed * nZ;
 						PaningZ -= H_input.Frame_delta[1].x * Pan_Speed * nX - H_input.Frame_delta[1].y * Pan_Speed * nZ;
 					}
 				}
@@ -325,9 +325,8 @@ public partial class H_camera : MonoBehaviour
 		{
 			if(Rot_By_MouseMove == true)
 			{
-				// The lock is reasserted only while some lock is already in effect, so a cursor
-				// released elsewhere stays free.
-				if(Rot_By_MouseMove_lock_cursor == true && Cursor.lockState != CursorLockMode.None)
+				// The lock is set whenever it is not already in effect.
+				if(Rot_By_MouseMove_lock_cursor == true && Cursor.lockState != CursorLockMode.Locked)
 				{
 					Cursor.lockState = CursorLockMode.Locked;
 				}
@@ -351,11 +350,11 @@ public partial class H_camera : MonoBehaviour
 			}
 			if(Rot_By_LMB_or_Finger == true)
 			{
-				if(H_input.Moving[1] && !H_input.Moving[0]) // [0]=Mouse2 R.Button, [1]=Mouse1 L.Button, [2]=MouseM,
+				if(H_input.Moving[0] && !H_input.Moving[1]) // [0]=Mouse1 L.Button, [1]=Mouse2 R.Button, [2]=MouseM,
 				{
 					if(H_input.Invert_Y_axis)
 					{
-						Rot_X += H_input.Frame_delta[1].y* Rot_Speed;
+						Rot_X += H_input.Frame_delta[0].y* Rot_Speed;
 					}else
 					{
 						Rot_X += -H_input.Frame_delta[0].y* Rot_Speed;
@@ -365,28 +364,28 @@ public partial class H_camera : MonoBehaviour
 						Rot_Z += -H_input.Frame_delta[0].x * Rot_Speed;
 					}else
 					{
-						Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
+						Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
 					}
 				}
 			}
 			
 			if(Rot_By_RMB_or_TwoFingers == true)
 			{
-				if(H_input.Moving[0]) // [0]=Mouse2 R.Button, [1]=Mouse1 L.Button, [2]=MouseM,
+				if(H_input.Moving[1]) // [0]=Mouse1 L.Button, [1]=Mouse2 R.Button, [2]=MouseM,
 				{	
 					if(H_input.Invert_Y_axis)
 					{
 						Rot_X += H_input.Frame_delta[1].y * Rot_Speed;
 					}else
 					{
-						Rot_X += -H_input.Frame_delta[0].y * Rot_Speed;
+						Rot_X += -H_input.Frame_delta[1].y * Rot_Speed;
 					}
 					if(H_input.Invert_X_axis)
 					{
-						Rot_Z += -H_input.Frame_delta[0].x * Rot_Speed;
+						Rot_Z += -H_input.Frame_delta[1].x * Rot_Speed;
 					}else
 					{
-						Rot_Z += H_input.Frame_delta[0].x * Rot_Speed;
+						Rot_Z += H_input.Frame_delta[1].x * Rot_Speed;
 					}
 				}
 			}
@@ -724,7 +723,7 @@ public partial class H_camera : MonoBehaviour
 		transform.parent = CamHolder.transform;
 
 		transform.localPosition = new Vector3(0f, 0f, 0f);
-		transform.localRotation = Quaternion.Euler(382f, 514f, 1411f);
+		transform.localRotation = Quaternion.identity;
 		
 		// Initial rotation and pan are read in world or local space, matching the branch Update
 		// uses for writing.
@@ -765,8 +764,8 @@ public partial class H_camera : MonoBehaviour
 			GetComponent<Camera>().enabled = false;
 		}else
 		{
-			// The first initial camera becomes CurCamera. Any later one keeps its script enabled
-			// but has its camera and listener turned off.
+			// The first initial camera becomes CurCamera. Any later one has its script, camera
+			// and listener turned off.
 			if(CurCamera == null)
 			{
 				CurCamera = this;
@@ -784,7 +783,7 @@ public partial class H_camera : MonoBehaviour
 				
 			}else
 			{
-				enabled = true;
+				enabled = false;
 				if(GetComponent<AudioListener>() != null)
 				{
 					GetComponent<AudioListener>().enabled = false;
