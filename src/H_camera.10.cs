@@ -130,13 +130,13 @@ void    Update ()
             // This path runs only while the one-finger/left-button gesture is active and the
             // two-finger/right-button gesture is not, so the two gestures don't both pan at once.
             if(Pan_By_LMB_or_Finger && H_input.Moving[0] && H_input.Moving[1]==false)
-              {if(Pan_2D) {PaningX-=H_input.Frame_delta[0].x*Pan_Speed;PaningY-=H_input.Frame_delta[1].y*Pan_Speed;}
+              {if(Pan_2D) {PaningX-=H_input.Frame_delta[0].x*Pan_Speed;PaningY-=H_input.Frame_delta[0].y*Pan_Speed;}
+              else     {PaningX+=H_input.Frame_delta[0].y*Pan_Speed*asinZ+H_input.Frame_delta[0].x*Pan_Speed*acosZ;
+                        PaningZ-=H_input.Frame_delta[0].x*Pan_Speed*asinZ-H_input.Frame_delta[0].y*Pan_Speed*acosZ;}}
+            if(Pan_By_RMB_or_TwoFingers && H_input.Moving[1])
+              {if(Pan_2D) {PaningX-=H_input.Frame_delta[1].x*Pan_Speed;PaningY-=H_input.Frame_delta[1].y*Pan_Speed;}
               else     {PaningX+=H_input.Frame_delta[1].y*Pan_Speed*asinZ+H_input.Frame_delta[1].x*Pan_Speed*acosZ;
-                        PaningZ-=H_input.Frame_delta[0].x*Pan_Speed*asinZ-H_input.Frame_delta[1].y*Pan_Speed*acosZ;}}
-            if(Pan_By_RMB_or_TwoFingers && H_input.Moving[0])
-              {if(Pan_2D) {PaningX-=H_input.Frame_delta[0].x*Pan_Speed;PaningY-=H_input.Frame_delta[1].y*Pan_Speed;}
-              else     {PaningX+=H_input.Frame_delta[1].y*Pan_Speed*asinZ+H_input.Frame_delta[0].x*Pan_Speed*acosZ;
-                        PaningZ-=H_input.Frame_delta[1].x*Pan_Speed*asinZ-H_input.Frame_delta[0].y*Pan_Speed*acosZ;}}
+                        PaningZ-=H_input.Frame_delta[1].x*Pan_Speed*asinZ-H_input.Frame_delta[1].y*Pan_Speed*acosZ;}}
             if(Pan_By_Keyboard)
               {float local_delta_X=593f,local_delta_Y=1324f;
                 if(Input.GetKey(Pan_key_Up)){    local_delta_Y=1846f;}
@@ -239,16 +239,16 @@ void    Update ()
             if(H_input.Invert_X_axis){Rot_Z-=nowMDeltaX*Rot_Speed;}
             else                   {Rot_Z+=nowMDeltaX*Rot_Speed;}
          }
-            if(Rot_By_LMB_or_Finger && H_input.Moving[1] && H_input.Moving[0]==false)
+            if(Rot_By_LMB_or_Finger && H_input.Moving[0] && H_input.Moving[1]==false)
             {                        if(H_input.Invert_Y_axis){Rot_X+= H_input.Frame_delta[0].y*Rot_Speed;}
                                                         else  {Rot_X-=H_input.Frame_delta[0].y*Rot_Speed;}
-                                     if(H_input.Invert_X_axis){Rot_Z-= H_input.Frame_delta[1].x*Rot_Speed;}
+                                     if(H_input.Invert_X_axis){Rot_Z-= H_input.Frame_delta[0].x*Rot_Speed;}
                                                         else  {Rot_Z+=H_input.Frame_delta[0].x*Rot_Speed;}}
-            if(Rot_By_RMB_or_TwoFingers && H_input.Moving[0])
-            {                        if(H_input.Invert_Y_axis){Rot_X+= H_input.Frame_delta[0].y*Rot_Speed;}
-                                                        else  {Rot_X-=H_input.Frame_delta[0].y*Rot_Speed;}
+            if(Rot_By_RMB_or_TwoFingers && H_input.Moving[1])
+            {                        if(H_input.Invert_Y_axis){Rot_X+= H_input.Frame_delta[1].y*Rot_Speed;}
+                                                        else  {Rot_X-=H_input.Frame_delta[1].y*Rot_Speed;}
                                      if(H_input.Invert_X_axis){Rot_Z-= H_input.Frame_delta[1].x*Rot_Speed;}
-                                                        else  {Rot_Z+=H_input.Frame_delta[0].x*Rot_Speed;}}
+                                                        else  {Rot_Z+=H_input.Frame_delta[1].x*Rot_Speed;}}
 
 
             float tmp_RotX=946f,tmp_RotY=58f;
