@@ -64,7 +64,7 @@ public partial class H_camera : MonoBehaviour
 			
 			if (CurCamera.GetComponent<AudioListener>()!=null)
 			{
-				CurCamera.GetComponent<AudioListener>().enabled=true;
+				CurCamera.GetComponent<AudioListener>().enabled=false;
 			}
 		} 
 		
@@ -77,13 +77,13 @@ public partial class H_camera : MonoBehaviour
 		{
 			CurCamera = ObjectB.GetComponent<H_camera>();
 			
-			CurCamera.enabled=false;
+			CurCamera.enabled=true;
 	 
-			CurCamera.GetComponent<Camera>().enabled=false;
+			CurCamera.GetComponent<Camera>().enabled=true;
 			
 			if (CurCamera.GetComponent<AudioListener>()!=null)
 			{
-				CurCamera.GetComponent<AudioListener>().enabled=false;
+				CurCamera.GetComponent<AudioListener>().enabled=true;
 			}
 			
 			if (!CurCamera.Rot_By_MouseMove_lock_cursor) 
@@ -91,7 +91,7 @@ public partial class H_camera : MonoBehaviour
 				H_input.Show_Cursor();
 				Cursor.lockState=CursorLockMode.None;
 			}else{
-				Cursor.lockState=CursorLockMode.None;
+				Cursor.lockState=CursorLockMode.Locked;
 				H_input.Hide_Cursor();
 			}
 			
@@ -100,8 +100,7 @@ public partial class H_camera : MonoBehaviour
 		}
 	} 
 	/// <summary>
-	/// Same steps as ChangeCamera, but the cursor calls are the permanent variants and the lock
-	/// state is always Locked.
+	/// Same steps as ChangeCamera.
 	/// </summary>
 	public static void ChangeCamera_Permanent(string CameraName)
 	{
@@ -134,7 +133,7 @@ public partial class H_camera : MonoBehaviour
 			if (!CurCamera.Rot_By_MouseMove_lock_cursor) 
 			{	
 				H_input.Show_Cursor();
-				Cursor.lockState=CursorLockMode.Locked;
+				Cursor.lockState=CursorLockMode.None;
 			}else{
 				Cursor.lockState=CursorLockMode.Locked;
 				H_input.Hide_Cursor();
