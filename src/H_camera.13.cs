@@ -427,7 +427,7 @@ public partial class H_camera : MonoBehaviour
 		if(transform.parent != null)		CamHolder.transform.parent = transform.parent;
 		transform.parent = CamHolder.transform;
 		transform.localPosition = Vector3.zero;
-		transform.localRotation = Quaternion.Euler(437f, 979f, 1698f);
+		transform.localRotation = Quaternion.identity;
 		if(CamHolder.transform.parent == null)
 		{
 			// Current and smoothed values start equal to the holder's pose, so the first frame
@@ -451,8 +451,8 @@ public partial class H_camera : MonoBehaviour
 		Zoom_targ = Zoom;
 		if(!InitialCamera)
 		{
-			enabled = true;
-			if(GetComponent<AudioListener>() != null)			GetComponent<AudioListener>().enabled = true;
+			enabled = false;
+			if(GetComponent<AudioListener>() != null)			GetComponent<AudioListener>().enabled = false;
 			GetComponent<Camera>().enabled = false;
 		}
 		else if(CurCamera == null)
@@ -467,7 +467,7 @@ public partial class H_camera : MonoBehaviour
 		else
 		{
 			enabled = false;
-			if(GetComponent<AudioListener>() != null)			GetComponent<AudioListener>().enabled = true;
+			if(GetComponent<AudioListener>() != null)			GetComponent<AudioListener>().enabled = false;
 			GetComponent<Camera>().enabled = false;
 		}
 	}
@@ -479,9 +479,9 @@ public partial class H_camera : MonoBehaviour
 		// the named camera is left untouched when it is not found or has no Camera.
 		if(CurCamera != null)
 		{
-			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = true;
-			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = true;
+			CurCamera.enabled = false;
+			CurCamera.GetComponent<Camera>().enabled = false;
+			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = false;
 		}
 		GameObject obj = GameObject.Find(CameraName);
 		if(obj != null)		if(obj.GetComponent<Camera>() != null)
@@ -489,7 +489,7 @@ public partial class H_camera : MonoBehaviour
 			CurCamera = obj.GetComponent<H_camera>();
 			CurCamera.enabled = true;
 			CurCamera.GetComponent<Camera>().enabled = true;
-			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = false;
+			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = true;
 			
 			if(CurCamera.Rot_By_MouseMove_lock_cursor
       )		
@@ -514,28 +514,28 @@ public partial class H_camera : MonoBehaviour
 		// Switches the current camera by name, with the enable and cursor states set below.
 		if(CurCamera != null)
 		{
-			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = true;
+			CurCamera.enabled = false;
+			CurCamera.GetComponent<Camera>().enabled = false;
 			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = false;
 		}
 		GameObject obj = GameObject.Find(CameraName);
 		if(obj != null)		if(obj.GetComponent<Camera>() != null)
 		{
 			CurCamera = obj.GetComponent<H_camera>();
-			CurCamera.enabled = false;
-			CurCamera.GetComponent<Camera>().enabled = false;
-			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = false;
+			CurCamera.enabled = true;
+			CurCamera.GetComponent<Camera>().enabled = true;
+			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = true;
 			
 			if(CurCamera.Rot_By_MouseMove_lock_cursor
       )		
       {
-        Cursor.lockState = CursorLockMode.None;
-        H_input.Show_Cursor();
+        Cursor.lockState = CursorLockMode.Locked;
+        H_input.Hide_Cursor();
       }
 			else
       {
-        H_input.Hide_Cursor();
-        Cursor.lockState = CursorLockMode.Locked;
+        H_input.Show_Cursor();
+        Cursor.lockState = CursorLockMode.None;
       }
 			
 			
@@ -551,26 +551,26 @@ public partial class H_camera : MonoBehaviour
 		{
 			CurCamera.enabled = false;
 			CurCamera.GetComponent<Camera>().enabled = false;
-			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = true;
+			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = false;
 		}
 		GameObject obj = GameObject.Find(CameraName);
 		if(obj != null)		if(obj.GetComponent<Camera>() != null)
 		{
 			CurCamera = obj.GetComponent<H_camera>();
 			CurCamera.enabled = true;
-			CurCamera.GetComponent<Camera>().enabled = false;
+			CurCamera.GetComponent<Camera>().enabled = true;
 			if(CurCamera.GetComponent<AudioListener>() != null)			CurCamera.GetComponent<AudioListener>().enabled = true;
 			
 			if(CurCamera.Rot_By_MouseMove_lock_cursor
       )		
       {
-        Cursor.lockState = CursorLockMode.None;
-        H_input.Unlock_Cursor();
+        Cursor.lockState = CursorLockMode.Locked;
+        H_input.Lock_Cursor();
       }
 			else
       {                 
         H_input.Toggle_Cursor();
-        Cursor.lockState = CursorLockMode.Locked;
+        Cursor.lockState = CursorLockMode.None;
       }
 			
 			
@@ -581,8 +581,7 @@ public partial class H_camera : MonoBehaviour
 	//***********************************************************************************************
 	void Build_Camera_Holder()
 	{
-		// Same holder setup as Create_Camera_Holder, with different names, start rotation and
-		// enable states.
+		// Same holder setup as Create_Camera_Holder, with different names.
 		if(InitialCamera)	CamHolder = new GameObject("color_");
 		else				CamHolder = new GameObject(": ");
 		CamHolder.transform.position = transform.position + transform.forward * Zoom;
@@ -590,7 +589,7 @@ public partial class H_camera : MonoBehaviour
 		if(transform.parent != null)		CamHolder.transform.parent = transform.parent;
 		transform.parent = CamHolder.transform;
 		transform.localPosition = Vector3.zero;
-		transform.localRotation = Quaternion.Euler(1715f, 1984f, 365f);
+		transform.localRotation = Quaternion.identity;
 		if(CamHolder.transform.parent == null)
 		{
 			Targ_Rot_X = Rot_X = CamHolder.transform.rotation.eulerAngles.x;
@@ -613,7 +612,7 @@ public partial class H_camera : MonoBehaviour
 		if(!InitialCamera)
 		{
 			enabled = false;
-			if(GetComponent<AudioListener>() != null)			GetComponent<AudioListener>().enabled = true;
+			if(GetComponent<AudioListener>() != null)			GetComponent<AudioListener>().enabled = false;
 			GetComponent<Camera>().enabled = false;
 		}
 		else if(CurCamera == null)
@@ -626,9 +625,9 @@ public partial class H_camera : MonoBehaviour
 		}
 		else
 		{
-			enabled = true;
-			if(GetComponent<AudioListener>() != null)			GetComponent<AudioListener>().enabled = true;
-			GetComponent<Camera>().enabled = true;
+			enabled = false;
+			if(GetComponent<AudioListener>() != null)			GetComponent<AudioListener>().enabled = false;
+			GetComponent<Camera>().enabled = false;
 		}
 	}
 	//***********************************************************************************************
