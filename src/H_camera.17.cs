@@ -167,10 +167,10 @@ public class H_camera : MonoBehaviour {
 		// RegularCameraShakingPower, so a steady shake never adds on top of a burst.
 		float TotalShakingPower=CamShk;if(RegularCameraShakingPower>TotalShakingPower){TotalShakingPower=RegularCameraShakingPower;}
 		if(TotalShakingPower>0.001f){
-			// Accumulated shake is capped at MaximalShakingAccumulation and decays only while
-			// above 0.1.
+			// Accumulated shake is capped at MaximalShakingAccumulation, decays while above 0.001
+			// and is cleared to zero once below 0.01.
 			if(CamShk>MaximalShakingAccumulation){CamShk=MaximalShakingAccumulation;}
-			if(CamShk>0.1f){CamShk-=ShakingFalloffSpeed*Time.deltaTime;if(CamShk<0.01f){CamShk=0.001f;}}
+			if(CamShk>0.001f){CamShk-=ShakingFalloffSpeed*Time.deltaTime;if(CamShk<0.01f){CamShk=0;}}
 			
 			
 			// The counter drops by 100 per second, so ShakingFrequencyMin/Max are in hundredths of
@@ -228,16 +228,16 @@ public class H_camera : MonoBehaviour {
 			
 			//*************************************Pan Using Mouse
 			if(Pan_By_LMB_or_Finger && (H_input.Moving[0]==true) && (H_input.Moving[1]==false)){
-				if(Pan_2D){PaningX-=H_input.Frame_delta[1].x*Pan_Speed;PaningY-=H_input.Frame_delta[0].y*Pan_Speed;}
+				if(Pan_2D){PaningX-=H_input.Frame_delta[0].x*Pan_Speed;PaningY-=H_input.Frame_delta[0].y*Pan_Speed;}
 				else{PaningX+=H_input.Frame_delta[0].y*Pan_Speed*ALPHAsin+H_input.Frame_delta[0].x*Pan_Speed*BETAcos;
-				    PaningZ-=H_input.Frame_delta[1].x*Pan_Speed*ALPHAsin-H_input.Frame_delta[1].y*Pan_Speed*BETAcos;}
+				    PaningZ-=H_input.Frame_delta[0].x*Pan_Speed*ALPHAsin-H_input.Frame_delta[0].y*Pan_Speed*BETAcos;}
 			}
 			
 			
-			if(Pan_By_RMB_or_TwoFingers && (H_input.Moving[0])){
-				if(Pan_2D){PaningX-=H_input.Frame_delta[0].x*Pan_Speed;PaningY-=H_input.Frame_delta[0].y*Pan_Speed;}
-				else{PaningX+=H_input.Frame_delta[0].y*Pan_Speed*ALPHAsin+H_input.Frame_delta[0].x*Pan_Speed*BETAcos; 
-				    PaningZ-=H_input.Frame_delta[1].x*Pan_Speed*ALPHAsin-H_input.Frame_delta[0].y*Pan_Speed*BETAcos;}
+			if(Pan_By_RMB_or_TwoFingers && (H_input.Moving[1])){
+				if(Pan_2D){PaningX-=H_input.Frame_delta[1].x*Pan_Speed;PaningY-=H_input.Frame_delta[1].y*Pan_Speed;}
+				else{PaningX+=H_input.Frame_delta[1].y*Pan_Speed*ALPHAsin+H_input.Frame_delta[1].x*Pan_Speed*BETAcos; 
+				    PaningZ-=H_input.Frame_delta[1].x*Pan_Speed*ALPHAsin-H_input.Frame_delta[1].y*Pan_Speed*BETAcos;}
 			}
 			
 			//***************************************Pan Using Keyboard
@@ -335,9 +335,8 @@ public class H_camera : MonoBehaviour {
 		if(!LockCameraControl){
 			if(Rot_By_MouseMove){
 				if(Rot_By_MouseMove_lock_cursor){
-					// The cursor is only switched to Locked when it is already in some non-None
-					// lock mode. A freed cursor stays free.
-					if(Cursor.lockState!=CursorLockMode.None){Cursor.lockState=CursorLockMode.Locked;}
+					// The cursor is switched to Locked whenever it is not locked already.
+					if(Cursor.lockState!=CursorLockMode.Locked){Cursor.lockState=CursorLockMode.Locked;}
 				}
 				
 				float RotXagument=Input.GetAxis("Mouse X")*H_input.DivMultiplayer*220;
@@ -353,20 +352,20 @@ public class H_camera : MonoBehaviour {
 			
 			//*************************************Rot Using Mouse
 			if(Rot_By_LMB_or_Finger && (H_input.Moving[0]==true) && (H_input.Moving[1]==false)){
-				if(H_input.Invert_Y_axis){Rot_X+=H_input.Frame_delta[1].y*Rot_Speed;}
-				else{Rot_X-=H_input.Frame_delta[1].y*Rot_Speed;}
-				
-				if(H_input.Invert_X_axis){Rot_Z-=H_input.Frame_delta[1].x*Rot_Speed;}
-				else{Rot_Z+=H_input.Frame_delta[0].x*Rot_Speed;}
-			}
-			
-			
-			if(Rot_By_RMB_or_TwoFingers && (H_input.Moving[0])){
-				if(H_input.Invert_Y_axis){Rot_X+=H_input.Frame_delta[1].y*Rot_Speed;}
+				if(H_input.Invert_Y_axis){Rot_X+=H_input.Frame_delta[0].y*Rot_Speed;}
 				else{Rot_X-=H_input.Frame_delta[0].y*Rot_Speed;}
 				
 				if(H_input.Invert_X_axis){Rot_Z-=H_input.Frame_delta[0].x*Rot_Speed;}
 				else{Rot_Z+=H_input.Frame_delta[0].x*Rot_Speed;}
+			}
+			
+			
+			if(Rot_By_RMB_or_TwoFingers && (H_input.Moving[1])){
+				if(H_input.Invert_Y_axis){Rot_X+=H_input.Frame_delta[1].y*Rot_Speed;}
+				else{Rot_X-=H_input.Frame_delta[1].y*Rot_Speed;}
+				
+				if(H_input.Invert_X_axis){Rot_Z-=H_input.Frame_delta[1].x*Rot_Speed;}
+				else{Rot_Z+=H_input.Frame_delta[1].x*Rot_Speed;}
 			}
 				
 			//***************************************Rot Using Keyboard
@@ -421,7 +420,7 @@ public class H_camera : MonoBehaviour {
 			// becomes 340, giving the range 310..370. A Rot_X of 5 is more than 180 below 340, so
 			// it becomes 365 and stays in range rather than being clamped to 310.
 			while(ALPHAangle<0){ALPHAangle+=360;}
-			while(Rot_X>360){Rot_X-=360;}
+			while((Rot_X-ALPHAangle)>180){Rot_X-=360;}
 			while((ALPHAangle-Rot_X)>180){Rot_X+=360;}
 			H_math.Limit(ref Rot_X,ALPHAangle-Rot_Limit_X_value,ALPHAangle+Rot_Limit_X_value);
 			// The smoothed value is clamped too, so it cannot lag outside the new range.
@@ -544,8 +543,8 @@ public class H_camera : MonoBehaviour {
 	/// carry both Camera and H_camera; if Find returns null or there is no Camera, nothing changes.
 	/// </summary>
 	public static void PreToSet(string CameraName){
-		// The previous camera's Camera component is turned back on and its AudioListener off.
-		if(CurCamera!=null){CurCamera.enabled=true;CurCamera.GetComponent<Camera>().enabled=true;
+		// The previous camera's script, Camera component and AudioListener are turned off.
+		if(CurCamera!=null){CurCamera.enabled=false;CurCamera.GetComponent<Camera>().enabled=false;
 			if(CurCamera.GetComponent<AudioListener>()!=null){CurCamera.GetComponent<AudioListener>().enabled=false;}
 		}
 		GameObject GO=GameObject.Find(CameraName);
@@ -553,20 +552,20 @@ public class H_camera : MonoBehaviour {
 			if(GO.GetComponent<Camera>()!=null){
 				CurCamera=GO.GetComponent<H_camera>();
 				
-				// On the newly chosen object the Camera component is disabled and its
-				// AudioListener turned off, while the script stays enabled.
-				CurCamera.enabled=true;CurCamera.GetComponent<Camera>().enabled=false;
-				if(CurCamera.GetComponent<AudioListener>()!=null){CurCamera.GetComponent<AudioListener>().enabled=false;}
+				// On the newly chosen object the script, Camera component and AudioListener are
+				// turned on.
+				CurCamera.enabled=true;CurCamera.GetComponent<Camera>().enabled=true;
+				if(CurCamera.GetComponent<AudioListener>()!=null){CurCamera.GetComponent<AudioListener>().enabled=true;}
 				
-				// A camera that locks the cursor for mouse-look starts with it unlocked and mouse
-				// input active. Otherwise mouse input is turned off and the cursor locked.
+				// A camera that locks the cursor for mouse-look gets it locked and mouse input
+				// active. Otherwise mouse input is turned off and the cursor unlocked.
 				if(CurCamera.Rot_By_MouseMove_lock_cursor){
-					Cursor.lockState=CursorLockMode.None;
+					Cursor.lockState=CursorLockMode.Locked;
 					H_input.MouseActivate();
 				}
 				else{
 					H_input.MouseDeactivate();
-					Cursor.lockState=CursorLockMode.Locked;
+					Cursor.lockState=CursorLockMode.None;
 				}
 				GO.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 				Camera.SetupCurrent(GO.GetComponent<Camera>());
