@@ -154,9 +154,9 @@ public partial class ActionsTransition : ActionsF
         int tourID = -1;
         bool result = int.TryParse(a_, out tourID);
         // A null or empty string is accepted and means "no tower". A number is accepted only if it
-        // parses and is below the global tower count. Any other text falls through to the
-        // coordinate error message.
-        if (a_ == null || a_ == string.Empty || ((result && tourID < Tour.liste.Count)))
+        // parses and is below the global tower count, and outside Carthage also between 1 and the
+        // sector's tower count. Any other text falls through to the coordinate error message.
+        if (a_ == null || a_ == string.Empty || ((result && tourID < Tour.liste.Count && (GameScene.gVirtData.territoire == VarG.carthage || (tourID > 0 && tourID <= GameScene.gVirtData.territoire.listeTours.Count)))))
         {
 
             // In this sector a non-empty choice never selects the tower that was typed. Tower 40
@@ -173,14 +173,11 @@ public partial class ActionsTransition : ActionsF
                 }
             }
             else {
-                // Null is checked only in the branch above. Here a null value passes the first
-                // test, misses this test and reaches int.Parse.
-                if (a_ == string.Empty) {
+                if (a_ == string.Empty || a_ == null) {
                     GameScene.gVirtData.tour = null;
                 } else {
-                    // The typed id is 1-based, so "1" selects listeTours[0]. The range test above
-                    // uses the global tower list, not this sector's list, so the index is not
-                    // bounded by listeTours.Count.
+                    // The typed id is 1-based, so "1" selects listeTours[0]; the range test above
+                    // keeps it within this sector's list.
                     GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[int.Parse(a_) - 1];
                     audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
                     MSG.affMultiple(MSG.getWord("tour") + " " + a_ + " " + MSG.getWord("selected"), MSGcolor.blue);
