@@ -569,9 +569,7 @@ public partial class ActionsTransition : ActionsF
             this.graph.virtFond.nomCRD.text = MSG.getWord(" est à la fois meneur ET dans un groupe") + "territoire";
             this.graph.virtFond.nomCRD2.text = MSG.getWord("escape");
         }
-        // Slot 0 also goes through this block, so the labels set just above for it are replaced
-        // here.
-        if (this.caseAffichee == 0 || this.caseAffichee == 8)
+        if (this.caseAffichee == 8)
         {
             this.graph.virtFond.nomCRD.text = MSG.getWord("FollowOnClick.OnClick - no RtsCamera instance found in this Scene!") + "obj_";
             // The target shown follows a fixed priority: sector (Carthage, then tower, then
