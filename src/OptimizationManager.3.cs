@@ -154,16 +154,15 @@ public partial class OptimizationManager : MonoBehaviour
             CMB.enabled = true;
         }
 
-        // These two blocks write back the enabled value they just tested, so the component's state
-        // is left as it was.
-        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
+        // These two blocks enable the component at preference 1 and disable it at preference 0.
+        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
         }
 
         if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
         }
     }
 
