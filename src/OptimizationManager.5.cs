@@ -497,11 +497,11 @@ public partial class OptimizationManager: MonoBehaviour
             cameraMotion.enabled = false;
         }
 
-        // When the preference is 0 (off), both branches leave the component present but disabled.
-        // It is never removed.
-        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 0 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
+        // At preference 1 the component is enabled; at 0 it is left present but disabled. It is
+        // never removed.
+        if (RTCamVmap && RTCamVmap.GetComponent<CameraMotionBlur>() && SavedPreferences.motionBlur.currentValue == 1 && !RTCamVmap.GetComponent<CameraMotionBlur>().enabled)
         {
-            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = false;
+            RTCamVmap.GetComponent<CameraMotionBlur>().enabled = true;
         }
 
         //pas de else if, sinon demande rajouter
