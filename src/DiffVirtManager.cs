@@ -215,7 +215,7 @@ public class DiffVirtManager  {
 			else {
 				// A character whose time until the next virtualisation is 6 hours or more is
 				// refused.
-				if ( lg.GetSpanTime_TillNextVirt().Hours >= 6) 							// cannot revirt within 6h
+				if ( lg.GetSpanTime_TillNextVirt().TotalHours >= 6) 							// cannot revirt within 6h
 					ActionsAnomalie.executionMultiple( lg.nom + " : " + MSG.getWord("cannotRevirtYet"), AnomalieInfo.TimeLeft, lg.GetSpanTime_TillNextVirt() ) ;
 				else {
 					if ( lg.setInScanAndCheck() ) {										// ok les conditions sont remplies
