@@ -100,16 +100,14 @@ public class ActionsF
 			// window is reopened as well.
 			if (actionsF.IsOpen(false))
 			{
-				bool flag = actionsF is ActionsComCarte;
-				if (flag)
+				if (actionsF is ActionsComCarte)
 				{
 					ActionsComCarte actionsComCarte = (ActionsComCarte)actionsF;
 					ActionsF.reopenOnReboot_comCards.Add(actionsComCarte.nom);
 				}
 				else
 				{
-					bool flag2 = actionsF is ActionsCarteScann;
-					if (flag2)
+					if (actionsF is ActionsCarteScann)
 					{
 						ActionsCarteScann actionsCarteScann = (ActionsCarteScann)actionsF;
 						if (!actionsCarteScann.isTransitionCard)
@@ -137,11 +135,9 @@ public class ActionsF
 	{
 		for (int i = 1; i < ActionsF.liste.Count; i++)
 		{
-			bool flag = ActionsF.liste[i] is ActionsDebug || ActionsF.liste[i] is ActionsKadikeon || ActionsF.liste[i] is ActionsTerminal || ActionsF.liste[i] is ActionsHorloge;
-			if (!flag)
+			if (!(ActionsF.liste[i] is ActionsDebug || ActionsF.liste[i] is ActionsKadikeon || ActionsF.liste[i] is ActionsTerminal || ActionsF.liste[i] is ActionsHorloge))
 			{
-				bool modeMission = VarG.ModeMission;
-				if (!modeMission)
+				if (!VarG.ModeMission)
 				{
 					ActionsF.liste[i].fenetre?.suppression(true);
 				}
@@ -154,8 +150,7 @@ public class ActionsF
 		{
 			ActionsF.kadikeon.maximiser(true);
 		}
-		bool minimized2 = ActionsF.terminal.fenetre.minimized;
-		if (minimized2)
+		if (ActionsF.terminal.fenetre.minimized)
 		{
 			ActionsF.terminal.maximiser(true);
 		}
@@ -169,8 +164,7 @@ public class ActionsF
 	{
 		foreach (ActionsF actionsF in ActionsF.liste)
 		{
-			bool flag = actionsF != ActionsF.terminal && actionsF.needLyokoConnect;
-			if (flag)
+			if (actionsF != ActionsF.terminal && actionsF.needLyokoConnect)
 			{
 				actionsF.fermer();
 			}
@@ -217,8 +211,7 @@ public class ActionsF
 	{
 		foreach (ActionsF actionsF in ActionsF.liste)
 		{
-			bool flag = onOFF;
-			if (flag)
+			if (onOFF)
 			{
 				actionsF.audioSourceFenetre?.Pause();
 			}
@@ -365,8 +358,7 @@ public class ActionsF
 	/// </summary>
 	public void executeOrClose()
 	{
-		bool flag = this.etat == 1u;
-		if (flag)
+		if (this.etat == 1u)
 		{
 			this.fermer();
 		}
@@ -403,19 +395,16 @@ public class ActionsF
 	/// </summary>
 	public virtual void suiteExecution(bool withErrorMessage = true)
 	{
-		bool flag = this.etat == 0u;
-		if (flag)
+		if (this.etat == 0u)
 		{
 			this.fenetre.ouvrir(withErrorMessage);
 		}
 		else
 		{
-			bool flag2 = withErrorMessage;
-			if (flag2)
+			if (withErrorMessage)
 			{
 				MSG.affDEJAouvert(this.fenetre.nf, MSGcolor.blue);
-				bool flag3 = this.procedureLink != null;
-				if (flag3)
+				if (this.procedureLink != null)
 				{
 					this.procedureLink.msg_deja_init();
 				}
@@ -430,21 +419,17 @@ public class ActionsF
 	/// </summary>
 	public virtual void Execution(bool withErrorMessage = true)
 	{
-		bool flag = VarG.isFl && !this.isFlEnabled;
-		if (!flag)
+		if (!(VarG.isFl && !this.isFlEnabled))
 		{
-			bool flag2 = this.needLyokoConnect;
-			if (flag2)
+			if (this.needLyokoConnect)
 			{
-				bool etatConnexion = ActionsF.connexionLyoko.etatConnexion;
-				if (etatConnexion)
+				if (ActionsF.connexionLyoko.etatConnexion)
 				{
 					this.suiteExecution(withErrorMessage);
 				}
 				else
 				{
-					bool flag3 = withErrorMessage;
-					if (flag3)
+					if (withErrorMessage)
 					{
 						MSG.aff("connexionLyokoNeeded", MSGcolor.grey);
 					}
@@ -501,8 +486,7 @@ public class ActionsF
 	/// </summary>
 	public virtual void pushFront(bool callFromWindow = false)
 	{
-		bool flag = !callFromWindow;
-		if (flag)
+		if (!callFromWindow)
 		{
 			this.fenetre.pushFront();
 		}
@@ -2519,8 +2503,7 @@ public class ActionsF
 		bool result;
 		if (flag)
 		{
-			bool flag2 = this.etat == 1u;
-			if (flag2)
+			if (this.etat == 1u)
 			{
 				result = true;
 			}
@@ -2531,8 +2514,7 @@ public class ActionsF
 		}
 		else
 		{
-			bool flag3 = this.etat == 1u || this.etat == 2u;
-			if (flag3)
+			if (this.etat == 1u || this.etat == 2u)
 			{
 				result = true;
 			}
@@ -2569,8 +2551,7 @@ public class ActionsF
 			// first createAll.
 			actionsF.needLyokoConnect = actionsF.reset_LYOKOCONNECTneed;
 			actionsF.audioSourceFenetre = actionsF.fenetre.audioSourceFenetre;
-			bool flag = actionsF.reset_Nfenetre == "xanat";
-			if (flag)
+			if (actionsF.reset_Nfenetre == "xanat")
 			{
 				ActionsF.allActionsLoaded = true;
 				ActionsF.allCreated = true;

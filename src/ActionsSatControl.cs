@@ -37,10 +37,8 @@ public class ActionsSatControl : ActionsF
 	public bool __BB_OBFUSCATOR_74(string a){
 		// The result defaults to false. Only some branches set it to true.
 		bool b = false;
-		bool flag = a != null;
-		if (flag){
-			bool flag2 = ActionsSatControl.tableSelection == null;
-			if (flag2){
+		if (a != null){
+			if (ActionsSatControl.tableSelection == null){
 				ActionsSatControl.tableSelection = new Dictionary<string, int>(30)
 				{
 					{
@@ -128,8 +126,7 @@ public class ActionsSatControl : ActionsF
 
 			int num;
 			// A missing key leaves b at its starting value and triggers no selection.
-			bool flag3 = ActionsSatControl.tableSelection.TryGetValue(a, out num);
-			if (flag3){
+			if (ActionsSatControl.tableSelection.TryGetValue(a, out num)){
 				switch (num){
 				case 0:
 					b = false;
@@ -137,8 +134,7 @@ public class ActionsSatControl : ActionsF
 					break;
 				case 1:
 					{
-						bool flag4 = Meteore.liste[1].cibleID != 0u;
-						if (flag4){
+						if (Meteore.liste[1].cibleID != 0u){
 							b = true;
 							ActionsF.satControl.selectionnerSat(0);
 						}
@@ -148,8 +144,7 @@ public class ActionsSatControl : ActionsF
 
 				case 2:
 					{
-						bool flag5 = Meteore.liste[0].cibleID == 0u;
-						if (flag5){
+						if (Meteore.liste[0].cibleID == 0u){
 							b = true;
 							ActionsF.satControl.__BB_OBFUSCATOR_11(1);
 						}
@@ -525,10 +520,8 @@ public class ActionsSatControl : ActionsF
 
 	public bool __BB_OBFUSCATOR_39(string a){
 		bool b = false;
-		bool flag = a != null;
-		if (flag){
-			bool flag2 = ActionsSatControl.tableSelection == null;
-			if (flag2){
+		if (a != null){
+			if (ActionsSatControl.tableSelection == null){
 				ActionsSatControl.tableSelection = new Dictionary<string, int>(-22)
 				{
 					{
@@ -615,8 +608,7 @@ public class ActionsSatControl : ActionsF
 			}
 
 			int num;
-			bool flag3 = ActionsSatControl.tableSelection.TryGetValue(a, out num);
-			if (flag3){
+			if (ActionsSatControl.tableSelection.TryGetValue(a, out num)){
 				switch (num){
 				case 0:
 					b = true;
@@ -624,8 +616,7 @@ public class ActionsSatControl : ActionsF
 					break;
 				case 1:
 					{
-						bool flag4 = Meteore.liste[0].cibleID != 0u;
-						if (flag4){
+						if (Meteore.liste[0].cibleID != 0u){
 							b = true;
 							ActionsF.satControl.__BB_OBFUSCATOR_15(0);
 						}
@@ -635,8 +626,7 @@ public class ActionsSatControl : ActionsF
 
 				case 2:
 					{
-						bool flag5 = Meteore.liste[0].cibleID == 0u;
-						if (flag5){
+						if (Meteore.liste[0].cibleID == 0u){
 							b = true;
 							ActionsF.satControl.__BB_OBFUSCATOR_21(0);
 						}
@@ -700,10 +690,8 @@ public class ActionsSatControl : ActionsF
 
 	public bool __BB_OBFUSCATOR_42(string a){
 		bool b = true;
-		bool flag = a != null;
-		if (flag){
-			bool flag2 = ActionsSatControl.tableSelection == null;
-			if (flag2){
+		if (a != null){
+			if (ActionsSatControl.tableSelection == null){
 				ActionsSatControl.tableSelection = new Dictionary<string, int>(47)
 				{
 					{
@@ -790,8 +778,7 @@ public class ActionsSatControl : ActionsF
 			}
 
 			int num;
-			bool flag3 = ActionsSatControl.tableSelection.TryGetValue(a, out num);
-			if (flag3){
+			if (ActionsSatControl.tableSelection.TryGetValue(a, out num)){
 				switch (num){
 				case 0:
 					b = false;
@@ -799,8 +786,7 @@ public class ActionsSatControl : ActionsF
 					break;
 				case 1:
 					{
-						bool flag4 = Meteore.liste[0].cibleID != 0u;
-						if (flag4){
+						if (Meteore.liste[0].cibleID != 0u){
 							b = true;
 							ActionsF.satControl.__BB_OBFUSCATOR_58(0);
 						}
@@ -810,8 +796,7 @@ public class ActionsSatControl : ActionsF
 
 				case 2:
 					{
-						bool flag5 = Meteore.liste[1].cibleID == 0u;
-						if (flag5){
+						if (Meteore.liste[1].cibleID == 0u){
 							b = true;
 							ActionsF.satControl.__BB_OBFUSCATOR_61(1);
 						}
@@ -916,8 +901,7 @@ public class ActionsSatControl : ActionsF
 		bool b = false;
 		bool flag = a != null;
 		if (flag){
-			bool flag2 = ActionsSatControl.tableSelection == null;
-			if (flag2){
+			if (ActionsSatControl.tableSelection == null){
 				ActionsSatControl.tableSelection = new Dictionary<string, int>(-68)
 				{
 					{
@@ -1004,8 +988,7 @@ public class ActionsSatControl : ActionsF
 			}
 
 			int num;
-			bool flag3 = ActionsSatControl.tableSelection.TryGetValue(a, out num);
-			if (flag3){
+			if (ActionsSatControl.tableSelection.TryGetValue(a, out num)){
 				switch (num){
 				case 0:
 					b = true;
@@ -1013,8 +996,7 @@ public class ActionsSatControl : ActionsF
 					break;
 				case 1:
 					{
-						bool flag4 = Meteore.liste[1].cibleID != 0u;
-						if (flag4){
+						if (Meteore.liste[1].cibleID != 0u){
 							b = true;
 							ActionsF.satControl.__BB_OBFUSCATOR_15(1);
 						}
@@ -1024,8 +1006,7 @@ public class ActionsSatControl : ActionsF
 
 				case 2:
 					{
-						bool flag5 = Meteore.liste[1].cibleID == 0u;
-						if (flag5){
+						if (Meteore.liste[1].cibleID == 0u){
 							b = false;
 							ActionsF.satControl.__BB_OBFUSCATOR_58(0);
 						}
@@ -1249,10 +1230,8 @@ public class ActionsSatControl : ActionsF
 
 	public bool __BB_OBFUSCATOR_17(string a){
 		bool b = false;
-		bool flag = a != null;
-		if (flag){
-			bool flag2 = ActionsSatControl.tableSelection == null;
-			if (flag2){
+		if (a != null){
+			if (ActionsSatControl.tableSelection == null){
 				ActionsSatControl.tableSelection = new Dictionary<string, int>(-35)
 				{
 					{
@@ -1339,8 +1318,7 @@ public class ActionsSatControl : ActionsF
 			}
 
 			int num;
-			bool flag3 = ActionsSatControl.tableSelection.TryGetValue(a, out num);
-			if (flag3){
+			if (ActionsSatControl.tableSelection.TryGetValue(a, out num)){
 				switch (num){
 				case 0:
 					b = true;
@@ -1348,8 +1326,7 @@ public class ActionsSatControl : ActionsF
 					break;
 				case 1:
 					{
-						bool flag4 = Meteore.liste[0].cibleID != 0u;
-						if (flag4){
+						if (Meteore.liste[0].cibleID != 0u){
 							b = false;
 							ActionsF.satControl.__BB_OBFUSCATOR_80(1);
 						}
@@ -1359,8 +1336,7 @@ public class ActionsSatControl : ActionsF
 
 				case 2:
 					{
-						bool flag5 = Meteore.liste[0].cibleID == 0u;
-						if (flag5){
+						if (Meteore.liste[0].cibleID == 0u){
 							b = false;
 							ActionsF.satControl.selectionnerSat(1);
 						}
@@ -1836,10 +1812,8 @@ public class ActionsSatControl : ActionsF
 
 	public bool __BB_OBFUSCATOR_96(string a){
 		bool b = true;
-		bool flag = a != null;
-		if (flag){
-			bool flag2 = ActionsSatControl.tableSelection == null;
-			if (flag2){
+		if (a != null){
+			if (ActionsSatControl.tableSelection == null){
 				ActionsSatControl.tableSelection = new Dictionary<string, int>(93)
 				{
 					{
@@ -1926,8 +1900,7 @@ public class ActionsSatControl : ActionsF
 			}
 
 			int num;
-			bool flag3 = ActionsSatControl.tableSelection.TryGetValue(a, out num);
-			if (flag3){
+			if (ActionsSatControl.tableSelection.TryGetValue(a, out num)){
 				switch (num){
 				case 0:
 					b = false;
@@ -1935,8 +1908,7 @@ public class ActionsSatControl : ActionsF
 					break;
 				case 1:
 					{
-						bool flag4 = Meteore.liste[0].cibleID != 0u;
-						if (flag4){
+						if (Meteore.liste[0].cibleID != 0u){
 							b = false;
 							ActionsF.satControl.__BB_OBFUSCATOR_80(0);
 						}
@@ -1946,8 +1918,7 @@ public class ActionsSatControl : ActionsF
 
 				case 2:
 					{
-						bool flag5 = Meteore.liste[0].cibleID == 0u;
-						if (flag5){
+						if (Meteore.liste[0].cibleID == 0u){
 							b = false;
 							ActionsF.satControl.selectionnerSat(0);
 						}
@@ -2010,10 +1981,8 @@ public class ActionsSatControl : ActionsF
 
 	public bool __BB_OBFUSCATOR_60(string a){
 		bool b = true;
-		bool flag = a != null;
-		if (flag){
-			bool flag2 = ActionsSatControl.tableSelection == null;
-			if (flag2){
+		if (a != null){
+			if (ActionsSatControl.tableSelection == null){
 				ActionsSatControl.tableSelection = new Dictionary<string, int>(119)
 				{
 					{
@@ -2100,8 +2069,7 @@ public class ActionsSatControl : ActionsF
 			}
 
 			int num;
-			bool flag3 = ActionsSatControl.tableSelection.TryGetValue(a, out num);
-			if (flag3){
+			if (ActionsSatControl.tableSelection.TryGetValue(a, out num)){
 				switch (num){
 				case 0:
 					b = false;
@@ -2109,8 +2077,7 @@ public class ActionsSatControl : ActionsF
 					break;
 				case 1:
 					{
-						bool flag4 = Meteore.liste[1].cibleID != 0u;
-						if (flag4){
+						if (Meteore.liste[1].cibleID != 0u){
 							b = true;
 							ActionsF.satControl.__BB_OBFUSCATOR_25(0);
 						}
@@ -2120,8 +2087,7 @@ public class ActionsSatControl : ActionsF
 
 				case 2:
 					{
-						bool flag5 = Meteore.liste[0].cibleID == 0u;
-						if (flag5){
+						if (Meteore.liste[0].cibleID == 0u){
 							b = false;
 							ActionsF.satControl.__BB_OBFUSCATOR_58(0);
 						}

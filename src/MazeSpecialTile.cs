@@ -41,8 +41,7 @@ public class MazeSpecialTile : MonoBehaviour {
                     if (!Physics.Raycast(transform.position + Vector3.up * 0.5f, direction, out hit, distance * 0.66f)) {
                         if (Physics.Raycast(transform.position + Vector3.up * 0.5f + direction * distance * 0.66f, Vector3.down, out hit, 10)) {
                             if (!Physics.Raycast(transform.position + Vector3.up * 0.5f, direction, out hit, distance)) {
-                                bool flag = Physics.Raycast(transform.position + Vector3.up * 0.5f + direction * distance, Vector3.down, out hit, 10);
-                                if (flag) {
+                                if (Physics.Raycast(transform.position + Vector3.up * 0.5f + direction * distance, Vector3.down, out hit, 10)) {
                                     RaycastHit rah2;
                                     bool nextCaseReverProba = Physics.Raycast(transform.position + Vector3.up * 0.5f + direction * distance, Vector3.down, out rah2, 10);
                                     if (nextCaseReverProba) {
