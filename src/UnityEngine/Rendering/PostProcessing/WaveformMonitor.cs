@@ -25,7 +25,7 @@ namespace UnityEngine.Rendering.PostProcessing
         {
             // Width follows the half-resolution copy's aspect ratio, so the two halvings cancel;
             // e.g. a 1920x1080 frame with height 256 gives scale 1.777..., width 455.
-            float scale = (float)context.width / (float)2 / ((float)context.height / (float)2);
+            float scale = context.width / 2f / (context.height / 2f);
             int width = Mathf.FloorToInt(this.height * scale);
             this.CheckOutput(width, this.height);
 
@@ -63,7 +63,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.SetComputeVectorParam(cs, "_Params", parameters);
             // The clear must run before the gather, since the gather adds into the same buffer
             // across frames.
-            cmd.DispatchCompute(cs, kernel, Mathf.CeilToInt((float)width / (float)16), Mathf.CeilToInt((float)this.height / (float)16), 1);
+            cmd.DispatchCompute(cs, kernel, Mathf.CeilToInt(width / 16f), Mathf.CeilToInt(this.height / 16f), 1);
 
             cmd.GetTemporaryRT(ShaderIDs.WaveformSource, width, this.height, 0, FilterMode.Bilinear, context.sourceFormat);
             RuntimeUtilities.BlitFullscreenTriangle(cmd, ShaderIDs.HalfResFinalCopy, ShaderIDs.WaveformSource);
@@ -73,7 +73,7 @@ namespace UnityEngine.Rendering.PostProcessing
             cmd.SetComputeTextureParam(cs, kernel, "_Source", ShaderIDs.WaveformSource);
             cmd.SetComputeVectorParam(cs, "_Params", parameters);
             // One thread group per column, with the height split into groups of 256 rows.
-            cmd.DispatchCompute(cs, kernel, width, Mathf.CeilToInt((float)this.height / (float)256), 1);
+            cmd.DispatchCompute(cs, kernel, width, Mathf.CeilToInt(this.height / 256f), 1);
             cmd.ReleaseTemporaryRT(ShaderIDs.WaveformSource);
 
             var sheet = context.propertySheets.Get(context.resources.shaders.waveform);
