@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // What rests on a second warrior on Lyoko (issue 17, items 5 and 6): Odd, virtualised beside Aelita
+    // What rests on a second warrior on Lyoko: Odd, virtualised beside Aelita
     // through the transfer window, reloads his laser arrows from his card; Odd and Aelita exchange their DNA
     // in a tower, which ends in the Resolve window.
     public class LyokoMoreTests

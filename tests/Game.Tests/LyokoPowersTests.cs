@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // What rests on the units on Lyoko (issue 17, items 3, 6 and 7): Aelita's clone, a warrior's work in a
+    // What rests on the units on Lyoko: Aelita's clone, a warrior's work in a
     // tower and the memory window, from a quick game where Aelita starts in a tower.
     public class LyokoPowersTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    // The windows' own buttons (issue 19): the link, the code console, the code breaker, the energy
+    // The windows' own buttons: the link, the code console, the code breaker, the energy
     // transfer, the clock's alarm, the inhibitors, the CD player and its reboot, clicked as a player does.
     public class WindowActionsATests
     {
