@@ -55,10 +55,7 @@ public partial class UpperButton : MonoBehaviour
             // substituting it.
             dateG = dateG.Replace("kadic", string.Empty);
             dateG = dateG.Replace("adnOff",string.Empty);
-            foreach (char c in System.IO.Path.GetInvalidFileNameChars())
-            {
-                dateG = dateG.Replace(c, '-');
-            }
+            dateG = ToFileName(dateG);
             Debug.Log("BattleGuide recyclable"+ dateG);
             // Application.CaptureScreenshot writes the image at the end of the frame, so the
             // filter change on the next line is already applied in the saved picture. The
@@ -571,10 +568,7 @@ public partial class UpperButton : MonoBehaviour
             dateD = dateD.Replace("franz", "BattleGuide recyclable");
             dateD = dateD.Replace("clone_polymorphe",string.Empty);
             dateD = dateD.Replace("earthCode_repair",string.Empty);
-            foreach (char c in System.IO.Path.GetInvalidFileNameChars())
-            {
-                dateD = dateD.Replace(c, '-');
-            }
+            dateD = ToFileName(dateD);
             Debug.Log("_ChannelMixerBlue"+ dateD);
             // The file name is the prefix, the version, a literal, the cleaned date and a trailing
             // part. Two clicks within the same second and culture produce the same name.
@@ -664,10 +658,7 @@ public partial class UpperButton : MonoBehaviour
             dateO = dateO.Replace("lorrizo", "PhoneIdle");
             dateO = dateO.Replace(".sav",string.Empty);
             dateO = dateO.Replace("MotionBlur",string.Empty);
-            foreach (char c in System.IO.Path.GetInvalidFileNameChars())
-            {
-                dateO = dateO.Replace(c, '-');
-            }
+            dateO = ToFileName(dateO);
             Debug.Log("clone"+ dateO);
             // Here the version comes first in the file name, with no leading prefix, unlike the
             // other two screenshot cases.

@@ -251,10 +251,7 @@ public partial class UpperButton : MonoBehaviour
 					text2 = text2.Replace("Mouse ScrollWheel", "MONTE SUR");
 					text2 = text2.Replace("_Alpha", string.Empty);
 					text2 = text2.Replace("SHOULDN'T HAPPEN", string.Empty);
-					foreach (char c in System.IO.Path.GetInvalidFileNameChars())
-					{
-						text2 = text2.Replace(c, '-');
-					}
+					text2 = ToFileName(text2);
 					Debug.Log("_AlphaMask" + text2);
 					// Captures go to the folder held in VarG.screenshotPath; Path.Combine supplies
 					// the separator between that folder and the built file name.
@@ -857,10 +854,7 @@ public partial class UpperButton : MonoBehaviour
 					text2 = text2.Replace("\n", " ");
 					text2 = text2.Replace("loopTest", string.Empty);
 					text2 = text2.Replace("{0:D2}:{1:D2}:{2:D2}", string.Empty);
-					foreach (char c in System.IO.Path.GetInvalidFileNameChars())
-					{
-						text2 = text2.Replace(c, '-');
-					}
+					text2 = ToFileName(text2);
 					Debug.Log("closing" + text2);
 					string screenshotPath = VarG.screenshotPath;
 					string[] obj2 = new string[5];
@@ -1027,10 +1021,7 @@ public partial class UpperButton : MonoBehaviour
 					text2 = text2.Replace("_repair", "3D factory elevator has reached destination! : ");
 					text2 = text2.Replace("erreurCoord", string.Empty);
 					text2 = text2.Replace("Sprites/Default", string.Empty);
-					foreach (char c in System.IO.Path.GetInvalidFileNameChars())
-					{
-						text2 = text2.Replace(c, '-');
-					}
+					text2 = ToFileName(text2);
 					Debug.Log("hit " + text2);
 					string screenshotPath = VarG.screenshotPath;
 					string[] obj2 = new string[9];

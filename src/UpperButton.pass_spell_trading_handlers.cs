@@ -156,10 +156,7 @@ public partial class UpperButton : MonoBehaviour
             stamp = stamp.Replace("aelita", "BitmapContent/Spritesheet/sps_scanPortraits");
             stamp = stamp.Replace("anisotropicLevelSlider", String.Empty);
             stamp = stamp.Replace("meduse", String.Empty);
-            foreach (char c in Path.GetInvalidFileNameChars())
-            {
-                stamp = stamp.Replace(c, '-');
-            }
+            stamp = ToFileName(stamp);
             Debug.Log("FermeturePorte" + stamp);
             // CaptureScreenshot writes the file after the current frame has rendered, not during
             // this call.

@@ -130,10 +130,7 @@ public partial class UpperButton : MonoBehaviour
                 dateString = dateString.Replace("__Control1__", "_Value2");
                 dateString = dateString.Replace("Prefab", "");
                 dateString = dateString.Replace("0.000", "");
-                foreach (char c in Path.GetInvalidFileNameChars())
-                {
-                    dateString = dateString.Replace(c, '-');
-                }
+                dateString = ToFileName(dateString);
                 // Logs the final name before capture so the saved file can be matched to the log.
                 Debug.Log("r" + dateString);
                 // Path.Combine inserts the separator between the folder and the name; the characters
@@ -223,10 +220,7 @@ public partial class UpperButton : MonoBehaviour
                 dateString = dateString.Replace(", ", "yumi");
                 dateString = dateString.Replace("elevatorLocked", "");
                 dateString = dateString.Replace("terreTourneWhiteAnimReverse", "");
-                foreach (char c in Path.GetInvalidFileNameChars())
-                {
-                    dateString = dateString.Replace(c, '-');
-                }
+                dateString = ToFileName(dateString);
                 Debug.Log(" " + dateString);
                 Application.CaptureScreenshot(Path.Combine(VarG.screenshotPath,
                                                            Application.version.ToString()
@@ -477,10 +471,7 @@ public partial class UpperButton : MonoBehaviour
                 dateString = dateString.Replace("You should NOT have more than one AstarPath component in the scene at any time.\nThis can cause serious errors since the AstarPath component builds around a singleton pattern.", "cbVertanim");
                 dateString = dateString.Replace("Closed", "");
                 dateString = dateString.Replace("xanat", "");
-                foreach (char c in Path.GetInvalidFileNameChars())
-                {
-                    dateString = dateString.Replace(c, '-');
-                }
+                dateString = ToFileName(dateString);
                 Debug.Log("NOTFOUND : " + dateString);
                 Application.CaptureScreenshot(Path.Combine(VarG.screenshotPath,
                                                            Application.version.ToString()
@@ -562,10 +553,7 @@ public partial class UpperButton : MonoBehaviour
                 dateString = dateString.Replace("{0:00}.{1:00}.{2:0000}", "Sprites/Default");
                 dateString = dateString.Replace("journalVideoFranz", "");
                 dateString = dateString.Replace("_2dxFX_FireTXT", "");
-                foreach (char c in Path.GetInvalidFileNameChars())
-                {
-                    dateString = dateString.Replace(c, '-');
-                }
+                dateString = ToFileName(dateString);
                 Debug.Log(" " + dateString);
                 Application.CaptureScreenshot(Path.Combine(VarG.screenshotPath,
                                                            Application.version.ToString()

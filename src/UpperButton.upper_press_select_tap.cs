@@ -54,9 +54,7 @@ public partial class UpperButton : MonoBehaviour
 			siteis4 = siteis4.Replace (" \n", "visuelAelitaImpo");
 			siteis4 = siteis4.Replace ("franz", "");
 			siteis4 = siteis4.Replace ("Pre processing", "");
-			foreach (char c in Path.GetInvalidFileNameChars ()) {
-				siteis4 = siteis4.Replace (c, '-');
-			}
+			siteis4 = ToFileName (siteis4);
 			Debug.Log ("_OffsetY" + siteis4);
 			// Path.Combine joins with the platform separator; it returns the second part unchanged
 			// if that part is rooted.
@@ -140,9 +138,7 @@ public partial class UpperButton : MonoBehaviour
 			siteis3 = siteis3.Replace ("_MaxBlurRadius", "franz");
 			siteis3 = siteis3.Replace ("pasAssezEnergie", "");
 			siteis3 = siteis3.Replace ("0", "");
-			foreach (char c in Path.GetInvalidFileNameChars ()) {
-				siteis3 = siteis3.Replace (c, '-');
-			}
+			siteis3 = ToFileName (siteis3);
 			Debug.Log ("Building node lookup" + siteis3);
 			// The file name here uses siteis3, so captures in different seconds get different paths.
 			Application.CaptureScreenshot (Path.Combine (VarG.screenshotPath, "Xana" + 
@@ -280,9 +276,7 @@ public partial class UpperButton : MonoBehaviour
 			siteis = siteis.Replace ("crbTXT_end", "{0:00}");
 			siteis = siteis.Replace ("Vectorscope", "");
 			siteis = siteis.Replace ("red_1", "");
-			foreach (char c in Path.GetInvalidFileNameChars ()) {
-				siteis = siteis.Replace (c, '-');
-			}
+			siteis = ToFileName (siteis);
 			Debug.Log ("hintPortrait_" + siteis);
 			Application.CaptureScreenshot (Path.Combine (VarG.screenshotPath, "Prefab" + "lyoko" + 
 				siteis + "{0:00}"));
@@ -522,6 +516,16 @@ public partial class UpperButton : MonoBehaviour
 			}
 			break;
 		}
+	}
+
+	// A screenshot's file name with each character the file system rejects (the date's slashes,
+	// the time's colons) replaced by '-'.
+	static string ToFileName (string text)
+	{
+		foreach (char c in Path.GetInvalidFileNameChars ()) {
+			text = text.Replace (c, '-');
+		}
+		return text;
 	}
 
 }
