@@ -21,15 +21,14 @@ public class ActionsConnexionLyoko : ActionsF
 
 	public EnergieNeeder energieProfile;
 
-	private bool connexionEnCours;
-
+	// Energy still held while no link is established belongs to a link whose animation has not
+	// finished; it goes back to its camp.
 	private void rendreEnergieConnexionEnCours()
 	{
-		if (this.connexionEnCours && !this.etatConnexion)
+		if (!this.etatConnexion && this.energieProfile.getEnergieTotale() > 0)
 		{
 			this.energieProfile.rendreEnergie(true, true);
 		}
-		this.connexionEnCours = false;
 	}
 
 	public override void initialisation(FContentPrefab fenetreGameObject)
@@ -96,7 +95,6 @@ public class ActionsConnexionLyoko : ActionsF
 					// Energy is held as soon as the animation starts, not when it ends, and only
 					// after AskForEnergy has confirmed the maintien amount is available.
 					Camps.lorrizo.energyManager.SendTo(this.energieProfile, DepensesEnergy.connexionLyoko.maintien, false);
-					this.connexionEnCours = true;
 				}
 				else
 				{
@@ -168,7 +166,6 @@ public class ActionsConnexionLyoko : ActionsF
 	/// </summary>
 	public void animConnexionFinished()
 	{
-		this.connexionEnCours = false;
 		this.etatConnexion = true;
 		ActionsF.superscan.autoSuperscanOnConnect();
 		MSG.affMultiple(MSG.getWord("connexionLyoko") + " " + MSG.getWord("terminer"), MSGcolor.blue);
@@ -212,7 +209,6 @@ public class ActionsConnexionLyoko : ActionsF
 		}
 		ActionsF.closeAllByReboot();
 		this.etatConnexion = false;
-		this.connexionEnCours = false;
 		this.index = 0;
 		RealWorldStage.instance.holoManager.DesactiverHolomap(false);
 	}
