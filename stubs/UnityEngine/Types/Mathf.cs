@@ -1,5 +1,5 @@
 // Stand-in for Unity's UnityEngine.Mathf: float maths helpers with Unity's semantics
-// (FloorToInt/CeilToInt, LerpAngle through Repeat).
+// (FloorToInt/CeilToInt, LerpAngle through DeltaAngle).
 using System;
 
 namespace UnityEngine
@@ -46,9 +46,7 @@ namespace UnityEngine
         public static float Repeat(float t, float length) { return Clamp(t - Floor(t / length) * length, 0f, length); }
         public static float LerpAngle(float a, float b, float t)
         {
-            float d = Repeat(b - a, 360f);
-            if (d > 180f) d -= 360f;
-            return a + d * Clamp01(t);
+            return a + DeltaAngle(a, b) * Clamp01(t);
         }
         public static float DeltaAngle(float current, float target)
         {
