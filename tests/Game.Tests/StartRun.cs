@@ -65,6 +65,14 @@ namespace Game.Tests
             return ToMenu.Concat(ToDesktop).Concat(commands).ToArray();
         }
 
+        // The same way to the desktop through a custom game (the menu's line 1, then its start, line 27), then
+        // the commands.
+        public static string[] InCustomGame(params string[] commands)
+        {
+            return ToMenu.Concat(new[] { "call MenuButton.OnPointerClick@line1", "frames 30", "call MenuButton.OnPointerClick@line27" })
+                .Concat(ToDesktop.Skip(1)).Concat(commands).ToArray();
+        }
+
         // What each `screen` showed, in order.
         public static string[] Screens(string output)
         {

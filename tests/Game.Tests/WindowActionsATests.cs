@@ -41,11 +41,10 @@ namespace Game.Tests
         [Fact]
         public void LinkButtonLinksLyokoAndUnlinks()
         {
-            string[] customGame = { "call MenuButton.OnPointerClick@line1", "frames 30", "call MenuButton.OnPointerClick@line27" };
-            string output = Returning().Run(StartRun.ToMenu.Concat(customGame).Concat(StartRun.ToDesktop.Skip(1)).Concat(new[] {
+            string output = Returning().Run(StartRun.InCustomGame(
                 Type("virtualmap"), "frames 60", Type("lyokoconnect"), "frames 60", "screen",
                 "call FConnexionLyokoPrefab.callConnexionButton true", "frames 300", Type("virtualmap"), "frames 60", "screen",
-                "call FConnexionLyokoPrefab.callConnexionButton false", "frames 150", "screen" }).ToArray());
+                "call FConnexionLyokoPrefab.callConnexionButton false", "frames 150", "screen"));
             string[] screens = StartRun.Screens(output);
             Assert.Contains("- connexionLyokoNeeded", screens[0]);
             Assert.DoesNotContain("window: Fenetre_virtualmap", screens[0]);
@@ -60,10 +59,9 @@ namespace Game.Tests
         [Fact]
         public void CancellingALinkInProgressGivesItsEnergyBack()
         {
-            string[] customGame = { "call MenuButton.OnPointerClick@line1", "frames 30", "call MenuButton.OnPointerClick@line27" };
-            string output = Returning().Run(StartRun.ToMenu.Concat(customGame).Concat(StartRun.ToDesktop.Skip(1)).Concat(new[] {
+            string output = Returning().Run(StartRun.InCustomGame(
                 Type("lyokoconnect"), "frames 60", "screen", "call FConnexionLyokoPrefab.callConnexionButton true", "frames 30", "screen",
-                "call FConnexionLyokoPrefab.callConnexionButton false", "frames 150", "screen" }).ToArray());
+                "call FConnexionLyokoPrefab.callConnexionButton false", "frames 150", "screen"));
             int[] energy = StartRun.Screens(output).Select(s => int.Parse(Regex.Match(s, "energieRestante : (-?[0-9]+)").Groups[1].Value)).ToArray();
             Assert.True(energy[1] < energy[0]);
             Assert.Equal(energy[0], energy[2]);

@@ -21,9 +21,7 @@ namespace Game.Tests
         // A custom game with these settings, then the commands.
         internal static string CustomGame(string[] settings, params string[] commands)
         {
-            return StartRun.WithSettings(settings)
-                .Run(StartRun.ToMenu.Concat(new[] { "call MenuButton.OnPointerClick@line1", "frames 30", "call MenuButton.OnPointerClick@line27" })
-                    .Concat(StartRun.ToDesktop.Skip(1)).Concat(commands).ToArray());
+            return StartRun.WithSettings(settings).Run(StartRun.InCustomGame(commands));
         }
 
         // The number a window's text shows after its label ("label: 0042").
