@@ -46,12 +46,13 @@ namespace Game.Tests
 
         // DNA exchange: Aelita leaves her tower and enters the sector's first one, where Odd goes in too; each
         // card starts the exchange, which ends forty seconds later (timed every fourth frame) in the Resolve
-        // window. A game where Aelita starts with the Earth code fault, which can't be exchanged, is played again.
+        // window. A game where Aelita starts with the Earth code fault, which can't be exchanged, or where XANA's
+        // tower is that first one, which Odd may not enter, is played again.
         [Fact]
         public void DnaExchangeInATowerEndsInTheResolveWindow()
         {
             string output = null;
-            for (int i = 0; i < 4 && (output == null || output.Contains("dnaExchangeLimit")); i++)
+            for (int i = 0; i < 4 && (output == null || output.Contains("dnaExchangeLimit") || output.Contains("aelitaException")); i++)
             {
                 output = StartRun.Veteran().Run(StartRun.OnDesktop(OddOnLyoko.Concat(new[]
                 {
