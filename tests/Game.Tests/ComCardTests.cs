@@ -11,12 +11,8 @@ namespace Game.Tests
         // starts her in Carthage's arena (one in five) is played again, as its places are other ones.
         static string Play(bool offCarthage, params string[] commands)
         {
-            string output = null;
-            for (int i = 0; i < 8 && (output == null || offCarthage && output.Contains("virtDirecteAuPifcarthage")); i++)
-            {
-                output = StartRun.Veteran().Run(StartRun.OnDesktop(new[] { "type cartev.aelita\\n", "frames 200" }.Concat(commands).ToArray()));
-            }
-            return output;
+            return StartRun.Replayed(8, () => StartRun.Veteran().Run(StartRun.OnDesktop(new[] { "type cartev.aelita\\n", "frames 200" }.Concat(commands).ToArray())),
+                output => offCarthage && output.Contains("virtDirecteAuPifcarthage"));
         }
 
         const string Card = "FComCard_aelita/FComCartePrefab(Clone)/";

@@ -34,16 +34,10 @@ namespace Game.Tests
         [Fact]
         public void AelitaFightsXanasMonsterAndWins()
         {
-            string output = null;
-            for (int i = 0; i < 8 && (output == null || output.Contains("virtDirecteAuPifcarthage")); i++)
-            {
-                output = XanaAttackTests.CustomGame(new[] { XanaAttackTests.TutorialsDone, "<xanaHumanXanatif>1</xanaHumanXanatif>",
-                        "<xanaAttackOnStartup>0</xanaAttackOnStartup>", "<autoConnexionLyoko>1</autoConnexionLyoko>", "<aelitaOnLyoko>1</aelitaOnLyoko>",
-                        "<xanaRandomMonster>1</xanaRandomMonster>" },
-                    new[] { "call FHorlogePrefab.TempWaitButtonClick", "frames 2000", "type cartev.aelita\\n", "frames 200",
-                        "call BtnCom.Btn@btn0", "frames 300", "call BtnCom.Btn@btn2", "frames 100", "call BtnCom.Btn@btn0", "frames 600", "screen" }
-                    .Concat(Banner).Concat(Turn).Concat(Turn).Concat(Turn).Append("screen").Concat(Banner).Append("screen").ToArray());
-            }
+            string output = XanaLyokoTests.AelitaOnLyoko("<xanaRandomMonster>1</xanaRandomMonster>",
+                new[] { "call FHorlogePrefab.TempWaitButtonClick", "frames 2000", "type cartev.aelita\\n", "frames 200",
+                    "call BtnCom.Btn@btn0", "frames 300", "call BtnCom.Btn@btn2", "frames 100", "call BtnCom.Btn@btn0", "frames 600", "screen" }
+                .Concat(Banner).Concat(Turn).Concat(Turn).Concat(Turn).Append("screen").Concat(Banner).Append("screen").ToArray());
             string[] screens = StartRun.Screens(output);
             Assert.Contains("BATTLECOLLIDE / executant:aelita", output);
             Assert.Contains("window: Fenetre_combat\n", screens[0]);

@@ -51,18 +51,14 @@ namespace Game.Tests
         [Fact]
         public void DnaExchangeInATowerEndsInTheResolveWindow()
         {
-            string output = null;
-            for (int i = 0; i < 4 && (output == null || output.Contains("dnaExchangeLimit") || output.Contains("aelitaException")); i++)
-            {
-                output = StartRun.Veteran().Run(StartRun.OnDesktop(OddOnLyoko.Concat(new[]
+            string output = StartRun.Replayed(4, () => StartRun.Veteran().Run(StartRun.OnDesktop(OddOnLyoko.Concat(new[]
                 {
                     "type cartev.aelita\\n", "frames 200", "call BtnCom.Btn@" + Aelita + "menuSecondaire/btn0", "frames 300",
                     "call BtnCom.Btn@" + Aelita + "menuPrincipal/btn5", "frames 60", "call BtnCom.Btn@" + Aelita + "menuSecondaire/btn0", "frames 300",
                     "call BtnCom.Btn@" + Odd + "menuPrincipal/btn5", "frames 60", "call BtnCom.Btn@" + Odd + "menuSecondaire/btn0", "frames 300",
                     "call BtnCom.Btn@" + Odd + "menuSecondaire/btn3", "frames 30", "call BtnCom.Btn@" + Aelita + "menuSecondaire/btn3", "frames 60", "screen",
                     "frames 9700", "screen",
-                }).ToArray()));
-            }
+                }).ToArray())), played => played.Contains("dnaExchangeLimit") || played.Contains("aelitaException"));
             string[] screens = StartRun.Screens(output);
             Assert.Contains(Odd + "bloc/blocTXT: odd blocExchangeDNA", screens[0]);
             Assert.Contains(Aelita + "bloc/blocTXT: aelita blocExchangeDNA", screens[0]);

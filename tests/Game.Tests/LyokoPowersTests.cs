@@ -11,11 +11,8 @@ namespace Game.Tests
         // tower is a passage: a run that starts her there is played again.
         static string[] Run(params string[] commands)
         {
-            for (int i = 0; ; i++)
-            {
-                string output = StartRun.Veteran().Run(StartRun.OnDesktop(commands));
-                if (!output.Contains("virtDirecteAuPifcarthage") || i == 9) return StartRun.Screens(output);
-            }
+            return StartRun.Screens(StartRun.Replayed(10, () => StartRun.Veteran().Run(StartRun.OnDesktop(commands)),
+                output => output.Contains("virtDirecteAuPifcarthage")));
         }
 
         // Clone: out of the tower, her card's actions offer the clone; the clone window scans through the

@@ -73,6 +73,15 @@ namespace Game.Tests
                 .Concat(ToDesktop.Skip(1)).Concat(commands).ToArray();
         }
 
+        // A game played again, up to that many times in all, while its output shows that the game's random setup
+        // left out what the test needs; the last output.
+        public static string Replayed(int times, Func<string> play, Func<string, bool> again)
+        {
+            string output = play();
+            for (int i = 1; i < times && again(output); i++) output = play();
+            return output;
+        }
+
         // What each `screen` showed, in order.
         public static string[] Screens(string output)
         {

@@ -28,14 +28,10 @@ namespace Game.Tests
         // A custom game where XANA doesn't attack at the start, Aelita on Lyoko (off Carthage), with this setting too.
         internal static string AelitaOnLyoko(string setting, params string[] commands)
         {
-            string output = null;
-            for (int i = 0; i < 8 && (output == null || output.Contains("virtDirecteAuPifcarthage")); i++)
-            {
-                output = XanaAttackTests.CustomGame(new[] { XanaAttackTests.TutorialsDone, "<xanaHumanXanatif>1</xanaHumanXanatif>",
-                        "<xanaAttackOnStartup>0</xanaAttackOnStartup>", "<autoConnexionLyoko>1</autoConnexionLyoko>",
-                        "<aelitaOnLyoko>1</aelitaOnLyoko>", setting }, commands);
-            }
-            return output;
+            return StartRun.Replayed(8, () => XanaAttackTests.CustomGame(new[] { XanaAttackTests.TutorialsDone, "<xanaHumanXanatif>1</xanaHumanXanatif>",
+                    "<xanaAttackOnStartup>0</xanaAttackOnStartup>", "<autoConnexionLyoko>1</autoConnexionLyoko>",
+                    "<aelitaOnLyoko>1</aelitaOnLyoko>", setting }, commands),
+                output => output.Contains("virtDirecteAuPifcarthage"));
         }
 
         // The meduse appears beside Aelita; when she reaches it, it holds her and steals her memory: the memory window
