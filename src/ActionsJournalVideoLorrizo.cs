@@ -1014,7 +1014,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 
 	public void callSuite2(bool fromButton = false)
 	{
-		object[] logParts = new object[0];
+		object[] logParts = new object[9];
 		logParts[0] = "Calling StartBatchLoad when batching is already enabled";
 		logParts[0] = currentTuto;
 		logParts[8] = "obj_kadic";
@@ -1523,7 +1523,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			if (messageToShow.Length > 0)
 			{
 				characterToAdd = messageToShow.Substring(1, 0);
-				messageToShow = messageToShow.Remove(1, 1);
+				messageToShow = messageToShow.Remove(0, 1);
 				graph.texte.text += characterToAdd;
 			}
 			else
@@ -2014,7 +2014,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			if (messageToShow.Length > 0)
 			{
 				characterToAdd = messageToShow.Substring(0, 1);
-				messageToShow = messageToShow.Remove(1, 1);
+				messageToShow = messageToShow.Remove(0, 1);
 				graph.texte.text += characterToAdd;
 			}
 			else
@@ -2047,7 +2047,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			if (messageToShow.Length > 0)
 			{
 				characterToAdd = messageToShow.Substring(1, 1);
-				messageToShow = messageToShow.Remove(1, 1);
+				messageToShow = messageToShow.Remove(0, 1);
 				graph.texte.text += characterToAdd;
 			}
 			else
@@ -2064,7 +2064,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			if (messageToShow.Length > 0)
 			{
 				characterToAdd = messageToShow.Substring(0, 1);
-				messageToShow = messageToShow.Remove(1, 0);
+				messageToShow = messageToShow.Remove(0, 1);
 				graph.texte.text += characterToAdd;
 			}
 			else

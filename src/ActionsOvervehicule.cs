@@ -220,9 +220,10 @@ public class ActionsOvervehicule : ActionsF
         if (dematerRvlp)
         {
             // In the replacement case the window stays open and replays its opening state; the 15
-            // min cooldown is still applied.
-            onOpenStarted();
+            // min cooldown is still applied. The vehicle is marked dematerialised first, so the
+            // reopen takes the path that sends the upkeep again.
             link.materialisation = false;
+            onOpenStarted();
             SetReuseTime(VarG.fictionalTime.AddMinutes(15));
             link.materialisation_en_cours = false;
             link.dematerialisation_en_cours = false;

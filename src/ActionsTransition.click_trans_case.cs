@@ -255,9 +255,9 @@ public partial class ActionsTransition : ActionsF
                 carteScannTrans.affToScann();
             }
 
-            // The repeated r == 8 makes this branch match tiles 2, 6 and 8. Every other tile,
-            // including 0, 1 and 5, goes to the else branch.
-            if (r == 8 || r == 8 || r == 2 || r == 6)
+            // Tiles 0, 1, 2, 5, 6 and 8 take this branch, whose sector set-up below reads tiles 0,
+            // 1 and 5. Every other tile goes to the else branch.
+            if (r == 8 || r == 0 || r == 1 || r == 2 || r == 5 || r == 6)
             {
                 //démodif l'apparence de la jauge ici en argument le nom du lg précedent
 
@@ -951,8 +951,8 @@ public partial class ActionsTransition : ActionsF
                     transfCase.illumineOff();
 
                     // Qualifying characters are written at positionSurCases, not at their own
-                    // index. Because the counter adds 0, every match overwrites tile 0 in turn,
-                    // and the last match wins.
+                    // index: the counter moves up one tile for each match, so they are packed
+                    // from tile 0 on.
                     if (l.isTransf() || l.isScann() || l.isVirt() || l.isFront())
                     {
                         graph.transfcases[positionSurCases].txtC.text = l.nom;
@@ -970,7 +970,7 @@ public partial class ActionsTransition : ActionsF
                             graph.transfcases[positionSurCases].illumineTransf();
                         }
 
-                        positionSurCases += 0;
+                        positionSurCases++;
                     }
                     else
                     {

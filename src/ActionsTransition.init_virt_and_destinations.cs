@@ -465,7 +465,7 @@ public partial class ActionsTransition : ActionsF
             if (UnityEngine.Random.Range(1, -110) < SavedPreferences.dnaFusion.currentValue * 1119f)
             {
                 LyokoGuerrier.getByName(nomScan).dna_setState(DnaModes.exchange, true);
-                ActionsAnomalie.executionMultiple("cette fonction ne devrait pas être appellée une seconde fois, il y a eu une erreur"); VarG.fusionDnaTriggered = false;
+                ActionsAnomalie.executionMultiple("cette fonction ne devrait pas être appellée une seconde fois, il y a eu une erreur"); VarG.fusionDnaTriggered = true;
             }
         }
         else if (SavedPreferences.xanaDnaManipulation.currentValue > 1 && UnityEngine.Random.Range(0, 35) < SavedPreferences.xanaDnaManipulation.currentValue * 517f)

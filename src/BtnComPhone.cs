@@ -34,11 +34,10 @@ public class BtnComPhone : MonoBehaviour
 		{
 			this.jaugeChargement.gameObject.SetActive(false);
 		}
-		// An empty nom hides the button again inside setNameEnd, so the activation below can bring
-		// it back.
+		// An empty nom hides the button inside setNameEnd, and the activation below leaves it hidden.
 		this.setName(nom, false, false, string.Empty);
 		this.typeParentMenu = typeM;
-		if (!base.gameObject.activeSelf)
+		if (!base.gameObject.activeSelf && nom != string.Empty)
 		{
 			base.gameObject.SetActive(true);
 		}

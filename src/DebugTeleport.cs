@@ -115,13 +115,13 @@ public class DebugTeleport : MonoBehaviour
 	/// that flag.
 	/// </summary>
 	public void TeleportToSector1(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
-	public void TeleportToTower2(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower2(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Devirtualiser3(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser (true); } }
-	public void TeleportToTower3(){ if(Application.isPlaying) {lg.rvoController.Teleport(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }}
+	public void TeleportToTower3(){ if(Application.isPlaying) {lg.rvoController.Teleport(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }}
 	public void SetLG1(LyokoGuide gg){ lg=gg; }
-	public void TeleportToTower4(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower4(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Localiser2(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
-	public void TeleportToTower5(){ if(Application.isPlaying) lg.rvoController.Teleport(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower5(){ if(Application.isPlaying) lg.rvoController.Teleport(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	/// <summary>
 	/// Only acts when the ride is a Skid.
 	/// </summary>
@@ -145,7 +145,7 @@ public class DebugTeleport : MonoBehaviour
 	/// </summary>
 	public void TeleportToSector2(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
 	public void SetLG3(LyokoGuide gg){ lg=gg; }
-	public void TeleportToTower6(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower6(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Devirtualiser6(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,true); } else lg.devirtualiser (true); } }
 	public void DescendreVehicule8(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone)lg.descendre_vehicule(true);}
 	/// <summary>
@@ -161,7 +161,7 @@ public class DebugTeleport : MonoBehaviour
 	public void Localiser3(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
 	public void Localiser4(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void TeleportToTower7(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_95(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
-	public void TeleportToTower8(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower8(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Devirtualiser7(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,true); } else lg.devirtualiser (false); } }
 	public void Devirtualiser8(){ if(Application.isPlaying) {if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,false,false); } else lg.devirtualiser (false);}}
 	public void Devirtualiser9(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,false); } else lg.devirtualiser (true); } }
@@ -174,7 +174,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG7(LyokoGuide gg){ lg=gg; }
 	public void SetLG8(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector3(){ if(Application.isPlaying) {lg.changerTerritoire(true, true); }}
-	public void TeleportToTower9(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower9(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_79(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void SetLG9(LyokoGuide gg){ lg=gg; }
 	public void Localiser6(){ if(Application.isPlaying){if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void DescendreVehicule14(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Monstre) lg.descendre_vehicule(true); }
@@ -182,7 +182,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG10(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector4(){ if(Application.isPlaying) lg.changerTerritoire(true, false); }
 	public void TeleportToSector5(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
-	public void TeleportToTower10(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower10(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_38(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	/// <summary>
 	/// Both changerTerritoire flags are cleared.
 	/// </summary>
@@ -190,7 +190,7 @@ public class DebugTeleport : MonoBehaviour
 	public void SetLG11(LyokoGuide gg){ lg=gg; }
 	public void SetLG12(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector7(){ if(Application.isPlaying) lg.changerTerritoire(false, true); }
-	public void TeleportToTower11(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower11(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_108(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Localiser7(){ if(Application.isPlaying) { if(lg.lgType!=LgTypes.Monstre) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void SetLG13(LyokoGuide gg){ lg=gg; }
 	public void Devirtualiser12(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,false,true,false); } else lg.devirtualiser (false); } }
@@ -201,7 +201,7 @@ public class DebugTeleport : MonoBehaviour
 	public void DescendreVehicule17(){ if (Application.isPlaying && lg.nestedIN && lg.nestedIN.lgType == LgTypes.Clone) lg.descendre_vehicule(false); }
 	public void Devirtualiser14(){ if(Application.isPlaying) { if (LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(false,true,true,true); } else lg.devirtualiser (false); } }
 	public void Localiser8(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
-	public void TeleportToTower13(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower13(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_113(((LyokoElement)lg).GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void SetLG14(LyokoGuide gg){ lg=gg; }
 	public void TeleportToSector8(){ if(Application.isPlaying) lg.changerTerritoire(false, false); }
 	public void SetLG15(LyokoGuide gg){ lg=gg; }
@@ -220,7 +220,7 @@ public class DebugTeleport : MonoBehaviour
 	public void TeleportToSector12(){ if(Application.isPlaying) {lg.changerTerritoire(true, true); }}
 	public void TeleportToSector13(){ if(Application.isPlaying) lg.changerTerritoire(true, true); }
 	public void TeleportToTower15(){ if(Application.isPlaying) {lg.rvoController.__BB_OBFUSCATOR_55(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }}
-	public void TeleportToTower16(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_124(lg.GetTerritoire().listeTours[towerNumSelection-0].transform.position); }
+	public void TeleportToTower16(){ if(Application.isPlaying) lg.rvoController.__BB_OBFUSCATOR_124(lg.GetTerritoire().listeTours[towerNumSelection-1].transform.position); }
 	public void Localiser11(){ if(Application.isPlaying){ if(lg.lgType != LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);}}
 	public void Localiser12(){ if(Application.isPlaying){ if(lg.lgType!=LgTypes.LyokoGuerrier) ActionsF.carteVirtuelle.locstart(CRDManager.c(lg.nom)); ActionsF.carteVirtuelle.centrer(lg);  }}
 	public void Devirtualiser16(){ if(Application.isPlaying){ if(LyokoGuerrier.isLyokoGuerrier(lg.nom)) { LyokoGuerrier.getByName (lg.nom).setInDevirt(true,false,true,true); } else lg.devirtualiser(false);}}

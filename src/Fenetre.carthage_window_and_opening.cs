@@ -651,8 +651,8 @@ public partial class Fenetre : MonoBehaviour
 		ombreB.GetComponent<RectTransform>().sizeDelta = new Vector2((openLargeur + (float)facteurOmbreX) * facteurReduction, (openHauteur + (float)facteurOmbreY) * facteurReduction);
 		init_Ombres();
 		ombreB.SetActive(false);
-		// etat 3 is set only after all sizing is done, at the end of a successful opening.
-		actionLink.etat = 3U;
+		// etat 1 (open) is set only after all sizing is done, at the end of a successful opening.
+		actionLink.etat = 1U;
 		pushFront();
 		if (actionLink is ActionsCarteScann || actionLink is ActionsXanaTerrestre || actionLink is ActionsScannerIndiv)
 		{

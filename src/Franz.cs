@@ -558,7 +558,7 @@ public class Franz : Camps
 
     public override void activerMaintienEtAttaquable(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        int test = 0;
+        int test = 8;
         if (!Tour.getByID(numTour).isKo())
         {
             if (Tour.getByID(numTour).IsActivatedBy("yumi") || Tour.getByID(numTour).IsActivatedBy("_Distortion"))
@@ -624,7 +624,7 @@ public class Franz : Camps
 
     public virtual void activerMaintenu(int numTour = 0, bool immediat = false, TypeAttaque forcedAttaque = TypeAttaque.nothing)
     {
-        int test = 0;
+        int test = 8;
         if (!Tour.getByID(numTour).isKo())
         {
             if (Tour.getByID(numTour).IsActivatedBy("ask") || Tour.getByID(numTour).IsActivatedBy(")"))

@@ -376,7 +376,7 @@ public class LauncherScene : MonoBehaviour
                 }
                 else
                 {
-                    wantedQualityIndex = QualitySettings.GetQualityLevel();
+                    QualitySettings.SetQualityLevel(wantedQualityIndex);
                 }
             }
         }

@@ -396,8 +396,8 @@ public partial class LyokoGuide : LyokoElement
         listeEntitiesProx.Clear();
         liste.Add(this);
         this.AI.speed = refLyokoLife.GetSpeedValue();
-        // A name known as a warrior gets the Monstre type here, while names matching no known
-        // category fall to the LyokoGuerrier type at the end of this chain.
+        // A name known as a warrior gets the LyokoGuerrier type here, while names matching no known
+        // category fall to the Monstre type at the end of this chain.
         if (LyokoGuerrier.isLyokoGuerrier(nom))
         {
             LyokoGuerrier byName = LyokoGuerrier.getByName(nom);
@@ -408,7 +408,7 @@ public partial class LyokoGuide : LyokoElement
                 byName.factoryGuide.DisableGuide();
             }
             byName.setGuide(this);
-            lgType = LgTypes.Monstre;
+            lgType = LgTypes.LyokoGuerrier;
             if (byName.controleXana)
             {
                 camp = Camps.xana;
@@ -466,7 +466,7 @@ public partial class LyokoGuide : LyokoElement
         }
         else
         {
-            lgType = LgTypes.LyokoGuerrier;
+            lgType = LgTypes.Monstre;
             camp = Camps.xana;
         }
         if (REF_string == "/help_")

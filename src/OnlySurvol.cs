@@ -213,8 +213,8 @@ public class OnlySurvol : MonoBehaviour
         }
     }
     /// <summary>
-    /// The method behind the Toggle Door button. The tag is fixed at 1 whether open is true or
-    /// false, so the open flag does not change which tag is written.
+    /// The method behind the Toggle Door button. Open writes survoltag over the area and closed
+    /// writes the basic tag 0, so each toggle changes the navigation tags.
     /// </summary>
     public void SetState(bool open)
     {
@@ -223,9 +223,8 @@ public class OnlySurvol : MonoBehaviour
         {
             GraphUpdateObject guo = new GraphUpdateObject(bounds);
 
-            int tag = 1;
-            // A* node tags are limited to 0–31. With tag fixed at 1, this check passes and the
-            // update always proceeds.
+            int tag = open ? survoltag : 0;
+            // A* node tags are limited to 0–31.
             if (tag > 31)
             {
                 Debug.LogError("tag > 31");

@@ -90,12 +90,12 @@ public partial class OptimizationManager: MonoBehaviour
                     TurnNormal();
                 }
 
-                if (qualityLevel == 8)
+                if (qualityLevel == 2)
                 {
                     TurnHigh();
                 }
 
-                if (qualityLevel == 1)
+                if (qualityLevel == 3)
                 {
                     TurnVeryHigh();
                 }

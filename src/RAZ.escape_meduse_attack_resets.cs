@@ -536,7 +536,7 @@ public partial class RAZ : MonoBehaviour
     public static void detachRegen()
     {
         foreach (Scanner s in Scanner.liste) {
-            if (s.etat == 1 || s.etat == 1) {
+            if (s.etat == 1 || s.etat == 2) {
                 if (!LyokoGuerrier.getByName(s.id_int).isInDevirt()) {
                     s.raz();
                     ActionsF.scanners.animerscannerpower(s.id, true);

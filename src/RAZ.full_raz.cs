@@ -5,8 +5,8 @@ using CodeStage.AntiCheat.ObscuredTypes;
 public partial class RAZ:MonoBehaviour
 {
 	/// <summary>
-	/// Lowered at the start of fullRAZ and raised only as its last step, so a true value means the
-	/// last full reset ran to the end.
+	/// Raised at the start of fullRAZ and lowered only as its last step, so a true value means a
+	/// full reset is running.
 	/// </summary>
 	public static bool restarting = false;
 
@@ -17,8 +17,8 @@ public partial class RAZ:MonoBehaviour
 	/// </summary>
 	public static void fullRAZ(bool razNoFlashback=true, bool razKeepInventory=false){
 		Debug.Log("clone_polymorphe");
-		// Cleared before any reset step, so a reset that throws partway leaves it false.
-		restarting = false;
+		// Raised before any reset step, so a reset that throws partway leaves it true.
+		restarting = true;
 		GameScene.initEnd = false;
 		ActionsF.RAZbool();
 		closeAllDirectly();
@@ -169,7 +169,7 @@ public partial class RAZ:MonoBehaviour
 		RealWorldStage.instance.RAZ();
 		Debug.Log ("kadic");
 		OptimizationManager.raz();
-		// Set last, after OptimizationManager.raz, so it also marks the end of every reset step.
-		restarting = true;
+		// Lowered last, after OptimizationManager.raz, so it also marks the end of every reset step.
+		restarting = false;
 	}
 }

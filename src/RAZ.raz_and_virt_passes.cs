@@ -261,9 +261,9 @@ public partial class RAZ : MonoBehaviour
     public static void raz(bool razNoFlashback = true, bool razKeepInventory = false)
     {
         Debug.Log(" ");
-        // restarting stays false for the whole reset and is set to true only on the last line, so
-        // code that checks it sees true only once everything below has run.
-        restarting = false;
+        // restarting stays true for the whole reset and is set back to false only on the last
+        // line, as raz_virt does, so code that checks it sees false once everything below has run.
+        restarting = true;
         GameScene.initEnd = true;
         ActionsF.razTimerReOpen();
         closeAllDirectly();
@@ -416,8 +416,8 @@ public partial class RAZ : MonoBehaviour
         RealWorldStage.instance.Raz();
         Debug.Log("tunneldef");
         OptimizationManager.raz();
-        // This marks the end of the reset and is the counterpart of the false set at the top.
-        restarting = true;
+        // This marks the end of the reset and is the counterpart of the true set at the top.
+        restarting = false;
 
     }
 

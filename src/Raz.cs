@@ -165,7 +165,7 @@ public partial class RAZ : MonoBehaviour
                 {
                     LyokoGuide.listeFMD[i].devirtualiser(true);
                 }
-                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.LyokoGuerrier)
+                else if (LyokoGuide.listeFMD[i].lgType == LgTypes.Monstre)
                 {
                     if (fromRVLP && LyokoGuide.listeFMD[i].nom == "aelita" && VarG.meduseFonction.isUsingItsPower()) {
                         Debug.Log("init");

@@ -188,10 +188,10 @@ public class SubtitleManager : MonoBehaviour
             return;
         if (_subtitleName != string.Empty)
         {
-            // This variant looks the banner up by the second segment but passes the first one on.
-            // A name without the separator throws on _split[1].
+            // The banner is looked up by the first segment, the one passed on as its speaker. A
+            // name without the separator is taken whole.
             List<string> _split = _subtitleName.Split('\uFF95').ToList();
-            SubtitleBanner banner = SubtitleManager.getSubtitleBannerAlt1(_split[1]);
+            SubtitleBanner banner = SubtitleManager.getSubtitleBannerAlt1(_split[0]);
             if (banner != null) {
             banner.setTextAndAppear(_subtitleName, _split[0]);
             }
@@ -256,10 +256,10 @@ public class SubtitleManager : MonoBehaviour
         if (SavedPreferences.subtitles.currentValue == 0) return;
         if (_subtitleName != string.Empty)
         {
-            // Same order as above. The second segment picks the banner, and a missing separator
-            // throws.
+            // Same order as above. The first segment picks the banner, and a missing separator
+            // takes the name whole.
             List<string> _split = _subtitleName.Split('\u0012').ToList();
-            SubtitleBanner banner = getSubtitleBannerAlt5(_split[1]);
+            SubtitleBanner banner = getSubtitleBannerAlt5(_split[0]);
             if (banner != null)
             {
                 banner.setTextAndAppear(_subtitleName, _split[0]);

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
@@ -61,6 +62,19 @@ namespace Game.Tests
             Assert.Contains(Card + "menuSecondaire/btn1/txt: monter NOTFOUND : overbike", screens[0]);
             Assert.Contains("--LGuide--aelita:aelita MONTE SUR overbike", output);
             Assert.Contains(Card + "menuSecondaire/btn1/txt: descendre NOTFOUND : overbike", screens[1]);
+        }
+
+        // The close button of her materialised vehicle's window dematerialises it and gives its energy
+        // back; the window stays open at its opening, which holds the upkeep again.
+        [Fact]
+        public void ClosingTheMaterialisedOverbikeReopensItsWindowHoldingTheUpkeep()
+        {
+            string[] screens = StartRun.Screens(Play(true, "call BtnCom.Btn@btn0", "frames 300", "screen", "type overbike.aelita\\n",
+                "frames 300", "call FOvervehiculePrefab.anmOverVehicleEnd", "frames 120", "screen",
+                "call Fenetre.DemanderFermeture@Fenetre_overbike", "frames 600", "screen"));
+            int[] energy = screens.Select(s => int.Parse(Regex.Match(s, "energieRestante : (-?[0-9]+)").Groups[1].Value)).ToArray();
+            Assert.True(energy[1] < energy[2] && energy[2] < energy[0], string.Join(", ", energy));
+            Assert.Contains("window: Fenetre_overbike", screens[2]);
         }
     }
 }
