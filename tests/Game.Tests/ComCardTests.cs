@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Game.Tests
@@ -72,7 +71,7 @@ namespace Game.Tests
             string[] screens = StartRun.Screens(Play(true, "call BtnCom.Btn@btn0", "frames 300", "screen", "type overbike.aelita\\n",
                 "frames 300", "call FOvervehiculePrefab.anmOverVehicleEnd", "frames 120", "screen",
                 "call Fenetre.DemanderFermeture@Fenetre_overbike", "frames 600", "screen"));
-            int[] energy = screens.Select(s => int.Parse(Regex.Match(s, "energieRestante : (-?[0-9]+)").Groups[1].Value)).ToArray();
+            int[] energy = screens.Select(StartRun.Energy).ToArray();
             Assert.True(energy[1] < energy[2] && energy[2] < energy[0], string.Join(", ", energy));
             Assert.Contains("window: Fenetre_overbike", screens[2]);
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Game.Tests
 {
@@ -86,6 +87,12 @@ namespace Game.Tests
         public static string[] Screens(string output)
         {
             return output.Split("screen: scene ").Skip(1).ToArray();
+        }
+
+        // The energy left that a screen's terminal shows.
+        public static int Energy(string screen)
+        {
+            return int.Parse(Regex.Match(screen, "energieRestante : (-?[0-9]+)").Groups[1].Value);
         }
 
         // The commands that take a new player from the launcher to the main menu.

@@ -62,7 +62,7 @@ namespace Game.Tests
             string output = Returning().Run(StartRun.InCustomGame(
                 Type("lyokoconnect"), "frames 60", "screen", "call FConnexionLyokoPrefab.callConnexionButton true", "frames 30", "screen",
                 "call FConnexionLyokoPrefab.callConnexionButton false", "frames 150", "screen"));
-            int[] energy = StartRun.Screens(output).Select(s => int.Parse(Regex.Match(s, "energieRestante : (-?[0-9]+)").Groups[1].Value)).ToArray();
+            int[] energy = StartRun.Screens(output).Select(StartRun.Energy).ToArray();
             Assert.True(energy[1] < energy[0]);
             Assert.Equal(energy[0], energy[2]);
             NoFault(output);

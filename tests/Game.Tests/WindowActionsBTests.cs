@@ -10,11 +10,6 @@ namespace Game.Tests
     // clicks its buttons.
     public class WindowActionsBTests
     {
-        static int Energy(string screen)
-        {
-            return int.Parse(Regex.Match(screen, "energieRestante : (-?[0-9]+)").Groups[1].Value);
-        }
-
         // The scanners window selects a scanner, then switches it off: its energy comes back.
         [Fact]
         public void TheScannersWindowSwitchesOffTheSelectedScanner()
@@ -37,8 +32,8 @@ namespace Game.Tests
                 "call FClimScPrefab.animEnd", "call FClimScPrefab.callActiver", "frames 60", "screen"));
             string[] screens = StartRun.Screens(output);
             Assert.Contains("window: Fenetre_climsc\n", screens[0]);
-            Assert.Equal(Energy(screens[0]) - 400, Energy(screens[1]));
-            Assert.Equal(Energy(screens[0]), Energy(screens[2]));
+            Assert.Equal(StartRun.Energy(screens[0]) - 400, StartRun.Energy(screens[1]));
+            Assert.Equal(StartRun.Energy(screens[0]), StartRun.Energy(screens[2]));
         }
 
         // The city map zooms onto the power plant, which opens the power grid.
