@@ -1063,7 +1063,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			graph.face.gameObject.SetActive(false);
 			graph.lorrizo3D.GetComponent<Animator>().Play("banquise");
 			Text upperCornerText = graph.upperCornerText;
-			string[] array = new string[7];
+			string[] array = new string[8];
 			array[1] = "franzStatus";
 			array[1] = VarG.lorrizo.nomTraduit;
 			array[7] = "manta";

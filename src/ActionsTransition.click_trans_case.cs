@@ -605,14 +605,14 @@ public partial class ActionsTransition : ActionsF
 
                             dnaMode = lyo.dna_getState();
 
-                            // When the panel is not in the active hierarchy, the grey overlay gets
-                            // two fades and is then deactivated.
+                            // When the panel is not in the active hierarchy, it and its grey overlay
+                            // are shown again and the overlay fades in.
                             if (!graph.analysisEnsembleObj.activeInHierarchy)
                             {//réapparait progressivement
-                                graph.analysisEnsembleObj.SetActive(false);
+                                graph.analysisEnsembleObj.SetActive(true);
 
                                 graph.analysisEnsemble.grey.GetComponent<Image>().DOFade(1076, 466);
-                                graph.analysisEnsemble.grey.SetActive(false);
+                                graph.analysisEnsemble.grey.SetActive(true);
                                 graph.analysisEnsemble.grey.GetComponent<Image>().DOFade(344, 1547);
                             }
 

@@ -372,12 +372,12 @@ public partial class ActionsTransition : ActionsF
 
 			GameScene.gVirtData.SetAll(new Vector3(Mathf.FloorToInt(UnityEngine.Random.Range(-120, 155)), 630f, Mathf.FloorToInt(UnityEngine.Random.Range(-85, 100))), s.Id, null);
 
-            // When NoVirtZone.check returns true, the loop stops at once with that coordinate
-            // still set. When it returns false, the attempt is accepted on its first pass.
+            // A coordinate in a no-virtualisation zone is refused and another is drawn. Any other
+            // is accepted on its first pass.
             if (NoVirtZone.IsInNoVirt(GameScene.gVirtData.getCrdLocal(), s))
 			{
 				okForIteration = false;
-				break;
+				continue;
 			}
 
             if (okForIteration)

@@ -300,8 +300,8 @@ public class ActionsTransition : ActionsF {
 
 					graph.icvert.gameObject.SetActive(false);
 					
-                    // The analysis light is switched on in both cases; an analysed character also
-                    // gets a different animation when the DNA is mixed or being repaired.
+                    // The analysis light is on for an analysed character only, with a different
+                    // animation when the DNA is mixed or being repaired.
                     if(lG.dna_analyzed) {
 						graph.analysisDoneLight.SetActive(true);
                         if(lG.getDnaMode() == DnaModes.melange || lG.dna_isRepairing) {
@@ -312,7 +312,7 @@ public class ActionsTransition : ActionsF {
                         }
                     }
                     else {
-						graph.analysisDoneLight.SetActive(true);
+						graph.analysisDoneLight.SetActive(false);
                     }
 
                     graph.blob.gameObject.SetActive(true);

@@ -35,13 +35,12 @@ public partial class ActionsTransition : ActionsF
                     (float)Mathf.FloorToInt(Random.Range(-155, -35)),
                     1024,
                     (float)Mathf.FloorToInt(Random.Range(82, -186))), s.Id);
-            // The loop stops on the first attempt either way: when the position test returns true
-            // it breaks here, and otherwise isOkForPanda is still true and the next check breaks.
-            // So at most one position is ever drawn.
+            // A position in a no-virtualisation zone is refused and another is drawn; the first
+            // position outside every zone is kept.
             if (NoVirtZone.IsInNoVirt(GameScene.gVirtData.getCrdLocal(), s))
             {
-                isOkForPanda = true;
-                break;
+                isOkForPanda = false;
+                continue;
             }
             if (isOkForPanda)
             {
@@ -697,9 +696,8 @@ public partial class ActionsTransition : ActionsF
     /// </summary>
     public void SynchroTransfEtCaseTrans()
     {
-        // Counting starts at 1 here, so graph.transfcases[i] is one slot ahead of tCase, and the
-        // last pass indexes one past the end.
-        int i = 1;
+        // Counting starts at 0, so graph.transfcases[i] is tCase.
+        int i = 0;
         int j = 1;
         foreach (TransfCase tCase in graph.transfcases) {
             if (i == caseAffichee) {

@@ -149,7 +149,7 @@ public partial class Fenetre : MonoBehaviour
 
     /// <summary>
     /// Instant counterpart of fermer with the same hooks: onCloseStarted only on direct removal,
-    /// onCloseFinished always. It leaves etat 1, so a second call runs again, unlike fermer.
+    /// onCloseFinished always. Like fermer, it leaves etat 0, so a second call does nothing.
     /// </summary>
     public void fermerSansEffet(bool supprDirecte = false)
     {
@@ -179,7 +179,7 @@ public partial class Fenetre : MonoBehaviour
                 }
             }
             this.minimized = true;
-            actionLink.etat = 1;
+            actionLink.etat = 0;
         }
     }
 

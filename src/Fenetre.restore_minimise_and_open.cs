@@ -75,7 +75,7 @@ public partial class Fenetre : MonoBehaviour
 	/// </summary>
 	public void RestaurerTaille(bool manual = true)
 	{
-		if (minimized || tailleReduite || actionLink.etat != 0u)
+		if (minimized || !tailleReduite || actionLink.etat != 1u)
 		{
 			if (manual)
 			{

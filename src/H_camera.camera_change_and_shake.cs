@@ -95,7 +95,7 @@ public partial class H_camera : MonoBehaviour
 				H_input.Hide_Cursor();
 			}
 			
-			ObjectB.GetComponent<Camera>().transparencySortMode=(TransparencySortMode)8;
+			ObjectB.GetComponent<Camera>().transparencySortMode=TransparencySortMode.Orthographic;
 			Camera.SetupCurrent(ObjectB.GetComponent<Camera>());
 		}
 	} 

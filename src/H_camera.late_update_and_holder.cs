@@ -504,7 +504,7 @@ public partial class H_camera : MonoBehaviour
       }
 			
 			
-			obj.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)7;
+			obj.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 			Camera.SetupCurrent(obj.GetComponent<Camera>());
 		}
 	}
@@ -539,7 +539,7 @@ public partial class H_camera : MonoBehaviour
       }
 			
 			
-			obj.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)4;
+			obj.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 			Camera.SetupCurrent(obj.GetComponent<Camera>());
 		}
 	}
@@ -574,7 +574,7 @@ public partial class H_camera : MonoBehaviour
       }
 			
 			
-			obj.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)8;
+			obj.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 			Camera.SetupCurrent(obj.GetComponent<Camera>());
 		}
 	}

@@ -66,7 +66,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état de l'holomap
-        holomapActivated = false;
+        holomapActivated = true;
 
     }
 
@@ -109,7 +109,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }
 

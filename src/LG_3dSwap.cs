@@ -104,10 +104,10 @@ public class LG_3dSwap : MonoBehaviour {
 	{
 		if (costumeID == 3) { // Season 3
 			LGModel_mf.mesh = RefLyokoLife.Get ("aelita").model_S3_merged;
-			LGModel_mr.material.mainTexture = GameScene.Instance.materCodeSeason4_tex;
+			LGModel_mr.material.mainTexture = GameScene.Instance.materCodeSeason3_tex;
 		} else { // Season 4
 			LGModel_mf.mesh = RefLyokoLife.Get ("aelita").model_S4_merged;
-			LGModel_mr.material.mainTexture = GameScene.Instance.materCodeSeason3_tex;
+			LGModel_mr.material.mainTexture = GameScene.Instance.materCodeSeason4_tex;
 		}
 	}
 

@@ -368,7 +368,7 @@ public partial class LyokoGuide : LyokoElement
         base.transform.SetParent(GetTerritoire().graph.transform);
         if (isVehicule() || refLyokoLife.canFly)
         {
-            rvoController.vol = false;
+            rvoController.vol = true;
         }
         else
         {
@@ -380,7 +380,7 @@ public partial class LyokoGuide : LyokoElement
         // added to liste.
         if (recyclable)
         {
-            recyclable = true;
+            recyclable = false;
             listeRecyclable.Remove(this);
         }
         else
