@@ -616,6 +616,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 				null,
 				null,
 				null,
+				null,
 				null
 			};
 			array[0] = VarG.lorrizo.nomTraduit;
@@ -1589,6 +1590,8 @@ public class ActionsJournalVideoLorrizo : ActionsF
 			{
 				"init",
 				VarG.lorrizo.nomTraduit,
+				null,
+				null,
 				null,
 				null
 			};

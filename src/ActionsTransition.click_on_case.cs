@@ -298,7 +298,7 @@ public partial class ActionsTransition : ActionsF
                     graph.icvert.gameObject.SetActive (false);
                     if (lg.dna_analyzed)
                     {
-                        graph.analysisDoneLight.SetActive (false);
+                        graph.analysisDoneLight.SetActive (true);
                         if (lg.dna_getState () == DnaModes.manquant || lg.dna_isRepairing)
                         {
                             graph.analysisDoneLight.GetComponent<Animator> ().Play ("Z/X");
@@ -310,7 +310,7 @@ public partial class ActionsTransition : ActionsF
                     }
                     else
                     {
-                        graph.analysisDoneLight.SetActive (true);
+                        graph.analysisDoneLight.SetActive (false);
                     }
 
 

@@ -458,11 +458,11 @@ public partial class ActionsTransition : ActionsF
 
                     graph.icvert.gameObject.SetActive(false);
 
-                    // The finished-analysis light stays inactive once the analysis is done, but
-                    // its animator is still given a state for mixed or repairing DNA.
+                    // The finished-analysis light is on once the analysis is done, with its own
+                    // state for mixed or repairing DNA.
                     if (lyo.dna_analyzed)
                     {//spé réinstaller dna 3D
-                        graph.analysisDoneLight.SetActive(false);
+                        graph.analysisDoneLight.SetActive(true);
 
                         // Mixed mode and an ongoing repair share one animation state.
                         if (lyo.dna_getState() == DnaModes.melange || lyo.dna_isRepairing)
@@ -476,7 +476,7 @@ public partial class ActionsTransition : ActionsF
                     }
                     else
                     {
-                        graph.analysisDoneLight.SetActive(true);
+                        graph.analysisDoneLight.SetActive(false);
                     }
 
                     //affichage piste verte

@@ -629,7 +629,7 @@ public partial class ActionsTransition : ActionsF
     public void SynchroCaseEtTransfCase()
     {
         int i = 0;
-        int j = 1;
+        int j = 0;
         foreach (TransfCase tCase in graph.transfcases) {
             // The first slot here has index 0. When a slot is picked, caseAffichee is compared
             // with this 0-based index.
@@ -657,9 +657,8 @@ public partial class ActionsTransition : ActionsF
             else {
                 tCase.txtC.text = string.Empty;
 
-                // Characters are written into slot j, which starts at 1 and moves up only for
-                // listed characters. Names are packed together and can overwrite labels of later
-                // slots.
+                // Characters are written into slot j, which starts at 0 and moves up only for
+                // listed characters, so names are packed into the slots already passed.
                 if (i < LyokoGuerrier.liste.Count) {
                     LyokoGuerrier LYG = LyokoGuerrier.liste[i];
 
@@ -698,7 +697,7 @@ public partial class ActionsTransition : ActionsF
     {
         // Counting starts at 0, so graph.transfcases[i] is tCase.
         int i = 0;
-        int j = 1;
+        int j = 0;
         foreach (TransfCase tCase in graph.transfcases) {
             if (i == caseAffichee) {
                 graph.transfcases[i].caseSelect();

@@ -420,11 +420,11 @@ public class BtnCom : MonoBehaviour
 				}
 				else
 				{
-					// When the gauge is already hidden its fill is not reset, so the greyedCharge
-					// check below reads the old fill.
+					// The fill is emptied even when the gauge is already hidden, so the
+					// greyedCharge check below reads no old fill.
+					jaugeChargement.fillAmount = 0f;
 					if ( jaugeChargement.gameObject.activeSelf )
 					{
-						jaugeChargement.fillAmount = 0f;
 						jaugeChargement.gameObject.SetActive ( false );
 					}
 				}

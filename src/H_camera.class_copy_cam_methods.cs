@@ -624,7 +624,7 @@ public class H_camera : MonoBehaviour {
 			// is handled like a spare camera.
 			if(CurCamera == null) {
 				CurCamera = this;																// by default, first camera by appearence in editor hierarchy shall be used as camera
-				GetComponent<Camera>().transparencySortMode = (TransparencySortMode)7;
+				GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 				if(CurCamera.Rot_By_MouseMove_lock_cursor == true) {
 					H_input.Hide_Cursor();
 				}

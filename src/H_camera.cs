@@ -284,7 +284,7 @@ public partial class H_camera : MonoBehaviour
             if (CurCamera == null)
             {
                 CurCamera = this;
-                GetComponent<Camera>().transparencySortMode = (TransparencySortMode)4;
+                GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
                 if (CurCamera.Rot_By_MouseMove_lock_cursor)
                 {
                     H_input.Prepare_For_FPS_2();

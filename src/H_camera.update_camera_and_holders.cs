@@ -599,7 +599,7 @@ public partial class H_camera : MonoBehaviour {
 	else
 		{if(CurCamera==null)
 			{CurCamera=this;
-			GetComponent<Camera>().transparencySortMode=(TransparencySortMode)4;
+			GetComponent<Camera>().transparencySortMode=TransparencySortMode.Orthographic;
 			if(CurCamera.Rot_By_MouseMove_lock_cursor==true)
 				{H_input.Lock_Cursor();
 				}
@@ -668,7 +668,7 @@ public partial class H_camera : MonoBehaviour {
 	else
 		{if(CurCamera==null)
 			{CurCamera=this;
-			GetComponent<Camera>().transparencySortMode=(TransparencySortMode)6;
+			GetComponent<Camera>().transparencySortMode=TransparencySortMode.Orthographic;
 			if(CurCamera.Rot_By_MouseMove_lock_cursor==true)
 				{H_input.Lock_Cursor();
 				}
@@ -688,11 +688,12 @@ public partial class H_camera : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Same rule as ShakeCamera: only the strongest request is kept, and CurCamera must be set.
+	/// Same rule as ShakeCamera, on the constant RegularCameraShakingPower: only the strongest
+	/// request is kept, and CurCamera must be set.
 	/// </summary>
 	public static void ShakeRegular (float powerDefault20 )
-		{if(CurCamera.CamShk<powerDefault20)
-			{CurCamera.CamShk=powerDefault20;
+		{if(CurCamera.RegularCameraShakingPower<powerDefault20)
+			{CurCamera.RegularCameraShakingPower=powerDefault20;
 			}
 		}
 	

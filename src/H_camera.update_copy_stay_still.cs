@@ -657,7 +657,7 @@ public partial class H_camera : MonoBehaviour
 		else if (H_camera.CurCamera == null)
 		{
 			H_camera.CurCamera = this;
-			base.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)8;
+			base.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 			// The mouse is captured only when rotation uses mouse motion with a locked cursor;
 			// otherwise plain input is enabled.
 			if (H_camera.CurCamera.Rot_By_MouseMove_lock_cursor)
@@ -735,7 +735,7 @@ public partial class H_camera : MonoBehaviour
 		else if (H_camera.CurCamera == null)
 		{
 			H_camera.CurCamera = this;
-			base.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)5;
+			base.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 			if (H_camera.CurCamera.Rot_By_MouseMove_lock_cursor)
 			{
 				H_input.Stop_mouse();

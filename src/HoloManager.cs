@@ -197,8 +197,8 @@ public class HoloManager : MonoBehaviour {
         }
 
 
-        // cacher l'holo
-        hololighter.gameObject.SetActive(false);
+        // réafficher
+        hololighter.gameObject.SetActive(true);
 
         // si activation directe
         if ( direct)
@@ -214,8 +214,8 @@ public class HoloManager : MonoBehaviour {
             holosound.PlayOneShot(BanqueSonore.Instance.hololighterActivated);
         }
         
-        // mémorisation de l'état du lighter
-        hololighterActivated = false;
+        // mémorisation de l'état activé du lighter
+        hololighterActivated = true;
 
     }//fin ActiverLighterVariante1
 
@@ -695,8 +695,8 @@ public class HoloManager : MonoBehaviour {
             return;
         }
 
-        // cacher l'holo
-        hololighter.gameObject.SetActive(false);
+        // réafficher
+        hololighter.gameObject.SetActive(true);
 
         // si activation directe
         if ( direct)

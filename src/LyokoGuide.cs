@@ -1083,7 +1083,7 @@ public partial class LyokoGuide : LyokoElement
 
         // The ray starts 2 units above the guide so it hits the ground below the guide's own
         // position.
-        if (Physics.Raycast(gameObject.transform.position + Vector3.up * 2f, Vector3.down, out hit, (float)LayerMask.GetMask(new string[]
+        if (Physics.Raycast(gameObject.transform.position + Vector3.up * 2f, Vector3.down, out hit, Mathf.Infinity, LayerMask.GetMask(new string[]
         {
                 "territoireVmap"
         })))

@@ -901,15 +901,15 @@ public class Meteore
     }
 
     /// <summary>
-    /// Same steps as confirmAttack. Here noAdd is false, so m1 is appended to liste again and gets
-    /// a new idM.
+    /// Same steps as confirmAttack, with noAdd true so m1 is not appended to liste again; its idM
+    /// is set to liste.Count.
     /// </summary>
     public static void attaqueVariante1()
     {
         m1.razVariante1();
         m1.cibleID = 1;
         m1.ended = true;
-        m1.setVarianteG("debrouillagePhone", 85, -76, 1, false);
+        m1.setVarianteG("debrouillagePhone", 85, -76, 1, true);
         Debug.Log("UnlockFast" + m1.cibleID);
         ActionsF.satControl.updateList();
         if (ActionsF.satPlanif.IsOpen(true) && ActionsF.satPlanif.selectMeteoreID == 0)

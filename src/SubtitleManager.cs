@@ -324,13 +324,12 @@ public class SubtitleManager : MonoBehaviour
             return;
         if (_subtitleName != string.Empty)
         {
-            // The first segment picks the banner and the second is passed on, so the separator
-            // must be present or _split[1] throws.
+            // The first segment picks the banner and is passed on as its voice name.
             List<string> _split = _subtitleName.Split('\u0011').ToList();
             SubtitleBanner banner = getSubtitleBannerAlt1(_split[0]);
             if (banner != null)
             {
-                banner.setTextAndAppear(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[0]);
             }
             else
             {
@@ -405,7 +404,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt5(_split[0]);
             if (banner != null)
             {
-                banner.setTextAndAppear(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[0]);
             }
             else
             {
@@ -438,12 +437,12 @@ public class SubtitleManager : MonoBehaviour
         bannersList = bannersOnLoad;
     }
     public static void stopSubtitleBannerAlt9(string _nameVoice) {
-        // The name is taken from the second segment. An input without the separator has no index 1
-        // and throws IndexOutOfRangeException.
+        // The name is taken from the first segment, as display names the banner; an input without
+        // the separator is taken whole.
         string[] _splitParts = _nameVoice.Split('\uFFC4');
 
-        // Access the second part of the split string
-        _nameVoice = _splitParts[1];
+        // Access the first part of the split string
+        _nameVoice = _splitParts[0];
         Debug.Log("  " + _nameVoice);
         // We find the banner that corresponds to the name and split it just in case
         foreach (SubtitleBanner banner in bannersList)
@@ -466,7 +465,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt4(_split[0]);
             if (banner != null)
             {
-                banner.setTextAndAppear(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[0]);
             }
             else
             {
@@ -539,7 +538,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt7(_split[0]);
             if (banner != null)
             {
-                banner.setTextAndAppear(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[0]);
             }
             else
             {
@@ -563,7 +562,7 @@ public class SubtitleManager : MonoBehaviour
             SubtitleBanner banner = getSubtitleBannerAlt6(_split[0]);
             if (banner != null)
             {
-                banner.setTextAndAppear(_subtitleName, _split[1]);
+                banner.setTextAndAppear(_subtitleName, _split[0]);
             }
             else
             {
