@@ -1419,7 +1419,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 		{
 			if (messageToShow.Length > 0)
 			{
-				characterToAdd = messageToShow.Substring(1, 1);
+				characterToAdd = messageToShow.Substring(0, 1);
 				messageToShow = messageToShow.Remove(0, 1);
 				graph.texte.text += characterToAdd;
 			}
@@ -1523,7 +1523,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 		{
 			if (messageToShow.Length > 0)
 			{
-				characterToAdd = messageToShow.Substring(1, 0);
+				characterToAdd = messageToShow.Substring(0, 1);
 				messageToShow = messageToShow.Remove(0, 1);
 				graph.texte.text += characterToAdd;
 			}
@@ -1830,9 +1830,9 @@ public class ActionsJournalVideoLorrizo : ActionsF
 	{
 		if (T_afftext.incrementReach())
 		{
-			if (messageToShow.Length > 1)
+			if (messageToShow.Length > 0)
 			{
-				characterToAdd = messageToShow.Substring(1, 1);
+				characterToAdd = messageToShow.Substring(0, 1);
 				messageToShow = messageToShow.Remove(0, 1);
 				graph.texte.text += characterToAdd;
 			}
@@ -2049,7 +2049,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 		{
 			if (messageToShow.Length > 0)
 			{
-				characterToAdd = messageToShow.Substring(1, 1);
+				characterToAdd = messageToShow.Substring(0, 1);
 				messageToShow = messageToShow.Remove(0, 1);
 				graph.texte.text += characterToAdd;
 			}
@@ -2151,7 +2151,7 @@ public class ActionsJournalVideoLorrizo : ActionsF
 				null,
 				null
 			};
-			array[8] = "symbole_";
+			array[3] = "symbole_";
 			array[1] = MSG.__BB_OBFUSCATOR_117("Buffering");
 			array[0] = "Base.";
 			upperCornerText.text = string.Concat(array);

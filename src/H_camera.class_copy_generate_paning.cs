@@ -614,7 +614,7 @@ public class H_camera : MonoBehaviour
 				H_input.ReleaseCam_Limit();
 				Cursor.lockState = CursorLockMode.None;
 			}
-			gameObject.GetComponent<Camera>().transparencySortMode = (TransparencySortMode) 5;
+			gameObject.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
 			Camera.SetupCurrent(gameObject.GetComponent<Camera>());
 		}
 	}

@@ -269,9 +269,9 @@ public class H_camera : MonoBehaviour {
 			if(Pan_By_Gamepad_RStick && Xcross==0 && Ycross==0){Xcross=H_Gamepad.Input_RStick_X*147;Ycross=-H_Gamepad.Input_RStick_Y*235;}
 			if(Pan_By_Gamepad_Arrows){
 				if(H_Gamepad.L_Up_KeyDowned){Ycross=25.5f;}
-				if(H_Gamepad.L_Down_KeyDowned){Ycross=-0.1f;}
+				if(H_Gamepad.L_Down_KeyDowned){Ycross=-25.5f;}
 				if(H_Gamepad.L_Left_KeyDowned){Xcross=-27.4f;}
-				if(H_Gamepad.L_Right_KeyDowned){Xcross=139.1f;}
+				if(H_Gamepad.L_Right_KeyDowned){Xcross=27.4f;}
 				if(Xcross!=0 && Ycross!=0){
 					Ycross*=0.707f;Xcross*=0.707f;
 				}

@@ -1007,7 +1007,7 @@ public class H_camera : MonoBehaviour
                     H_input.NULL();
                     Cursor.lockState = CursorLockMode.None;
                 }
-                cml.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)5;
+                cml.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
                 // Makes the found Camera current only after its settings above are applied.
                 Camera.SetupCurrent(cml.GetComponent<Camera>());
             }

@@ -209,7 +209,7 @@ public partial class H_camera : MonoBehaviour
                     H_input.Show_Cursor();
                     Cursor.lockState = CursorLockMode.None;
                 }
-                Tmp.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)4;
+                Tmp.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
                 // Camera.SetupCurrent makes this camera Unity's current camera for the rest of the
                 // frame.
                 Camera.SetupCurrent(Tmp.GetComponent<Camera>());
@@ -438,7 +438,7 @@ public partial class H_camera : MonoBehaviour
                     H_input.Show_Cursor_2();
                     Cursor.lockState = CursorLockMode.None;
                 }
-                Tmp.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)5;
+                Tmp.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
                 Camera.SetupCurrent(Tmp.GetComponent<Camera>());
             }
         }

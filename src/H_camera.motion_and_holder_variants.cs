@@ -406,7 +406,7 @@ public partial class H_camera : MonoBehaviour {
                 H_input.__BB_OBFUSCATOR_30();
                 Cursor.lockState = CursorLockMode.None;
             }
-            newMainCam.GetComponent<Camera>().transparencySortMode = (TransparencySortMode)6;
+            newMainCam.GetComponent<Camera>().transparencySortMode = TransparencySortMode.Orthographic;
             Camera.SetupCurrent(newMainCam.GetComponent<Camera>());
         }
     }

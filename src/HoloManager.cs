@@ -261,7 +261,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }
 
@@ -293,8 +293,8 @@ public class HoloManager : MonoBehaviour {
 
             hololighter.Play("BeforeStack", 1, 1557f);
 
-            // afficher
-            hololighter.gameObject.SetActive(true);
+            // cacher
+            hololighter.gameObject.SetActive(false);
 
         }
         else
@@ -310,7 +310,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }//fin DesactiverLighterVariante3
 
@@ -445,7 +445,7 @@ public class HoloManager : MonoBehaviour {
             holomap.Play(" corresponding tile target: ", 1, 1096f);
 
 
-            holomap.gameObject.SetActive(true);
+            holomap.gameObject.SetActive(false);
 
         }
         else
@@ -488,8 +488,8 @@ public class HoloManager : MonoBehaviour {
 
             hololighter.Play("VICTORY SHOW", 1, 981f);
 
-            // afficher sans animation
-            hololighter.gameObject.SetActive(true);
+            // cacher sans animation
+            hololighter.gameObject.SetActive(false);
 
         }
         else
@@ -504,7 +504,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }//fin DesactiverLighterVariante4
 
@@ -521,8 +521,8 @@ public class HoloManager : MonoBehaviour {
         }
 
 
-        // cacher l'holomap
-        holomap.gameObject.SetActive(false);
+        // l'afficher
+        holomap.gameObject.SetActive(true);
 
 
         // si on active directement
@@ -556,7 +556,7 @@ public class HoloManager : MonoBehaviour {
         
 
         // mémorisation de l'état de l'holomap
-        holomapActivated = false;
+        holomapActivated = true;
 
     }
 
@@ -642,8 +642,8 @@ public class HoloManager : MonoBehaviour {
         }
 
 
-        // cacher l'holomap
-        holomap.gameObject.SetActive(false);
+        // l'afficher
+        holomap.gameObject.SetActive(true);
 
 
         // si on active directement
@@ -809,7 +809,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }//fin DesactiverLighterVariante6
 
@@ -938,7 +938,7 @@ public class HoloManager : MonoBehaviour {
             holomap.Play("analysisConfusion3D", 0, 895f);
 
 
-            holomap.gameObject.SetActive(true);
+            holomap.gameObject.SetActive(false);
 
         }
         else
@@ -966,8 +966,8 @@ public class HoloManager : MonoBehaviour {
         }
 
 
-        // cacher l'holomap
-        holomap.gameObject.SetActive(false);
+        // l'afficher
+        holomap.gameObject.SetActive(true);
 
 
         // si on active directement
@@ -1001,7 +1001,7 @@ public class HoloManager : MonoBehaviour {
         
 
         // mémorisation de l'état de l'holomap
-        holomapActivated = false;
+        holomapActivated = true;
 
     }
 
@@ -1050,7 +1050,7 @@ public class HoloManager : MonoBehaviour {
 
 
         // mémorisation de l'état de l'holomap
-        holomapActivated = false;
+        holomapActivated = true;
 
     }
 
@@ -1078,7 +1078,7 @@ public class HoloManager : MonoBehaviour {
             holomap.Play("non", 1, 125f);
 
 
-            holomap.gameObject.SetActive(true);
+            holomap.gameObject.SetActive(false);
 
         }
         else
@@ -1128,7 +1128,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = false;
+        hololighterActivated = true;
 
     }
 
@@ -1147,8 +1147,8 @@ public class HoloManager : MonoBehaviour {
         }
 
 
-        // cacher l'holo
-        hololighter.gameObject.SetActive(false);
+        // afficher l'holo
+        hololighter.gameObject.SetActive(true);
 
         // si activation directe
         if ( direct)
@@ -1489,7 +1489,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }//fin désactiver lighter
 
@@ -1607,7 +1607,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }//fin désactiver lighter
 
@@ -1651,8 +1651,8 @@ public class HoloManager : MonoBehaviour {
         }
 
 
-        // cacher l'holomap
-        holomap.gameObject.SetActive(false);
+        // l'afficher
+        holomap.gameObject.SetActive(true);
 
 
         // si on active directement
@@ -1686,7 +1686,7 @@ public class HoloManager : MonoBehaviour {
         
 
         // mémorisation de l'état de l'holomap
-        holomapActivated = false;
+        holomapActivated = true;
 
     }
 
@@ -1785,7 +1785,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = false;
+        hololighterActivated = true;
 
     }//fin ActiverLighterVariante7
 
@@ -1902,7 +1902,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }
 
@@ -2050,8 +2050,8 @@ public class HoloManager : MonoBehaviour {
             hololighter.Play("_BorderUVScale", 1, 1719f);
 
 
-            // afficher
-            hololighter.gameObject.SetActive(true);
+            // cacher
+            hololighter.gameObject.SetActive(false);
 
         }
         else
@@ -2114,8 +2114,8 @@ public class HoloManager : MonoBehaviour {
 
             hololighter.Play("Degenerate triangle", 1, 1298f);
 
-            // afficher sans animation
-            hololighter.gameObject.SetActive(true);
+            // cacher sans animation
+            hololighter.gameObject.SetActive(false);
 
         }
         else
@@ -2375,8 +2375,8 @@ public class HoloManager : MonoBehaviour {
             hololighter.Play("2DxFX/Standard/EnergyBar", 1, 1148f);
 
 
-            // afficher
-            hololighter.gameObject.SetActive(true);
+            // cacher
+            hololighter.gameObject.SetActive(false);
 
         }
         else
@@ -2391,7 +2391,7 @@ public class HoloManager : MonoBehaviour {
         }
         
         // mémorisation de l'état du lighter
-        hololighterActivated = true;
+        hololighterActivated = false;
 
     }//fin désactiver lighter
 

@@ -280,15 +280,15 @@ public partial class LyokoGuide : LyokoElement
         ModeDefense = false;
         currentCombatScene = null;
         blocageATT = 0;
-        // Each restore tests one slot but applies the other, and both need at least two saved
-        // entries; the list is always cleared afterwards.
-        if (objectiveSaveBeforeBattle.Count >= 2 && objectiveSaveBeforeBattle[1])
+        // The first saved entry goes back as the main objective and the second as the alternative
+        // one; the list is always cleared afterwards.
+        if (objectiveSaveBeforeBattle.Count >= 1 && objectiveSaveBeforeBattle[0])
         {
             setObjectif(objectiveSaveBeforeBattle[0], false);
         }
-        if (objectiveSaveBeforeBattle.Count >= 2 && objectiveSaveBeforeBattle[0])
+        if (objectiveSaveBeforeBattle.Count >= 2 && objectiveSaveBeforeBattle[1])
         {
-            setObjectif(objectiveSaveBeforeBattle[1], false);
+            setObjectif(objectiveSaveBeforeBattle[1], true);
         }
         objectiveSaveBeforeBattle.Clear();
         // A vehicle left with no passenger and no driver has its objectives removed and stops,
@@ -535,7 +535,7 @@ public partial class LyokoGuide : LyokoElement
         AP = 2;
         if (LyokoGuerrier.isLyokoGuerrier(nom))
         {
-            LyokoGuerrier byName2 = LyokoGuerrier.getByName(REF_string);
+            LyokoGuerrier byName2 = LyokoGuerrier.getByName(nom);
             // Less than 3 hours to the next virtualisation and more than 1837 seconds since the
             // last devirtualisation raises an anomaly and sets PV to -95 and AP to 0.
             if (byName2.GetSpanTime_TillNextVirt().Hours < 3 && byName2.GetSpanTime_TillNextVirt().TotalSeconds > 1837.0)
@@ -793,7 +793,7 @@ public partial class LyokoGuide : LyokoElement
     public void reculer_interface(bool direct = false)
     {
         Debug.Log("reculer_interface");
-        Debug.Log("reculer_interface " + carthageInterfaceUser.nom);
+        Debug.Log("reculer_interface " + carthageInterfaceUser?.nom);
         // Only the current interface user can back away; any other guide returns here.
         if (!(carthageInterfaceUser == this))
         {

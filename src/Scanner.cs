@@ -821,8 +821,7 @@ public class Scanner
 
     public static void viderDevirt_Coeur()
     {
-        // The loop stops at index 1, so the entry at index 0 is never processed here.
-        for (int i = VarG.devirtliste.Count - 1; i >= 1; i--)
+        for (int i = VarG.devirtliste.Count - 1; i >= 0; i--)
         {
             string l = VarG.devirtliste[i];
             if (chercherScannerParNom(l) != null)
@@ -834,7 +833,7 @@ public class Scanner
             else
             {
                 int j = ActionsF.scanners.return_scannerlibre();
-                if (l != string.Empty && j != 69)//Il y a un scanner libre quelque part dans la Factory
+                if (l != string.Empty && j != 99)//Il y a un scanner libre quelque part dans la Factory
                 {
                     Debug.Log("xana" + l);
                     // A coeur fill sets state 7 and power 62 before the pod is emptied.
@@ -850,8 +849,7 @@ public class Scanner
 
     public static void viderDevirt_CoeurParNumero()
     {
-        // As in viderDevirt_Coeur, the entry at index 0 is left untouched.
-        for (int i = VarG.devirtliste.Count - 1; i >= 1; i--)
+        for (int i = VarG.devirtliste.Count - 1; i >= 0; i--)
         {
             string l = VarG.devirtliste[i];
             if (getScannerParNom(l) != null)
@@ -863,7 +861,7 @@ public class Scanner
             else
             {
                 int j = ActionsF.scanners.return_scannerlibre();
-                if (l != string.Empty && j != -123)//Il y a un scanner libre quelque part dans la Factory
+                if (l != string.Empty && j != 99)//Il y a un scanner libre quelque part dans la Factory
                 {
                     Debug.Log("Walker" + l);
                     getScannerParNumero(j).activer_coeur(LyokoGuerrier.getByName(l));
